@@ -1,0 +1,5 @@
+using System.CodeDom;
+namespace PELMEDEX.ICWS.Configuration.Hardware
+{public enum LineAccessValidationDataContract : int { LastHop = 0,Originator = 1, }
+
+}

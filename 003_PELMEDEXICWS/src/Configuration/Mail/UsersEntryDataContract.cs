@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+using PELMEDEX.ICWS.Common;
+using PELMEDEX.WebServices.Core;
+
+namespace PELMEDEX.ICWS.Configuration.Mail
+{
+	/// <summary>
+	/// Data contract associated with a user that is available for sending email.
+	/// </summary>
+	public class UsersEntryDataContract : DataContractBase
+	{
+		private ConfigurationIdDataContract _Id;
+		private const string _IdPropertyName = "id";
+		private bool _IdHasValue;
+		private string _EmailAddress;
+		private const string _EmailAddressPropertyName = "emailAddress";
+		private bool _EmailAddressHasValue;
+		private string _Mailbox;
+		private const string _MailboxPropertyName = "mailbox";
+		private bool _MailboxHasValue;
+		/// <summary>
+		/// This is a static registry shared by every caller. Dictionary has no locking, so subtypes
+		/// should be registered before any concurrent ConvertFromJson calls.
+		/// </summary>
+		private static readonly Dictionary<string, Func<IDictionary<string, object>, UsersEntryDataContract>> _SubtypeFactories =
+			new Dictionary<string, Func<IDictionary<string, object>, UsersEntryDataContract>>();
+		#region Constructors
+
+		/// <summary>
+		/// Deserializing constructor.
+		/// </summary>
+		/// <param name="json">Deserialized json structure.</param>
+		protected UsersEntryDataContract(IDictionary<string, object> json) : base(json)
+		{
+			// Each member is read under the same JSON name that AddMembers writes, so a round trip
+			// keeps the same keys.
+			json.SetValue(
+				_IdPropertyName,
+				v => Id = v,
+				(object o) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<ConfigurationIdDataContract>(o, ConfigurationIdDataContract.ConvertFromJson),
+				JsonBuilderOptions.None,
+				"UsersEntryDataContract");
+			json.SetValue(
+				_EmailAddressPropertyName,
+				v => EmailAddress = v,
+				JsonConverters.ToString,
+				JsonBuilderOptions.None,
+				"UsersEntryDataContract");
+			json.SetValue(
+				_MailboxPropertyName,
+				v => Mailbox = v,
+				JsonConverters.ToString,
+				JsonBuilderOptions.None,
+				"UsersEntryDataContract");
+		}
+
+		/// <summary>
+		/// Default constructor.
+		/// </summary>
+		public UsersEntryDataContract() {}
+
+		#endregion
+
+		#region MemberX/MemberXHasValue Properties
+
+		
+		/// <summary>
+		/// Unique identifier of the configuration object.
+		/// </summary>
+		public ConfigurationIdDataContract Id
+		{
+			get
+			{
+				return _Id;
+			}
+			set
+			{
+				// Assigning through the setter marks the member as set even when the value is
+				// null. A set null is then serialized, which is different from an absent member.
+				_Id = value;
+				_IdHasValue = true;
+			}
+		}
+        /// <summary>
+        /// Flag indicating if the Id property was ever assigned.
+        /// </summary>
+		public bool IdHasValue
+		{
+			// This flag is false only until the setter runs. Nothing shown clears it again.
+			get { return _IdHasValue;}
+		}
+		
+		/// <summary>
+		/// The email address of the user.
+		/// </summary>
+		public string EmailAddress
+		{
+			get
+			{
+				return _EmailAddress;
+			}
+			set
+			{
+				_EmailAddress = value;
+				// Assigning null still sets the flag, so an explicit null is kept apart from an
+				// unset member.
+				_EmailAddressHasValue = true;
+			}
+		}
+        /// <summary>
+        /// Flag indicating if the EmailAddress property was ever assigned.
+        /// </summary>
+		public bool EmailAddressHasValue
+		{
+			get { return _EmailAddressHasValue;}
+		}
+		
+		/// <summary>
+		/// The ID of the mail profile/mailbox to use when sending email.
+		/// </summary>
+		public string Mailbox
+		{
+			get
+			{
+				return _Mailbox;
+			}
+			set
+			{
+				_Mailbox = value;
+				// Assigning null still sets the flag, so an explicit null is kept apart from an
+				// unset member.
+				_MailboxHasValue = true;
+			}
+		}
+        /// <summary>
+        /// Flag indicating if the Mailbox property was ever assigned.
+        /// </summary>
+		public bool MailboxHasValue
+		{
+			get { return _MailboxHasValue;}
+		}
+
+		#endregion
+
+		#region Json Serialization
+
+		/// <summary>
+		/// Add ShotGun property members.  Extensions should override if they wish to provide additional or
+		/// different properties.
+		/// </summary>
+		protected override void AddMembers(JsonBuilder builder)
+		{
+			// Base members are written first, then id, emailAddress and mailbox. Each one is
+			// written only when its HasValue flag is set.
+			base.AddMembers(builder);
+			builder.AddMember(_IdPropertyName, _Id, _IdHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeDataContract);
+			builder.AddMember(_EmailAddressPropertyName, _EmailAddress, _EmailAddressHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
+			builder.AddMember(_MailboxPropertyName, _Mailbox, _MailboxHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
+		}
+
+		/// <summary>
+		/// Creates an instance from JSON that was presumably generated by ToJson().
+		/// </summary>
+		public static UsersEntryDataContract CreateFromJson(string json)
+		{
+			return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+		}
+
+		/// <summary>
+		/// Creates an instance that based on the type found in the given deserialized JSON.
+		/// </summary>
+		public static UsersEntryDataContract ConvertFromJson(IDictionary<string, object> json)
+		{
+			// A missing type name, or one with no registered factory, falls back to this base
+			// type.
+			var typeName = DictionaryExtensions.GetTypeNameOrNull(json);
+			Func<IDictionary<string, object>, UsersEntryDataContract> factory;
+			if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
+			{
+				return factory.Invoke(json);
+			}
+			return new UsersEntryDataContract(json);
+		}
+
+		/// <summary>
+		/// Registers a factory used to create the subtype with the given type name.
+		/// </summary>
+		public static void RegisterSubtype(string typeName, Func<IDictionary<string, object>, UsersEntryDataContract> factory)
+		{
+			// Registering the same type name again replaces the earlier factory without warning.
+			_SubtypeFactories[typeName] = factory;
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Returns a string showing the assigned members of this instance.
+		/// </summary>
+		public override string ToString()
+		{
+			// A member that was set to null is formatted as '' because Convert.ToString returns
+			// null for it. This keeps it distinct from "<not set>".
+			return string.Format("[UsersEntryDataContract: Id='{0}', EmailAddress='{1}', Mailbox='{2}']",
+				_IdHasValue ? Convert.ToString((object)_Id) : "<not set>",
+				_EmailAddressHasValue ? Convert.ToString(_EmailAddress) : "<not set>",
+				_MailboxHasValue ? Convert.ToString(_Mailbox) : "<not set>");
+		}
+	}
+}

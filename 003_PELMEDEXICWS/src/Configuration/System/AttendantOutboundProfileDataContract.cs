@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using PELMEDEX.WebServices.Core;
+using System.Runtime.Serialization;
+using Utilities = PELMEDEX.WebServices.Core.Utilities;
+
+namespace PELMEDEX.ICWS.Configuration.System
+{
+    #region Data model
+
+    /// <summary>
+    /// Data contract for an outbound profile that carries a single configuration id under
+    /// "configurationId".
+    /// </summary>
+    [DataContract(Name = "AttendantOutboundProfileDataContract", Namespace = IcConstants.ConfigurationSystemNamespace)]
+    public class AttendantOutboundProfileDataContract : DataContractBase
+    {
+        #region Members
+
+        /// <summary>
+        /// The JSON key and the data contract member name share this constant.
+        /// </summary>
+        private const string _ConfigurationIdPropertyName = "configurationId";
+        [DataMember(IsRequired = false, EmitDefaultValue = false, Name = _ConfigurationIdPropertyName)]
+        private ConfigurationIdDataContract _ConfigurationId;
+        /// <summary>
+        /// Distinguishes an unassigned configuration id from one explicitly set to null.
+        /// </summary>
+        private bool _ConfigurationIdHasValue;
+
+        #endregion Members
+
+        #region Constructors
+
+        /// <summary>
+        /// Creates a new instance of the <see cref="AttendantOutboundProfileDataContract"/> class.
+        /// </summary>
+        public AttendantOutboundProfileDataContract() : base()
+        {
+        }
+
+        /// <summary>
+		/// Creates a new instance of the <see cref="AttendantOutboundProfileDataContract"/> class from the specified JSON object.
+		/// </summary>
+		/// <param name="json">The raw JSON object.</param>
+        protected AttendantOutboundProfileDataContract(IDictionary<string, object> json) : base(json)
+        {
+            // The id is built through ConfigurationIdDataContract.ConvertFromJson, so its
+            // registered subtypes apply. The ExplicitNullOrEmptyList option mirrors the one in
+            // AddMembers to keep null handling symmetric.
+            json.SetValue(
+                _ConfigurationIdPropertyName,
+                value => { ConfigurationId = value; },
+                value => value.ToObject(ConfigurationIdDataContract.ConvertFromJson),
+                JsonBuilderOptions.ExplicitNullOrEmptyList,
+                "AttendantOutboundProfileDataContract"
+            );
+        }
+
+        #endregion Constructors
+
+        #region Public Properties
+
+        /// <summary>
+		/// Gets or sets the value of <see cref="ConfigurationId"/> and stores whether the value is set.
+		/// </summary>
+		public ConfigurationIdDataContract ConfigurationId
+        {
+            get { return _ConfigurationId; }
+            // Assigning null still marks the value as set.
+            set
+            {
+                _ConfigurationId = value;
+                _ConfigurationIdHasValue = true;
+            }
+        }
+        public bool ConfigurationIdHasValue { get { return _ConfigurationIdHasValue; } }
+
+        #endregion Public Properties
+
+        #region Private Methods
+
+        /// <summary>
+        /// Adds the member key-value pairs to the specified <see cref="JsonBuilder" />.
+        /// </summary>
+        /// <param name="builder">The <see cref="JsonBuilder" />.</param>
+        protected override void AddMembers(JsonBuilder builder)
+        {
+            // Base members are written before this type's own members.
+            base.AddMembers(builder);
+
+            // Keep the options in step with the constructor so that a round trip preserves
+            // explicit nulls the same way.
+            builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, JsonBuilderOptions.ExplicitNullOrEmptyList, JsonBuilder.SerializeDataContract);
+
+        }
+
+        #endregion Private Methods
+        
+        #region Factory
+
+        /// <summary>
+		/// Main factory method for instantiating an <see cref="AttendantOutboundProfileDataContract"/> object from the specified JSON string.
+		/// </summary>
+		/// <param name="json">The JSON string.</param>
+        /// <returns>The new instance.</returns>
+        public static AttendantOutboundProfileDataContract CreateFromJson(string json)
+        {
+            return ConvertFromJson(JsonParser.ParseObject(json));
+        }
+
+        /// <summary>
+		/// Converts the specified JSON object into an <see cref="AttendantOutboundProfileDataContract"/> object.
+		/// </summary>
+		/// <param name="json">The JSON to convert.</param>
+        /// <returns>The new instance.</returns>
+        public static AttendantOutboundProfileDataContract ConvertFromJson(IDictionary<string, object> json)
+        {
+            // A registered factory for the $type is used when present; otherwise this type is
+            // created.
+            Func<IDictionary<string, object>, AttendantOutboundProfileDataContract> factory;
+            string typeName = json.GetTypeNameOrNull();
+            if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
+                return factory(json);
+            return new AttendantOutboundProfileDataContract(json);
+        }
+
+        /// <summary>
+		/// Registers a specific <see cref="AttendantOutboundProfileDataContract"/> subtype from a $type within a JSON document
+		/// </summary>
+		/// <param name="typeName">The type name.</param>
+        /// <param name="factory">The subtype's factory method.</param>
+        public static void RegisterSubtype(string typeName, Func<IDictionary<string, object>, AttendantOutboundProfileDataContract> factory)
+        {
+            // A repeated name overwrites its factory. The static dictionary is not synchronized.
+            _SubtypeFactories[typeName] = factory;
+        }
+
+        private static readonly Dictionary<string, Func<IDictionary<string, object>, AttendantOutboundProfileDataContract>> _SubtypeFactories = new Dictionary<string, Func<IDictionary<string, object>, AttendantOutboundProfileDataContract>>();
+            
+        #endregion Factory
+
+        #region Overrides
+
+        /// <summary>
+        /// Returns a <see cref="string" /> that represents this instance for debugging purposes.
+        /// </summary>
+        /// <returns>
+        /// A <see cref="string" /> that represents this instance.
+        /// </returns>
+        public override string ToString()
+        {
+            // "<not set>" for an unassigned value, and empty text for an assigned null.
+            return
+                "[AttendantOutboundProfileDataContract: " +
+                    @"ConfigurationId='" + (_ConfigurationIdHasValue ? Convert.ToString(_ConfigurationId) : "<not set>") + @"'" +
+                "]";
+        }
+
+        #endregion Overrides
+
+    }
+    #endregion Data model
+}

@@ -1,0 +1,6 @@
+using System;
+using System.CodeDom;
+namespace PELMEDEX.ICWS.Configuration
+{public enum ValidationErrorTypeDataContract : int { UnknownValidator = 0,UniqueInstanceId = 1,ExistingInstanceId = 2,ExistingAttributeValue = 3,RequiredValue = 4,Range = 5,StringLength = 6,Regex = 7,ValidValues = 9,CollectionCount = 10,CollectionItemValidator = 11,ValidatorGroup = 12,ValidFormat = 13,UniqueAttributeValue = 14,RequiredAttribute = 15,AcgTreeValidator = 16,PronunciationValidator = 17,WordValidator = 18,RangeFloat = 19,ExistingAttendantProfile = 20,Extension = 21,WorkstationsSharedAppearanceID = 22,MultipleOf = 23,InvalidCharacters = 24,ExistingExtension = 25,ExistingInstanceIdWithAttributeValue = 26,CharacterDelimitedValue = 27,AnalyzerKeywordCount = 28,WorkgroupAnalyzerKeywordCount = 29,EndDateTimeValidator = 30,PropertyNotApplicable = 31,InvalidMailboxFolder = 32,UnsupportedManufacturer = 33,UnsupportedModel = 34,AudioProtocol = 35,RecorderPolicyAnalyzerKeywordCount = 36,ReferenceCount = 37,WrapUpStatusTimeout = 38,AttributeExistence = 39,OtherAttributeValue = 40,NetworkAdapter = 41,IntegerComparisonValidator = 42,TimeZoneValidator = 43,ExistingLanguageValues = 44,CharacterDelimitedKVPairs = 45,ObjectValidationErrorMutuallyExclusive = 46, }
+
+}

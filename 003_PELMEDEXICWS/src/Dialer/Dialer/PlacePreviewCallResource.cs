@@ -1,0 +1,487 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Net;
+using System.Threading;
+using System.Threading.Tasks;
+using PELMEDEX.ICWS.Common;
+using PELMEDEX.WebServices.Core;
+
+namespace PELMEDEX.ICWS.Dialer.Dialer
+{
+	/// <summary>
+	/// Provides methods for interacting with the PlacePreviewCall resource, which is at URL /icws/{sessionId}/dialer/place-preview-call, using the HTTP POST method.
+	/// </summary>
+	public class PlacePreviewCallResource : IResource
+	{
+		/// <summary>
+		/// Shared by every call this instance makes; the URI, the session headers and the HTTP call
+		/// all come from it.
+		/// </summary>
+		private readonly IWebServiceUtility _WebServiceUtility;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="PlacePreviewCallResource"/> class.
+        /// </summary>  
+		/// <param name="webServiceUtility">Utility for making web calls.</param> 
+		public PlacePreviewCallResource(IWebServiceUtility webServiceUtility)
+		{
+			_WebServiceUtility = webServiceUtility;
+		}
+
+        /// <summary>
+        /// Makes a call to the PlacePreviewCall resource.
+        /// </summary>
+		/// <param name="requestParameters">The request parameters (query string and/or headers).</param> 
+		/// <param name="request">The DataContract represents PlacePreviewCallParametersDataContract</param>
+        /// <returns>The Task that will execute the web service call.</returns>
+		public Task<PlacePreviewCallResponses> PlacePreviewCall(PlacePreviewCallRequestParameters requestParameters, PlacePreviewCallParametersDataContract request)
+		{
+			// Both arguments are checked before any work, so a missing one throws synchronously
+			// instead of faulting the task.
+			if (requestParameters == null)
+			{
+				throw new ArgumentNullException("requestParameters");
+			}
+			// The request body is mandatory here, unlike the other dialer calls, which post no
+			// body.
+			if (request == null)
+			{
+				throw new ArgumentNullException("request");
+			}
+
+			// Set inside the continuation only after a reply arrives; callers read the status from
+			// the returned object, not from this local.
+			int statusCode = -1;
+
+			// An exception from building the URI or serializing the body is rethrown here and
+			// reaches the caller synchronously rather than as a faulted task.
+			try
+			{
+				PlacePreviewCallResponses responses = new PlacePreviewCallResponses();
+
+				Uri uri = requestParameters.GetUri(_WebServiceUtility);
+				IDictionary<string, object> headers = requestParameters.GetHeaderParameters(_WebServiceUtility);
+
+				// The body is serialized to JSON before the call starts, so a serialization
+				// failure stops the request from being sent.
+				Task<IWebServiceResponse> result = _WebServiceUtility.CallAsync(uri, "POST", request.SerializeToJson(), headers);
+				
+				// ExecuteSynchronously with the default scheduler runs the mapping on the thread
+				// that finished the call, never on a captured UI context.
+				return result.ContinueWith<PlacePreviewCallResponses>(t =>
+				{
+					// A transport failure surfaces as a faulted task; the AggregateException is
+					// rethrown, so the returned task faults with it nested inside.
+					if (t.IsFaulted)
+					{
+						throw t.Exception ?? new Exception("Unable to execute web service call");
+					}
+
+					IWebServiceResponse response = t.Result;
+
+					using (response)
+					{
+						// Set before the switch, so every code, including unlisted ones such as
+						// 200, reaches the caller through StatusCode alone.
+						responses.StatusCode = response.StatusCode;
+
+						statusCode = (int)response.StatusCode;
+						switch (statusCode)
+						{
+							// Preview calls add 403 and 404 to the codes that carry an error body;
+							// as with the others, a null body leaves the matching ResponseNNN
+							// null.
+							case 403: // Forbidden
+								string json403 = response.ReadResponseAsString();
+								if (json403 != null)
+								{
+									var data = ErrorDataContract.CreateFromJson(json403);
+									responses.Response403 = data;
+									return responses;
+								}
+								break;
+
+							case 404: // Not found
+								string json404 = response.ReadResponseAsString();
+								if (json404 != null)
+								{
+									var data = ErrorDataContract.CreateFromJson(json404);
+									responses.Response404 = data;
+									return responses;
+								}
+								break;
+
+							case 400: // Bad request
+								string json400 = response.ReadResponseAsString();
+								if (json400 != null)
+								{
+									var data = ErrorDataContract.CreateFromJson(json400);
+									responses.Response400 = data;
+									return responses;
+								}
+								break;
+
+							case 401: // Unauthorized
+                                        // Read before the body so the challenge header is kept
+                                        // even when the 401 body is empty.
+                                        responses.WWW_Authenticate = response.GetHeader("WWW-Authenticate");
+								string json401 = response.ReadResponseAsString();
+								if (json401 != null)
+								{
+									var data = ErrorDataContract.CreateFromJson(json401);
+									responses.Response401 = data;
+									return responses;
+								}
+								break;
+
+							case 410: // Gone
+								string json410 = response.ReadResponseAsString();
+								if (json410 != null)
+								{
+									var data = ErrorDataContract.CreateFromJson(json410);
+									responses.Response410 = data;
+									return responses;
+								}
+								break;
+
+							case 500: // Internal server error
+								string json500 = response.ReadResponseAsString();
+								if (json500 != null)
+								{
+									var data = ErrorDataContract.CreateFromJson(json500);
+									responses.Response500 = data;
+									return responses;
+								}
+								break;
+
+						}
+						// Reached for success, for codes with no case, and for listed codes whose
+						// body was null.
+						return responses;
+					}
+				}, CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+			}
+			catch (Exception)
+			{
+				throw;
+			}
+		}
+
+
+
+
+
+
+
+	
+
+        /// <summary>
+        /// Describes the parameters for the <see cref="PlacePreviewCallResource"/>'s PlacePreviewCall method.
+        /// </summary>
+        public class PlacePreviewCallRequestParameters
+		{
+			/// <summary>
+			/// Rebuilt on every call from the current session, so a changed sessionId takes effect
+			/// on the next request.
+			/// </summary>
+			internal Uri GetUri(IWebServiceUtility webServiceUtility)
+			{
+				string sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
+				// The as-cast yields null for a value that is not a string, which is rejected here
+				// just like a missing one.
+				if (sessionId == null)
+				{
+					throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
+				}
+				// Escaped because the session id is placed as one path segment; a slash in it
+				// would otherwise change the route.
+				string escapedSessionId = Uri.EscapeDataString(sessionId);
+				string path = String.Format(CultureInfo.InvariantCulture, "/icws/{0}/dialer/place-preview-call", escapedSessionId);
+
+				return webServiceUtility.CreateUri(path, GetQueryString());
+			}
+
+			private string GetQueryString()
+			{
+				return String.Empty;
+			}
+
+
+
+			/// <summary>
+			/// Each header is added only when its session value is a non-null string; when both are
+			/// absent the dictionary goes out empty rather than with null values.
+			/// </summary>
+			internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+			{
+                    	Dictionary<string, object> headers = new Dictionary<string, object>();
+                    	string CsrfToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
+                    	if (CsrfToken != null)
+                    	{
+                        	headers["PELMEDEX-ICWS-CSRF-Token"] = CsrfToken;
+                    	}
+                    	string Cookie = webServiceUtility.GetSessionParameter("Cookie") as string;
+                    	if (Cookie != null)
+                    	{
+                        	headers["Cookie"] = Cookie;
+                    	}
+				return headers;
+			}
+		}
+
+
+
+
+
+        /// <summary>
+        /// Describes the potential responses for the <see cref="PlacePreviewCallResource"/>'s PlacePreviewCall method.
+        /// </summary>
+        public class PlacePreviewCallResponses
+		{
+			/// <summary>
+            /// Gets the response information.
+            /// </summary>
+            public HttpStatusCode StatusCode { get; set; }
+
+            /// <summary>
+            /// Gets the WWW_Authenticate response header.
+            /// </summary>
+            public string WWW_Authenticate { get; internal set; }
+
+
+
+			/// <summary>
+            /// Execute the delegate if the response status code is 200 (OK).
+            /// </summary>
+            /// <param name="handler">The delegate to execute</param>
+            public void PerformIfResponseIs200(Action handler)
+            {
+                // A null handler is ignored rather than thrown on, so callers can chain every
+                // Perform method without checks.
+                if (handler == null)
+                {
+                    return;
+                }
+                if (StatusCode != HttpStatusCode.OK)
+                {
+                    return;
+                }
+                handler();
+            }
+
+
+
+
+
+
+			/// <summary>
+			/// Filled only when a 403 reply carried a body; otherwise the handler receives null.
+			/// </summary>
+			internal ErrorDataContract Response403 { get; set; }
+
+			/// <summary>
+            /// Execute the delegate if the response status code is 403 (Forbidden).
+            /// </summary>
+            /// <param name="handler">The delegate to execute</param>
+            public void PerformIfResponseIs403(Action<ErrorDataContract> handler)
+            {
+				if (handler == null)
+                {
+                    return;
+                }
+                if (StatusCode != HttpStatusCode.Forbidden)
+                {
+                    return;
+                }
+                handler(Response403);
+            }
+
+
+
+
+			/// <summary>
+			/// Filled only when a 404 reply carried a body; otherwise the handler receives null.
+			/// </summary>
+			internal ErrorDataContract Response404 { get; set; }
+
+			/// <summary>
+            /// Execute the delegate if the response status code is 404 (Not Found).
+            /// </summary>
+            /// <param name="handler">The delegate to execute</param>
+            public void PerformIfResponseIs404(Action<ErrorDataContract> handler)
+            {
+				if (handler == null)
+                {
+                    return;
+                }
+                if (StatusCode != HttpStatusCode.NotFound)
+                {
+                    return;
+                }
+                handler(Response404);
+            }
+
+
+
+
+			internal ErrorDataContract Response400 { get; set; }
+
+			/// <summary>
+            /// Execute the delegate if the response status code is 400 (Bad Request).
+            /// </summary>
+            /// <param name="handler">The delegate to execute</param>
+            public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
+            {
+				if (handler == null)
+                {
+                    return;
+                }
+                if (StatusCode != HttpStatusCode.BadRequest)
+                {
+                    return;
+                }
+                handler(Response400);
+            }
+
+
+
+
+			internal ErrorDataContract Response401 { get; set; }
+
+			/// <summary>
+            /// Execute the delegate if the response status code is 401 (Unauthorized).
+            /// </summary>
+            /// <param name="handler">The delegate to execute</param>
+            public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
+            {
+				if (handler == null)
+                {
+                    return;
+                }
+                if (StatusCode != HttpStatusCode.Unauthorized)
+                {
+                    return;
+                }
+                handler(Response401);
+            }
+
+
+
+
+			internal ErrorDataContract Response410 { get; set; }
+
+			/// <summary>
+            /// Execute the delegate if the response status code is 410 (Gone).
+            /// </summary>
+            /// <param name="handler">The delegate to execute</param>
+            public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
+            {
+				if (handler == null)
+                {
+                    return;
+                }
+                if (StatusCode != HttpStatusCode.Gone)
+                {
+                    return;
+                }
+                handler(Response410);
+            }
+
+
+
+
+			internal ErrorDataContract Response500 { get; set; }
+
+			/// <summary>
+            /// Execute the delegate if the response status code is 500 (Internal Server Error).
+            /// </summary>
+            /// <param name="handler">The delegate to execute</param>
+            public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
+            {
+				if (handler == null)
+                {
+                    return;
+                }
+                if (StatusCode != HttpStatusCode.InternalServerError)
+                {
+                    return;
+                }
+                handler(Response500);
+            }
+
+
+
+			/// <summary>
+			/// Treats the whole 2xx range as success, for example 200 and 204 pass, 302 and 403 do
+			/// not.
+			/// </summary>
+			private bool IsSuccessStatusCode(HttpStatusCode statusCode)
+            {
+                int intStatusCode = (int)statusCode;
+                return (intStatusCode >= 200 && intStatusCode < 300);
+            }
+
+			/// <summary>
+            /// Execute the delegate if the response status code is 200-299.
+            /// </summary>
+            /// <param name="handler">The delegate to execute</param>
+			public void PerformOnSuccessResponse(Action<HttpStatusCode> handler)
+            {
+                if (handler == null)
+                {
+                    return;
+                }
+
+                if (IsSuccessStatusCode(StatusCode))
+                {
+                    handler(StatusCode);
+                }
+            }
+
+			/// <summary>
+            /// Execute the delegate if the response status code is not 200-299.
+            /// </summary>
+            /// <param name="handler">The delegate to execute</param>
+            public void PerformOnFailureResponse(Action<HttpStatusCode> handler)
+            {
+                if (handler == null)
+                {
+                    return;
+                }
+
+                if (!IsSuccessStatusCode(StatusCode))
+                {
+                    handler(StatusCode);
+                }
+            }
+
+			/// <summary>
+            /// Execute the delegate if the response status code doesn't match any specified result code.
+            /// </summary>
+            /// <param name="handler">The delegate to execute</param>
+            public void PerformDefault(Action<HttpStatusCode> handler)
+            {
+                if (handler == null)
+                {
+                    return;
+                }
+
+                // These are the codes with their own Perform method; keep this list in step with
+                // them when adding a code.
+                if ((StatusCode == HttpStatusCode.OK) ||
+					(StatusCode == HttpStatusCode.Forbidden) ||
+					(StatusCode == HttpStatusCode.NotFound) ||
+					(StatusCode == HttpStatusCode.BadRequest) ||
+					(StatusCode == HttpStatusCode.Unauthorized) ||
+					(StatusCode == HttpStatusCode.Gone) ||
+					(StatusCode == HttpStatusCode.InternalServerError))
+                {
+                    return;
+                }
+                handler(StatusCode);
+            }
+
+		}
+	}
+}

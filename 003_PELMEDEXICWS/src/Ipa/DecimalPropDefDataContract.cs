@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using PELMEDEX.WebServices.Core;
+
+namespace PELMEDEX.ICWS.Ipa
+{
+	/// <summary>
+	/// Specifies the property definition details for a data type defined with the "decimal" property type.
+	/// </summary>
+	public class DecimalPropDefDataContract : BasePropDefBasicSimpleDataContract
+		, ISpgInitialValues
+	{
+		/* Members */
+
+		private const string _InitialValuesPropertyName = @"initialValues";
+
+		private List<string> _InitialValues;
+		private bool _InitialValuesHasValue;
+
+		private const string _RulesPropertyName = @"rules";
+
+		private DecimaldataValidationRulesDataContract _Rules;
+		private bool _RulesHasValue;
+
+		/* Constructors */
+
+		/// <summary>
+		/// Initializes a new instance of this class.
+		/// </summary>
+		public DecimalPropDefDataContract()
+		{
+			// Marks new instances with this type's name, the same key used for subtype lookup on
+			// the way back in.
+			__TypeValue = @"urn:pelmedex.com:ipa:decimalPropDef";
+		}
+		/// <summary>
+		/// Initializes an instance of this class from JSON.
+		/// </summary>
+		protected DecimalPropDefDataContract(IDictionary<string, object> json)
+			: base(json)
+		{
+			// Assigns through the property, so InitialValuesHasValue is set along with the value.
+			// The values stay strings.
+			json.SetValue(
+				_InitialValuesPropertyName,
+				(v) => InitialValues = v,
+				o0 => JsonConverters.ToList(o0, JsonConverters.ToString),
+				JsonBuilderOptions.OmitIfDefault,
+				"DecimalPropDefDataContract");
+			// Nested rules go through the rules type's ConvertFromJson, so registered subtypes of
+			// the rules are built as well.
+			json.SetValue(
+				_RulesPropertyName,
+				(v) => Rules = v,
+				o0 => JsonConverters.ToObject(o0, DecimaldataValidationRulesDataContract.ConvertFromJson),
+				JsonBuilderOptions.OmitIfDefault,
+				"DecimalPropDefDataContract");
+		}
+
+		/* Properties */
+
+		/// <summary>
+		/// Gets the value of the InitialValues property.
+		/// "Initial values" for a type definition are values a static simple attribute will initialize to when created.
+		/// </summary>
+		public List<string> InitialValues
+		{
+			get { return _InitialValues; }
+			// Any assignment, null included, counts as set and is passed on to AddMember.
+			set
+			{
+				_InitialValues = value;
+				_InitialValuesHasValue = true;
+			}
+		}
+		/// <summary>
+		/// Gets whether the InitialValues property has a value.
+		/// </summary>
+		public bool InitialValuesHasValue
+		{
+			get { return _InitialValuesHasValue; }
+		}
+
+		/// <summary>
+		/// Gets the value of the Rules property.
+		/// Rules can be used to constrain a data type or to control how user interfaces might collect the values for a type.
+		/// </summary>
+		public DecimaldataValidationRulesDataContract Rules
+		{
+			get { return _Rules; }
+			// Assigning null still marks Rules as set.
+			set
+			{
+				_Rules = value;
+				_RulesHasValue = true;
+			}
+		}
+		/// <summary>
+		/// Gets whether the Rules property has a value.
+		/// </summary>
+		public bool RulesHasValue
+		{
+			get { return _RulesHasValue; }
+		}
+
+		/* Methods */
+
+		/// <summary>
+		/// Adds the members of this data contract into a builder.
+		/// </summary>
+		protected override void AddMembers(JsonBuilder builder)
+		{
+			// Base members are written first, so they come before initialValues and rules in the
+			// output.
+			base.AddMembers(builder);
+
+			// The HasValue flag goes along with the value, so a member that was never assigned can
+			// be told apart from one that was assigned.
+			builder.AddMember(
+				_InitialValuesPropertyName,
+				_InitialValues,
+				_InitialValuesHasValue,
+				JsonBuilderOptions.OmitIfDefault,
+				list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeString));
+			builder.AddMember(
+				_RulesPropertyName,
+				_Rules,
+				_RulesHasValue,
+				JsonBuilderOptions.OmitIfDefault,
+				JsonBuilder.SerializeDataContract<DecimaldataValidationRulesDataContract>);
+		}
+
+		/* Static Methods */
+
+		/// <summary>
+		/// Creates an instance of this class from a JSON string.
+		/// </summary>
+		public static DecimalPropDefDataContract CreateFromJson(string json)
+		{
+			return ConvertFromJson(JsonParser.ParseObject(json));
+		}
+		/// <summary>
+		/// Creates an instance of this class from a JSON dictionary.
+		/// </summary>
+		public static DecimalPropDefDataContract ConvertFromJson(IDictionary<string, object> json)
+		{
+			// With no type name, or one with no registered factory, this falls back to building
+			// this class.
+			var typeName = json.GetTypeNameOrNull();
+			if (typeName != null)
+			{
+				Func<IDictionary<string, object>, DecimalPropDefDataContract> factory;
+				if (_SubtypeFactories.TryGetValue(typeName, out factory))
+				{
+					return factory(json);
+				}
+			}
+			return new DecimalPropDefDataContract(json);
+		}
+
+		/// <summary>
+		/// Keyed by type name. A later registration under the same name replaces the earlier one.
+		/// </summary>
+		private static readonly Dictionary<string, Func<IDictionary<string, object>, DecimalPropDefDataContract>> _SubtypeFactories = new Dictionary<string, Func<IDictionary<string, object>, DecimalPropDefDataContract>>();
+
+		/// <summary>
+		/// Registers a subtype factory.
+		/// </summary>
+		public static void RegisterSubtype(string typeName, Func<IDictionary<string, object>, DecimalPropDefDataContract> factory)
+		{
+			// The indexer overwrites a duplicate name instead of throwing.
+			_SubtypeFactories[typeName] = factory;
+			// Also registered with the base class, so the base ConvertFromJson can dispatch to
+			// this subtype.
+			BasePropDefBasicSimpleDataContract.RegisterSubtype(typeName, factory);
+		}
+
+		/// <summary>
+		/// Returns a System.String that represents this instance.
+		/// </summary>
+		public override string ToString()
+		{
+			// "<not set>" marks a field that was never assigned. For a list, Convert.ToString
+			// gives the type name, not the items.
+			return string.Format("[DecimalPropDefDataContract: InitialValues='{0}', Rules='{1}']", _InitialValuesHasValue ? Convert.ToString(_InitialValues) : "<not set>", _RulesHasValue ? Convert.ToString(_Rules) : "<not set>");
+		}
+	}
+}

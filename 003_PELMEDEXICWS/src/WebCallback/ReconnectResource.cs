@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Globalization;
+using PELMEDEX.WebServices.Core;
+using Common = PELMEDEX.ICWS.Common;
+
+namespace PELMEDEX.ICWS.WebCallback
+{
+    /// <summary>
+	/// Services for managing web callback conversations.
+	/// </summary>
+    public partial class ReconnectResource : IResource
+    {
+        private readonly IWebServiceUtility _WebServiceUtility;
+
+        public ReconnectResource(IWebServiceUtility webServiceUtility)
+        {
+            _WebServiceUtility = webServiceUtility;
+        }
+
+        /// <summary>
+		/// Provide a new ISAPI port if your sockets disconnect or if the server terminates your connection.
+        /// none.
+		/// </summary>
+		///<param name="callbackReconnectRequestParameters">Query parameters</param>
+		///<param name="request">
+        /// CallbackReconnectRequestDataContract request data.
+        /// </param>
+		/// <returns>A task to track the completion of the HTTP request.
+        ///
+        /// The possible responses for the CallbackReconnect Web Services API operation.
+        ///
+        /// 
+        /// If reconnect succeeded, the server terminates the request and the connection will now be using the new port and connection ID after receiving this response.
+        /// Response400
+        /// The requestor did not provide valid parameters.
+        /// Response410
+        /// The requested interaction cannot be found or has been disconnected.
+        /// Response500
+        /// If the reconnect fails, a 500 error is returned and the connection will still be using the old port and connection ID. Possible causes are the interaction, or the session associated with the connection has been removed.
+        /// </returns>
+        public Task<CallbackReconnectResponses> CallbackReconnect(CallbackReconnectRequestParameters requestParameters, CallbackReconnectRequestDataContract request)
+        {
+            // Both arguments are checked on the calling thread before any request is sent.
+            if (requestParameters == null)
+            {
+                throw new ArgumentNullException("requestParameters");
+            }
+            if (request == null)
+            {
+                throw new ArgumentNullException("request");
+            }
+
+            int statusCode = -1;
+            
+            try
+            {
+                var responses = new CallbackReconnectResponses();
+                // The path for this operation is fixed, so GetUri never throws for missing
+                // parameters.
+                Uri uri = requestParameters.GetUri(_WebServiceUtility);
+                IDictionary<string, object> headers = requestParameters.GetHeaderParameters(_WebServiceUtility);
+              
+                // The request body is serialized before the call, so later changes to the request
+                // object do not affect this call.
+                Task<IWebServiceResponse> responseTask = _WebServiceUtility.CallAsync(uri, "POST", request.SerializeToJson(), headers);
+                
+                // ExecuteSynchronously runs the parsing on the thread that finished the call;
+                // TaskScheduler.Default stops it from using the caller's context.
+                return responseTask.ContinueWith(t =>
+                    {
+                        // Rethrowing the AggregateException makes the returned task fault with it
+                        // nested inside another AggregateException.
+                        if (t.IsFaulted)
+                            throw t.Exception ?? new Exception("Unable to execute web service call");
+
+                        // The response is disposed once the body is read, so nothing may keep a
+                        // reference to it after this block.
+                        using(IWebServiceResponse response = t.Result)
+                        {
+                            // Read the web response and set the result data
+                            responses.StatusCode = response.StatusCode;
+                            statusCode = (int)response.StatusCode;
+                            // 204 has no case because it has no body; it falls through to the
+                            // final return with only StatusCode set.
+                            switch (statusCode)
+                            {
+                                 
+                                case 400: 
+                                    {
+                                        /// The requestor did not provide valid parameters.
+                                        string content = response.ReadResponseAsString();   
+                                        // With a null body the case breaks out and the reply still
+                                        // returns, with its Response property left null.
+                                        if (content != null)
+                                        {
+                                            Common.ErrorDataContract responseBody = Common.ErrorDataContract.CreateFromJson(content);
+                                            
+                                            responses.Response400 = responseBody;
+                                            return responses;
+                                        }
+                                        
+                                        break;
+                                    }
+                                case 410: 
+                                    {
+                                        /// The requested interaction cannot be found or has been disconnected.
+                                        string content = response.ReadResponseAsString();   
+                                        if (content != null)
+                                        {
+                                            Common.ErrorDataContract responseBody = Common.ErrorDataContract.CreateFromJson(content);
+                                            
+                                            responses.Response410 = responseBody;
+                                            return responses;
+                                        }
+                                        
+                                        break;
+                                    }
+                                case 500: 
+                                    {
+                                        /// If the reconnect fails, a 500 error is returned and the connection will still be using the old port and connection ID. Possible causes are the interaction, or the session associated with the connection has been removed.
+                                        string content = response.ReadResponseAsString();   
+                                        if (content != null)
+                                        {
+                                            Common.ErrorDataContract responseBody = Common.ErrorDataContract.CreateFromJson(content);
+                                            
+                                            responses.Response500 = responseBody;
+                                            return responses;
+                                        }
+                                        
+                                        break;
+                                    }
+
+                                    }
+
+                            // If none of the above responses occurred, just return the responses object
+                            // and the caller can check the status code for the actual HTTP response code.
+                            return responses;
+                        }
+                    }, CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+
+        /// <summary>
+	    /// Container class for all optional parameters to this operation.
+	    /// </summary>
+	    public class CallbackReconnectRequestParameters
+	    {
+
+            #region Path segment and query string generation
+
+            /// <summary>
+            /// Gets the URI with query string based on the configured parameters.
+            /// </summary>
+            /// <param name="webServiceUtility">The web service utility object</param>
+            internal Uri GetUri(IWebServiceUtility webServiceUtility)
+            {
+                {
+                    // The path has no placeholders; everything the server needs is in the request
+                    // body.
+                    var path = string.Format(CultureInfo.InvariantCulture, "/icws/web-callback/reconnect");
+                    return webServiceUtility.CreateUri(path, GetQueryString());
+                }
+            }
+
+            /// <summary>
+            /// Gets the query string string generated from the parameters.
+            /// </summary>
+            private string GetQueryString()
+            {
+                // This operation has no query parameters.
+                return string.Empty;
+            }
+
+            #endregion  /// Path segment and query string generation
+
+            #region Request header generation
+
+            /// <summary>
+            /// Gets the dictionary of request headers to send to the server.
+            /// </summary>
+            /// <param name="webServiceUtility">The web service utility object</param>
+            internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+            {
+                // No extra headers; a new dictionary is returned on each call.
+                var headers = new Dictionary<string, object>();
+                return headers;
+            }
+
+            #endregion  /// Request header generation
+
+
+        }
+    }
+}

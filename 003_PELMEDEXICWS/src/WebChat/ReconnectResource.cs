@@ -1,0 +1,397 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Globalization;
+using System.Threading.Tasks;
+using PELMEDEX.WebServices.Core;
+
+using PELMEDEX.ICWS.Common;
+
+// Resource Namespace: icws/web-chat
+
+namespace PELMEDEX.ICWS.WebChat
+{
+    // This source and all other source within this file is generated from a template.
+    // Modification to this source may result in unwanted behaviors.
+    
+    /// <summary>
+    /// ICWS resource for interaction with ICWS service ReconnectResource.
+    /// </summary>
+    public class ReconnectResource : IResource
+    {
+        // This source and all other source within this file is generated from a template.
+        // Modification to this source may result in unwanted behaviors.
+        
+        private readonly IWebServiceUtility _WebServiceUtility;
+
+        /// <summary>
+        /// An PELMEDEX.ICWS.WebChat.ReconnectResource is used to communicate with the ReconnectResource ICWS service
+        /// </summary>
+        /// <param name="webServiceUtility">An object implementing IWebServiceUtility that will be used to perform web service calls.</param>
+        public ReconnectResource(IWebServiceUtility webServiceUtility)
+        {
+            // No null check is made here; a null utility fails only when ChatReconnect calls
+            // GetUri.
+            _WebServiceUtility = webServiceUtility;
+        }
+        
+        
+
+        
+        /// <summary>
+        /// Reconnect. Informs the service that the participant has reconnected.
+        /// </summary>
+        /// <param name="requestParameters">Container for URL parameters, query string parameters, and request modifiers.</param>
+    /// <param name="request">Modelled after ChatReconnectRequestDataContract</param>
+        public Task<ChatReconnectResponses> ChatReconnect(ChatReconnectRequestParameters requestParameters, ChatReconnectRequestDataContract request) 
+        {
+            // This source and all other source within this file is generated from a template.
+            // Modification to this source may result in unwanted behaviors.
+            
+            if (requestParameters == null)
+            {
+                // These checks run before the try and before any task exists, so null arguments
+                // throw directly to the caller.
+                throw new System.ArgumentNullException("requestParameters");
+            }
+            
+            if (request == null)
+            {
+                throw new System.ArgumentNullException("request");
+            }
+            
+            // This starts at -1 and is overwritten inside the continuation before the switch reads
+            // it. Each call's lambda captures its own copy.
+            int statusCode = -1;
+            
+                    
+
+            // The catch only rethrows. Synchronous failures while building the URI, headers or
+            // body still reach the caller directly.
+            try
+            {
+                var responses = new ChatReconnectResponses();
+
+                
+                // Unlike exit and typing-state, the reconnect URL carries no participant ID.
+                // Anything identifying the participant must travel in the serialized request body.
+                var uri = requestParameters.GetUri(_WebServiceUtility);
+                var headerParameters = requestParameters.GetHeaderParameters(_WebServiceUtility);
+                
+                // The body is serialized here, on the calling thread. Later changes to the request
+                // object are not sent.
+                var response = _WebServiceUtility.CallAsync(uri, "POST", request.SerializeToJson(), headerParameters);
+                // ExecuteSynchronously with TaskScheduler.Default means the continuation does not
+                // return to a captured UI or synchronization context.
+                return response.ContinueWith<ChatReconnectResponses>(t =>
+                {
+                    if (t.IsFaulted)
+                    {
+                        // Throwing t.Exception here wraps this AggregateException in another one
+                        // for the awaiting caller.
+                        throw t.Exception ?? new Exception("Unable to execute web service call");
+                    }
+                    
+                    // A cancelled call passes the IsFaulted check and throws here when t.Result is
+                    // read. The response is disposed at the end of this block, so bodies are read
+                    // inside it.
+                    using (var webServiceResponse = t.Result)
+                    {
+                        // StatusCode is always set, even when no response object is parsed.
+                        responses.StatusCode = webServiceResponse.StatusCode;
+                        statusCode = (int) webServiceResponse.StatusCode;
+                        switch (statusCode)
+                        {
+                            
+            // There is no case for 204, because success carries no body. Only the error codes 400,
+            // 410 and 500 are parsed.
+            case 400:
+                var responseBody400 = webServiceResponse.ReadResponseAsString();
+                // If the body reads as null, Response400 stays null and the final return runs, so
+                // the 400 handler receives null.
+                if (responseBody400 != null)
+                {
+                    var object400= PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(responseBody400);
+                    responses.Response400 = object400;
+                    return responses;
+                }
+                break;
+                            
+            case 410:
+                var responseBody410 = webServiceResponse.ReadResponseAsString();
+                if (responseBody410 != null)
+                {
+                    var object410= PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(responseBody410);
+                    responses.Response410 = object410;
+                    return responses;
+                }
+                break;
+                            
+            case 500:
+                var responseBody500 = webServiceResponse.ReadResponseAsString();
+                if (responseBody500 != null)
+                {
+                    var object500= PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(responseBody500);
+                    responses.Response500 = object500;
+                    return responses;
+                }
+                break;
+                            
+                        }
+                        
+                        
+                        
+                        
+                        
+                        // This is reached for 204, for unlisted codes, and for error codes whose
+                        // body was null.
+                        return responses;
+                        
+                    }
+                    
+                    
+                    
+                    
+                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+
+
+            }
+            catch (Exception)
+            {
+                // This rethrows unchanged and does not affect behaviour.
+                throw;
+            }
+            
+        }
+    
+        /// <summary>
+        /// Container for parameters for ChatReconnect
+        /// </summary>
+        public class ChatReconnectRequestParameters
+        {
+            // This source and all other source within this file is generated from a template.
+            // Modification to this source may result in unwanted behaviors.
+            
+            // QUERY STRING PARAMETERS
+            
+
+
+            // HEADER PARAMETERS
+            
+
+
+            // URL PARAMETERS
+            
+
+            
+
+            // REQUEST MODIFIERS
+            
+
+
+            internal Uri GetUri(IWebServiceUtility webServiceUtility)
+            {
+                // This is a fixed path with no placeholders, so nothing needs escaping.
+                string path = string.Format(CultureInfo.InvariantCulture, @"/icws/web-chat/reconnect");
+                
+                return webServiceUtility.CreateUri(path, GetQueryString());
+            }
+
+            private string GetQueryString()
+            {    
+                // There are no query parameters, so CreateUri always receives an empty query
+                // string.
+                return string.Empty;
+            }
+
+            internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+            {
+                // A new, empty dictionary is built on every call.
+                var headerParameters = new Dictionary<string, object>();
+                
+                
+                
+                
+                
+                
+                return headerParameters;
+            }    
+        }
+        
+        /// <summary>
+        /// Container for Responses for ChatReconnect
+        /// </summary>
+        public class ChatReconnectResponses
+        {
+            // This source and all other source within this file is generated from a template.
+            // Modification to this source may result in unwanted behaviors.
+
+            /// <summary>
+            /// Performs the specified action if the response object is a 204 response.
+            /// </summary>
+            /// <param name="handler">An action to handle a response object of this type and status code.</param>
+            public void PerformIfResponseIs204(Action handler)
+            {
+                // A null handler is ignored silently. The same applies to every Perform method in
+                // this class.
+                if (handler == null)
+                {
+                    return;
+                }
+                
+                // 204 has no response object, so only the status code is checked and the handler
+                // takes no argument.
+                if (this.StatusCode != HttpStatusCode.NoContent)
+                {
+                    return;
+                }
+                
+                handler();
+            }
+            /// <summary>Response object returned on a response with a status code of 400. (Bad Request)</summary>
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
+            
+            /// <summary>
+            /// Performs the specified action if the response object is a 400 response.
+            /// </summary>
+            /// <param name="handler">An action to handle a response object of this type and status code.</param>
+            public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            {
+                if (handler == null)
+                {
+                    return;
+                }
+                
+                // This checks only the status code. If the 400 body was null, the handler receives
+                // null.
+                if (this.StatusCode != HttpStatusCode.BadRequest)
+                {
+                    return;
+                }
+                
+                handler(this.Response400);
+            }
+            /// <summary>Response object returned on a response with a status code of 410. (Gone)</summary>
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
+            
+            /// <summary>
+            /// Performs the specified action if the response object is a 410 response.
+            /// </summary>
+            /// <param name="handler">An action to handle a response object of this type and status code.</param>
+            public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            {
+                if (handler == null)
+                {
+                    return;
+                }
+                
+                if (this.StatusCode != HttpStatusCode.Gone)
+                {
+                    return;
+                }
+                
+                handler(this.Response410);
+            }
+            /// <summary>Response object returned on a response with a status code of 500. (Internal Server Error)</summary>
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
+            
+            /// <summary>
+            /// Performs the specified action if the response object is a 500 response.
+            /// </summary>
+            /// <param name="handler">An action to handle a response object of this type and status code.</param>
+            public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            {
+                if (handler == null)
+                {
+                    return;
+                }
+                
+                if (this.StatusCode != HttpStatusCode.InternalServerError)
+                {
+                    return;
+                }
+                
+                handler(this.Response500);
+            }
+
+            
+            /// <summary>
+            /// Success means 200 to 299 inclusive. For example, 204 is success and 400 is not.
+            /// </summary>
+            private bool IsSuccessStatusCode(HttpStatusCode statusCode)
+            {
+                var statusCodeInt = (int) statusCode;
+                return statusCodeInt >= 200 && statusCodeInt < 300;
+            }
+            
+            /// <summary>
+            /// Performs the specified action if the response has a success status code (status code 200-299).
+            /// </summary>
+            /// <param name="handler">A generic action that takes a status code.</param>
+            public void PerformOnSuccessResponse(Action<HttpStatusCode> handler)
+            {
+                if (handler == null)
+                {
+                    return;
+                }
+                      
+                if (IsSuccessStatusCode(this.StatusCode))
+                {
+                    handler(this.StatusCode);
+                }
+            }
+            
+            /// <summary>
+            /// Performs the specified action if the response has a failure status code (status code 400-599).
+            /// </summary>
+            /// <param name="handler">A generic action that takes a status code.</param>
+            public void PerformOnFailureResponse(Action<HttpStatusCode> handler)
+            {
+                if (handler == null)
+                {
+                    return;
+                }
+                
+                // Any code outside 200 to 299 counts as failure, including 1xx and 3xx codes.
+                if (!this.IsSuccessStatusCode(this.StatusCode))
+                {
+                    handler(this.StatusCode);
+                }
+            }
+            
+            /// <summary>
+            /// Performs the specified action if the response status code was not one of those listed as a response for this method.
+            /// </summary>
+            /// <param name="handler">A generic action that takes a status code.</param>
+            public void PerformDefault(Action<HttpStatusCode> handler)
+            {
+                if (handler == null)
+                {
+                    return;
+                }
+                
+                 
+                // The listed codes fall through to one return, so the handler sees only codes
+                // without a dedicated method. Keep this list matched to those methods.
+                switch (this.StatusCode)
+                {
+                    case HttpStatusCode.NoContent:
+                                        
+                    case HttpStatusCode.BadRequest:
+                                        
+                    case HttpStatusCode.Gone:
+                                        
+                    case HttpStatusCode.InternalServerError:
+                         
+                        return; 
+                }
+                
+                handler(this.StatusCode);
+            }
+            
+            /// <summary>Returned HTTP status code.</summary>
+            public HttpStatusCode StatusCode { get; set; }
+
+        }
+    }
+}
