@@ -2,6 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 
+[assembly: VeltaNia.PELMEDEXModuleRegistration]
+
 namespace VeltaNia
 {
 	/// <summary>

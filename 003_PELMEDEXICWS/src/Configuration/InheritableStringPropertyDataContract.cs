@@ -5,7 +5,6 @@ namespace PELMEDEX.ICWS.Configuration
 	using System;
 	using System.Collections.Generic;
 	using PELMEDEX.WebServices.Core;
-	using PELMEDEX.WebServices.Core.Http;
 
 	/// <summary>
 	/// Holds one text setting as its own value, the value in force, the value passed down and the

@@ -5,7 +5,6 @@ namespace PELMEDEX.ICWS.Configuration
 	using System;
 	using System.Collections.Generic;
 	using PELMEDEX.WebServices.Core;
-	using PELMEDEX.WebServices.Core.Http;
 
 	/// <summary>
 	/// Describes one source a yes/no setting was inherited from: the configuration object, its kind

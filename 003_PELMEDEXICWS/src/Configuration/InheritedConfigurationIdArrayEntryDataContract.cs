@@ -30,11 +30,11 @@ namespace PELMEDEX.ICWS.Configuration
         protected InheritedConfigurationIdArrayEntryDataContract(IDictionary<string, object> json)
             : base(json)
         {
-            json.SetValue(_FromPropertyName, v => From = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), nameOfObject: "InheritedConfigurationIdArrayEntryDataContract");
-            json.SetValue(_ObjectTypePropertyName, v => ObjectType = v, JsonSerializedEnumConverters.ToInheritedFromTypeDataContract, nameOfObject: "InheritedConfigurationIdArrayEntryDataContract");
+            json.SetValue(_FromPropertyName, v => From = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), contractName: "InheritedConfigurationIdArrayEntryDataContract");
+            json.SetValue(_ObjectTypePropertyName, v => ObjectType = v, JsonSerializedEnumConverters.ToInheritedFromTypeDataContract, contractName: "InheritedConfigurationIdArrayEntryDataContract");
             // Each element of the "values" array is converted on its own with the identifier
             // converter, so the order of the list follows the JSON array.
-            json.SetValue(_ValuesPropertyName, v => Values = v, o => JsonConverters.ToList(o, p0 => JsonConverters.ToObject(p0, ConfigurationIdDataContract.ConvertFromJson)), nameOfObject: "InheritedConfigurationIdArrayEntryDataContract");
+            json.SetValue(_ValuesPropertyName, v => Values = v, o => JsonConverters.ToList(o, p0 => JsonConverters.ToObject(p0, ConfigurationIdDataContract.ConvertFromJson)), contractName: "InheritedConfigurationIdArrayEntryDataContract");
         }
 
         public ConfigurationIdDataContract From

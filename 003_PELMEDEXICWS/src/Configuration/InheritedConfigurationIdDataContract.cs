@@ -40,9 +40,9 @@ namespace PELMEDEX.ICWS.Configuration
         protected InheritedConfigurationIdDataContract(IDictionary<string, object> json)
             : base(json)
         {
-            json.SetValue(_FromPropertyName, v => From = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), nameOfObject: "InheritedConfigurationIdDataContract");
-            json.SetValue(_ObjectTypePropertyName, v => ObjectType = v, JsonSerializedEnumConverters.ToInheritedFromTypeDataContract, nameOfObject: "InheritedConfigurationIdDataContract");
-            json.SetValue(_ValuesPropertyName, v => Values = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), nameOfObject: "InheritedConfigurationIdDataContract");
+            json.SetValue(_FromPropertyName, v => From = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), contractName: "InheritedConfigurationIdDataContract");
+            json.SetValue(_ObjectTypePropertyName, v => ObjectType = v, JsonSerializedEnumConverters.ToInheritedFromTypeDataContract, contractName: "InheritedConfigurationIdDataContract");
+            json.SetValue(_ValuesPropertyName, v => Values = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), contractName: "InheritedConfigurationIdDataContract");
         }
 
         public ConfigurationIdDataContract From

@@ -34,12 +34,12 @@ namespace PELMEDEX.ICWS.Configuration
         protected InheritedDurationDataContract(IDictionary<string, object> json)
             : base(json)
         {
-            json.SetValue(_FromPropertyName, v => From = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), nameOfObject: "InheritedDurationDataContract");
-            json.SetValue(_ObjectTypePropertyName, v => ObjectType = v, JsonSerializedEnumConverters.ToInheritedFromTypeDataContract, nameOfObject: "InheritedDurationDataContract");
+            json.SetValue(_FromPropertyName, v => From = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), contractName: "InheritedDurationDataContract");
+            json.SetValue(_ObjectTypePropertyName, v => ObjectType = v, JsonSerializedEnumConverters.ToInheritedFromTypeDataContract, contractName: "InheritedDurationDataContract");
             // The duration is read by JsonConverters.ToTimeSpan and written back by
             // JsonBuilder.SerializeDuration. Both should keep using the same format so a round
             // trip reproduces the value.
-            json.SetValue(_ValuesPropertyName, v => Values = v, JsonConverters.ToTimeSpan, nameOfObject: "InheritedDurationDataContract");
+            json.SetValue(_ValuesPropertyName, v => Values = v, JsonConverters.ToTimeSpan, contractName: "InheritedDurationDataContract");
         }
 
         public ConfigurationIdDataContract From

@@ -30,12 +30,12 @@ namespace PELMEDEX.ICWS.Configuration
         protected InheritedGroupedConfigurationIdDataContract(IDictionary<string, object> json)
             : base(json)
         {
-            json.SetValue(_FromPropertyName, v => From = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), nameOfObject: "InheritedGroupedConfigurationIdDataContract");
-            json.SetValue(_ObjectTypePropertyName, v => ObjectType = v, JsonSerializedEnumConverters.ToInheritedFromTypeDataContract, nameOfObject: "InheritedGroupedConfigurationIdDataContract");
+            json.SetValue(_FromPropertyName, v => From = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), contractName: "InheritedGroupedConfigurationIdDataContract");
+            json.SetValue(_ObjectTypePropertyName, v => ObjectType = v, JsonSerializedEnumConverters.ToInheritedFromTypeDataContract, contractName: "InheritedGroupedConfigurationIdDataContract");
             // Array elements are converted with
             // GroupedConfigurationIdDataContract.ConvertFromJson, so a subtype registered on that
             // class applies to each element.
-            json.SetValue(_ValuesPropertyName, v => Values = v, o => JsonConverters.ToList(o, p0 => JsonConverters.ToObject(p0, GroupedConfigurationIdDataContract.ConvertFromJson)), nameOfObject: "InheritedGroupedConfigurationIdDataContract");
+            json.SetValue(_ValuesPropertyName, v => Values = v, o => JsonConverters.ToList(o, p0 => JsonConverters.ToObject(p0, GroupedConfigurationIdDataContract.ConvertFromJson)), contractName: "InheritedGroupedConfigurationIdDataContract");
         }
 
         public ConfigurationIdDataContract From

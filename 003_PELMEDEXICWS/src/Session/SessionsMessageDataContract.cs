@@ -3,7 +3,7 @@ using PELMEDEX.WebServices.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Message = PELMEDEX.ICWS.Messaging.Message;
+using Message = PELMEDEX.ICWS.Messaging.MessageDataContract;
 using MessageDataContract = PELMEDEX.ICWS.Messaging.MessageDataContract;
 
 namespace PELMEDEX.ICWS.Session

@@ -3,7 +3,6 @@ using PELMEDEX.WebServices.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ISubscription = PELMEDEX.ICWS.Subscription.ISubscription;
 
 namespace PELMEDEX.ICWS.Session
 {

@@ -1,0 +1,286 @@
+// Stand-in for the contact-center server (the real host can't be had here). Plain and small:
+// every reply is computed from what the calls sent. Logins open sessions, each session call needs
+// its CSRF header and cookie, and everything else under a session is an in-memory JSON store
+// keyed by path.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Logging;
+
+namespace IcwsServer
+{
+	public static class StandIn
+	{
+		const string				_CsrfHeader							= "PELMEDEX-ICWS-CSRF-Token";
+		const string				_SessionHeader						= "PELMEDEX-ICWS-Session-ID";
+		const string				_ContentType						= "application/vnd.pelmedex.icws+JSON; charset=utf-8";
+
+		/// <summary>
+		/// Builds the server on 127.0.0.1; port 0 takes a free port, which app.Urls shows once
+		/// started.
+		/// </summary>
+		public static WebApplication Build(int port)
+		{
+			var builder								= WebApplication.CreateSlimBuilder();
+			builder.WebHost.UseUrls("http://127.0.0.1:" + port);
+			builder.Logging.SetMinimumLevel(LogLevel.Warning);
+			var app									= builder.Build();
+			var state								= new ServerState();
+			app.Run(context => Handle(context, state));
+			return app;
+		}
+
+		class Session
+		{
+			public string			Id;
+			public string			CsrfToken;
+			public string			CookieName;
+			public string			CookieValue;
+			public string			UserId;
+		}
+
+		class ServerState
+		{
+			public readonly ConcurrentDictionary<string, Session>		Sessions	= new ConcurrentDictionary<string, Session>();
+			public readonly Dictionary<string, JsonObject>				Store		= new Dictionary<string, JsonObject>();
+			public int													NextId;
+		}
+
+		static async Task Handle(HttpContext context, ServerState state)
+		{
+			var request								= context.Request;
+			string body								= await new StreamReader(request.Body).ReadToEndAsync();
+			string[] segments						= request.Path.Value.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToArray();
+
+			if(segments.Length < 2 || segments[0] != "icws")
+			{
+				await Reply(context, 404, Error("error.request.notFound", "No such route: " + request.Path));
+				return;
+			}
+
+			if(segments[1] == "connection")
+			{
+				await HandleConnection(context, state, segments, body);
+				return;
+			}
+
+			Session session;
+			if(!state.Sessions.TryGetValue(segments[1], out session) || !IsAuthorized(request, session))
+			{
+				await Reply(context, 401, Error("error.request.connection.authenticationFailure", "The session, its CSRF token or its cookie is missing or wrong."));
+				return;
+			}
+
+			string path								= string.Join("/", segments.Skip(2));
+			if(path == "connection")
+			{
+				if(HttpMethods.IsDelete(request.Method))
+				{
+					state.Sessions.TryRemove(session.Id, out session);
+					await Reply(context, 200, null);
+					return;
+				}
+				// ConnectionState 1 is "up": the session was found and checked above.
+				await Reply(context, 200, new JsonObject { ["connectionState"] = 1 });
+				return;
+			}
+
+			int status;
+			JsonNode reply;
+			lock(state.Store)
+			{
+				HandleStore(context, state, path, body, out status, out reply);
+			}
+			await Reply(context, status, reply);
+		}
+
+		static async Task HandleConnection(HttpContext context, ServerState state, string[] segments, string body)
+		{
+			var request								= context.Request;
+			string route							= string.Join("/", segments.Skip(2));
+			if(route == "" && HttpMethods.IsPost(request.Method))
+			{
+				JsonObject login					= ParseObject(body);
+				string userId						= (string)login?["userID"];
+				string password						= (string)login?["password"];
+				if(string.IsNullOrEmpty(userId) || string.IsNullOrEmpty(password))
+				{
+					await Reply(context, 400, Error("error.request.connection.authenticationFailure", "The authentication process failed: a user ID and a password are required."));
+					return;
+				}
+
+				var session							= new Session
+				{
+					Id								= Guid.NewGuid().ToString("N"),
+					CsrfToken						= Guid.NewGuid().ToString("N"),
+					CookieValue						= Guid.NewGuid().ToString("N"),
+					UserId							= userId
+				};
+				session.CookieName					= "icws_" + session.Id;
+				state.Sessions[session.Id]			= session;
+
+				var headers							= context.Response.Headers;
+				headers[_CsrfHeader]				= session.CsrfToken;
+				headers[_SessionHeader]				= session.Id;
+				headers["Location"]					= "/icws/" + session.Id + "/connection";
+				headers["Set-Cookie"]				= session.CookieName + "=" + session.CookieValue + "; Path=/icws/" + session.Id + "; HttpOnly";
+				await Reply(context, 201, new JsonObject
+				{
+					["csrfToken"]					= session.CsrfToken,
+					["sessionId"]					= session.Id,
+					["userID"]						= userId,
+					["userDisplayName"]				= userId,
+					["icServer"]					= request.Host.Host,
+					["alternateHostList"]			= new JsonArray()
+				});
+				return;
+			}
+
+			if(route == "version" && HttpMethods.IsGet(request.Method))
+			{
+				// The stand-in reports its own assembly version.
+				Version version						= typeof(StandIn).Assembly.GetName().Version;
+				await Reply(context, 200, new JsonObject
+				{
+					["majorVersion"]				= version.Major.ToString(),
+					["minorVersion"]				= version.Minor.ToString(),
+					["su"]							= version.Revision.ToString(),
+					["build"]						= version.Build.ToString(),
+					["productId"]					= typeof(StandIn).Assembly.GetName().Name,
+					["codebaseId"]					= version.ToString()
+				});
+				return;
+			}
+
+			await Reply(context, 404, Error("error.request.notFound", "No such route: " + request.Path));
+		}
+
+		static bool IsAuthorized(HttpRequest request, Session session)
+		{
+			string cookies							= request.Headers["Cookie"].ToString();
+			bool hasCookie							= cookies.Split(';').Any(pair => pair.Trim() == session.CookieName + "=" + session.CookieValue);
+			return hasCookie && request.Headers[_CsrfHeader].ToString() == session.CsrfToken;
+		}
+
+		/// <summary>
+		/// PUT stores (merges) the body, GET returns it or the items below a collection path, POST
+		/// adds an item under a new id, DELETE removes; a path never written is a 404.
+		/// </summary>
+		static void HandleStore(HttpContext context, ServerState state, string path, string body, out int status, out JsonNode reply)
+		{
+			var store								= state.Store;
+			string method							= context.Request.Method;
+			JsonObject stored;
+			store.TryGetValue(path, out stored);
+
+			if(HttpMethods.IsPut(method))
+			{
+				JsonObject update					= ParseObject(body) ?? new JsonObject();
+				if(stored == null)
+				{
+					stored							= new JsonObject();
+					store[path]						= stored;
+				}
+				foreach(var member in update.ToList())
+				{
+					update.Remove(member.Key);
+					stored[member.Key]				= member.Value;
+				}
+				status								= 200;
+				reply								= Identified(stored, path, path.Split('/').Last());
+				return;
+			}
+
+			if(HttpMethods.IsPost(method))
+			{
+				JsonObject item						= ParseObject(body) ?? new JsonObject();
+				string id							= (string)item["configurationId"]?["id"] ?? (++state.NextId).ToString();
+				string itemPath						= path + "/" + id;
+				store[itemPath]						= item;
+				context.Response.Headers["Location"] = "/icws/" + context.Request.Path.Value.Split('/')[2] + "/" + itemPath;
+				status								= 201;
+				reply								= Identified(item, itemPath, id);
+				return;
+			}
+
+			List<string> children					= store.Keys.Where(key => key.StartsWith(path + "/") && key.IndexOf('/', path.Length + 1) < 0).ToList();
+			if(HttpMethods.IsDelete(method))
+			{
+				if(stored == null)
+				{
+					status							= 404;
+					reply							= Error("error.request.notFound", "Nothing is stored at " + path + ".");
+					return;
+				}
+				store.Remove(path);
+				status								= 200;
+				reply								= null;
+				return;
+			}
+
+			if(stored != null)
+			{
+				status								= 200;
+				reply								= stored.DeepClone();
+				return;
+			}
+			if(children.Count > 0)
+			{
+				var items							= new JsonArray();
+				foreach(string child in children)
+				{
+					items.Add(Identified(store[child], child, child.Split('/').Last()));
+				}
+				status								= 200;
+				reply								= new JsonObject { ["items"] = items };
+				return;
+			}
+
+			status									= 404;
+			reply									= Error("error.request.notFound", "Nothing is stored at " + path + ".");
+		}
+
+		/// <summary>
+		/// A copy of the item with the id members that response contracts read: "id" and a
+		/// "configurationId" of id, display name and uri.
+		/// </summary>
+		static JsonObject Identified(JsonObject item, string path, string id)
+		{
+			var copy								= (JsonObject)item.DeepClone();
+			copy["id"]								??= id;
+			var configurationId						= copy["configurationId"] as JsonObject ?? new JsonObject();
+			configurationId["id"]					??= id;
+			configurationId["displayName"]			??= id;
+			configurationId["uri"]					??= "/" + path;
+			copy["configurationId"]					= configurationId;
+			return copy;
+		}
+
+		static JsonObject ParseObject(string body)
+		{
+			return string.IsNullOrWhiteSpace(body) ? null : JsonNode.Parse(body) as JsonObject;
+		}
+
+		static JsonObject Error(string errorId, string message)
+		{
+			return new JsonObject { ["errorId"] = errorId, ["message"] = message };
+		}
+
+		static async Task Reply(HttpContext context, int status, JsonNode body)
+		{
+			context.Response.StatusCode				= status;
+			if(body != null)
+			{
+				context.Response.ContentType		= _ContentType;
+				await context.Response.WriteAsync(body.ToJsonString());
+			}
+		}
+	}
+}
