@@ -13,7 +13,7 @@ namespace PELMEDEX.ICWS.Alerts
 		{
 		}
 
-		protected AlertConditionDataContract(System.Collections.Generic.IDictionary<string, object> json)
+		protected AlertConditionDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
 			: base(json)
 		{
 			// An explicit null id counts as set because of EmitNullIsSet.
@@ -72,13 +72,13 @@ namespace PELMEDEX.ICWS.Alerts
 
 		public static AlertConditionDataContract CreateFromJson(string json)
 		{
-			return AlertConditionDataContract.ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return AlertConditionDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
-		public static AlertConditionDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static AlertConditionDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			string typeName;
-			System.Func<System.Collections.Generic.IDictionary<string, object>, AlertConditionDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, AlertConditionDataContract> factory;
 			// A condition with no or unknown type name becomes a plain base instance holding only
 			// id and comparison.
 			if ((typeName = PELMEDEX.WebServices.Core.DictionaryExtensions.GetTypeNameOrNull(json)) != null && AlertConditionDataContract._SubtypeFactories.TryGetValue(typeName, out factory))
@@ -91,14 +91,14 @@ namespace PELMEDEX.ICWS.Alerts
 			}
 		}
 
-		public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, AlertConditionDataContract> factory)
+		public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, AlertConditionDataContract> factory)
 		{
 			AlertConditionDataContract._SubtypeFactories[typeName] = factory;
 		}
 
 		public override string ToString()
 		{
-			return string.Format("[AlertConditionDataContract: AlertConditionId='{0}', AlertConditionComparison='{1}']", this._AlertConditionIdHasValue ? System.Convert.ToString(this._AlertConditionId) : "<not set>", this._AlertConditionComparisonHasValue ? System.Convert.ToString(this._AlertConditionComparison) : "<not set>");
+			return string.Format("[AlertConditionDataContract: AlertConditionId='{0}', AlertConditionComparison='{1}']", this._AlertConditionIdHasValue ? global::System.Convert.ToString(this._AlertConditionId) : "<not set>", this._AlertConditionComparisonHasValue ? global::System.Convert.ToString(this._AlertConditionComparison) : "<not set>");
 		}
 
 		private const string _AlertConditionIdPropertyName = "alertConditionId";
@@ -107,7 +107,7 @@ namespace PELMEDEX.ICWS.Alerts
 		private bool _AlertConditionIdHasValue;
 		private AlertConditionComparisonDataContract _AlertConditionComparison;
 		private bool _AlertConditionComparisonHasValue;
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, AlertConditionDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, AlertConditionDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, AlertConditionDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, AlertConditionDataContract>>();
 	}
 }
 

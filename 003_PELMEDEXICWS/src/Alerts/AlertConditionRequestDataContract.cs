@@ -13,7 +13,7 @@ namespace PELMEDEX.ICWS.Alerts
 		{
 		}
 
-		protected AlertConditionRequestDataContract(System.Collections.Generic.IDictionary<string, object> json)
+		protected AlertConditionRequestDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
 			: base(json)
 		{
 			// An explicit null id counts as set, so a null id is echoed back on write instead of
@@ -56,13 +56,13 @@ namespace PELMEDEX.ICWS.Alerts
 
 		public static AlertConditionRequestDataContract CreateFromJson(string json)
 		{
-			return AlertConditionRequestDataContract.ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return AlertConditionRequestDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
-		public static AlertConditionRequestDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static AlertConditionRequestDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			string typeName;
-			System.Func<System.Collections.Generic.IDictionary<string, object>, AlertConditionRequestDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, AlertConditionRequestDataContract> factory;
 			// Missing or unregistered type names yield a plain base instance carrying only the id.
 			if ((typeName = PELMEDEX.WebServices.Core.DictionaryExtensions.GetTypeNameOrNull(json)) != null && AlertConditionRequestDataContract._SubtypeFactories.TryGetValue(typeName, out factory))
 			{
@@ -77,20 +77,20 @@ namespace PELMEDEX.ICWS.Alerts
 		/// <summary>
 		/// Registering an existing name, including a built-in one, replaces its factory.
 		/// </summary>
-		public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, AlertConditionRequestDataContract> factory)
+		public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, AlertConditionRequestDataContract> factory)
 		{
 			AlertConditionRequestDataContract._SubtypeFactories[typeName] = factory;
 		}
 
 		public override string ToString()
 		{
-			return string.Format("[AlertConditionRequestDataContract: AlertConditionId='{0}']", this._AlertConditionIdHasValue ? System.Convert.ToString(this._AlertConditionId) : "<not set>");
+			return string.Format("[AlertConditionRequestDataContract: AlertConditionId='{0}']", this._AlertConditionIdHasValue ? global::System.Convert.ToString(this._AlertConditionId) : "<not set>");
 		}
 
 		private const string _AlertConditionIdPropertyName = "alertConditionId";
 		private string _AlertConditionId;
 		private bool _AlertConditionIdHasValue;
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, AlertConditionRequestDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, AlertConditionRequestDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, AlertConditionRequestDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, AlertConditionRequestDataContract>>();
 	}
 }
 

@@ -2,8 +2,8 @@
 
 namespace PELMEDEX.ICWS.Alerts
 {
-	using System;
-	using System.Collections.Generic;
+	using global::System;
+	using global::System.Collections.Generic;
 	using PELMEDEX.WebServices.Core;
 
 	//Represents an alert rule

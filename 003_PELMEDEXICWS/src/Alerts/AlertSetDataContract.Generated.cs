@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Alerts
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
     /// <summary>
     /// Data shape for an alert set. Each field keeps a separate flag recording whether it was set,
@@ -23,11 +23,11 @@ namespace PELMEDEX.ICWS.Alerts
         private bool _AlertDefinitionsHasValue;
         private string _AlertSetId;
         private bool _AlertSetIdHasValue;
-        private System.DateTime _Created;
+        private global::System.DateTime _Created;
         private bool _CreatedHasValue;
         private string _OwnerDisplayName;
         private bool _OwnerDisplayNameHasValue;
-        private System.DateTime _Modified;
+        private global::System.DateTime _Modified;
         private bool _ModifiedHasValue;
         private string _ModifiedBy;
         private bool _ModifiedByHasValue;
@@ -66,9 +66,9 @@ namespace PELMEDEX.ICWS.Alerts
             // any subtype registered there is produced per element instead of the base type.
             json.SetValue<List<AlertDefinitionDataContract>>(_AlertDefinitionsPropertyName, v => AlertDefinitions = v, (o0 => JsonConverters.ToList(o0, (o1 => JsonConverters.ToObject(o1, AlertDefinitionDataContract.ConvertFromJson)))), JsonBuilderOptions.None, "AlertSetDataContract");
             json.SetValue<string>(_AlertSetIdPropertyName, v => AlertSetId = v, JsonConverters.ToString, JsonBuilderOptions.None, "AlertSetDataContract");
-            json.SetValue<System.DateTime>(_CreatedPropertyName, v => Created = v, JsonConverters.ToDateTime, JsonBuilderOptions.None, "AlertSetDataContract");
+            json.SetValue<global::System.DateTime>(_CreatedPropertyName, v => Created = v, JsonConverters.ToDateTime, JsonBuilderOptions.None, "AlertSetDataContract");
             json.SetValue<string>(_OwnerDisplayNamePropertyName, v => OwnerDisplayName = v, JsonConverters.ToString, JsonBuilderOptions.None, "AlertSetDataContract");
-            json.SetValue<System.DateTime>(_ModifiedPropertyName, v => Modified = v, JsonConverters.ToDateTime, JsonBuilderOptions.None, "AlertSetDataContract");
+            json.SetValue<global::System.DateTime>(_ModifiedPropertyName, v => Modified = v, JsonConverters.ToDateTime, JsonBuilderOptions.None, "AlertSetDataContract");
             json.SetValue<string>(_ModifiedByPropertyName, v => ModifiedBy = v, JsonConverters.ToString, JsonBuilderOptions.None, "AlertSetDataContract");
             // The three subscription flags pass AllowOmittedResponseMembers where the other fields
             // pass None. If the option means what its name says, a response that lacks them is
@@ -146,7 +146,7 @@ namespace PELMEDEX.ICWS.Alerts
         /// <remarks>
         /// If the property has not been set, setting this property will set CreatedHasValue to true
         /// </remarks>
-        public System.DateTime Created
+        public global::System.DateTime Created
         {
             get
             {
@@ -208,7 +208,7 @@ namespace PELMEDEX.ICWS.Alerts
         /// <remarks>
         /// If the property has not been set, setting this property will set ModifiedHasValue to true
         /// </remarks>
-        public System.DateTime Modified
+        public global::System.DateTime Modified
         {
             get
             {
@@ -363,9 +363,9 @@ namespace PELMEDEX.ICWS.Alerts
             base.AddMembers(builder);
             builder.AddMember<List<AlertDefinitionDataContract>>(_AlertDefinitionsPropertyName, _AlertDefinitions, _AlertDefinitionsHasValue, JsonBuilderOptions.None, list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
             builder.AddMember<string>(_AlertSetIdPropertyName, _AlertSetId, _AlertSetIdHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
-            builder.AddMember<System.DateTime>(_CreatedPropertyName, _Created, _CreatedHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeDateTime);
+            builder.AddMember<global::System.DateTime>(_CreatedPropertyName, _Created, _CreatedHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeDateTime);
             builder.AddMember<string>(_OwnerDisplayNamePropertyName, _OwnerDisplayName, _OwnerDisplayNameHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
-            builder.AddMember<System.DateTime>(_ModifiedPropertyName, _Modified, _ModifiedHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeDateTime);
+            builder.AddMember<global::System.DateTime>(_ModifiedPropertyName, _Modified, _ModifiedHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeDateTime);
             builder.AddMember<string>(_ModifiedByPropertyName, _ModifiedBy, _ModifiedByHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
             builder.AddMember<bool>(_SubscribedByOtherPropertyName, _SubscribedByOther, _SubscribedByOtherHasValue, JsonBuilderOptions.AllowOmittedResponseMembers, JsonBuilder.SerializeBoolean);
             builder.AddMember<bool>(_SubscribedByOwnerPropertyName, _SubscribedByOwner, _SubscribedByOwnerHasValue, JsonBuilderOptions.AllowOmittedResponseMembers, JsonBuilder.SerializeBoolean);

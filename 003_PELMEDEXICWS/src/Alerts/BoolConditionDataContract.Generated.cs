@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Alerts
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
     /// <summary>
     /// Condition subtype that adds no fields. Its only difference from its base is the type name it

@@ -1,4 +1,5 @@
 using System;
+using PELMEDEX.WebServices.Core;
 
 namespace PELMEDEX.ICWS.Alerts
 {
@@ -17,11 +18,11 @@ namespace PELMEDEX.ICWS.Alerts
         /// Each value has a separate HasValue flag, because a null or empty collection that was set
         /// still differs from one that was never set.
         /// </summary>
-        private System.Collections.Generic.Dictionary<string, MemoDataContract> _Added;
+        private global::System.Collections.Generic.Dictionary<string, MemoDataContract> _Added;
         private bool _AddedHasValue;
-        private System.Collections.Generic.Dictionary<string, MemoDataContract> _Changed;
+        private global::System.Collections.Generic.Dictionary<string, MemoDataContract> _Changed;
         private bool _ChangedHasValue;
-        private System.Collections.Generic.List<string> _Removed;
+        private global::System.Collections.Generic.List<string> _Removed;
         private bool _RemovedHasValue;
 
         /// <summary>Initializes a new instance of type <c>MemoListMessageDataContract</c>. It is only really useful for subtypes; this constructor
@@ -34,20 +35,20 @@ namespace PELMEDEX.ICWS.Alerts
         }
 
         /// <summary>Initializes a new instance of type <c>MemoListMessageDataContract</c> from a JSON dictionary.</summary>
-        protected MemoListMessageDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected MemoListMessageDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             // All three members are Optional, so a message may carry any mix of added, changed and
             // removed entries; members missing from the JSON leave their HasValue flags false.
-            json.SetValue<System.Collections.Generic.Dictionary<string, MemoDataContract>>(_AddedPropertyName, v => { Added = v; }, o0 => PELMEDEX.WebServices.Core.JsonConverters.ToDictionary(o0, o1 => PELMEDEX.WebServices.Core.JsonConverters.ToObject(o1, MemoDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, "MemoListMessageDataContract");
-            json.SetValue<System.Collections.Generic.Dictionary<string, MemoDataContract>>(_ChangedPropertyName, v => { Changed = v; }, o0 => PELMEDEX.WebServices.Core.JsonConverters.ToDictionary(o0, o1 => PELMEDEX.WebServices.Core.JsonConverters.ToObject(o1, MemoDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, "MemoListMessageDataContract");
+            json.SetValue<global::System.Collections.Generic.Dictionary<string, MemoDataContract>>(_AddedPropertyName, v => { Added = v; }, o0 => PELMEDEX.WebServices.Core.JsonConverters.ToDictionary(o0, o1 => PELMEDEX.WebServices.Core.JsonConverters.ToObject(o1, MemoDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, "MemoListMessageDataContract");
+            json.SetValue<global::System.Collections.Generic.Dictionary<string, MemoDataContract>>(_ChangedPropertyName, v => { Changed = v; }, o0 => PELMEDEX.WebServices.Core.JsonConverters.ToDictionary(o0, o1 => PELMEDEX.WebServices.Core.JsonConverters.ToObject(o1, MemoDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, "MemoListMessageDataContract");
             // Removed entries are plain strings, while added and changed entries are full
             // MemoDataContract objects keyed by string.
-            json.SetValue<System.Collections.Generic.List<string>>(_RemovedPropertyName, v => { Removed = v; }, o0 => PELMEDEX.WebServices.Core.JsonConverters.ToList<string>(o0, PELMEDEX.WebServices.Core.JsonConverters.ToString), PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, "MemoListMessageDataContract");
+            json.SetValue<global::System.Collections.Generic.List<string>>(_RemovedPropertyName, v => { Removed = v; }, o0 => PELMEDEX.WebServices.Core.JsonConverters.ToList<string>(o0, PELMEDEX.WebServices.Core.JsonConverters.ToString), PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, "MemoListMessageDataContract");
         }
 
         /// <summary>Gets or sets a <c>System.Collections.Generic.Dictionary&lt;System.String, MemoDataContract&gt;</c>, .NET type.</summary>
-        public System.Collections.Generic.Dictionary<string, MemoDataContract> Added
+        public global::System.Collections.Generic.Dictionary<string, MemoDataContract> Added
         {
             get { return _Added; }
             // Any assignment, even null, marks the value as set, and nothing here ever clears the
@@ -60,7 +61,7 @@ namespace PELMEDEX.ICWS.Alerts
             get { return _AddedHasValue; }
         }
         /// <summary>Gets or sets a <c>System.Collections.Generic.Dictionary&lt;System.String, MemoDataContract&gt;</c>, .NET type.</summary>
-        public System.Collections.Generic.Dictionary<string, MemoDataContract> Changed
+        public global::System.Collections.Generic.Dictionary<string, MemoDataContract> Changed
         {
             get { return _Changed; }
             set { _Changed = value; _ChangedHasValue = true; }
@@ -71,7 +72,7 @@ namespace PELMEDEX.ICWS.Alerts
             get { return _ChangedHasValue; }
         }
         /// <summary>Gets or sets a <c>System.Collections.Generic.List&lt;System.String&gt;</c>, .NET type.</summary>
-        public System.Collections.Generic.List<string> Removed
+        public global::System.Collections.Generic.List<string> Removed
         {
             get { return _Removed; }
             set { _Removed = value; _RemovedHasValue = true; }
@@ -87,16 +88,16 @@ namespace PELMEDEX.ICWS.Alerts
             base.AddMembers(builder);
             // The HasValue flag, not a null check, decides whether the member is written, so a
             // value that was never assigned is left out of the output.
-            builder.AddMember<System.Collections.Generic.Dictionary<string, MemoDataContract>>(_AddedPropertyName, _Added, _AddedHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, dict0 => PELMEDEX.WebServices.Core.JsonBuilder.SerializeDictionary<MemoDataContract>(dict0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
-            builder.AddMember<System.Collections.Generic.Dictionary<string, MemoDataContract>>(_ChangedPropertyName, _Changed, _ChangedHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, dict0 => PELMEDEX.WebServices.Core.JsonBuilder.SerializeDictionary<MemoDataContract>(dict0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
-            builder.AddMember<System.Collections.Generic.List<string>>(_RemovedPropertyName, _Removed, _RemovedHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, list0 => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<string>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeString));
+            builder.AddMember<global::System.Collections.Generic.Dictionary<string, MemoDataContract>>(_AddedPropertyName, _Added, _AddedHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, dict0 => PELMEDEX.WebServices.Core.JsonBuilder.SerializeDictionary<MemoDataContract>(dict0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
+            builder.AddMember<global::System.Collections.Generic.Dictionary<string, MemoDataContract>>(_ChangedPropertyName, _Changed, _ChangedHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, dict0 => PELMEDEX.WebServices.Core.JsonBuilder.SerializeDictionary<MemoDataContract>(dict0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
+            builder.AddMember<global::System.Collections.Generic.List<string>>(_RemovedPropertyName, _Removed, _RemovedHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, list0 => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<string>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeString));
         }
 
         /// <summary>
         /// This starts empty and is filled only through RegisterSubtype. Until then every JSON
         /// object becomes this base type.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, MemoListMessageDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, MemoListMessageDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, MemoListMessageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, MemoListMessageDataContract>>();
 
         /// <summary>Creates a <c>MemoListMessageDataContract</c> instance from a JSON string.</summary>
         public static MemoListMessageDataContract CreateFromJson(string json)
@@ -105,10 +106,10 @@ namespace PELMEDEX.ICWS.Alerts
         }
 
         /// <summary>Creates a <c>MemoListMessageDataContract</c> instance from a parsed JSON dictionary.</summary>
-        public static MemoListMessageDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static MemoListMessageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             string jsonTypeName = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, MemoListMessageDataContract> jsonFactory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, MemoListMessageDataContract> jsonFactory;
             // A missing or unregistered type name falls back to this class rather than failing, so
             // unknown subtypes still parse, but only their base members are kept.
             return (jsonTypeName != null && _SubtypeFactories.TryGetValue(jsonTypeName, out jsonFactory)) ? jsonFactory(json) : new MemoListMessageDataContract(json);
@@ -117,7 +118,7 @@ namespace PELMEDEX.ICWS.Alerts
         /// <summary>Registers a subtype of <see cref="MemoListMessageDataContract">MemoListMessageDataContract</see>.</summary>
         /// <param name="typeName">The JSON <c>__type</c> property value that identifies this type.</param>
         /// <param name="factory">A function that will create an instance of this type from a JSON dictionary.</param>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, MemoListMessageDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, MemoListMessageDataContract> factory)
         {
             // A later registration under the same name replaces the earlier one. The factory is
             // also registered with the message base, so parsing a general message can produce the
@@ -130,7 +131,7 @@ namespace PELMEDEX.ICWS.Alerts
         {
             // Collections are shown with Convert.ToString, so the output gives the collection type
             // name, not its contents.
-            return string.Format("[MemoListMessageDataContract: Added='{0}', Changed='{1}', Removed='{2}']", _AddedHasValue ? System.Convert.ToString(_Added) : "<not set>", _ChangedHasValue ? System.Convert.ToString(_Changed) : "<not set>", _RemovedHasValue ? System.Convert.ToString(_Removed) : "<not set>");
+            return string.Format("[MemoListMessageDataContract: Added='{0}', Changed='{1}', Removed='{2}']", _AddedHasValue ? global::System.Convert.ToString(_Added) : "<not set>", _ChangedHasValue ? global::System.Convert.ToString(_Changed) : "<not set>", _RemovedHasValue ? global::System.Convert.ToString(_Removed) : "<not set>");
         }
     }
 }

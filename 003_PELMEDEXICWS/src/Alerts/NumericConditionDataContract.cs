@@ -1,4 +1,5 @@
 using System;
+using PELMEDEX.WebServices.Core;
 
 namespace PELMEDEX.ICWS.Alerts
 {
@@ -15,7 +16,7 @@ namespace PELMEDEX.ICWS.Alerts
         }
 
         /// <summary>Initializes a new instance of type <c>NumericConditionDataContract</c> from a JSON dictionary.</summary>
-        protected NumericConditionDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected NumericConditionDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
         }
@@ -32,7 +33,7 @@ namespace PELMEDEX.ICWS.Alerts
         /// The four built-in numeric kinds are registered here in advance, so a base-typed parse
         /// can yield them without any RegisterSubtype call.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, NumericConditionDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, NumericConditionDataContract>>()
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericConditionDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericConditionDataContract>>()
         {
             { "urn:pelmedex.com:alerts:numericDoubleCondition", json => NumericDoubleConditionDataContract.ConvertFromJson(json) },
             { "urn:pelmedex.com:alerts:numericIntCondition", json => NumericIntConditionDataContract.ConvertFromJson(json) },
@@ -47,10 +48,10 @@ namespace PELMEDEX.ICWS.Alerts
         }
 
         /// <summary>Creates a <c>NumericConditionDataContract</c> instance from a parsed JSON dictionary.</summary>
-        public static NumericConditionDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static NumericConditionDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             string jsonTypeName = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, NumericConditionDataContract> jsonFactory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericConditionDataContract> jsonFactory;
             // An unknown or missing type name yields a bare NumericConditionDataContract, which
             // has no limit values at all.
             return (jsonTypeName != null && _SubtypeFactories.TryGetValue(jsonTypeName, out jsonFactory)) ? jsonFactory(json) : new NumericConditionDataContract(json);
@@ -59,7 +60,7 @@ namespace PELMEDEX.ICWS.Alerts
         /// <summary>Registers a subtype of <see cref="NumericConditionDataContract">NumericConditionDataContract</see>.</summary>
         /// <param name="typeName">The JSON <c>__type</c> property value that identifies this type.</param>
         /// <param name="factory">A function that will create an instance of this type from a JSON dictionary.</param>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, NumericConditionDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericConditionDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
             // Registering also goes up to the alert condition base, so a parse through either

@@ -1,4 +1,5 @@
 using System;
+using PELMEDEX.WebServices.Core;
 
 namespace PELMEDEX.ICWS.Alerts
 {
@@ -22,7 +23,7 @@ namespace PELMEDEX.ICWS.Alerts
         }
 
         /// <summary>Initializes a new instance of type <c>NumericConditionRequestDataContract</c> from a JSON dictionary.</summary>
-        protected NumericConditionRequestDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected NumericConditionRequestDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             // Options are None here, not Optional. Whether a missing key is rejected depends on
@@ -56,7 +57,7 @@ namespace PELMEDEX.ICWS.Alerts
         /// The keys carry a "Request" suffix that sets them apart from the stored-condition names,
         /// so the two families never pick each other's factories.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, NumericConditionRequestDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, NumericConditionRequestDataContract>>()
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericConditionRequestDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericConditionRequestDataContract>>()
         {
             { "urn:pelmedex.com:alerts:numericDoubleConditionRequest", json => NumericDoubleConditionRequestDataContract.ConvertFromJson(json) },
             { "urn:pelmedex.com:alerts:numericIntConditionRequest", json => NumericIntConditionRequestDataContract.ConvertFromJson(json) },
@@ -71,10 +72,10 @@ namespace PELMEDEX.ICWS.Alerts
         }
 
         /// <summary>Creates a <c>NumericConditionRequestDataContract</c> instance from a parsed JSON dictionary.</summary>
-        public static NumericConditionRequestDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static NumericConditionRequestDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             string jsonTypeName = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, NumericConditionRequestDataContract> jsonFactory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericConditionRequestDataContract> jsonFactory;
             // If the type name is not in the table, a base request object is built that holds only
             // the comparison.
             return (jsonTypeName != null && _SubtypeFactories.TryGetValue(jsonTypeName, out jsonFactory)) ? jsonFactory(json) : new NumericConditionRequestDataContract(json);
@@ -83,7 +84,7 @@ namespace PELMEDEX.ICWS.Alerts
         /// <summary>Registers a subtype of <see cref="NumericConditionRequestDataContract">NumericConditionRequestDataContract</see>.</summary>
         /// <param name="typeName">The JSON <c>__type</c> property value that identifies this type.</param>
         /// <param name="factory">A function that will create an instance of this type from a JSON dictionary.</param>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, NumericConditionRequestDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericConditionRequestDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
             // Chaining the registration up to AlertConditionRequestDataContract lets a generic
@@ -93,7 +94,7 @@ namespace PELMEDEX.ICWS.Alerts
 
         public override string ToString()
         {
-            return string.Format("[NumericConditionRequestDataContract: AlertConditionComparison='{0}']", _AlertConditionComparisonHasValue ? System.Convert.ToString(_AlertConditionComparison) : "<not set>");
+            return string.Format("[NumericConditionRequestDataContract: AlertConditionComparison='{0}']", _AlertConditionComparisonHasValue ? global::System.Convert.ToString(_AlertConditionComparison) : "<not set>");
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using PELMEDEX.WebServices.Core;
 
 namespace PELMEDEX.ICWS.Alerts
 {
@@ -31,7 +32,7 @@ namespace PELMEDEX.ICWS.Alerts
         }
 
         /// <summary>Initializes a new instance of type <c>NumericDoubleConditionDataContract</c> from a JSON dictionary.</summary>
-        protected NumericDoubleConditionDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected NumericDoubleConditionDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             // Both limits use None here, unlike the request form, where they are Optional. Nothing
@@ -78,7 +79,7 @@ namespace PELMEDEX.ICWS.Alerts
         /// This table is empty by default. Deeper subtypes must register here, or they parse as
         /// this class.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionDataContract>>();
 
         /// <summary>Creates a <c>NumericDoubleConditionDataContract</c> instance from a JSON string.</summary>
         public static NumericDoubleConditionDataContract CreateFromJson(string json)
@@ -87,10 +88,10 @@ namespace PELMEDEX.ICWS.Alerts
         }
 
         /// <summary>Creates a <c>NumericDoubleConditionDataContract</c> instance from a parsed JSON dictionary.</summary>
-        public static NumericDoubleConditionDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static NumericDoubleConditionDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             string jsonTypeName = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionDataContract> jsonFactory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionDataContract> jsonFactory;
             // A type name not registered here falls back to this class, which reads minimum and
             // maximum as plain doubles.
             return (jsonTypeName != null && _SubtypeFactories.TryGetValue(jsonTypeName, out jsonFactory)) ? jsonFactory(json) : new NumericDoubleConditionDataContract(json);
@@ -99,7 +100,7 @@ namespace PELMEDEX.ICWS.Alerts
         /// <summary>Registers a subtype of <see cref="NumericDoubleConditionDataContract">NumericDoubleConditionDataContract</see>.</summary>
         /// <param name="typeName">The JSON <c>__type</c> property value that identifies this type.</param>
         /// <param name="factory">A function that will create an instance of this type from a JSON dictionary.</param>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
             // Chaining keeps the parent's table and this one in step, so either entry point finds
@@ -111,7 +112,7 @@ namespace PELMEDEX.ICWS.Alerts
         {
             // Convert.ToString formats with the current culture, so for example 1.5 may show as
             // "1,5".
-            return string.Format("[NumericDoubleConditionDataContract: Minimum='{0}', Maximum='{1}']", _MinimumHasValue ? System.Convert.ToString(_Minimum) : "<not set>", _MaximumHasValue ? System.Convert.ToString(_Maximum) : "<not set>");
+            return string.Format("[NumericDoubleConditionDataContract: Minimum='{0}', Maximum='{1}']", _MinimumHasValue ? global::System.Convert.ToString(_Minimum) : "<not set>", _MaximumHasValue ? global::System.Convert.ToString(_Maximum) : "<not set>");
         }
     }
 }

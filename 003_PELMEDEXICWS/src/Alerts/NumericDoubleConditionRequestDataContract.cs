@@ -1,4 +1,5 @@
 using System;
+using PELMEDEX.WebServices.Core;
 
 namespace PELMEDEX.ICWS.Alerts
 {
@@ -24,7 +25,7 @@ namespace PELMEDEX.ICWS.Alerts
         }
 
         /// <summary>Initializes a new instance of type <c>NumericDoubleConditionRequestDataContract</c> from a JSON dictionary.</summary>
-        protected NumericDoubleConditionRequestDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected NumericDoubleConditionRequestDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             // Both limits are Optional, so a request may set just one bound, for example only
@@ -67,7 +68,7 @@ namespace PELMEDEX.ICWS.Alerts
             builder.AddMember<double>(_MaximumPropertyName, _Maximum, _MaximumHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDouble);
         }
 
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionRequestDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionRequestDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionRequestDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionRequestDataContract>>();
 
         /// <summary>Creates a <c>NumericDoubleConditionRequestDataContract</c> instance from a JSON string.</summary>
         public static NumericDoubleConditionRequestDataContract CreateFromJson(string json)
@@ -76,10 +77,10 @@ namespace PELMEDEX.ICWS.Alerts
         }
 
         /// <summary>Creates a <c>NumericDoubleConditionRequestDataContract</c> instance from a parsed JSON dictionary.</summary>
-        public static NumericDoubleConditionRequestDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static NumericDoubleConditionRequestDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             string jsonTypeName = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionRequestDataContract> jsonFactory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionRequestDataContract> jsonFactory;
             // An unregistered type name falls back to this class, so the limits and the inherited
             // comparison are still read.
             return (jsonTypeName != null && _SubtypeFactories.TryGetValue(jsonTypeName, out jsonFactory)) ? jsonFactory(json) : new NumericDoubleConditionRequestDataContract(json);
@@ -88,7 +89,7 @@ namespace PELMEDEX.ICWS.Alerts
         /// <summary>Registers a subtype of <see cref="NumericDoubleConditionRequestDataContract">NumericDoubleConditionRequestDataContract</see>.</summary>
         /// <param name="typeName">The JSON <c>__type</c> property value that identifies this type.</param>
         /// <param name="factory">A function that will create an instance of this type from a JSON dictionary.</param>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionRequestDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, NumericDoubleConditionRequestDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
             // Registration is passed up to the numeric request base, and from there to the alert
@@ -98,7 +99,7 @@ namespace PELMEDEX.ICWS.Alerts
 
         public override string ToString()
         {
-            return string.Format("[NumericDoubleConditionRequestDataContract: Minimum='{0}', Maximum='{1}']", _MinimumHasValue ? System.Convert.ToString(_Minimum) : "<not set>", _MaximumHasValue ? System.Convert.ToString(_Maximum) : "<not set>");
+            return string.Format("[NumericDoubleConditionRequestDataContract: Minimum='{0}', Maximum='{1}']", _MinimumHasValue ? global::System.Convert.ToString(_Minimum) : "<not set>", _MaximumHasValue ? global::System.Convert.ToString(_Maximum) : "<not set>");
         }
     }
 }

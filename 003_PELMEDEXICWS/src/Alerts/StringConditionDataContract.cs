@@ -36,7 +36,7 @@ namespace PELMEDEX.ICWS.Alerts
         {
             // Text is read without the Optional option, unlike the text member of the request
             // contract.
-            json.SetValue(_TextPropertyName, v => Text = v, JsonConverters.ToString, context: "StringConditionDataContract");
+            json.SetValue(_TextPropertyName, v => Text = v, JsonConverters.ToString, contractName: "StringConditionDataContract");
         }
 
         /// <summary>

@@ -38,10 +38,10 @@ namespace PELMEDEX.ICWS.Alerts
             : base(json)
         {
             // The comparison is read without the Optional option, unlike Text below.
-            json.SetValue(_AlertConditionComparisonPropertyName, v => AlertConditionComparison = v, JsonSerializedEnumConverters.ToStringAlertConditionComparisonDataContract, context: "StringConditionRequestDataContract");
+            json.SetValue(_AlertConditionComparisonPropertyName, v => AlertConditionComparison = v, JsonSerializedEnumConverters.ToStringAlertConditionComparisonDataContract, contractName: "StringConditionRequestDataContract");
             // Text is read with the Optional option, so the comparison alone can define the
             // condition.
-            json.SetValue(_TextPropertyName, v => Text = v, JsonConverters.ToString, context: "StringConditionRequestDataContract", options: JsonBuilderOptions.Optional);
+            json.SetValue(_TextPropertyName, v => Text = v, JsonConverters.ToString, contractName: "StringConditionRequestDataContract", optionsMask: JsonBuilderOptions.Optional);
         }
 
         public StringAlertConditionComparisonDataContract AlertConditionComparison

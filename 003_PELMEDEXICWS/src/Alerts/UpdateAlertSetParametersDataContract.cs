@@ -38,10 +38,10 @@ namespace PELMEDEX.ICWS.Alerts
             // Each list element goes through AlertDefinitionRequestDataContract.ConvertFromJson,
             // so registered definition subtypes are produced according to each element's type
             // name.
-            json.SetValue(_AlertDefinitionsPropertyName, v => AlertDefinitions = v, obj0 => JsonConverters.ToList(obj0, obj1 => JsonConverters.ToObject(obj1, AlertDefinitionRequestDataContract.ConvertFromJson)), context: "UpdateAlertSetParametersDataContract");
+            json.SetValue(_AlertDefinitionsPropertyName, v => AlertDefinitions = v, obj0 => JsonConverters.ToList(obj0, obj1 => JsonConverters.ToObject(obj1, AlertDefinitionRequestDataContract.ConvertFromJson)), contractName: "UpdateAlertSetParametersDataContract");
             // AlertSetId is read with the same converter and without the Optional option, like
             // AlertDefinitions.
-            json.SetValue(_AlertSetIdPropertyName, v => AlertSetId = v, JsonConverters.ToString, context: "UpdateAlertSetParametersDataContract");
+            json.SetValue(_AlertSetIdPropertyName, v => AlertSetId = v, JsonConverters.ToString, contractName: "UpdateAlertSetParametersDataContract");
         }
 
         public List<AlertDefinitionRequestDataContract> AlertDefinitions

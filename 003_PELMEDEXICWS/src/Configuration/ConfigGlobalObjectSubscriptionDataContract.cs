@@ -1,9 +1,9 @@
 namespace PELMEDEX.ICWS.Configuration 
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Diagnostics;
-    using System.Diagnostics.CodeAnalysis;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Diagnostics;
+    using global::System.Diagnostics.CodeAnalysis;
     using PELMEDEX.WebServices.Core;
 
     /// <summary>

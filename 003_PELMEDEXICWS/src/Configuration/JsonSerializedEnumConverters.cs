@@ -1,6 +1,6 @@
 namespace PELMEDEX.ICWS.Configuration
 {
-    using System;
+    using global::System;
     using PELMEDEX.WebServices.Core;
 
     /// <summary>

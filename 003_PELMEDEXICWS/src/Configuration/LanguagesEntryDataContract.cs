@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Configuration
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Diagnostics;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Diagnostics;
     using PELMEDEX.WebServices.Core;
     
     /// <summary>

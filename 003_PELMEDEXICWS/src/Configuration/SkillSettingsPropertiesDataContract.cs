@@ -1,9 +1,9 @@
 namespace PELMEDEX.ICWS.Configuration {
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using System.Security;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Linq;
+    using global::System.Security;
     
     
     /// <summary>

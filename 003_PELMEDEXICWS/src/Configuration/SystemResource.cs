@@ -382,7 +382,7 @@ namespace PELMEDEX.ICWS.Configuration
 
             private string GetQueryString()
             {
-                var queryStringBuilder = new System.Text.StringBuilder();
+                var queryStringBuilder = new global::System.Text.StringBuilder();
 
                 {
                     string parameterValueAsString = Select;
@@ -586,7 +586,7 @@ namespace PELMEDEX.ICWS.Configuration
                 if (handler == null) return;
                 // This set must list exactly the codes that have their own PerformIfResponseIs
                 // method. A code added to the switch but not here would run both handlers.
-                var ignoredCodes = new System.Collections.Generic.HashSet<HttpStatusCode>();
+                var ignoredCodes = new global::System.Collections.Generic.HashSet<HttpStatusCode>();
                 ignoredCodes.Add(HttpStatusCode.OK);
                 ignoredCodes.Add(HttpStatusCode.BadRequest);
                 ignoredCodes.Add(HttpStatusCode.Forbidden);
@@ -633,7 +633,7 @@ namespace PELMEDEX.ICWS.Configuration
 
             private string GetQueryString()
             {
-                var queryStringBuilder = new System.Text.StringBuilder();
+                var queryStringBuilder = new global::System.Text.StringBuilder();
 
                 // Nothing is ever appended here, so this always returns an empty string. The same
                 // trim rule as GetSystem is kept so that query parameters can be added later
@@ -816,7 +816,7 @@ namespace PELMEDEX.ICWS.Configuration
                 if (handler == null) return;
                 // This set must list exactly the codes that have their own PerformIfResponseIs
                 // method. A code added to the switch but not here would run both handlers.
-                var ignoredCodes = new System.Collections.Generic.HashSet<HttpStatusCode>();
+                var ignoredCodes = new global::System.Collections.Generic.HashSet<HttpStatusCode>();
                 ignoredCodes.Add(HttpStatusCode.OK);
                 ignoredCodes.Add(HttpStatusCode.BadRequest);
                 ignoredCodes.Add(HttpStatusCode.Forbidden);

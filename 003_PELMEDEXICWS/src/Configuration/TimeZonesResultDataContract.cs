@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Configuration {
     using System;
-    using System.Collections;
-    using System.Collections.Generic;
+    using global::System.Collections;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
     
     /// <summary>
@@ -15,7 +15,7 @@ namespace PELMEDEX.ICWS.Configuration {
         /// </summary>
         private const string _TimeZonesPropertyName = "timeZones";
         
-        private System.Collections.Generic.List<TimeZonesEntryDataContract> _TimeZones;
+        private global::System.Collections.Generic.List<TimeZonesEntryDataContract> _TimeZones;
         
         /// <summary>
         /// Stays false until the TimeZones setter runs, so an unset list and a list set to null can
@@ -33,18 +33,18 @@ namespace PELMEDEX.ICWS.Configuration {
         /// Constructs a new instance from a generic JSON object, for subclasses to
         /// be able to take advantage of conversion logic.
         /// </summary>
-        protected TimeZonesResultDataContract(System.Collections.Generic.IDictionary<string, object> json) : 
+        protected TimeZonesResultDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : 
                 base(json) {
             // The base constructor has already read the inherited members before this line runs.
             // Each list element goes through TimeZonesEntryDataContract.ConvertFromJson, so
             // registered entry subtypes are honoured inside the list.
-            json.SetValue<System.Collections.Generic.List<TimeZonesEntryDataContract>>(_TimeZonesPropertyName, v => this.TimeZones = v, o0 => JsonConverters.ToList<TimeZonesEntryDataContract>(o0, o1 => JsonConverters.ToObject<TimeZonesEntryDataContract>(o1, PELMEDEX.ICWS.Configuration.TimeZonesEntryDataContract.ConvertFromJson)), JsonBuilderOptions.None, "TimeZonesResultDataContract");
+            json.SetValue<global::System.Collections.Generic.List<TimeZonesEntryDataContract>>(_TimeZonesPropertyName, v => this.TimeZones = v, o0 => JsonConverters.ToList<TimeZonesEntryDataContract>(o0, o1 => JsonConverters.ToObject<TimeZonesEntryDataContract>(o1, PELMEDEX.ICWS.Configuration.TimeZonesEntryDataContract.ConvertFromJson)), JsonBuilderOptions.None, "TimeZonesResultDataContract");
         }
         
         /// <summary>
         /// Gets or sets the available time zones.
         /// </summary>
-        public System.Collections.Generic.List<TimeZonesEntryDataContract> TimeZones {
+        public global::System.Collections.Generic.List<TimeZonesEntryDataContract> TimeZones {
             get {
                 return this._TimeZones;
             }
@@ -74,7 +74,7 @@ namespace PELMEDEX.ICWS.Configuration {
             base.AddMembers(builder);
             // The set flag goes along with the value so the builder can tell an unset list from
             // one set to null.
-            builder.AddMember<System.Collections.Generic.List<TimeZonesEntryDataContract>>(_TimeZonesPropertyName, this._TimeZones, this._TimeZonesHasValue, JsonBuilderOptions.None, list0 => JsonBuilder.SerializeList<TimeZonesEntryDataContract>(list0, JsonBuilder.SerializeDataContract));
+            builder.AddMember<global::System.Collections.Generic.List<TimeZonesEntryDataContract>>(_TimeZonesPropertyName, this._TimeZones, this._TimeZonesHasValue, JsonBuilderOptions.None, list0 => JsonBuilder.SerializeList<TimeZonesEntryDataContract>(list0, JsonBuilder.SerializeDataContract));
         }
         
         /// <summary>
@@ -87,12 +87,12 @@ namespace PELMEDEX.ICWS.Configuration {
         /// <summary>
         /// Creates a new instance of the <see cref="TimeZonesResultDataContract"/> class from a JSON object.
         /// </summary>
-        public static TimeZonesResultDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json) {
+        public static TimeZonesResultDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json) {
             // A registered factory is used only when the object names a type and that name was
             // registered. Otherwise, including when the type name is missing, the base class is
             // built.
             string type = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, TimeZonesResultDataContract> factory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, TimeZonesResultDataContract> factory;
             if (((type != null) 
                         && (_SubtypeFactories.TryGetValue(type, out factory) == true))) {
                 // The factory gets the same dictionary, so a subtype constructor can chain to the
@@ -102,12 +102,12 @@ namespace PELMEDEX.ICWS.Configuration {
             return new TimeZonesResultDataContract(json);
         }
         
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, TimeZonesResultDataContract>> _SubtypeFactories = new Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, TimeZonesResultDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, TimeZonesResultDataContract>> _SubtypeFactories = new Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, TimeZonesResultDataContract>>();
         
         /// <summary>
         /// This method registers a subtype with its factory.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, TimeZonesResultDataContract> factory) {
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, TimeZonesResultDataContract> factory) {
             // A later registration under the same name replaces the earlier one. A null name makes
             // the Dictionary indexer throw ArgumentNullException.
             _SubtypeFactories[typeName] = factory;

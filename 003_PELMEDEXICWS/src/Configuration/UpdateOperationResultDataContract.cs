@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Configuration {
     using System;
-    using System.Collections;
-    using System.Collections.Generic;
+    using global::System.Collections;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
     
     /// <summary>
@@ -27,11 +27,11 @@ namespace PELMEDEX.ICWS.Configuration {
         /// </summary>
         private bool _IdHasValue;
         
-        private System.Uri _Uri;
+        private global::System.Uri _Uri;
         
         private bool _UriHasValue;
         
-        private System.Collections.Generic.List<LicenseErrorDataContract> _LicenseProblems;
+        private global::System.Collections.Generic.List<LicenseErrorDataContract> _LicenseProblems;
         
         private bool _LicenseProblemsHasValue;
         
@@ -45,16 +45,16 @@ namespace PELMEDEX.ICWS.Configuration {
         /// Constructs a new instance from a generic JSON object, for subclasses to
         /// be able to take advantage of conversion logic.
         /// </summary>
-        protected UpdateOperationResultDataContract(System.Collections.Generic.IDictionary<string, object> json) : 
+        protected UpdateOperationResultDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : 
                 base(json) {
             // Id is read with JsonBuilderOptions.None, while Uri and LicenseProblems below use
             // IgnoreIfNull. Each option is repeated in AddMembers, and changing it on one side
             // only makes reading and writing disagree.
-            json.SetValue<System.String>(_IdPropertyName, v => this.Id = v, JsonConverters.ToString, JsonBuilderOptions.None, "UpdateOperationResultDataContract");
-            json.SetValue<System.Uri>(_UriPropertyName, v => this.Uri = v, (object value) => JsonConverters.ToUri(value), JsonBuilderOptions.IgnoreIfNull, "UpdateOperationResultDataContract");
+            json.SetValue<global::System.String>(_IdPropertyName, v => this.Id = v, JsonConverters.ToString, JsonBuilderOptions.None, "UpdateOperationResultDataContract");
+            json.SetValue<global::System.Uri>(_UriPropertyName, v => this.Uri = v, (object value) => JsonConverters.ToUri(value), JsonBuilderOptions.IgnoreIfNull, "UpdateOperationResultDataContract");
             // Each licence problem is converted through LicenseErrorDataContract.ConvertFromJson,
             // so registered error subtypes survive inside the list.
-            json.SetValue<System.Collections.Generic.List<LicenseErrorDataContract>>(_LicenseProblemsPropertyName, v => this.LicenseProblems = v, o0 => JsonConverters.ToList<LicenseErrorDataContract>(o0, o1 => JsonConverters.ToObject<LicenseErrorDataContract>(o1, PELMEDEX.ICWS.Configuration.LicenseErrorDataContract.ConvertFromJson)), JsonBuilderOptions.IgnoreIfNull, "UpdateOperationResultDataContract");
+            json.SetValue<global::System.Collections.Generic.List<LicenseErrorDataContract>>(_LicenseProblemsPropertyName, v => this.LicenseProblems = v, o0 => JsonConverters.ToList<LicenseErrorDataContract>(o0, o1 => JsonConverters.ToObject<LicenseErrorDataContract>(o1, PELMEDEX.ICWS.Configuration.LicenseErrorDataContract.ConvertFromJson)), JsonBuilderOptions.IgnoreIfNull, "UpdateOperationResultDataContract");
         }
         
         /// <summary>
@@ -84,7 +84,7 @@ namespace PELMEDEX.ICWS.Configuration {
         /// <summary>
         /// Gets or sets the URI associated with the operation or resource.
         /// </summary>
-        public System.Uri Uri {
+        public global::System.Uri Uri {
             get {
                 return this._Uri;
             }
@@ -106,7 +106,7 @@ namespace PELMEDEX.ICWS.Configuration {
         /// <summary>
         /// Gets or sets a list of license problems which prevented the operation from completing.
         /// </summary>
-        public System.Collections.Generic.List<LicenseErrorDataContract> LicenseProblems {
+        public global::System.Collections.Generic.List<LicenseErrorDataContract> LicenseProblems {
             get {
                 return this._LicenseProblems;
             }
@@ -132,10 +132,10 @@ namespace PELMEDEX.ICWS.Configuration {
             // Base members are written first. The options passed here must match those used in the
             // reading constructor.
             base.AddMembers(builder);
-            builder.AddMember<System.String>(_IdPropertyName, this._Id, this._IdHasValue, JsonBuilderOptions.None, data0 => JsonBuilder.SerializeString(data0));
+            builder.AddMember<global::System.String>(_IdPropertyName, this._Id, this._IdHasValue, JsonBuilderOptions.None, data0 => JsonBuilder.SerializeString(data0));
             // Uri and LicenseProblems pass IgnoreIfNull, unlike Id, matching how they are read.
-            builder.AddMember<System.Uri>(_UriPropertyName, this._Uri, this._UriHasValue, JsonBuilderOptions.IgnoreIfNull, value0 => JsonBuilder.SerializeUri(value0));
-            builder.AddMember<System.Collections.Generic.List<LicenseErrorDataContract>>(_LicenseProblemsPropertyName, this._LicenseProblems, this._LicenseProblemsHasValue, JsonBuilderOptions.IgnoreIfNull, list0 => JsonBuilder.SerializeList<LicenseErrorDataContract>(list0, JsonBuilder.SerializeDataContract));
+            builder.AddMember<global::System.Uri>(_UriPropertyName, this._Uri, this._UriHasValue, JsonBuilderOptions.IgnoreIfNull, value0 => JsonBuilder.SerializeUri(value0));
+            builder.AddMember<global::System.Collections.Generic.List<LicenseErrorDataContract>>(_LicenseProblemsPropertyName, this._LicenseProblems, this._LicenseProblemsHasValue, JsonBuilderOptions.IgnoreIfNull, list0 => JsonBuilder.SerializeList<LicenseErrorDataContract>(list0, JsonBuilder.SerializeDataContract));
         }
         
         /// <summary>
@@ -148,11 +148,11 @@ namespace PELMEDEX.ICWS.Configuration {
         /// <summary>
         /// Creates a new instance of the <see cref="UpdateOperationResultDataContract"/> class from a JSON object.
         /// </summary>
-        public static UpdateOperationResultDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json) {
+        public static UpdateOperationResultDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json) {
             // A registered factory wins only when a type name is present and registered. Any other
             // case falls back to constructing this class.
             string type = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, UpdateOperationResultDataContract> factory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, UpdateOperationResultDataContract> factory;
             if (((type != null) 
                         && (_SubtypeFactories.TryGetValue(type, out factory) == true))) {
                 // The factory receives the unparsed dictionary and is responsible for reading
@@ -162,12 +162,12 @@ namespace PELMEDEX.ICWS.Configuration {
             return new UpdateOperationResultDataContract(json);
         }
         
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, UpdateOperationResultDataContract>> _SubtypeFactories = new Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, UpdateOperationResultDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, UpdateOperationResultDataContract>> _SubtypeFactories = new Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, UpdateOperationResultDataContract>>();
         
         /// <summary>
         /// This method registers a subtype with its factory.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, UpdateOperationResultDataContract> factory) {
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, UpdateOperationResultDataContract> factory) {
             // Re-registering a name overwrites the earlier factory. A null name throws from the
             // Dictionary indexer.
             _SubtypeFactories[typeName] = factory;

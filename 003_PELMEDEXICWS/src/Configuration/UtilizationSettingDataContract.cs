@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Configuration {
     using System;
-    using System.Collections;
-    using System.Collections.Generic;
+    using global::System.Collections;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
     
     /// <summary>
@@ -48,15 +48,15 @@ namespace PELMEDEX.ICWS.Configuration {
         /// Constructs a new instance from a generic JSON object, for subclasses to
         /// be able to take advantage of conversion logic.
         /// </summary>
-        protected UtilizationSettingDataContract(System.Collections.Generic.IDictionary<string, object> json) : 
+        protected UtilizationSettingDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : 
                 base(json) {
             // The media type goes through the enum converter in JsonSerializedEnumConverters,
             // which must stay paired with JsonSerializedEnumConverters.Serialize in AddMembers.
             json.SetValue<MediaTypeDataContract>(_MediaTypePropertyName, v => this.MediaType = v, PELMEDEX.ICWS.Configuration.JsonSerializedEnumConverters.ToMediaTypeDataContract, JsonBuilderOptions.None, "UtilizationSettingDataContract");
             // Both ints are converted with JsonConverters.ToInt32, so JSON values must fit in an
             // Int32.
-            json.SetValue<System.Int32>(_UtilizationPropertyName, v => this.Utilization = v, JsonConverters.ToInt32, JsonBuilderOptions.None, "UtilizationSettingDataContract");
-            json.SetValue<System.Int32>(_MaxAssignablePropertyName, v => this.MaxAssignable = v, JsonConverters.ToInt32, JsonBuilderOptions.None, "UtilizationSettingDataContract");
+            json.SetValue<global::System.Int32>(_UtilizationPropertyName, v => this.Utilization = v, JsonConverters.ToInt32, JsonBuilderOptions.None, "UtilizationSettingDataContract");
+            json.SetValue<global::System.Int32>(_MaxAssignablePropertyName, v => this.MaxAssignable = v, JsonConverters.ToInt32, JsonBuilderOptions.None, "UtilizationSettingDataContract");
         }
         
         /// <summary>
@@ -138,8 +138,8 @@ namespace PELMEDEX.ICWS.Configuration {
             // Serialization goes through the same enum converter family used when reading, so
             // names round-trip.
             builder.AddMember<MediaTypeDataContract>(_MediaTypePropertyName, this._MediaType, this._MediaTypeHasValue, JsonBuilderOptions.None, data0 => JsonSerializedEnumConverters.Serialize(data0));
-            builder.AddMember<System.Int32>(_UtilizationPropertyName, this._Utilization, this._UtilizationHasValue, JsonBuilderOptions.None, data1 => JsonBuilder.SerializeInt(data1));
-            builder.AddMember<System.Int32>(_MaxAssignablePropertyName, this._MaxAssignable, this._MaxAssignableHasValue, JsonBuilderOptions.None, data2 => JsonBuilder.SerializeInt(data2));
+            builder.AddMember<global::System.Int32>(_UtilizationPropertyName, this._Utilization, this._UtilizationHasValue, JsonBuilderOptions.None, data1 => JsonBuilder.SerializeInt(data1));
+            builder.AddMember<global::System.Int32>(_MaxAssignablePropertyName, this._MaxAssignable, this._MaxAssignableHasValue, JsonBuilderOptions.None, data2 => JsonBuilder.SerializeInt(data2));
         }
         
         /// <summary>
@@ -152,11 +152,11 @@ namespace PELMEDEX.ICWS.Configuration {
         /// <summary>
         /// Creates a new instance of the <see cref="UtilizationSettingDataContract"/> class from a JSON object.
         /// </summary>
-        public static UtilizationSettingDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json) {
+        public static UtilizationSettingDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json) {
             // A subtype factory is used only when the type name is present and registered.
             // Otherwise this base type is built.
             string type = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, UtilizationSettingDataContract> factory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, UtilizationSettingDataContract> factory;
             if (((type != null) 
                         && (_SubtypeFactories.TryGetValue(type, out factory) == true))) {
                 return factory(json);
@@ -164,12 +164,12 @@ namespace PELMEDEX.ICWS.Configuration {
             return new UtilizationSettingDataContract(json);
         }
         
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, UtilizationSettingDataContract>> _SubtypeFactories = new Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, UtilizationSettingDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, UtilizationSettingDataContract>> _SubtypeFactories = new Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, UtilizationSettingDataContract>>();
         
         /// <summary>
         /// This method registers a subtype with its factory.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, UtilizationSettingDataContract> factory) {
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, UtilizationSettingDataContract> factory) {
             // A duplicate name replaces the earlier factory. A null name throws
             // ArgumentNullException.
             _SubtypeFactories[typeName] = factory;

@@ -32,7 +32,7 @@ namespace PELMEDEX.ICWS.Connection
         /// Factories keyed by type name. ConvertFromJson uses them to build a registered subtype
         /// instead of this class. The dictionary is static and shared by all callers.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, ConnectionSettingsDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, ConnectionSettingsDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, ConnectionSettingsDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, ConnectionSettingsDataContract>>();
         #endregion
 
         #region Constructors/Destructors
@@ -41,7 +41,7 @@ namespace PELMEDEX.ICWS.Connection
         {
         }
 
-        protected ConnectionSettingsDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json)
+        protected ConnectionSettingsDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json)
         {
 
             // The connection state is read with options None, while reason and shouldReconnect are
@@ -127,16 +127,16 @@ namespace PELMEDEX.ICWS.Connection
         /// </summary>
         public static ConnectionSettingsDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// A type name that is missing or unregistered falls back to this class itself.
         /// </summary>
-        public static ConnectionSettingsDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static ConnectionSettingsDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             var typeName = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, ConnectionSettingsDataContract> factory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, ConnectionSettingsDataContract> factory;
             if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
             {
                 return factory(json);
@@ -151,7 +151,7 @@ namespace PELMEDEX.ICWS.Connection
         /// Registering a name twice replaces the earlier factory. The dictionary is not locked, so
         /// registrations should finish before parsing starts.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, ConnectionSettingsDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, ConnectionSettingsDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
@@ -165,9 +165,9 @@ namespace PELMEDEX.ICWS.Connection
         public override string ToString()
         {
             return string.Format("[ConnectionSettingsDataContract: ConnectionState='{0}', Reason='{1}', ShouldReconnect='{2}']",
-                    _ConnectionStateHasValue ? System.Convert.ToString(_ConnectionState) : "<not set>",
-                    _ReasonHasValue ? System.Convert.ToString(_Reason) : "<not set>",
-                    _ShouldReconnectHasValue ? System.Convert.ToString(_ShouldReconnect) : "<not set>");
+                    _ConnectionStateHasValue ? global::System.Convert.ToString(_ConnectionState) : "<not set>",
+                    _ReasonHasValue ? global::System.Convert.ToString(_Reason) : "<not set>",
+                    _ShouldReconnectHasValue ? global::System.Convert.ToString(_ShouldReconnect) : "<not set>");
         }
     }
 }

@@ -48,7 +48,7 @@ namespace PELMEDEX.ICWS.Connection
             __TypeValue = "urn:pelmedex.com:connection:connectionStateChangeMessage";
         }
 
-        protected ConnectionStateChangeMessageDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json)
+        protected ConnectionStateChangeMessageDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json)
         {
             json.SetValue<ConnectionStateDataContract>(_PreviousConnectionStatePropertyName, v => this.PreviousConnectionState = v, PELMEDEX.ICWS.Connection.JsonSerializedEnumConverters.ToConnectionStateDataContract, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, "ConnectionStateChangeMessageDataContract");
 
@@ -144,10 +144,10 @@ namespace PELMEDEX.ICWS.Connection
 
         public static ConnectionStateChangeMessageDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
-        public static ConnectionStateChangeMessageDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static ConnectionStateChangeMessageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             var typeName = json.GetTypeNameOrNull();
             Func<IDictionary<string, object>, ConnectionStateChangeMessageDataContract> factory;
@@ -179,10 +179,10 @@ namespace PELMEDEX.ICWS.Connection
         public override string ToString()
         {
             return string.Format("[ConnectionStateChangeMessageDataContract: PreviousConnectionState='{0}', NewConnectionState='{1}', Reason='{2}', ShouldReconnect='{3}']",
-                    _PreviousConnectionStateHasValue ? System.Convert.ToString(_PreviousConnectionState) : "<not set>",
-                    _NewConnectionStateHasValue ? System.Convert.ToString(_NewConnectionState) : "<not set>",
-                    _ReasonHasValue ? System.Convert.ToString(_Reason) : "<not set>",
-                    _ShouldReconnectHasValue ? System.Convert.ToString(_ShouldReconnect) : "<not set>");
+                    _PreviousConnectionStateHasValue ? global::System.Convert.ToString(_PreviousConnectionState) : "<not set>",
+                    _NewConnectionStateHasValue ? global::System.Convert.ToString(_NewConnectionState) : "<not set>",
+                    _ReasonHasValue ? global::System.Convert.ToString(_Reason) : "<not set>",
+                    _ShouldReconnectHasValue ? global::System.Convert.ToString(_ShouldReconnect) : "<not set>");
         }
     }
 }

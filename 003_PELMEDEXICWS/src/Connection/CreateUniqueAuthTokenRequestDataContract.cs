@@ -16,11 +16,11 @@ namespace PELMEDEX.ICWS.Connection
         /// Guid.Empty is the default here. Only AuthTokenSeedHasValue shows whether a seed was
         /// actually supplied.
         /// </summary>
-        private System.Guid _AuthTokenSeed;
+        private global::System.Guid _AuthTokenSeed;
 
         private bool _AuthTokenSeedHasValue;
 
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenRequestDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenRequestDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenRequestDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenRequestDataContract>>();
         #endregion
 
         #region Constructors/Destructors
@@ -29,18 +29,18 @@ namespace PELMEDEX.ICWS.Connection
         {
         }
 
-        protected CreateUniqueAuthTokenRequestDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json)
+        protected CreateUniqueAuthTokenRequestDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json)
         {
 
             // The seed is read with options None and converted through JsonConverters.ToGuid.
-            json.SetValue<System.Guid>(_AuthTokenSeedPropertyName, v => this.AuthTokenSeed = v, PELMEDEX.WebServices.Core.JsonConverters.ToGuid, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, "CreateUniqueAuthTokenRequestDataContract");
+            json.SetValue<global::System.Guid>(_AuthTokenSeedPropertyName, v => this.AuthTokenSeed = v, PELMEDEX.WebServices.Core.JsonConverters.ToGuid, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, "CreateUniqueAuthTokenRequestDataContract");
 
         }
         #endregion
 
         #region Public Properties
 
-        public System.Guid AuthTokenSeed
+        public global::System.Guid AuthTokenSeed
         {
             get { return _AuthTokenSeed; }
             set
@@ -62,22 +62,22 @@ namespace PELMEDEX.ICWS.Connection
         {
             base.AddMembers(builder);
             // The seed is written only when its HasValue flag is set, using options None.
-            builder.AddMember<System.Guid>(_AuthTokenSeedPropertyName, _AuthTokenSeed, _AuthTokenSeedHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, PELMEDEX.WebServices.Core.JsonBuilder.SerializeGuid);
+            builder.AddMember<global::System.Guid>(_AuthTokenSeedPropertyName, _AuthTokenSeed, _AuthTokenSeedHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, PELMEDEX.WebServices.Core.JsonBuilder.SerializeGuid);
 
         }
 
         public static CreateUniqueAuthTokenRequestDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// A type name that is missing or unregistered falls back to this class itself.
         /// </summary>
-        public static CreateUniqueAuthTokenRequestDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static CreateUniqueAuthTokenRequestDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             var typeName = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenRequestDataContract> factory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenRequestDataContract> factory;
             if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
             {
                 return factory(json);
@@ -92,7 +92,7 @@ namespace PELMEDEX.ICWS.Connection
         /// Registering a name again replaces the earlier factory. The static dictionary is not
         /// synchronized.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenRequestDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenRequestDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
@@ -102,7 +102,7 @@ namespace PELMEDEX.ICWS.Connection
         public override string ToString()
         {
             return string.Format("[CreateUniqueAuthTokenRequestDataContract: AuthTokenSeed='{0}']",
-                    _AuthTokenSeedHasValue ? System.Convert.ToString(_AuthTokenSeed) : "<not set>");
+                    _AuthTokenSeedHasValue ? global::System.Convert.ToString(_AuthTokenSeed) : "<not set>");
         }
     }
 }

@@ -16,7 +16,7 @@ namespace PELMEDEX.ICWS.Connection
 
         private bool _AuthTokenHasValue;
 
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenResponseDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenResponseDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenResponseDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenResponseDataContract>>();
         #endregion
 
         #region Constructors/Destructors
@@ -25,7 +25,7 @@ namespace PELMEDEX.ICWS.Connection
         {
         }
 
-        protected CreateUniqueAuthTokenResponseDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json)
+        protected CreateUniqueAuthTokenResponseDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json)
         {
 
             // The token is read with options None and converted through JsonConverters.ToString.
@@ -65,16 +65,16 @@ namespace PELMEDEX.ICWS.Connection
 
         public static CreateUniqueAuthTokenResponseDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// A type name that is missing or unregistered falls back to this class itself.
         /// </summary>
-        public static CreateUniqueAuthTokenResponseDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static CreateUniqueAuthTokenResponseDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             var typeName = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenResponseDataContract> factory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenResponseDataContract> factory;
             if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
             {
                 return factory(json);
@@ -89,7 +89,7 @@ namespace PELMEDEX.ICWS.Connection
         /// Registering a name again replaces the earlier factory. The static dictionary is not
         /// synchronized.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenResponseDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateUniqueAuthTokenResponseDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
@@ -102,7 +102,7 @@ namespace PELMEDEX.ICWS.Connection
         public override string ToString()
         {
             return string.Format("[CreateUniqueAuthTokenResponseDataContract: AuthToken='{0}']",
-                    _AuthTokenHasValue ? System.Convert.ToString(_AuthToken) : "<not set>");
+                    _AuthTokenHasValue ? global::System.Convert.ToString(_AuthToken) : "<not set>");
         }
     }
 }

@@ -30,7 +30,7 @@ namespace PELMEDEX.ICWS.Connection
             __TypeValue = "urn:pelmedex.com:connection:effectiveStationChangeMessage";
         }
 
-        protected EffectiveStationChangeMessageDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json)
+        protected EffectiveStationChangeMessageDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json)
         {
 
             // The nested object is built through EffectiveStationInfoDataContract.ConvertFromJson.
@@ -71,10 +71,10 @@ namespace PELMEDEX.ICWS.Connection
 
         public static EffectiveStationChangeMessageDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
-        public static EffectiveStationChangeMessageDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static EffectiveStationChangeMessageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             var typeName = json.GetTypeNameOrNull();
             Func<IDictionary<string, object>, EffectiveStationChangeMessageDataContract> factory;
@@ -103,7 +103,7 @@ namespace PELMEDEX.ICWS.Connection
         public override string ToString()
         {
             return string.Format("[EffectiveStationChangeMessageDataContract: EffectiveStation='{0}']",
-                    _EffectiveStationHasValue ? System.Convert.ToString(_EffectiveStation) : "<not set>");
+                    _EffectiveStationHasValue ? global::System.Convert.ToString(_EffectiveStation) : "<not set>");
         }
     }
 }

@@ -15,7 +15,7 @@ namespace PELMEDEX.ICWS.Connection
 
         private bool _StationIdHasValue;
 
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, EffectiveStationInfoDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, EffectiveStationInfoDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, EffectiveStationInfoDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, EffectiveStationInfoDataContract>>();
         #endregion
 
         #region Constructors/Destructors
@@ -24,7 +24,7 @@ namespace PELMEDEX.ICWS.Connection
         {
         }
 
-        protected EffectiveStationInfoDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json)
+        protected EffectiveStationInfoDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json)
         {
 
             // The station ID is parsed through ConfigurationIdDataContract.ConvertFromJson, so its
@@ -64,16 +64,16 @@ namespace PELMEDEX.ICWS.Connection
 
         public static EffectiveStationInfoDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// A type name that is missing or unregistered falls back to this class itself.
         /// </summary>
-        public static EffectiveStationInfoDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static EffectiveStationInfoDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             var typeName = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, EffectiveStationInfoDataContract> factory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, EffectiveStationInfoDataContract> factory;
             if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
             {
                 return factory(json);
@@ -88,7 +88,7 @@ namespace PELMEDEX.ICWS.Connection
         /// Registering a name again replaces the earlier factory. The static dictionary is not
         /// synchronized.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, EffectiveStationInfoDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, EffectiveStationInfoDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
@@ -98,7 +98,7 @@ namespace PELMEDEX.ICWS.Connection
         public override string ToString()
         {
             return string.Format("[EffectiveStationInfoDataContract: StationId='{0}']",
-                    _StationIdHasValue ? System.Convert.ToString(_StationId) : "<not set>");
+                    _StationIdHasValue ? global::System.Convert.ToString(_StationId) : "<not set>");
         }
     }
 }

@@ -85,7 +85,7 @@ namespace PELMEDEX.ICWS.Connection {
        }
       }
      },
-     System.Threading.CancellationToken.None,
+     global::System.Threading.CancellationToken.None,
      TaskContinuationOptions.ExecuteSynchronously,
      TaskScheduler.Default);
    } catch (Exception) {
@@ -124,7 +124,7 @@ namespace PELMEDEX.ICWS.Connection {
 
    public void PerformIfResponseIs200(Action<FeatureInfosDataContract> handler) {
     if (handler == null) { return; }
-    if (this.StatusCode != System.Net.HttpStatusCode.OK) { return; }
+    if (this.StatusCode != global::System.Net.HttpStatusCode.OK) { return; }
     handler(Response200);
    }
 
@@ -132,7 +132,7 @@ namespace PELMEDEX.ICWS.Connection {
 
    public void PerformIfResponseIs400(Action<ErrorDataContract> handler) {
     if (handler == null) { return; }
-    if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+    if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
     handler(Response400);
    }
 
@@ -140,7 +140,7 @@ namespace PELMEDEX.ICWS.Connection {
 
    public void PerformIfResponseIs410(Action<ErrorDataContract> handler) {
     if (handler == null) { return; }
-    if (this.StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+    if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
     handler(Response410);
    }
 
@@ -148,23 +148,23 @@ namespace PELMEDEX.ICWS.Connection {
 
    public void PerformIfResponseIs500(Action<ErrorDataContract> handler) {
     if (handler == null) { return; }
-    if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+    if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
     handler(Response500);
    }
 
-   private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode) {
+   private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode) {
     var value = (int)statusCode;
     return value >= 200 && value < 300;
    }
 
-   public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler) {
+   public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler) {
     if (handler == null) { return; }
     if (IsSuccessStatusCode(this.StatusCode)) {
      handler(this.StatusCode);
     }
    }
 
-   public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler) {
+   public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler) {
     if (handler == null) { return; }
     if (!IsSuccessStatusCode(this.StatusCode)) {
      handler(this.StatusCode);
@@ -175,16 +175,16 @@ namespace PELMEDEX.ICWS.Connection {
    /// Covers every status other than 200, 400, 410 and 500, including other 2xx codes, which also
    /// trigger PerformOnSuccessResponse.
    /// </summary>
-   public void PerformDefault(Action<System.Net.HttpStatusCode> handler) {
+   public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler) {
     if (handler == null) { return; }
-    if (StatusCode == System.Net.HttpStatusCode.OK
-     || StatusCode == System.Net.HttpStatusCode.BadRequest
-     || StatusCode == System.Net.HttpStatusCode.Gone
-     || StatusCode == System.Net.HttpStatusCode.InternalServerError) { return; }
+    if (StatusCode == global::System.Net.HttpStatusCode.OK
+     || StatusCode == global::System.Net.HttpStatusCode.BadRequest
+     || StatusCode == global::System.Net.HttpStatusCode.Gone
+     || StatusCode == global::System.Net.HttpStatusCode.InternalServerError) { return; }
     handler(StatusCode);
    }
 
-   public System.Net.HttpStatusCode StatusCode { get; set; }
+   public global::System.Net.HttpStatusCode StatusCode { get; set; }
   }
 
   /// <summary>
@@ -256,7 +256,7 @@ namespace PELMEDEX.ICWS.Connection {
        }
       }
      },
-     System.Threading.CancellationToken.None,
+     global::System.Threading.CancellationToken.None,
      TaskContinuationOptions.ExecuteSynchronously,
      TaskScheduler.Default);
    } catch (Exception) {
@@ -303,7 +303,7 @@ namespace PELMEDEX.ICWS.Connection {
 
    public void PerformIfResponseIs200(Action<FeatureInfoDataContract> handler) {
     if (handler == null) { return; }
-    if (this.StatusCode != System.Net.HttpStatusCode.OK) { return; }
+    if (this.StatusCode != global::System.Net.HttpStatusCode.OK) { return; }
     handler(Response200);
    }
 
@@ -311,7 +311,7 @@ namespace PELMEDEX.ICWS.Connection {
 
    public void PerformIfResponseIs400(Action<ErrorDataContract> handler) {
     if (handler == null) { return; }
-    if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+    if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
     handler(Response400);
    }
 
@@ -319,7 +319,7 @@ namespace PELMEDEX.ICWS.Connection {
 
    public void PerformIfResponseIs410(Action<ErrorDataContract> handler) {
     if (handler == null) { return; }
-    if (this.StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+    if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
     handler(Response410);
    }
 
@@ -327,26 +327,26 @@ namespace PELMEDEX.ICWS.Connection {
 
    public void PerformIfResponseIs500(Action<ErrorDataContract> handler) {
     if (handler == null) { return; }
-    if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+    if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
     handler(Response500);
    }
 
    /// <summary>
    /// The range is half-open: 200 through 299 counts as success, and 300 does not.
    /// </summary>
-   private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode) {
+   private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode) {
     var value = (int)statusCode;
     return value >= 200 && value < 300;
    }
 
-   public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler) {
+   public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler) {
     if (handler == null) { return; }
     if (IsSuccessStatusCode(this.StatusCode)) {
      handler(this.StatusCode);
     }
    }
 
-   public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler) {
+   public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler) {
     if (handler == null) { return; }
     if (!IsSuccessStatusCode(this.StatusCode)) {
      handler(this.StatusCode);
@@ -356,16 +356,16 @@ namespace PELMEDEX.ICWS.Connection {
    /// <summary>
    /// Returns without calling the handler for the four statuses that have typed handlers.
    /// </summary>
-   public void PerformDefault(Action<System.Net.HttpStatusCode> handler) {
+   public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler) {
     if (handler == null) { return; }
-    if (StatusCode == System.Net.HttpStatusCode.OK
-     || StatusCode == System.Net.HttpStatusCode.BadRequest
-     || StatusCode == System.Net.HttpStatusCode.Gone
-     || StatusCode == System.Net.HttpStatusCode.InternalServerError) { return; }
+    if (StatusCode == global::System.Net.HttpStatusCode.OK
+     || StatusCode == global::System.Net.HttpStatusCode.BadRequest
+     || StatusCode == global::System.Net.HttpStatusCode.Gone
+     || StatusCode == global::System.Net.HttpStatusCode.InternalServerError) { return; }
     handler(StatusCode);
    }
 
-   public System.Net.HttpStatusCode StatusCode { get; set; }
+   public global::System.Net.HttpStatusCode StatusCode { get; set; }
   }
  }
 }

@@ -25,7 +25,7 @@ namespace PELMEDEX.ICWS.Connection
         /// With no value set, this holds default(DateTime), so check ServerUtcTimeHasValue before
         /// using it.
         /// </summary>
-        private System.DateTime _ServerUtcTime;
+        private global::System.DateTime _ServerUtcTime;
         private bool _ServerUtcTimeHasValue;
         #endregion
 
@@ -45,7 +45,7 @@ namespace PELMEDEX.ICWS.Connection
         #endregion
 
         #region Public Properties
-        public System.DateTime ServerUtcTime
+        public global::System.DateTime ServerUtcTime
         {
             get { return _ServerUtcTime; }
             set { _ServerUtcTime = value; _ServerUtcTimeHasValue = true; }

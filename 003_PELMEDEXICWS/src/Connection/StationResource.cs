@@ -141,7 +141,7 @@ namespace PELMEDEX.ICWS.Connection
 				}
 				
 				// Escaping stops characters such as "/" in the ID from changing the path.
-				var path = String.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/connection/station", Uri.EscapeDataString(sessionId));
+				var path = String.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/connection/station", Uri.EscapeDataString(sessionId));
 				var queryString = GetQueryString();
 				var uri = webServiceUtility.CreateUri(path, queryString);
 				return uri;

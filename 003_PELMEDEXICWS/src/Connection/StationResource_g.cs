@@ -148,7 +148,7 @@ namespace PELMEDEX.ICWS.Connection
 				
 				// Escaping keeps the session ID inside one path segment. For example, "a/b"
 				// becomes "a%2Fb" and does not add a segment.
-				var path = String.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/connection/station", Uri.EscapeDataString(sessionId));
+				var path = String.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/connection/station", Uri.EscapeDataString(sessionId));
 				var queryString = GetQueryString();
 				var uri = webServiceUtility.CreateUri(path, queryString);
 				return uri;

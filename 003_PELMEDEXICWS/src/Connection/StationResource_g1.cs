@@ -134,7 +134,7 @@ namespace PELMEDEX.ICWS.Connection
 				}
 				
 				// Escaped so the ID stays one path segment; for example, "a b" becomes "a%20b".
-				var path = String.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/connection/station", Uri.EscapeDataString(sessionId));
+				var path = String.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/connection/station", Uri.EscapeDataString(sessionId));
 				var queryString = GetQueryString();
 				var uri = webServiceUtility.CreateUri(path, queryString);
 				return uri;

@@ -163,7 +163,7 @@ namespace PELMEDEX.ICWS.Connection
         /// </summary>
         public class CreateUniqueAuthTokenResponses
         {
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
 
             /// <summary>
             /// only present for 401 responses
@@ -174,10 +174,10 @@ namespace PELMEDEX.ICWS.Connection
             /// User successfully authenticated
             /// </summary>
             internal CreateUniqueAuthTokenResponseDataContract Response200 { get; set; }
-            public void PerformIfResponseIs200(System.Action<CreateUniqueAuthTokenResponseDataContract> handler)
+            public void PerformIfResponseIs200(global::System.Action<CreateUniqueAuthTokenResponseDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode == System.Net.HttpStatusCode.OK)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK)
                 {
                     handler(Response200);
                 }
@@ -187,10 +187,10 @@ namespace PELMEDEX.ICWS.Connection
             /// Invalid request
             /// </summary>
             internal ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode == System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode == global::System.Net.HttpStatusCode.BadRequest)
                 {
                     handler(Response400);
                 }
@@ -200,10 +200,10 @@ namespace PELMEDEX.ICWS.Connection
             /// Authentication is required.
             /// </summary>
             internal ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode == System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode == global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     handler(Response401);
                 }
@@ -213,10 +213,10 @@ namespace PELMEDEX.ICWS.Connection
             /// Gone
             /// </summary>
             internal ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     handler(Response410);
                 }
@@ -226,10 +226,10 @@ namespace PELMEDEX.ICWS.Connection
             /// Internal Error
             /// </summary>
             internal ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     handler(Response500);
                 }
@@ -239,13 +239,13 @@ namespace PELMEDEX.ICWS.Connection
             /// Treats the whole 2xx range as success, so a 201 or 204 reaches
             /// PerformOnSuccessResponse but not PerformIfResponseIs200.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var intStatus = (int)statusCode;
                 return intStatus >= 200 && intStatus < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (IsSuccessStatusCode(StatusCode))
@@ -254,7 +254,7 @@ namespace PELMEDEX.ICWS.Connection
                 }
             }
 
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (!IsSuccessStatusCode(StatusCode))
@@ -267,14 +267,14 @@ namespace PELMEDEX.ICWS.Connection
             /// Runs only for statuses with no typed handler here; keep this list in step with the
             /// switch cases above.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.OK &&
-                   StatusCode != System.Net.HttpStatusCode.BadRequest &&
-                   StatusCode != System.Net.HttpStatusCode.Unauthorized &&
-                   StatusCode != System.Net.HttpStatusCode.Gone &&
-                   StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if(StatusCode != global::System.Net.HttpStatusCode.OK &&
+                   StatusCode != global::System.Net.HttpStatusCode.BadRequest &&
+                   StatusCode != global::System.Net.HttpStatusCode.Unauthorized &&
+                   StatusCode != global::System.Net.HttpStatusCode.Gone &&
+                   StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     handler(StatusCode);
                 }

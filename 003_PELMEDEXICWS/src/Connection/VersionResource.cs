@@ -86,7 +86,7 @@ namespace PELMEDEX.ICWS.Connection {
        }
       }
      },
-     System.Threading.CancellationToken.None,
+     global::System.Threading.CancellationToken.None,
      TaskContinuationOptions.ExecuteSynchronously,
      TaskScheduler.Default);
    } catch (Exception) {
@@ -123,7 +123,7 @@ namespace PELMEDEX.ICWS.Connection {
 
    public void PerformIfResponseIs200(Action<VersionInfoDataContract> handler) {
     if (handler == null) { return; }
-    if (this.StatusCode != System.Net.HttpStatusCode.OK) { return; }
+    if (this.StatusCode != global::System.Net.HttpStatusCode.OK) { return; }
     handler(Response200);
    }
 
@@ -131,7 +131,7 @@ namespace PELMEDEX.ICWS.Connection {
 
    public void PerformIfResponseIs400(Action<ErrorDataContract> handler) {
     if (handler == null) { return; }
-    if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+    if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
     handler(Response400);
    }
 
@@ -139,7 +139,7 @@ namespace PELMEDEX.ICWS.Connection {
 
    public void PerformIfResponseIs410(Action<ErrorDataContract> handler) {
     if (handler == null) { return; }
-    if (this.StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+    if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
     handler(Response410);
    }
 
@@ -147,7 +147,7 @@ namespace PELMEDEX.ICWS.Connection {
 
    public void PerformIfResponseIs500(Action<ErrorDataContract> handler) {
     if (handler == null) { return; }
-    if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+    if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
     handler(Response500);
    }
 
@@ -155,19 +155,19 @@ namespace PELMEDEX.ICWS.Connection {
    /// Treats any 2xx code as success, not only 200. For example, 204 counts as success but gets no
    /// typed body.
    /// </summary>
-   private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode) {
+   private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode) {
     var value = (int)statusCode;
     return value >= 200 && value < 300;
    }
 
-   public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler) {
+   public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler) {
     if (handler == null) { return; }
     if (IsSuccessStatusCode(this.StatusCode)) {
      handler(this.StatusCode);
     }
    }
 
-   public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler) {
+   public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler) {
     if (handler == null) { return; }
     if (!IsSuccessStatusCode(this.StatusCode)) {
      handler(this.StatusCode);
@@ -178,16 +178,16 @@ namespace PELMEDEX.ICWS.Connection {
    /// Fires only for statuses without a typed body, so it complements the four PerformIf handlers.
    /// For example, 404 reaches this handler but 410 does not.
    /// </summary>
-   public void PerformDefault(Action<System.Net.HttpStatusCode> handler) {
+   public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler) {
     if (handler == null) { return; }
-    if (StatusCode == System.Net.HttpStatusCode.OK
-     || StatusCode == System.Net.HttpStatusCode.BadRequest
-     || StatusCode == System.Net.HttpStatusCode.Gone
-     || StatusCode == System.Net.HttpStatusCode.InternalServerError) { return; }
+    if (StatusCode == global::System.Net.HttpStatusCode.OK
+     || StatusCode == global::System.Net.HttpStatusCode.BadRequest
+     || StatusCode == global::System.Net.HttpStatusCode.Gone
+     || StatusCode == global::System.Net.HttpStatusCode.InternalServerError) { return; }
     handler(StatusCode);
    }
 
-   public System.Net.HttpStatusCode StatusCode { get; set; }
+   public global::System.Net.HttpStatusCode StatusCode { get; set; }
   }
  }
 }

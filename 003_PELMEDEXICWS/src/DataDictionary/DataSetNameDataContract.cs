@@ -119,7 +119,7 @@ namespace PELMEDEX.ICWS.DataDictionary
         public override string ToString()
         {
             // Set-to-null prints as '' and unset prints as "<not set>".
-            return string.Format("[DataSetNameDataContract: Name='{0}']", _NameHasValue ? System.Convert.ToString(_Name) : "<not set>");
+            return string.Format("[DataSetNameDataContract: Name='{0}']", _NameHasValue ? global::System.Convert.ToString(_Name) : "<not set>");
         }
 
         private static readonly Dictionary<string, Func<IDictionary<string, object>, DataSetNameDataContract>> _SubtypeFactories = new Dictionary<string, Func<IDictionary<string, object>, DataSetNameDataContract>>();

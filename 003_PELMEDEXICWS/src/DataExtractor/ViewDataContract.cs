@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.DataExtractor
 {
-    using System;
-    using System.Collections;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
 
     /// <summary>
@@ -28,15 +28,15 @@ namespace PELMEDEX.ICWS.DataExtractor
         protected ViewDataContract(IDictionary<string, object> json)
             : base(json)
         {
-            json.SetValue<string>(_NamePropertyName, value => Name = value, JsonConverters.ToString, name: "ViewDataContract");
+            json.SetValue<string>(_NamePropertyName, value => Name = value, JsonConverters.ToString, contractName: "ViewDataContract");
             // Only the two filter columns pass UseDefaultBehaviorIfNotInJson; Name and Column are
             // read without that option.
-            json.SetValue<string>(_DateTimeFilterColumnPropertyName, value => DateTimeFilterColumn = value, JsonConverters.ToString, JsonBuilderOptions.UseDefaultBehaviorIfNotInJson, name: "ViewDataContract");
-            json.SetValue<string>(_SiteIdFilterColumnPropertyName, value => SiteIdFilterColumn = value, JsonConverters.ToString, JsonBuilderOptions.UseDefaultBehaviorIfNotInJson, name: "ViewDataContract");
+            json.SetValue<string>(_DateTimeFilterColumnPropertyName, value => DateTimeFilterColumn = value, JsonConverters.ToString, JsonBuilderOptions.UseDefaultBehaviorIfNotInJson, contractName: "ViewDataContract");
+            json.SetValue<string>(_SiteIdFilterColumnPropertyName, value => SiteIdFilterColumn = value, JsonConverters.ToString, JsonBuilderOptions.UseDefaultBehaviorIfNotInJson, contractName: "ViewDataContract");
             // Each list element goes through ViewDataContract-independent
             // ColumnDataContract.ConvertFromJson, so a registered column subtype is built for
             // elements whose type name matches.
-            json.SetValue<List<ColumnDataContract>>(_ColumnPropertyName, value => Column = value, o1 => JsonConverters.ToList<ColumnDataContract>(o1, o2 => JsonConverters.ToObject<ColumnDataContract>(o2, ColumnDataContract.ConvertFromJson)), name: "ViewDataContract");
+            json.SetValue<List<ColumnDataContract>>(_ColumnPropertyName, value => Column = value, o1 => JsonConverters.ToList<ColumnDataContract>(o1, o2 => JsonConverters.ToObject<ColumnDataContract>(o2, ColumnDataContract.ConvertFromJson)), contractName: "ViewDataContract");
         }
 
         private string _Name;

@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.DataExtractor
 {
-    using System;
-    using System.Collections;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
 
     /// <summary>
@@ -23,7 +23,7 @@ namespace PELMEDEX.ICWS.DataExtractor
         protected ViewsDataContract(IDictionary<string, object> json)
             : base(json)
         {
-            json.SetValue<List<ViewDataContract>>(_ViewListPropertyName, value => ViewList = value, o1 => JsonConverters.ToList<ViewDataContract>(o1, o2 => JsonConverters.ToObject<ViewDataContract>(o2, ViewDataContract.ConvertFromJson)), name: "ViewsDataContract");
+            json.SetValue<List<ViewDataContract>>(_ViewListPropertyName, value => ViewList = value, o1 => JsonConverters.ToList<ViewDataContract>(o1, o2 => JsonConverters.ToObject<ViewDataContract>(o2, ViewDataContract.ConvertFromJson)), contractName: "ViewsDataContract");
         }
 
         private List<ViewDataContract> _ViewList;

@@ -20,12 +20,12 @@ namespace PELMEDEX.ICWS.Dialer
 		/// </summary>
 		protected BaseScriptPageDispositionDataContract(IDictionary<string, object> json) : base(json)
 		{
-			json.SetValue<string>(_LabelPropertyName, v => Label = v, JsonConverters.ToString, typename: "BaseScriptPageDispositionDataContract");
-			json.SetValue<string>(_WrapUpCategoryPropertyName, v => WrapUpCategory = v, JsonConverters.ToString, typename: "BaseScriptPageDispositionDataContract");
-			json.SetValue<string>(_WrapUpCodePropertyName, v => WrapUpCode = v, JsonConverters.ToString, typename: "BaseScriptPageDispositionDataContract");
-			json.SetValue<bool>(_AbandonPropertyName, v => Abandon = v, JsonConverters.ToBoolean, typename: "BaseScriptPageDispositionDataContract");
-			json.SetValue<string>(_RecordStatusPropertyName, v => RecordStatus = v, JsonConverters.ToString, typename: "BaseScriptPageDispositionDataContract");
-			json.SetValue<bool>(_IsContactPropertyName, v => IsContact = v, JsonConverters.ToBoolean, typename: "BaseScriptPageDispositionDataContract");
+			json.SetValue<string>(_LabelPropertyName, v => Label = v, JsonConverters.ToString, contractName: "BaseScriptPageDispositionDataContract");
+			json.SetValue<string>(_WrapUpCategoryPropertyName, v => WrapUpCategory = v, JsonConverters.ToString, contractName: "BaseScriptPageDispositionDataContract");
+			json.SetValue<string>(_WrapUpCodePropertyName, v => WrapUpCode = v, JsonConverters.ToString, contractName: "BaseScriptPageDispositionDataContract");
+			json.SetValue<bool>(_AbandonPropertyName, v => Abandon = v, JsonConverters.ToBoolean, contractName: "BaseScriptPageDispositionDataContract");
+			json.SetValue<string>(_RecordStatusPropertyName, v => RecordStatus = v, JsonConverters.ToString, contractName: "BaseScriptPageDispositionDataContract");
+			json.SetValue<bool>(_IsContactPropertyName, v => IsContact = v, JsonConverters.ToBoolean, contractName: "BaseScriptPageDispositionDataContract");
 		}
 
 		private const string _LabelPropertyName = "label";

@@ -23,7 +23,7 @@ namespace PELMEDEX.ICWS.Dialer
 		{
 			// The break status is converted through the enum converter rather than read as a raw
 			// string.
-			json.SetValue<BreakStatusTypeDataContract>(_BreakStatusPropertyName, v => BreakStatus = v, JsonSerializedEnumConverters.ToBreakStatusTypeDataContract, typename: "BreakStatusMessageDataContract");
+			json.SetValue<BreakStatusTypeDataContract>(_BreakStatusPropertyName, v => BreakStatus = v, JsonSerializedEnumConverters.ToBreakStatusTypeDataContract, contractName: "BreakStatusMessageDataContract");
 		}
 
 		private const string _BreakStatusPropertyName = "breakStatus";

@@ -17,8 +17,8 @@ namespace PELMEDEX.ICWS.Dialer
 		{
 			// Name is read with StrictMember and Id is not. Only Name carries that stricter member
 			// option.
-			json.SetValue<string>(_NamePropertyName, v => Name = v, JsonConverters.ToString, JsonBuilderOptions.StrictMember, typename: "CampaignInfoDataContract");
-			json.SetValue<string>(_IdPropertyName, v => Id = v, JsonConverters.ToString, typename: "CampaignInfoDataContract");
+			json.SetValue<string>(_NamePropertyName, v => Name = v, JsonConverters.ToString, JsonBuilderOptions.StrictMember, contractName: "CampaignInfoDataContract");
+			json.SetValue<string>(_IdPropertyName, v => Id = v, JsonConverters.ToString, contractName: "CampaignInfoDataContract");
 		}
 
 		private const string _NamePropertyName = "name";

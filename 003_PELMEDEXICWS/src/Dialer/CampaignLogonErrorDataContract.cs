@@ -22,7 +22,7 @@ namespace PELMEDEX.ICWS.Dialer
 		{
 			// The logon error code is read with StrictMember and the enum converter, which sets
 			// this member apart from the optional members elsewhere.
-			json.SetValue<CampaignLogonErrorCodeDataContract>(_LogonErrorPropertyName, v => LogonError = v, JsonSerializedEnumConverters.ToCampaignLogonErrorCodeDataContract, JsonBuilderOptions.StrictMember, typename: "CampaignLogonErrorDataContract");
+			json.SetValue<CampaignLogonErrorCodeDataContract>(_LogonErrorPropertyName, v => LogonError = v, JsonSerializedEnumConverters.ToCampaignLogonErrorCodeDataContract, JsonBuilderOptions.StrictMember, contractName: "CampaignLogonErrorDataContract");
 		}
 
 		private const string _LogonErrorPropertyName = "logonError";

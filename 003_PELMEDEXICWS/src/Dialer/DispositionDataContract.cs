@@ -115,9 +115,9 @@ public class DispositionDataContract: PELMEDEX.WebServices.Core.DataContractBase
 	public override string ToString()
 	{
 		return string.Format("[DispositionDataContract: Label='{0}', WrapUpCategory='{1}', WrapUpCode='{2}', Ab" + 
-				"andon='{3}']", _LabelHasValue ? System.Convert.ToString(_Label) : "<not set>", _WrapUpCategoryHasValue
-				 ? System.Convert.ToString(_WrapUpCategory) : "<not set>", _WrapUpCodeHasValue ? System.Convert.ToString(_WrapUpCode)
-				 : "<not set>", _AbandonHasValue ? System.Convert.ToString(_Abandon) : "<not set>");
+				"andon='{3}']", _LabelHasValue ? global::System.Convert.ToString(_Label) : "<not set>", _WrapUpCategoryHasValue
+				 ? global::System.Convert.ToString(_WrapUpCategory) : "<not set>", _WrapUpCodeHasValue ? global::System.Convert.ToString(_WrapUpCode)
+				 : "<not set>", _AbandonHasValue ? global::System.Convert.ToString(_Abandon) : "<not set>");
 	}
 	/// <summary>
 	/// Shared across the process and unsynchronised, so registration belongs before concurrent use.

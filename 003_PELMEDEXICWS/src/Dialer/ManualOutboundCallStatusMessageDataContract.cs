@@ -19,26 +19,26 @@ namespace PELMEDEX.ICWS.Dialer {
 			// Each SetValue call goes through the property setter, so a key present in the JSON
 			// marks its HasValue flag true even when the value is null; an absent key leaves the
 			// flag false.
-			json.SetValue(_CampaignIdPropertyName, v => CampaignId = v, JsonConverters.ToString, typeName: "ManualOutboundCallStatusMessageDataContract");
-			json.SetValue(_AgentIdPropertyName, v => AgentId = v, JsonConverters.ToString, typeName: "ManualOutboundCallStatusMessageDataContract");
-			json.SetValue(_IdentityPropertyName, v => Identity = v, JsonConverters.ToString, typeName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_CampaignIdPropertyName, v => CampaignId = v, JsonConverters.ToString, contractName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_AgentIdPropertyName, v => AgentId = v, JsonConverters.ToString, contractName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_IdentityPropertyName, v => Identity = v, JsonConverters.ToString, contractName: "ManualOutboundCallStatusMessageDataContract");
 			// Status is parsed by the shared enum converter, so the wire text must match a name
 			// that converter knows for ManualOutboundCallStatusDataContract.
-			json.SetValue(_StatusPropertyName, v => Status = v, JsonSerializedEnumConverters.ToManualOutboundCallStatusDataContract, typeName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_StatusPropertyName, v => Status = v, JsonSerializedEnumConverters.ToManualOutboundCallStatusDataContract, contractName: "ManualOutboundCallStatusMessageDataContract");
 			// The blocked flags are plain bools, so an absent key reads as false; only the
 			// matching HasValue flag tells "not blocked" apart from "not sent".
-			json.SetValue(_FilterblockedPropertyName, v => Filterblocked = v, JsonConverters.ToBoolean, typeName: "ManualOutboundCallStatusMessageDataContract");
-			json.SetValue(_ZoneblockedPropertyName, v => Zoneblocked = v, JsonConverters.ToBoolean, typeName: "ManualOutboundCallStatusMessageDataContract");
-			json.SetValue(_SkillblockedPropertyName, v => Skillblocked = v, JsonConverters.ToBoolean, typeName: "ManualOutboundCallStatusMessageDataContract");
-			json.SetValue(_DailylimitblockedPropertyName, v => Dailylimitblocked = v, JsonConverters.ToBoolean, typeName: "ManualOutboundCallStatusMessageDataContract");
-			json.SetValue(_MinimumspacingblockedPropertyName, v => Minimumspacingblocked = v, JsonConverters.ToBoolean, typeName: "ManualOutboundCallStatusMessageDataContract");
-			json.SetValue(_CampaignownershipblockedPropertyName, v => Campaignownershipblocked = v, JsonConverters.ToBoolean, typeName: "ManualOutboundCallStatusMessageDataContract");
-			json.SetValue(_DonotcallblockedPropertyName, v => Donotcallblocked = v, JsonConverters.ToBoolean, typeName: "ManualOutboundCallStatusMessageDataContract");
-			json.SetValue(_QuerytimefilterblockedPropertyName, v => Querytimefilterblocked = v, JsonConverters.ToBoolean, typeName: "ManualOutboundCallStatusMessageDataContract");
-			json.SetValue(_PreviouslydialedPropertyName, v => Previouslydialed = v, JsonConverters.ToBoolean, typeName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_FilterblockedPropertyName, v => Filterblocked = v, JsonConverters.ToBoolean, contractName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_ZoneblockedPropertyName, v => Zoneblocked = v, JsonConverters.ToBoolean, contractName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_SkillblockedPropertyName, v => Skillblocked = v, JsonConverters.ToBoolean, contractName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_DailylimitblockedPropertyName, v => Dailylimitblocked = v, JsonConverters.ToBoolean, contractName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_MinimumspacingblockedPropertyName, v => Minimumspacingblocked = v, JsonConverters.ToBoolean, contractName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_CampaignownershipblockedPropertyName, v => Campaignownershipblocked = v, JsonConverters.ToBoolean, contractName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_DonotcallblockedPropertyName, v => Donotcallblocked = v, JsonConverters.ToBoolean, contractName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_QuerytimefilterblockedPropertyName, v => Querytimefilterblocked = v, JsonConverters.ToBoolean, contractName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_PreviouslydialedPropertyName, v => Previouslydialed = v, JsonConverters.ToBoolean, contractName: "ManualOutboundCallStatusMessageDataContract");
 			// Uncallablestatus is a string, unlike the other blocked flags, so it can carry detail
 			// text rather than just true or false.
-			json.SetValue(_UncallablestatusPropertyName, v => Uncallablestatus = v, JsonConverters.ToString, typeName: "ManualOutboundCallStatusMessageDataContract");
+			json.SetValue(_UncallablestatusPropertyName, v => Uncallablestatus = v, JsonConverters.ToString, contractName: "ManualOutboundCallStatusMessageDataContract");
 		}
 
 		/// <summary>

@@ -161,7 +161,7 @@ namespace PELMEDEX.ICWS.Dialer
         {
             // Each member shows "<not set>" independently, so a partially filled message is still
             // readable in logs.
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "[SetFormDefinitionMessageDataContract: CampaignId='{0}', FormDefinition='{1}']", _CampaignIdHasValue ? Convert.ToString(_CampaignId) : "<not set>", _FormDefinitionHasValue ? Convert.ToString(_FormDefinition) : "<not set>");
+            return string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "[SetFormDefinitionMessageDataContract: CampaignId='{0}', FormDefinition='{1}']", _CampaignIdHasValue ? Convert.ToString(_CampaignId) : "<not set>", _FormDefinitionHasValue ? Convert.ToString(_FormDefinition) : "<not set>");
         }
 
         private static readonly Dictionary<string, Func<IDictionary<string, object>, SetFormDefinitionMessageDataContract>> _SubtypeFactories = new Dictionary<string, Func<IDictionary<string, object>, SetFormDefinitionMessageDataContract>>();

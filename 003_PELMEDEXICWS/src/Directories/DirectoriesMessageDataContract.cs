@@ -148,16 +148,16 @@ namespace PELMEDEX.ICWS.Directories
 				propertyName: PELMEDEX.ICWS.Directories.DirectoriesMessageDataContract._DirectoriesAddedPropertyName,
 				setter: v => DirectoriesAdded = v,
 				converter: o0 => o0.ToList<PELMEDEX.ICWS.Directories.DirectoryMetadataDataContract>(o1 => o1.ToObject<DirectoryMetadataDataContract>(objectConverter: DirectoryMetadataDataContract.ConvertFromJson)),
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoriesMessageDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoriesMessageDataContract"
 			);
 			json.SetValue<List<PELMEDEX.ICWS.Directories.DirectoryMetadataDataContract>>
 			(
 				propertyName: PELMEDEX.ICWS.Directories.DirectoriesMessageDataContract._DirectoriesChangedPropertyName,
 				setter: v => DirectoriesChanged = v,
 				converter: o0 => o0.ToList<PELMEDEX.ICWS.Directories.DirectoryMetadataDataContract>(o1 => o1.ToObject<DirectoryMetadataDataContract>(objectConverter: DirectoryMetadataDataContract.ConvertFromJson)),
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoriesMessageDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoriesMessageDataContract"
 			);
 			// Each array element goes through JsonConverters.ToString, so the resulting list holds
 			// strings only.
@@ -166,8 +166,8 @@ namespace PELMEDEX.ICWS.Directories
 				propertyName: PELMEDEX.ICWS.Directories.DirectoriesMessageDataContract._DirectoriesRemovedPropertyName,
 				setter: v => DirectoriesRemoved = v,
 				converter: o0 => o0.ToList<string>(JsonConverters.ToString),
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoriesMessageDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoriesMessageDataContract"
 			);
 			// The four pending-category members use the same object conversion, and differ only in
 			// JSON key and setter.
@@ -176,32 +176,32 @@ namespace PELMEDEX.ICWS.Directories
 				propertyName: PELMEDEX.ICWS.Directories.DirectoriesMessageDataContract._PublicPendingCategoriesAddedPropertyName,
 				setter: v => PublicPendingCategoriesAdded = v,
 				converter: o0 => o0.ToObject<PendingCategoriesDataContract>(objectConverter: PendingCategoriesDataContract.ConvertFromJson),
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoriesMessageDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoriesMessageDataContract"
 			);
 			json.SetValue<PELMEDEX.ICWS.Directories.PendingCategoriesDataContract>
 			(
 				propertyName: PELMEDEX.ICWS.Directories.DirectoriesMessageDataContract._PublicPendingCategoriesRemovedPropertyName,
 				setter: v => PublicPendingCategoriesRemoved = v,
 				converter: o0 => o0.ToObject<PendingCategoriesDataContract>(objectConverter: PendingCategoriesDataContract.ConvertFromJson),
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoriesMessageDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoriesMessageDataContract"
 			);
 			json.SetValue<PELMEDEX.ICWS.Directories.PendingCategoriesDataContract>
 			(
 				propertyName: PELMEDEX.ICWS.Directories.DirectoriesMessageDataContract._PrivatePendingCategoriesAddedPropertyName,
 				setter: v => PrivatePendingCategoriesAdded = v,
 				converter: o0 => o0.ToObject<PendingCategoriesDataContract>(objectConverter: PendingCategoriesDataContract.ConvertFromJson),
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoriesMessageDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoriesMessageDataContract"
 			);
 			json.SetValue<PELMEDEX.ICWS.Directories.PendingCategoriesDataContract>
 			(
 				propertyName: PELMEDEX.ICWS.Directories.DirectoriesMessageDataContract._PrivatePendingCategoriesRemovedPropertyName,
 				setter: v => PrivatePendingCategoriesRemoved = v,
 				converter: o0 => o0.ToObject<PendingCategoriesDataContract>(objectConverter: PendingCategoriesDataContract.ConvertFromJson),
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoriesMessageDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoriesMessageDataContract"
 			);
 		}
 		
@@ -220,7 +220,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _DirectoriesAdded,
 				hasValue: _DirectoriesAddedHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: list0 => JsonBuilder.SerializeList<PELMEDEX.ICWS.Directories.DirectoryMetadataDataContract>(list0, JsonBuilder.SerializeDataContract)
+				serializer: list0 => JsonBuilder.SerializeList<PELMEDEX.ICWS.Directories.DirectoryMetadataDataContract>(list0, JsonBuilder.SerializeDataContract)
 			);
 			builder.AddMember<List<PELMEDEX.ICWS.Directories.DirectoryMetadataDataContract>>
 			(
@@ -228,7 +228,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _DirectoriesChanged,
 				hasValue: _DirectoriesChangedHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: list0 => JsonBuilder.SerializeList<PELMEDEX.ICWS.Directories.DirectoryMetadataDataContract>(list0, JsonBuilder.SerializeDataContract)
+				serializer: list0 => JsonBuilder.SerializeList<PELMEDEX.ICWS.Directories.DirectoryMetadataDataContract>(list0, JsonBuilder.SerializeDataContract)
 			);
 			builder.AddMember<List<string>>
 			(
@@ -236,7 +236,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _DirectoriesRemoved,
 				hasValue: _DirectoriesRemovedHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: list0 => JsonBuilder.SerializeList<string>(list0, JsonBuilder.SerializeString)
+				serializer: list0 => JsonBuilder.SerializeList<string>(list0, JsonBuilder.SerializeString)
 			);
 			builder.AddMember<PELMEDEX.ICWS.Directories.PendingCategoriesDataContract>
 			(
@@ -244,7 +244,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _PublicPendingCategoriesAdded,
 				hasValue: _PublicPendingCategoriesAddedHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: JsonBuilder.SerializeDataContract
+				serializer: JsonBuilder.SerializeDataContract
 			);
 			builder.AddMember<PELMEDEX.ICWS.Directories.PendingCategoriesDataContract>
 			(
@@ -252,7 +252,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _PublicPendingCategoriesRemoved,
 				hasValue: _PublicPendingCategoriesRemovedHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: JsonBuilder.SerializeDataContract
+				serializer: JsonBuilder.SerializeDataContract
 			);
 			builder.AddMember<PELMEDEX.ICWS.Directories.PendingCategoriesDataContract>
 			(
@@ -260,7 +260,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _PrivatePendingCategoriesAdded,
 				hasValue: _PrivatePendingCategoriesAddedHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: JsonBuilder.SerializeDataContract
+				serializer: JsonBuilder.SerializeDataContract
 			);
 			builder.AddMember<PELMEDEX.ICWS.Directories.PendingCategoriesDataContract>
 			(
@@ -268,7 +268,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _PrivatePendingCategoriesRemoved,
 				hasValue: _PrivatePendingCategoriesRemovedHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: JsonBuilder.SerializeDataContract
+				serializer: JsonBuilder.SerializeDataContract
 			);
 		}
 		

@@ -139,56 +139,56 @@ namespace PELMEDEX.ICWS.Directories
 				propertyName: PELMEDEX.ICWS.Directories.DirectoryAccessRightsDataContract._ReadPropertyName,
 				setter: v => Read = v,
 				converter: JsonConverters.ToBoolean,
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoryAccessRightsDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoryAccessRightsDataContract"
 			);
 			json.SetValue<bool>
 			(
 				propertyName: PELMEDEX.ICWS.Directories.DirectoryAccessRightsDataContract._CreatePropertyName,
 				setter: v => Create = v,
 				converter: JsonConverters.ToBoolean,
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoryAccessRightsDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoryAccessRightsDataContract"
 			);
 			json.SetValue<bool>
 			(
 				propertyName: PELMEDEX.ICWS.Directories.DirectoryAccessRightsDataContract._UpdatePropertyName,
 				setter: v => Update = v,
 				converter: JsonConverters.ToBoolean,
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoryAccessRightsDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoryAccessRightsDataContract"
 			);
 			json.SetValue<bool>
 			(
 				propertyName: PELMEDEX.ICWS.Directories.DirectoryAccessRightsDataContract._DeletePropertyName,
 				setter: v => Delete = v,
 				converter: JsonConverters.ToBoolean,
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoryAccessRightsDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoryAccessRightsDataContract"
 			);
 			json.SetValue<bool>
 			(
 				propertyName: PELMEDEX.ICWS.Directories.DirectoryAccessRightsDataContract._RenamePropertyName,
 				setter: v => Rename = v,
 				converter: JsonConverters.ToBoolean,
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoryAccessRightsDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoryAccessRightsDataContract"
 			);
 			json.SetValue<bool>
 			(
 				propertyName: PELMEDEX.ICWS.Directories.DirectoryAccessRightsDataContract._PrimaryNumberPropertyName,
 				setter: v => PrimaryNumber = v,
 				converter: JsonConverters.ToBoolean,
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoryAccessRightsDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoryAccessRightsDataContract"
 			);
 			json.SetValue<bool>
 			(
 				propertyName: PELMEDEX.ICWS.Directories.DirectoryAccessRightsDataContract._AdminPropertyName,
 				setter: v => Admin = v,
 				converter: JsonConverters.ToBoolean,
-				options: JsonBuilderOptions.IncludeNull,
-				parentTypeName: "DirectoryAccessRightsDataContract"
+				optionsMask: JsonBuilderOptions.IncludeNull,
+				contractName: "DirectoryAccessRightsDataContract"
 			);
 		}
 		
@@ -205,7 +205,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _Read,
 				hasValue: _ReadHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: JsonBuilder.SerializeBoolean
+				serializer: JsonBuilder.SerializeBoolean
 			);
 			builder.AddMember<bool>
 			(
@@ -213,7 +213,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _Create,
 				hasValue: _CreateHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: JsonBuilder.SerializeBoolean
+				serializer: JsonBuilder.SerializeBoolean
 			);
 			builder.AddMember<bool>
 			(
@@ -221,7 +221,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _Update,
 				hasValue: _UpdateHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: JsonBuilder.SerializeBoolean
+				serializer: JsonBuilder.SerializeBoolean
 			);
 			builder.AddMember<bool>
 			(
@@ -229,7 +229,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _Delete,
 				hasValue: _DeleteHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: JsonBuilder.SerializeBoolean
+				serializer: JsonBuilder.SerializeBoolean
 			);
 			builder.AddMember<bool>
 			(
@@ -237,7 +237,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _Rename,
 				hasValue: _RenameHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: JsonBuilder.SerializeBoolean
+				serializer: JsonBuilder.SerializeBoolean
 			);
 			builder.AddMember<bool>
 			(
@@ -245,7 +245,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _PrimaryNumber,
 				hasValue: _PrimaryNumberHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: JsonBuilder.SerializeBoolean
+				serializer: JsonBuilder.SerializeBoolean
 			);
 			builder.AddMember<bool>
 			(
@@ -253,7 +253,7 @@ namespace PELMEDEX.ICWS.Directories
 				value: _Admin,
 				hasValue: _AdminHasValue,
 				options: JsonBuilderOptions.IncludeNull,
-				valueSerializer: JsonBuilder.SerializeBoolean
+				serializer: JsonBuilder.SerializeBoolean
 			);
 		}
 		

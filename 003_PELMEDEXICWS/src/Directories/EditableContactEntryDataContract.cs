@@ -23,7 +23,7 @@ namespace PELMEDEX.ICWS.Directories
 		/// from it without any lock, so all registration should finish before any JSON is
 		/// converted.
 		/// </summary>
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, EditableContactEntryDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, EditableContactEntryDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, EditableContactEntryDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, EditableContactEntryDataContract>>();
 		
 		private PELMEDEX.ICWS.Common.EditablePhoneNumberDataContract _AssistantPhone;
 		private bool _AssistantPhoneHasValue;
@@ -56,7 +56,7 @@ namespace PELMEDEX.ICWS.Directories
 		/// Protected so that subtype factories can chain to it. The base class reads its own
 		/// members first, then the members below are read in addition.
 		/// </summary>
-		protected EditableContactEntryDataContract(System.Collections.Generic.IDictionary<string, object> json) : 
+		protected EditableContactEntryDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : 
 				base(json)
 		{
 			// Each member is read only if the JSON holds its key. Absent keys leave the field
@@ -352,7 +352,7 @@ namespace PELMEDEX.ICWS.Directories
 		{
 			// The cast assumes the text is a JSON object. A top-level array or scalar fails here
 			// with an invalid cast instead of reaching ConvertFromJson.
-			return ConvertFromJson(((System.Collections.Generic.IDictionary<string, object>)(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json))));
+			return ConvertFromJson(((global::System.Collections.Generic.IDictionary<string, object>)(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json))));
 		}
 		
 		/// <summary>
@@ -367,13 +367,13 @@ namespace PELMEDEX.ICWS.Directories
 		/// A new instance populated from the
 		/// given <paramref name="json" />.
 		/// </returns>
-		public static EditableContactEntryDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static EditableContactEntryDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			// A missing '__type', or a type name with no registered factory, falls back to
 			// building this class. An unknown subtype therefore still deserializes, but any
 			// members specific to that subtype are not read.
 			string typeName = json.GetTypeNameOrNull();
-			System.Func<System.Collections.Generic.IDictionary<string, object>, EditableContactEntryDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, EditableContactEntryDataContract> factory;
 			if ((typeName != null))
 			{
 				if (_SubtypeFactories.TryGetValue(typeName, out factory))
@@ -395,7 +395,7 @@ namespace PELMEDEX.ICWS.Directories
 		/// Factory delegate to use to for building data contracts
 		/// that match the type specified in <paramref name="typeName" />.
 		/// </param>
-		public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, EditableContactEntryDataContract> factory)
+		public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, EditableContactEntryDataContract> factory)
 		{
 			// Registering the same type name again replaces the earlier factory instead of
 			// throwing. A null typeName makes the indexer throw before the base class is touched.
@@ -410,7 +410,7 @@ namespace PELMEDEX.ICWS.Directories
 		{
 			// Members that were never set show as "<not set>", while members set to null show as
 			// empty. This keeps the two states apart when the entry is logged.
-			return string.Format("[EditableContactEntryDataContract: AssistantPhone='{0}', BusinessPhone='{1}', BusinessPhone2='{2}', Fax='{3}', HomePhone='{4}', HomePhone2='{5}', MobilePhone='{6}', Pager='{7}', ContactLinkInfo='{8}']", (_AssistantPhoneHasValue ? System.Convert.ToString(_AssistantPhone) : "<not set>"), (_BusinessPhoneHasValue ? System.Convert.ToString(_BusinessPhone) : "<not set>"), (_BusinessPhone2HasValue ? System.Convert.ToString(_BusinessPhone2) : "<not set>"), (_FaxHasValue ? System.Convert.ToString(_Fax) : "<not set>"), (_HomePhoneHasValue ? System.Convert.ToString(_HomePhone) : "<not set>"), (_HomePhone2HasValue ? System.Convert.ToString(_HomePhone2) : "<not set>"), (_MobilePhoneHasValue ? System.Convert.ToString(_MobilePhone) : "<not set>"), (_PagerHasValue ? System.Convert.ToString(_Pager) : "<not set>"), (_ContactLinkInfoHasValue ? System.Convert.ToString(_ContactLinkInfo) : "<not set>"));
+			return string.Format("[EditableContactEntryDataContract: AssistantPhone='{0}', BusinessPhone='{1}', BusinessPhone2='{2}', Fax='{3}', HomePhone='{4}', HomePhone2='{5}', MobilePhone='{6}', Pager='{7}', ContactLinkInfo='{8}']", (_AssistantPhoneHasValue ? global::System.Convert.ToString(_AssistantPhone) : "<not set>"), (_BusinessPhoneHasValue ? global::System.Convert.ToString(_BusinessPhone) : "<not set>"), (_BusinessPhone2HasValue ? global::System.Convert.ToString(_BusinessPhone2) : "<not set>"), (_FaxHasValue ? global::System.Convert.ToString(_Fax) : "<not set>"), (_HomePhoneHasValue ? global::System.Convert.ToString(_HomePhone) : "<not set>"), (_HomePhone2HasValue ? global::System.Convert.ToString(_HomePhone2) : "<not set>"), (_MobilePhoneHasValue ? global::System.Convert.ToString(_MobilePhone) : "<not set>"), (_PagerHasValue ? global::System.Convert.ToString(_Pager) : "<not set>"), (_ContactLinkInfoHasValue ? global::System.Convert.ToString(_ContactLinkInfo) : "<not set>"));
 		}
 	}
 }

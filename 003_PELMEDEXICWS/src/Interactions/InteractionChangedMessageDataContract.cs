@@ -12,10 +12,10 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Empty until RegisterSubtype is called; an unknown type name yields this class itself.
 		/// </summary>
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionChangedMessageDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionChangedMessageDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionChangedMessageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionChangedMessageDataContract>>();
 
 		#region Generated Properties
-		private System.Collections.Generic.Dictionary<string, string> _Attributes;
+		private global::System.Collections.Generic.Dictionary<string, string> _Attributes;
 		private bool _AttributesHasValue;
 
 
@@ -35,9 +35,9 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Initializes a new instance of the InteractionChangedMessageDataContract class.
 		/// </summary>
-		protected InteractionChangedMessageDataContract(System.Collections.Generic.IDictionary<String, Object> json) : base(json)
+		protected InteractionChangedMessageDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			((System.Collections.Generic.IDictionary<String, Object>)json).SetValue<System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, v => Attributes = v, o0 => JsonConverters.ToDictionary<string>(o0, JsonConverters.ToString), 0, "InteractionChangedMessageDataContract");
+			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, v => Attributes = v, o0 => JsonConverters.ToDictionary<string>(o0, JsonConverters.ToString), 0, "InteractionChangedMessageDataContract");
 		}
 
 		#endregion Generated Constructors
@@ -46,7 +46,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Gets and sets the Attributes property.
 		/// </summary>
-		public System.Collections.Generic.Dictionary<string, string> Attributes
+		public global::System.Collections.Generic.Dictionary<string, string> Attributes
 		{
 			get
 			{
@@ -82,13 +82,13 @@ namespace PELMEDEX.ICWS.Interactions
 			// The base call writes the type and interactionID before attributes, keeping inherited
 			// members first.
 			base.AddMembers(builder);
-			builder.AddMember<System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, _Attributes, _AttributesHasValue, (JsonBuilderOptions)0, dict0 => JsonBuilder.SerializeDictionary<string>(dict0, JsonBuilder.SerializeString));
+			builder.AddMember<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, _Attributes, _AttributesHasValue, (JsonBuilderOptions)0, dict0 => JsonBuilder.SerializeDictionary<string>(dict0, JsonBuilder.SerializeString));
 		}
 
 		/// <summary>
 		/// Creates the InteractionChangedMessageDataContract object from a json string.
 		/// </summary>
-		public static InteractionChangedMessageDataContract CreateFromJson(System.String json)
+		public static InteractionChangedMessageDataContract CreateFromJson(global::System.String json)
 		{
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
@@ -96,11 +96,11 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Converts the specified JSON value to an instance of this type.
 		/// </summary>
-		public static new InteractionChangedMessageDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static new InteractionChangedMessageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			var internalTypeName = json.GetTypeNameOrNull();
 
-			System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionChangedMessageDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionChangedMessageDataContract> factory;
 
 			// Dispatch here only covers names registered with this class; the base table is
 			// consulted only when parsing through the base.
@@ -113,7 +113,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Sets the factory function to use when constructing a subtype via FromJson. For internal use.
 		/// </summary>
-		public static new void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionChangedMessageDataContract> factory)
+		public static new void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionChangedMessageDataContract> factory)
 		{
 			_SubtypeFactories[typeName] = factory;
 			// Registration chains upward so the base type and, through it, MessageDataContract
@@ -126,7 +126,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		public override string ToString()
 		{
-			return string.Format("[InteractionChangedMessageDataContract: Attributes='{0}']", _AttributesHasValue ? System.Convert.ToString(_Attributes) : "<not set>");
+			return string.Format("[InteractionChangedMessageDataContract: Attributes='{0}']", _AttributesHasValue ? global::System.Convert.ToString(_Attributes) : "<not set>");
 		}
 
 		#endregion Generated Methods

@@ -11,7 +11,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Empty until RegisterSubtype is called; until then every parse yields this class.
 		/// </summary>
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionDeallocatedMessageDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionDeallocatedMessageDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionDeallocatedMessageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionDeallocatedMessageDataContract>>();
 
 		#region Generated Constructors
 		/// <summary>
@@ -27,7 +27,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Initializes a new instance of the InteractionDeallocatedMessageDataContract class.
 		/// </summary>
-		protected InteractionDeallocatedMessageDataContract(System.Collections.Generic.IDictionary<String, Object> json) : base(json)
+		protected InteractionDeallocatedMessageDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
 		}
 
@@ -47,7 +47,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Creates the InteractionDeallocatedMessageDataContract object from a json string.
 		/// </summary>
-		public static InteractionDeallocatedMessageDataContract CreateFromJson(System.String json)
+		public static InteractionDeallocatedMessageDataContract CreateFromJson(global::System.String json)
 		{
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
@@ -55,11 +55,11 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Converts the specified JSON value to an instance of this type.
 		/// </summary>
-		public static new InteractionDeallocatedMessageDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static new InteractionDeallocatedMessageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			var internalTypeName = json.GetTypeNameOrNull();
 
-			System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionDeallocatedMessageDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionDeallocatedMessageDataContract> factory;
 
 			if (internalTypeName != null && _SubtypeFactories.TryGetValue(internalTypeName, out factory))
 				return factory(json);
@@ -70,7 +70,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Sets the factory function to use when constructing a subtype via FromJson. For internal use.
 		/// </summary>
-		public static new void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionDeallocatedMessageDataContract> factory)
+		public static new void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionDeallocatedMessageDataContract> factory)
 		{
 			_SubtypeFactories[typeName] = factory;
 			// Forwards the registration so the base message type also dispatches this name.

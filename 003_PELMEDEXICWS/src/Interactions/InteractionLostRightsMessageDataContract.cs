@@ -11,7 +11,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Empty until RegisterSubtype is called; a parse then yields this class for any type name.
 		/// </summary>
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionLostRightsMessageDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionLostRightsMessageDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionLostRightsMessageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionLostRightsMessageDataContract>>();
 
 		#region Generated Constructors
 		/// <summary>
@@ -26,7 +26,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Initializes a new instance of the InteractionLostRightsMessageDataContract class.
 		/// </summary>
-		protected InteractionLostRightsMessageDataContract(System.Collections.Generic.IDictionary<String, Object> json) : base(json)
+		protected InteractionLostRightsMessageDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
 		}
 
@@ -45,7 +45,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Creates the InteractionLostRightsMessageDataContract object from a json string.
 		/// </summary>
-		public static InteractionLostRightsMessageDataContract CreateFromJson(System.String json)
+		public static InteractionLostRightsMessageDataContract CreateFromJson(global::System.String json)
 		{
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
@@ -53,11 +53,11 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Converts the specified JSON value to an instance of this type.
 		/// </summary>
-		public static new InteractionLostRightsMessageDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static new InteractionLostRightsMessageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			var internalTypeName = json.GetTypeNameOrNull();
 
-			System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionLostRightsMessageDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionLostRightsMessageDataContract> factory;
 
 			if (internalTypeName != null && _SubtypeFactories.TryGetValue(internalTypeName, out factory))
 				return factory(json);
@@ -68,7 +68,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Sets the factory function to use when constructing a subtype via FromJson. For internal use.
 		/// </summary>
-		public static new void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionLostRightsMessageDataContract> factory)
+		public static new void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionLostRightsMessageDataContract> factory)
 		{
 			_SubtypeFactories[typeName] = factory;
 			// Forwards the name so parsing through the base message type finds this factory too.

@@ -14,7 +14,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// RegisterSubtype call; each entry must match the type value its class's public
 		/// constructor assigns.
 		/// </summary>
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionMessageBaseDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionMessageBaseDataContract>>
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionMessageBaseDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionMessageBaseDataContract>>
 		{
 			{ "urn:pelmedex.com:interactions:interactionChangedMessage", json => InteractionChangedMessageDataContract.ConvertFromJson(json) },
 			{ "urn:pelmedex.com:interactions:interactionDeallocatedMessage", json => InteractionDeallocatedMessageDataContract.ConvertFromJson(json) },
@@ -44,9 +44,9 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Initializes a new instance of the InteractionMessageBaseDataContract class.
 		/// </summary>
-		protected InteractionMessageBaseDataContract(System.Collections.Generic.IDictionary<String, Object> json) : base(json)
+		protected InteractionMessageBaseDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			((System.Collections.Generic.IDictionary<String, Object>)json).SetValue<string>(_InteractionIDPropertyName, v => InteractionID = v, JsonConverters.ToString, 0, "InteractionMessageBaseDataContract");
+			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<string>(_InteractionIDPropertyName, v => InteractionID = v, JsonConverters.ToString, 0, "InteractionMessageBaseDataContract");
 		}
 
 		#endregion Generated Constructors
@@ -95,7 +95,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Creates the InteractionMessageBaseDataContract object from a json string.
 		/// </summary>
-		public static InteractionMessageBaseDataContract CreateFromJson(System.String json)
+		public static InteractionMessageBaseDataContract CreateFromJson(global::System.String json)
 		{
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
@@ -103,11 +103,11 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Converts the specified JSON value to an instance of this type.
 		/// </summary>
-		public static new InteractionMessageBaseDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static new InteractionMessageBaseDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			var internalTypeName = json.GetTypeNameOrNull();
 
-			System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionMessageBaseDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionMessageBaseDataContract> factory;
 
 			// A missing or unknown type name yields a plain base instance, which still carries any
 			// interactionID present.
@@ -120,7 +120,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Sets the factory function to use when constructing a subtype via FromJson. For internal use.
 		/// </summary>
-		public static new void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionMessageBaseDataContract> factory)
+		public static new void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionMessageBaseDataContract> factory)
 		{
 			// Indexer assignment lets a registration replace a seeded entry for the same name
 			// instead of throwing on a duplicate.
@@ -135,7 +135,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		public override string ToString()
 		{
-			return string.Format("[InteractionMessageBaseDataContract: InteractionID='{0}']", _InteractionIDHasValue ? System.Convert.ToString(_InteractionID) : "<not set>");
+			return string.Format("[InteractionMessageBaseDataContract: InteractionID='{0}']", _InteractionIDHasValue ? global::System.Convert.ToString(_InteractionID) : "<not set>");
 		}
 
 		#endregion Generated Methods

@@ -13,7 +13,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// the old one.
 		/// </summary>
 		private const string _NewInteractionIDPropertyName = "newInteractionID";
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionMorphedMessageDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionMorphedMessageDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionMorphedMessageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionMorphedMessageDataContract>>();
 
 		#region Generated Properties
 		private string _NewInteractionID;
@@ -36,9 +36,9 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Initializes a new instance of the InteractionMorphedMessageDataContract class.
 		/// </summary>
-		protected InteractionMorphedMessageDataContract(System.Collections.Generic.IDictionary<String, Object> json) : base(json)
+		protected InteractionMorphedMessageDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			((System.Collections.Generic.IDictionary<String, Object>)json).SetValue<string>(_NewInteractionIDPropertyName, v => NewInteractionID = v, JsonConverters.ToString, 0, "InteractionMorphedMessageDataContract");
+			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<string>(_NewInteractionIDPropertyName, v => NewInteractionID = v, JsonConverters.ToString, 0, "InteractionMorphedMessageDataContract");
 		}
 
 		#endregion Generated Constructors
@@ -88,7 +88,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Creates the InteractionMorphedMessageDataContract object from a json string.
 		/// </summary>
-		public static InteractionMorphedMessageDataContract CreateFromJson(System.String json)
+		public static InteractionMorphedMessageDataContract CreateFromJson(global::System.String json)
 		{
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
@@ -96,11 +96,11 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Converts the specified JSON value to an instance of this type.
 		/// </summary>
-		public static new InteractionMorphedMessageDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static new InteractionMorphedMessageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			var internalTypeName = json.GetTypeNameOrNull();
 
-			System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionMorphedMessageDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionMorphedMessageDataContract> factory;
 
 			if (internalTypeName != null && _SubtypeFactories.TryGetValue(internalTypeName, out factory))
 				return factory(json);
@@ -111,7 +111,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Sets the factory function to use when constructing a subtype via FromJson. For internal use.
 		/// </summary>
-		public static new void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionMorphedMessageDataContract> factory)
+		public static new void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionMorphedMessageDataContract> factory)
 		{
 			_SubtypeFactories[typeName] = factory;
 			// Forwards upward so the base message type and MessageDataContract resolve the same
@@ -125,7 +125,7 @@ namespace PELMEDEX.ICWS.Interactions
 		public override string ToString()
 		{
 			// Only the new id is shown; the inherited interactionID is not printed.
-			return string.Format("[InteractionMorphedMessageDataContract: NewInteractionID='{0}']", _NewInteractionIDHasValue ? System.Convert.ToString(_NewInteractionID) : "<not set>");
+			return string.Format("[InteractionMorphedMessageDataContract: NewInteractionID='{0}']", _NewInteractionIDHasValue ? global::System.Convert.ToString(_NewInteractionID) : "<not set>");
 		}
 
 		#endregion Generated Methods

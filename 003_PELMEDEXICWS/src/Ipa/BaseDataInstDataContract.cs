@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Ipa
 {
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
 
     /// <summary>
     /// Carries the shared fields of every data item and tracks which of them were assigned.

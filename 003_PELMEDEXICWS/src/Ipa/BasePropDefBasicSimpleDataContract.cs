@@ -1,6 +1,6 @@
 namespace PELMEDEX.ICWS.Ipa
 {
-    using System.Collections.Generic;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
 
     public class BasePropDefBasicSimpleDataContract : BasePropDefDataContract, ISpgRefIdOptional
@@ -10,7 +10,7 @@ namespace PELMEDEX.ICWS.Ipa
         private string _RefId;
         private bool _RefIdHasValue;
 
-        private static readonly Dictionary<string, System.Func<IDictionary<string, object>, BasePropDefBasicSimpleDataContract>> _SubtypeFactories = new Dictionary<string, System.Func<IDictionary<string, object>, BasePropDefBasicSimpleDataContract>>();
+        private static readonly Dictionary<string, global::System.Func<IDictionary<string, object>, BasePropDefBasicSimpleDataContract>> _SubtypeFactories = new Dictionary<string, global::System.Func<IDictionary<string, object>, BasePropDefBasicSimpleDataContract>>();
 
         /// <summary>
         /// Known type tags are mapped to their concrete classes here so that ConvertFromJson can
@@ -80,7 +80,7 @@ namespace PELMEDEX.ICWS.Ipa
         public static BasePropDefBasicSimpleDataContract ConvertFromJson(IDictionary<string, object> json)
         {
             var subtypeName = json.GetTypeNameOrNull();
-            System.Func<IDictionary<string, object>, BasePropDefBasicSimpleDataContract> subtypeFactory;
+            global::System.Func<IDictionary<string, object>, BasePropDefBasicSimpleDataContract> subtypeFactory;
             // A missing or unregistered type tag falls back to this base class rather than
             // failing, so unknown subtypes still load with the shared fields.
             if (subtypeName != null && _SubtypeFactories.TryGetValue(subtypeName, out subtypeFactory))
@@ -96,7 +96,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// converter can resolve the same tag; a repeated tag replaces the earlier factory in both
         /// tables.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<IDictionary<string, object>, BasePropDefBasicSimpleDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<IDictionary<string, object>, BasePropDefBasicSimpleDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
             BasePropDefDataContract.RegisterSubtype(typeName, factory);
@@ -106,7 +106,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // "<not set>" distinguishes an absent refId from one set to null or an empty string.
             return string.Format("[BasePropDefBasicSimpleDataContract: RefId='{0}']", _RefIdHasValue ? 
-                System.Convert.ToString(_RefId) : "<not set>");
+                global::System.Convert.ToString(_RefId) : "<not set>");
         }
     }
 }

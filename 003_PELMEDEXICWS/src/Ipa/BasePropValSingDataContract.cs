@@ -20,7 +20,7 @@ namespace PELMEDEX.ICWS.Ipa
             this.__TypeValue = "urn:pelmedex.com:ipa:basePropValSing";
         }
 
-        protected BasePropValSingDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json)
+        protected BasePropValSingDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json)
         {
         }
         #endregion
@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static BasePropValSingDataContract CreateFromJson(string json)
         {
-            return BasePropValSingDataContract.ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return BasePropValSingDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
         }
 
         /// <summary>
@@ -48,10 +48,10 @@ namespace PELMEDEX.ICWS.Ipa
         /// and a missing or unregistered type name falls back to the base class rather than
         /// failing.
         /// </summary>
-        public static BasePropValSingDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static BasePropValSingDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             string typeName = DictionaryExtensions.GetTypeNameOrNull(json);
-            Func<System.Collections.Generic.IDictionary<string, object>, BasePropValSingDataContract> factory;
+            Func<global::System.Collections.Generic.IDictionary<string, object>, BasePropValSingDataContract> factory;
             // TryGetValue rejects a null key, so the null check has to come first.
             if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
             {
@@ -64,7 +64,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// Registering here also registers with the parent registry. A parent-level ConvertFromJson
         /// then produces the same subtype for this type name.
         /// </summary>
-        public static void RegisterSubtype(string typeName, Func<System.Collections.Generic.IDictionary<string, object>, BasePropValSingDataContract> factory)
+        public static void RegisterSubtype(string typeName, Func<global::System.Collections.Generic.IDictionary<string, object>, BasePropValSingDataContract> factory)
         {
             // The indexer overwrites an existing entry, so registering a name twice keeps the last
             // factory.
@@ -85,7 +85,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// delegate calls the subtype's own ConvertFromJson, so that subtype's further
         /// registrations still apply.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BasePropValSingDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BasePropValSingDataContract>>{
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BasePropValSingDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BasePropValSingDataContract>>{
         { "urn:pelmedex.com:ipa:booleanPropValSing", delegate(global::System.Collections.Generic.IDictionary<string, object> json) { return BooleanPropValSingDataContract.ConvertFromJson(json); } },
         { "urn:pelmedex.com:ipa:complexPropValSing", delegate(global::System.Collections.Generic.IDictionary<string, object> json) { return ComplexPropValSingDataContract.ConvertFromJson(json); } },
         { "urn:pelmedex.com:ipa:currencyPropValSing", delegate(global::System.Collections.Generic.IDictionary<string, object> json) { return CurrencyPropValSingDataContract.ConvertFromJson(json); } },

@@ -26,11 +26,11 @@ namespace PELMEDEX.ICWS.Ipa
         /// by item through the item class's ConvertFromJson, so registered item subtypes are
         /// honoured.
         /// </summary>
-        protected BooleanDataInstCollDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected BooleanDataInstCollDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
-            Action<System.Collections.Generic.List<BooleanDataInstCollItemDataContract>> converted = null;
-            DictionaryExtensions.SetValue((System.Collections.Generic.IDictionary<string, object>)json, _ItemsPropertyName, converted = (List<BooleanDataInstCollItemDataContract> v) => this.Items = v, (object o0) => { return JsonConverters.ToList<BooleanDataInstCollItemDataContract>(o0, delegate(object o1) { return JsonConverters.ToObject<BooleanDataInstCollItemDataContract>(o1, new ObjectConverter<BooleanDataInstCollItemDataContract>(BooleanDataInstCollItemDataContract.ConvertFromJson)); }); }, JsonBuilderOptions.OmitIfNull, "BooleanDataInstCollDataContract");
+            Action<global::System.Collections.Generic.List<BooleanDataInstCollItemDataContract>> converted = null;
+            DictionaryExtensions.SetValue((global::System.Collections.Generic.IDictionary<string, object>)json, _ItemsPropertyName, converted = (List<BooleanDataInstCollItemDataContract> v) => this.Items = v, (object o0) => { return JsonConverters.ToList<BooleanDataInstCollItemDataContract>(o0, delegate(object o1) { return JsonConverters.ToObject<BooleanDataInstCollItemDataContract>(o1, new ObjectConverter<BooleanDataInstCollItemDataContract>(BooleanDataInstCollItemDataContract.ConvertFromJson)); }); }, JsonBuilderOptions.OmitIfNull, "BooleanDataInstCollDataContract");
         }
         #endregion
 
@@ -43,23 +43,23 @@ namespace PELMEDEX.ICWS.Ipa
             base.AddMembers(builder);
             // Items is written only after assignment. With OmitIfNull, a null list assigned is
             // also dropped, while an empty list is written as an empty array.
-            builder.AddMember<System.Collections.Generic.List<BooleanDataInstCollItemDataContract>>(_ItemsPropertyName, this._Items, this._ItemsHasValue, JsonBuilderOptions.OmitIfNull, (List<BooleanDataInstCollItemDataContract> list0) => { return PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<BooleanDataInstCollItemDataContract>(list0, new Func<BooleanDataInstCollItemDataContract, string>(PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract)); });
+            builder.AddMember<global::System.Collections.Generic.List<BooleanDataInstCollItemDataContract>>(_ItemsPropertyName, this._Items, this._ItemsHasValue, JsonBuilderOptions.OmitIfNull, (List<BooleanDataInstCollItemDataContract> list0) => { return PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<BooleanDataInstCollItemDataContract>(list0, new Func<BooleanDataInstCollItemDataContract, string>(PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract)); });
         }
 
         // Public Methods (4) 
 
         public static BooleanDataInstCollDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// No subtypes are built in, so this returns this class unless RegisterSubtype added one.
         /// </summary>
-        public static BooleanDataInstCollDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static BooleanDataInstCollDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             string typeName = DictionaryExtensions.GetTypeNameOrNull(json);
-            Func<System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollDataContract> factory;
+            Func<global::System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollDataContract> factory;
             if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
             {
                 return factory(json);
@@ -70,7 +70,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// <summary>
         /// Forwarding to the base registry lets a base-level conversion pick this subtype too.
         /// </summary>
-        public static void RegisterSubtype(string typeName, Func<System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollDataContract> factory)
+        public static void RegisterSubtype(string typeName, Func<global::System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollDataContract> factory)
         {
             BooleanDataInstCollDataContract._SubtypeFactories[typeName] = factory;
             BaseDataInstCollDataContract.RegisterSubtype(typeName, factory);
@@ -89,7 +89,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// <summary>
         /// Gets or sets the boolean values in the instance collection.
         /// </summary>
-        public System.Collections.Generic.List<BooleanDataInstCollItemDataContract> Items
+        public global::System.Collections.Generic.List<BooleanDataInstCollItemDataContract> Items
         {
             get
             {
@@ -115,12 +115,12 @@ namespace PELMEDEX.ICWS.Ipa
         #region Fields (4)
 
         private const string _ItemsPropertyName = "items";
-        private System.Collections.Generic.List<BooleanDataInstCollItemDataContract> _Items = default(System.Collections.Generic.List<BooleanDataInstCollItemDataContract>);
+        private global::System.Collections.Generic.List<BooleanDataInstCollItemDataContract> _Items = default(global::System.Collections.Generic.List<BooleanDataInstCollItemDataContract>);
         private bool _ItemsHasValue = false;
         /// <summary>
         /// This starts empty and is filled only through RegisterSubtype.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollDataContract>>();
         #endregion
 
     }

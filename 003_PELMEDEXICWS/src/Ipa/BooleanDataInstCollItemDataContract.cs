@@ -18,12 +18,12 @@ namespace PELMEDEX.ICWS.Ipa
             this.__TypeValue = "urn:pelmedex.com:ipa:booleanDataInstCollItem";
         }
 
-        protected BooleanDataInstCollItemDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json)
+        protected BooleanDataInstCollItemDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json)
         {
             Action<bool?> converted = null;
             // Val is nullable. A JSON null and a missing "val" both leave Val null, and only the
             // "has value" flag tells them apart.
-            DictionaryExtensions.SetValue((System.Collections.Generic.IDictionary<string, object>)json, _ValPropertyName, converted = (bool? v) => this.Val = v, JsonConverters.ToNullableBoolean, JsonBuilderOptions.OmitIfNull, "BooleanDataInstCollItemDataContract");
+            DictionaryExtensions.SetValue((global::System.Collections.Generic.IDictionary<string, object>)json, _ValPropertyName, converted = (bool? v) => this.Val = v, JsonConverters.ToNullableBoolean, JsonBuilderOptions.OmitIfNull, "BooleanDataInstCollItemDataContract");
         }
         #endregion
 
@@ -43,16 +43,16 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static BooleanDataInstCollItemDataContract CreateFromJson(string json)
         {
-            return BooleanDataInstCollItemDataContract.ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return BooleanDataInstCollItemDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// Unregistered or missing type names yield this class.
         /// </summary>
-        public static BooleanDataInstCollItemDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static BooleanDataInstCollItemDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             string typeName = DictionaryExtensions.GetTypeNameOrNull(json);
-            Func<System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollItemDataContract> factory;
+            Func<global::System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollItemDataContract> factory;
             if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
             {
                 return factory(json);
@@ -60,7 +60,7 @@ namespace PELMEDEX.ICWS.Ipa
             return new BooleanDataInstCollItemDataContract(json);
         }
 
-        public static void RegisterSubtype(string typeName, Func<System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollItemDataContract> factory)
+        public static void RegisterSubtype(string typeName, Func<global::System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollItemDataContract> factory)
         {
             BooleanDataInstCollItemDataContract._SubtypeFactories[typeName] = factory;
             BaseDataInstCollItemDataContract.RegisterSubtype(typeName, factory);
@@ -105,7 +105,7 @@ namespace PELMEDEX.ICWS.Ipa
         private const string _ValPropertyName = "val";
         private bool? _Val = default(bool?);
         private bool _ValHasValue = false;
-        private static readonly System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollItemDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollItemDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollItemDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BooleanDataInstCollItemDataContract>>();
         #endregion
 
     }

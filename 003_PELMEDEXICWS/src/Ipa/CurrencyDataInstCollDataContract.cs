@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Ipa
 {
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
 
     /// <summary>
     /// A currency data-instance collection: a single optional "items" list whose elements are

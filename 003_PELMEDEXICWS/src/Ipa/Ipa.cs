@@ -96,7 +96,7 @@ namespace PELMEDEX.ICWS.Ipa
     /// </summary>
     public interface ISpgInitialValues
     {
-        System.Collections.Generic.List<string> InitialValues { get; set; }
+        global::System.Collections.Generic.List<string> InitialValues { get; set; }
     }
 
     /// <summary>
@@ -104,82 +104,82 @@ namespace PELMEDEX.ICWS.Ipa
     /// </summary>
     public interface ISpgInitialValuesForBoolean
     {
-        System.Collections.Generic.List<bool?> InitialValues { get; set; }
+        global::System.Collections.Generic.List<bool?> InitialValues { get; set; }
     }
 
     public interface ISpgInitialValuesForComplexPropDef
     {
-        System.Collections.Generic.List<ComplexPropDefInitialValuesItemDataContract> InitialValues { get; set; }
+        global::System.Collections.Generic.List<ComplexPropDefInitialValuesItemDataContract> InitialValues { get; set; }
     }
 
     public interface ISpgInitialValuesForCurrency
     {
-        System.Collections.Generic.List<CurrencyValueDataContract> InitialValues { get; set; }
+        global::System.Collections.Generic.List<CurrencyValueDataContract> InitialValues { get; set; }
     }
 
     public interface ISpgInitialValuesForMailbox
     {
-        System.Collections.Generic.List<MailboxValueDataContract> InitialValues { get; set; }
+        global::System.Collections.Generic.List<MailboxValueDataContract> InitialValues { get; set; }
     }
 
     public interface ISpgInitialValuesForUserQueue
     {
-        System.Collections.Generic.List<UserQueueValueDataContract> InitialValues { get; set; }
+        global::System.Collections.Generic.List<UserQueueValueDataContract> InitialValues { get; set; }
     }
 
     public interface ISpgItemsForBooleanColl
     {
-        System.Collections.Generic.List<BooleanDataInstCollItemDataContract> Items { get; set; }
+        global::System.Collections.Generic.List<BooleanDataInstCollItemDataContract> Items { get; set; }
     }
 
     public interface ISpgItemsForComplexDataInstColl
     {
-        System.Collections.Generic.List<ComplexDataInstCollItemDataContract> Items { get; set; }
+        global::System.Collections.Generic.List<ComplexDataInstCollItemDataContract> Items { get; set; }
     }
 
     public interface ISpgItemsForComplexPropValColl
     {
-        System.Collections.Generic.List<BasePropValDataContract> Items { get; set; }
+        global::System.Collections.Generic.List<BasePropValDataContract> Items { get; set; }
     }
 
     public interface ISpgItemsForCurrencyColl
     {
-        System.Collections.Generic.List<CurrencyDataInstCollItemDataContract> Items { get; set; }
+        global::System.Collections.Generic.List<CurrencyDataInstCollItemDataContract> Items { get; set; }
     }
 
     public interface ISpgItemsForMailboxColl
     {
-        System.Collections.Generic.List<MailboxDataInstCollItemDataContract> Items { get; set; }
+        global::System.Collections.Generic.List<MailboxDataInstCollItemDataContract> Items { get; set; }
     }
     
     public interface ISpgItemsForStringColl
     {
-        System.Collections.Generic.List<StringDataInstCollItemDataContract> Items { get; set; }
+        global::System.Collections.Generic.List<StringDataInstCollItemDataContract> Items { get; set; }
     }
 
     public interface ISpgItemsForUserQueueColl
     {
-        System.Collections.Generic.List<UserQueueDataInstCollItemDataContract> Items { get; set; }
+        global::System.Collections.Generic.List<UserQueueDataInstCollItemDataContract> Items { get; set; }
     }
 
     public interface ISpgLimitToList
     {
-        System.Collections.Generic.List<string> LimitToList { get; set; }
+        global::System.Collections.Generic.List<string> LimitToList { get; set; }
     }
 
     public interface ISpgLimitToListForCurrency
     {
-        System.Collections.Generic.List<CurrencyValueDataContract> LimitToList { get; set; }
+        global::System.Collections.Generic.List<CurrencyValueDataContract> LimitToList { get; set; }
     }
 
     public interface ISpgLimitToListForMailbox
     {
-        System.Collections.Generic.List<MailboxValueDataContract> LimitToList { get; set; }
+        global::System.Collections.Generic.List<MailboxValueDataContract> LimitToList { get; set; }
     }
 
     public interface ISpgLimitToListForUserQueue
     {
-        System.Collections.Generic.List<UserQueueValueDataContract> LimitToList { get; set; }
+        global::System.Collections.Generic.List<UserQueueValueDataContract> LimitToList { get; set; }
     }
 
     /// <summary>
@@ -242,7 +242,7 @@ namespace PELMEDEX.ICWS.Ipa
 
     public interface ISpgPropsForDefinitions
     {
-        System.Collections.Generic.List<BasePropDefDataContract> Props { get; set; }
+        global::System.Collections.Generic.List<BasePropDefDataContract> Props { get; set; }
     }
 
     /// <summary>
@@ -317,32 +317,32 @@ namespace PELMEDEX.ICWS.Ipa
     /// </summary>
     public interface ISpgValsForBooleanColl
     {
-        System.Collections.Generic.List<bool?> Vals { get; set; }
+        global::System.Collections.Generic.List<bool?> Vals { get; set; }
     }
 
     public interface ISpgValsForComplexColl
     {
-        System.Collections.Generic.List<ComplexValueDataContract> Vals { get; set; }
+        global::System.Collections.Generic.List<ComplexValueDataContract> Vals { get; set; }
     }
 
     public interface ISpgValsForCurrencyColl
     {
-        System.Collections.Generic.List<CurrencyValueDataContract> Vals { get; set; }
+        global::System.Collections.Generic.List<CurrencyValueDataContract> Vals { get; set; }
     }
 
     public interface ISpgValsForMailboxColl
     {
-        System.Collections.Generic.List<MailboxValueDataContract> Vals { get; set; }
+        global::System.Collections.Generic.List<MailboxValueDataContract> Vals { get; set; }
     }
 
     public interface ISpgValsForStringColl
     {
-        System.Collections.Generic.List<string> Vals { get; set; }
+        global::System.Collections.Generic.List<string> Vals { get; set; }
     }
 
     public interface ISpgValsForUserQueueColl
     {
-        System.Collections.Generic.List<UserQueueValueDataContract> Vals { get; set; }
+        global::System.Collections.Generic.List<UserQueueValueDataContract> Vals { get; set; }
     }
 
     /// <summary>

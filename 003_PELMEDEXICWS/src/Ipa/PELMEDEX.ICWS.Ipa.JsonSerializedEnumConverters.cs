@@ -31,7 +31,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // Convert.ToInt32 accepts any numeric JSON value. It throws on input that cannot be
             // converted or that lies outside the int range, and it turns null into 0.
-            int intValue = System.Convert.ToInt32(input);
+            int intValue = global::System.Convert.ToInt32(input);
 
             return (ClosePageReasonDataContract)intValue;
         }
@@ -53,7 +53,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// </summary>
         public static FlowStatusDataContract ToFlowStatusDataContract(object input)
         {
-            int intValue = System.Convert.ToInt32(input);
+            int intValue = global::System.Convert.ToInt32(input);
 
             return (FlowStatusDataContract)intValue;
         }
@@ -75,7 +75,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// </summary>
         public static LaunchModeDataContract ToLaunchModeDataContract(object input)
         {
-            int intValue = System.Convert.ToInt32(input);
+            int intValue = global::System.Convert.ToInt32(input);
 
             return (LaunchModeDataContract)intValue;
         }
@@ -94,7 +94,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static PageCommandTypeDataContract ToPageCommandTypeDataContract(object input)
         {
-            int intValue = System.Convert.ToInt32(input);
+            int intValue = global::System.Convert.ToInt32(input);
 
             return (PageCommandTypeDataContract)intValue;
         }
@@ -113,7 +113,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static PasOverloadedAtLaunchOptionDataContract ToPasOverloadedAtLaunchOptionDataContract(object input)
         {
-            int intValue = System.Convert.ToInt32(input);
+            int intValue = global::System.Convert.ToInt32(input);
 
             return (PasOverloadedAtLaunchOptionDataContract)intValue;
         }
@@ -132,7 +132,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static PasRunStateDataContract ToPasRunStateDataContract(object input)
         {
-            int intValue = System.Convert.ToInt32(input);
+            int intValue = global::System.Convert.ToInt32(input);
 
             return (PasRunStateDataContract)intValue;
         }

@@ -65,7 +65,7 @@ namespace PELMEDEX.ICWS.Ipa
         protected PasSubscriptionEventArgsDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
-            ((json).SetValue(_RunStatePropertyName, value => RunState = value, PELMEDEX.ICWS.Ipa.JsonSerializedEnumConverters.ToPasRunStateDataContract, JsonBuilderOptions.IncludeWhenNull, "PasSubscriptionEventArgsDataContract"));
+            (json).SetValue(_RunStatePropertyName, value => RunState = value, PELMEDEX.ICWS.Ipa.JsonSerializedEnumConverters.ToPasRunStateDataContract, JsonBuilderOptions.IncludeWhenNull, "PasSubscriptionEventArgsDataContract");
         }
 
         #endregion

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DataContractAttribute = PELMEDEX.WebServices.Core.DataContractAttribute;
-using DataMemberAttribute = PELMEDEX.WebServices.Core.DataMemberAttribute;
 using JsonBuilder = PELMEDEX.WebServices.Core.JsonBuilder;
 using JsonParser = PELMEDEX.WebServices.Core.JsonParser;
 using JsonConverters = PELMEDEX.WebServices.Core.JsonConverters;
 using JsonBuilderOptions = PELMEDEX.WebServices.Core.JsonBuilderOptions;
 using DictionaryExtensions = PELMEDEX.WebServices.Core.DictionaryExtensions;
-using NotifyPropertyChangedBase = PELMEDEX.WebServices.Core.NotifyPropertyChangedBase;
 
 namespace PELMEDEX.ICWS.Ipa {
     /// <summary>

@@ -69,16 +69,16 @@ namespace PELMEDEX.ICWS.Journeymap {
 				});
 			}
 			global::PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<string>(json, RelatedInteractionsInfoDataContract._RelatedIntxSearchIDPropertyName, relatedIntxSearchIDSetter, new global::PELMEDEX.WebServices.Core.Converter<string>(global::PELMEDEX.WebServices.Core.JsonConverters.ToString), default(global::PELMEDEX.WebServices.Core.JsonBuilderOptions), "RelatedInteractionsInfoDataContract");
-			global::System.Action<System.Collections.Generic.List<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>> relatedInteractionListSetter = null;
+			global::System.Action<global::System.Collections.Generic.List<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>> relatedInteractionListSetter = null;
 			if ((relatedInteractionListSetter == null)) {
-				relatedInteractionListSetter = ((System.Collections.Generic.List<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract> v) => {
+				relatedInteractionListSetter = ((global::System.Collections.Generic.List<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract> v) => {
 					this.RelatedInteractionList = v;
 				});
 			}
 			// The list is built in two stages: ToList converts the array, and each element goes
 			// through RelatedInteractionDataContract.ConvertFromJson. A registered subtype of that
 			// element type is therefore honoured one item at a time.
-			global::PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<System.Collections.Generic.List<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>>(json, RelatedInteractionsInfoDataContract._RelatedInteractionListPropertyName, relatedInteractionListSetter, new global::PELMEDEX.WebServices.Core.Converter<System.Collections.Generic.List<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>>(((object o0) => {
+			global::PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Collections.Generic.List<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>>(json, RelatedInteractionsInfoDataContract._RelatedInteractionListPropertyName, relatedInteractionListSetter, new global::PELMEDEX.WebServices.Core.Converter<global::System.Collections.Generic.List<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>>(((object o0) => {
 						return global::PELMEDEX.WebServices.Core.JsonConverters.ToList<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>(o0, new PELMEDEX.WebServices.Core.Converter<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>(((object o1) => {
 											return global::PELMEDEX.WebServices.Core.JsonConverters.ToObject<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>(o1, new PELMEDEX.WebServices.Core.ObjectConverter<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>(PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract.ConvertFromJson));
 										})));
@@ -160,7 +160,7 @@ namespace PELMEDEX.ICWS.Journeymap {
 			builder.AddMember<string>(RelatedInteractionsInfoDataContract._RelatedIntxSearchIDPropertyName, this._RelatedIntxSearchID, this._RelatedIntxSearchIDHasValue, default(global::PELMEDEX.WebServices.Core.JsonBuilderOptions), global::PELMEDEX.WebServices.Core.JsonBuilder.SerializeString);
 			// Each element is serialized with SerializeDataContract, so the list keeps its element
 			// order and every element's own AddMembers decides its fields.
-			builder.AddMember<System.Collections.Generic.List<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>>(RelatedInteractionsInfoDataContract._RelatedInteractionListPropertyName, this._RelatedInteractionList, this._RelatedInteractionListHasValue, global::PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, ((System.Collections.Generic.List<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract> list0) => {
+			builder.AddMember<global::System.Collections.Generic.List<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>>(RelatedInteractionsInfoDataContract._RelatedInteractionListPropertyName, this._RelatedInteractionList, this._RelatedInteractionListHasValue, global::PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, ((global::System.Collections.Generic.List<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract> list0) => {
 						return global::PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract>(list0, new global::System.Func<PELMEDEX.ICWS.Journeymap.RelatedInteractionDataContract, string>(global::PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
 					}));
 		}

@@ -20,8 +20,8 @@ namespace PELMEDEX.ICWS.Licenses {
 		protected LicenseAssignedStatusDataContract(IDictionary<string, object> json) : base(json) {
 			// Each property is assigned only when the JSON contains it, which leaves its HasValue
 			// flag false for absent keys.
-			json.SetValue(_NamePropertyName, v => Name = v, JsonConverters.ToString, context: "LicenseAssignedStatusDataContract");
-			json.SetValue(_IsAssignedPropertyName, v => IsAssigned = v, JsonConverters.ToBoolean, context: "LicenseAssignedStatusDataContract");
+			json.SetValue(_NamePropertyName, v => Name = v, JsonConverters.ToString, contractName: "LicenseAssignedStatusDataContract");
+			json.SetValue(_IsAssignedPropertyName, v => IsAssigned = v, JsonConverters.ToBoolean, contractName: "LicenseAssignedStatusDataContract");
 		}
 		/**
 		 * @since 19.5.0

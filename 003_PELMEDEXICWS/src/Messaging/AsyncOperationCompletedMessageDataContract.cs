@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Messaging
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.ICWS.Common;
     using PELMEDEX.WebServices.Core;
 

@@ -206,7 +206,7 @@ namespace PELMEDEX.ICWS.Messaging
             // Reads isDelta only when the member is present; the setter also sets IsDeltaHasValue,
             // so a message without the member keeps both flags false and does not write isDelta
             // back out.
-            json.SetValue(_IsDeltaPropertyName, v => IsDelta = v, JsonConverters.ToBoolean, context: "MessageDataContract");
+            json.SetValue(_IsDeltaPropertyName, v => IsDelta = v, JsonConverters.ToBoolean, contractName: "MessageDataContract");
         }        
         
         #endregion
@@ -221,7 +221,7 @@ namespace PELMEDEX.ICWS.Messaging
             // The has-value flag is passed so that an isDelta never set or read is omitted from
             // the output, instead of being written as false. That keeps "absent" distinct from
             // "false" on a round trip.
-            builder.AddMember(_IsDeltaPropertyName, _IsDelta, _IsDeltaHasValue, converter: JsonBuilder.SerializeBoolean);
+            builder.AddMember(_IsDeltaPropertyName, _IsDelta, _IsDeltaHasValue, serializer: JsonBuilder.SerializeBoolean);
         }
         
         #endregion

@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Messaging
 {
-    using System;
-    using System.Collections;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections;
+    using global::System.Collections.Generic;
     using PELMEDEX.ICWS.Messaging;
     using PELMEDEX.ICWS.Configuration.People;
     using PELMEDEX.ICWS.Configuration.System;

@@ -11,7 +11,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         public CreateQuestionnaireResponseDataContract() {
         }
         
-        protected CreateQuestionnaireResponseDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json) {
+        protected CreateQuestionnaireResponseDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json) {
             // The setter runs only when the key is present, so an absent key leaves
             // QuestionnaireIdHasValue false. That keeps "not sent" distinct from a value of null.
             PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<string>(json, _QuestionnaireIdPropertyName, (v) => QuestionnaireId = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, "CreateQuestionnaireResponseDataContract");
@@ -51,7 +51,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         /// rather than returning null.
         /// </summary>
         public static CreateQuestionnaireResponseDataContract CreateFromJson(string json) {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         /// <summary>
@@ -59,18 +59,18 @@ namespace PELMEDEX.ICWS.QualityManagement {
         /// the earlier factory, since the indexer overwrites. The dictionary has no locking, so
         /// registration is best finished before parsing starts on other threads.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateQuestionnaireResponseDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateQuestionnaireResponseDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateQuestionnaireResponseDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateQuestionnaireResponseDataContract>>();
         
         /// <summary>
         /// Returns the registered subtype when the object carries a type name that has a factory.
         /// Otherwise, with no type name or an unknown one, it falls back to this class, so unknown
         /// subtypes still parse, as the base class, without failing.
         /// </summary>
-        public static CreateQuestionnaireResponseDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json) {
+        public static CreateQuestionnaireResponseDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json) {
             // A missing type name yields null here and skips the factory lookup entirely.
             string typeName = PELMEDEX.WebServices.Core.DictionaryExtensions.GetTypeNameOrNull(json);
             if ((null != typeName)) {
-                System.Func<System.Collections.Generic.IDictionary<string, object>, CreateQuestionnaireResponseDataContract> factory;
+                global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateQuestionnaireResponseDataContract> factory;
                 if (_SubtypeFactories.TryGetValue(typeName, out factory)) {
                     // The factory receives the same dictionary, so a subtype reads its own fields
                     // and this class's fields from the one object.
@@ -84,7 +84,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         /// Call before parsing any JSON that should map to the subtype. Objects parsed earlier stay
         /// instances of this class.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateQuestionnaireResponseDataContract> factory) {
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateQuestionnaireResponseDataContract> factory) {
             _SubtypeFactories[typeName] = factory;
         }
         
@@ -93,7 +93,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         /// unset MoreResults is not mistaken for false, nor an unset count for zero.
         /// </summary>
         public override string ToString() {
-            return string.Format("[CreateQuestionnaireResponseDataContract: QuestionnaireId='{0}']", (_QuestionnaireIdHasValue? System.Convert.ToString(_QuestionnaireId): "<not set>"));
+            return string.Format("[CreateQuestionnaireResponseDataContract: QuestionnaireId='{0}']", (_QuestionnaireIdHasValue? global::System.Convert.ToString(_QuestionnaireId): "<not set>"));
         }
     }
 }
@@ -113,7 +113,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         /// </summary>
         private bool _MoreResults;
         private bool _MoreResultsHasValue;
-        private System.Collections.Generic.List<QualitySearchResultDataContract> _Results;
+        private global::System.Collections.Generic.List<QualitySearchResultDataContract> _Results;
         private bool _ResultsHasValue;
     
         public CreateSearchCompletedMessageDataContract() {
@@ -122,12 +122,12 @@ namespace PELMEDEX.ICWS.QualityManagement {
             __TypeValue = "urn:pelmedex.com:qualityManagement:createSearchCompletedMessage";
         }
         
-        protected CreateSearchCompletedMessageDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json) {
+        protected CreateSearchCompletedMessageDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json) {
             PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<bool>(json, _MoreResultsPropertyName, (v) => MoreResults = v, PELMEDEX.WebServices.Core.JsonConverters.ToBoolean, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, "CreateSearchCompletedMessageDataContract");
             // Each list element goes through QualitySearchResultDataContract.ConvertFromJson, so
             // registered result subtypes are honoured per element. NeverOmitObject is passed for
             // results here but None for moreResults.
-            PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<System.Collections.Generic.List<QualitySearchResultDataContract>>(json, _ResultsPropertyName, (v) => Results = v, (o0) => PELMEDEX.WebServices.Core.JsonConverters.ToList<QualitySearchResultDataContract>(o0, (o1) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<QualitySearchResultDataContract>(o1, QualitySearchResultDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.NeverOmitObject, "CreateSearchCompletedMessageDataContract");
+            PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Collections.Generic.List<QualitySearchResultDataContract>>(json, _ResultsPropertyName, (v) => Results = v, (o0) => PELMEDEX.WebServices.Core.JsonConverters.ToList<QualitySearchResultDataContract>(o0, (o1) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<QualitySearchResultDataContract>(o1, QualitySearchResultDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.NeverOmitObject, "CreateSearchCompletedMessageDataContract");
         }
         
         public bool MoreResults {
@@ -146,7 +146,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
             }
         }
         
-        public System.Collections.Generic.List<QualitySearchResultDataContract> Results {
+        public global::System.Collections.Generic.List<QualitySearchResultDataContract> Results {
             get {
                 return _Results;
             }
@@ -167,19 +167,19 @@ namespace PELMEDEX.ICWS.QualityManagement {
             builder.AddMember<bool>(_MoreResultsPropertyName, _MoreResults, _MoreResultsHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, PELMEDEX.WebServices.Core.JsonBuilder.SerializeBoolean);
             // Serialized with NeverOmitObject, matching the option used when reading, while
             // moreResults uses None.
-            builder.AddMember<System.Collections.Generic.List<QualitySearchResultDataContract>>(_ResultsPropertyName, _Results, _ResultsHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.NeverOmitObject, (list0) => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<QualitySearchResultDataContract>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
+            builder.AddMember<global::System.Collections.Generic.List<QualitySearchResultDataContract>>(_ResultsPropertyName, _Results, _ResultsHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.NeverOmitObject, (list0) => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<QualitySearchResultDataContract>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
         }
         
         public static CreateSearchCompletedMessageDataContract CreateFromJson(string json) {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateSearchCompletedMessageDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateSearchCompletedMessageDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateSearchCompletedMessageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateSearchCompletedMessageDataContract>>();
         
-        public static CreateSearchCompletedMessageDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json) {
+        public static CreateSearchCompletedMessageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json) {
             string typeName = PELMEDEX.WebServices.Core.DictionaryExtensions.GetTypeNameOrNull(json);
             if ((null != typeName)) {
-                System.Func<System.Collections.Generic.IDictionary<string, object>, CreateSearchCompletedMessageDataContract> factory;
+                global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateSearchCompletedMessageDataContract> factory;
                 if (_SubtypeFactories.TryGetValue(typeName, out factory)) {
                     return factory(json);
                 }
@@ -187,7 +187,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
             return new CreateSearchCompletedMessageDataContract(json);
         }
         
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateSearchCompletedMessageDataContract> factory) {
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateSearchCompletedMessageDataContract> factory) {
             _SubtypeFactories[typeName] = factory;
             // Registering here also registers the factory with
             // AsyncOperationCompletedMessageDataContract, so a message parsed through that base
@@ -198,7 +198,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         
         public override string ToString() {
             // System.Convert.ToString on a List prints the list's type name, not its elements.
-            return string.Format("[CreateSearchCompletedMessageDataContract: MoreResults='{0}', Results='{1}']", (_MoreResultsHasValue? System.Convert.ToString(_MoreResults): "<not set>"), (_ResultsHasValue? System.Convert.ToString(_Results): "<not set>"));
+            return string.Format("[CreateSearchCompletedMessageDataContract: MoreResults='{0}', Results='{1}']", (_MoreResultsHasValue? global::System.Convert.ToString(_MoreResults): "<not set>"), (_ResultsHasValue? global::System.Convert.ToString(_Results): "<not set>"));
         }
     }
 }
@@ -223,7 +223,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         public CreateSearchRequestDataContract() {
         }
         
-        protected CreateSearchRequestDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json) {
+        protected CreateSearchRequestDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json) {
             PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<QualityFiltersDataContract>(json, _FiltersPropertyName, (v) => Filters = v, (o0) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<QualityFiltersDataContract>(o0, QualityFiltersDataContract.ConvertFromJson), PELMEDEX.WebServices.Core.JsonBuilderOptions.None, "CreateSearchRequestDataContract");
             // The integer is read with ToInt32 and uses NeverOmitObject, unlike filters, which use
             // None.
@@ -270,15 +270,15 @@ namespace PELMEDEX.ICWS.QualityManagement {
         }
         
         public static CreateSearchRequestDataContract CreateFromJson(string json) {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateSearchRequestDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateSearchRequestDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateSearchRequestDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateSearchRequestDataContract>>();
         
-        public static CreateSearchRequestDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json) {
+        public static CreateSearchRequestDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json) {
             string typeName = PELMEDEX.WebServices.Core.DictionaryExtensions.GetTypeNameOrNull(json);
             if ((null != typeName)) {
-                System.Func<System.Collections.Generic.IDictionary<string, object>, CreateSearchRequestDataContract> factory;
+                global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateSearchRequestDataContract> factory;
                 if (_SubtypeFactories.TryGetValue(typeName, out factory)) {
                     return factory(json);
                 }
@@ -286,12 +286,12 @@ namespace PELMEDEX.ICWS.QualityManagement {
             return new CreateSearchRequestDataContract(json);
         }
         
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, CreateSearchRequestDataContract> factory) {
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateSearchRequestDataContract> factory) {
             _SubtypeFactories[typeName] = factory;
         }
         
         public override string ToString() {
-            return string.Format("[CreateSearchRequestDataContract: Filters='{0}', MaxResults='{1}']", (_FiltersHasValue? System.Convert.ToString(_Filters): "<not set>"), (_MaxResultsHasValue? System.Convert.ToString(_MaxResults): "<not set>"));
+            return string.Format("[CreateSearchRequestDataContract: Filters='{0}', MaxResults='{1}']", (_FiltersHasValue? global::System.Convert.ToString(_Filters): "<not set>"), (_MaxResultsHasValue? global::System.Convert.ToString(_MaxResults): "<not set>"));
         }
     }
 }
@@ -310,17 +310,17 @@ namespace PELMEDEX.ICWS.QualityManagement {
         /// </summary>
         private int _NumRemaining;
         private bool _NumRemainingHasValue;
-        private System.Collections.Generic.List<QualitySearchResultDataContract> _Results;
+        private global::System.Collections.Generic.List<QualitySearchResultDataContract> _Results;
         private bool _ResultsHasValue;
     
         public GetMoreSearchResultsResponseDataContract() {
         }
         
-        protected GetMoreSearchResultsResponseDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json) {
+        protected GetMoreSearchResultsResponseDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json) {
             PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<int>(json, _NumRemainingPropertyName, (v) => NumRemaining = v, PELMEDEX.WebServices.Core.JsonConverters.ToInt32, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, "GetMoreSearchResultsResponseDataContract");
             // Unlike the completed-search notice, results here use None rather than
             // NeverOmitObject.
-            PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<System.Collections.Generic.List<QualitySearchResultDataContract>>(json, _ResultsPropertyName, (v) => Results = v, (o0) => PELMEDEX.WebServices.Core.JsonConverters.ToList<QualitySearchResultDataContract>(o0, (o1) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<QualitySearchResultDataContract>(o1, QualitySearchResultDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.None, "GetMoreSearchResultsResponseDataContract");
+            PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Collections.Generic.List<QualitySearchResultDataContract>>(json, _ResultsPropertyName, (v) => Results = v, (o0) => PELMEDEX.WebServices.Core.JsonConverters.ToList<QualitySearchResultDataContract>(o0, (o1) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<QualitySearchResultDataContract>(o1, QualitySearchResultDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.None, "GetMoreSearchResultsResponseDataContract");
         }
         
         public int NumRemaining {
@@ -339,7 +339,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
             }
         }
         
-        public System.Collections.Generic.List<QualitySearchResultDataContract> Results {
+        public global::System.Collections.Generic.List<QualitySearchResultDataContract> Results {
             get {
                 return _Results;
             }
@@ -359,19 +359,19 @@ namespace PELMEDEX.ICWS.QualityManagement {
             base.AddMembers(builder);
             builder.AddMember<int>(_NumRemainingPropertyName, _NumRemaining, _NumRemainingHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, PELMEDEX.WebServices.Core.JsonBuilder.SerializeInt);
             // Both members here use None, so serialization follows only the HasValue flags.
-            builder.AddMember<System.Collections.Generic.List<QualitySearchResultDataContract>>(_ResultsPropertyName, _Results, _ResultsHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, (list0) => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<QualitySearchResultDataContract>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
+            builder.AddMember<global::System.Collections.Generic.List<QualitySearchResultDataContract>>(_ResultsPropertyName, _Results, _ResultsHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, (list0) => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<QualitySearchResultDataContract>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
         }
         
         public static GetMoreSearchResultsResponseDataContract CreateFromJson(string json) {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, GetMoreSearchResultsResponseDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, GetMoreSearchResultsResponseDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetMoreSearchResultsResponseDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetMoreSearchResultsResponseDataContract>>();
         
-        public static GetMoreSearchResultsResponseDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json) {
+        public static GetMoreSearchResultsResponseDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json) {
             string typeName = PELMEDEX.WebServices.Core.DictionaryExtensions.GetTypeNameOrNull(json);
             if ((null != typeName)) {
-                System.Func<System.Collections.Generic.IDictionary<string, object>, GetMoreSearchResultsResponseDataContract> factory;
+                global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetMoreSearchResultsResponseDataContract> factory;
                 if (_SubtypeFactories.TryGetValue(typeName, out factory)) {
                     return factory(json);
                 }
@@ -379,12 +379,12 @@ namespace PELMEDEX.ICWS.QualityManagement {
             return new GetMoreSearchResultsResponseDataContract(json);
         }
         
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, GetMoreSearchResultsResponseDataContract> factory) {
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetMoreSearchResultsResponseDataContract> factory) {
             _SubtypeFactories[typeName] = factory;
         }
         
         public override string ToString() {
-            return string.Format("[GetMoreSearchResultsResponseDataContract: NumRemaining='{0}', Results='{1}']", (_NumRemainingHasValue? System.Convert.ToString(_NumRemaining): "<not set>"), (_ResultsHasValue? System.Convert.ToString(_Results): "<not set>"));
+            return string.Format("[GetMoreSearchResultsResponseDataContract: NumRemaining='{0}', Results='{1}']", (_NumRemainingHasValue? global::System.Convert.ToString(_NumRemaining): "<not set>"), (_ResultsHasValue? global::System.Convert.ToString(_Results): "<not set>"));
         }
     }
 }
@@ -396,20 +396,20 @@ namespace PELMEDEX.ICWS.QualityManagement {
     public class GetQuestionnaireDirsResponseDataContract : PELMEDEX.WebServices.Core.DataContractBase {
     
         private const string _DirectoriesPropertyName = "directories";
-        private System.Collections.Generic.List<QuestionnaireDirContentsDataContract> _Directories;
+        private global::System.Collections.Generic.List<QuestionnaireDirContentsDataContract> _Directories;
         private bool _DirectoriesHasValue;
     
         public GetQuestionnaireDirsResponseDataContract() {
         }
         
-        protected GetQuestionnaireDirsResponseDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json) {
+        protected GetQuestionnaireDirsResponseDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json) {
             // Each directory entry is built through
             // QuestionnaireDirContentsDataContract.ConvertFromJson, so registered subtypes apply
             // per element.
-            PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<System.Collections.Generic.List<QuestionnaireDirContentsDataContract>>(json, _DirectoriesPropertyName, (v) => Directories = v, (o0) => PELMEDEX.WebServices.Core.JsonConverters.ToList<QuestionnaireDirContentsDataContract>(o0, (o1) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<QuestionnaireDirContentsDataContract>(o1, QuestionnaireDirContentsDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.NeverOmitObject, "GetQuestionnaireDirsResponseDataContract");
+            PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Collections.Generic.List<QuestionnaireDirContentsDataContract>>(json, _DirectoriesPropertyName, (v) => Directories = v, (o0) => PELMEDEX.WebServices.Core.JsonConverters.ToList<QuestionnaireDirContentsDataContract>(o0, (o1) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<QuestionnaireDirContentsDataContract>(o1, QuestionnaireDirContentsDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.NeverOmitObject, "GetQuestionnaireDirsResponseDataContract");
         }
         
-        public System.Collections.Generic.List<QuestionnaireDirContentsDataContract> Directories {
+        public global::System.Collections.Generic.List<QuestionnaireDirContentsDataContract> Directories {
             get {
                 return _Directories;
             }
@@ -427,19 +427,19 @@ namespace PELMEDEX.ICWS.QualityManagement {
         
         protected override void AddMembers(PELMEDEX.WebServices.Core.JsonBuilder builder) {
             base.AddMembers(builder);
-            builder.AddMember<System.Collections.Generic.List<QuestionnaireDirContentsDataContract>>(_DirectoriesPropertyName, _Directories, _DirectoriesHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.NeverOmitObject, (list0) => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<QuestionnaireDirContentsDataContract>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
+            builder.AddMember<global::System.Collections.Generic.List<QuestionnaireDirContentsDataContract>>(_DirectoriesPropertyName, _Directories, _DirectoriesHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.NeverOmitObject, (list0) => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<QuestionnaireDirContentsDataContract>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
         }
         
         public static GetQuestionnaireDirsResponseDataContract CreateFromJson(string json) {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, GetQuestionnaireDirsResponseDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, GetQuestionnaireDirsResponseDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetQuestionnaireDirsResponseDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetQuestionnaireDirsResponseDataContract>>();
         
-        public static GetQuestionnaireDirsResponseDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json) {
+        public static GetQuestionnaireDirsResponseDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json) {
             string typeName = PELMEDEX.WebServices.Core.DictionaryExtensions.GetTypeNameOrNull(json);
             if ((null != typeName)) {
-                System.Func<System.Collections.Generic.IDictionary<string, object>, GetQuestionnaireDirsResponseDataContract> factory;
+                global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetQuestionnaireDirsResponseDataContract> factory;
                 if (_SubtypeFactories.TryGetValue(typeName, out factory)) {
                     return factory(json);
                 }
@@ -447,12 +447,12 @@ namespace PELMEDEX.ICWS.QualityManagement {
             return new GetQuestionnaireDirsResponseDataContract(json);
         }
         
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, GetQuestionnaireDirsResponseDataContract> factory) {
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetQuestionnaireDirsResponseDataContract> factory) {
             _SubtypeFactories[typeName] = factory;
         }
         
         public override string ToString() {
-            return string.Format("[GetQuestionnaireDirsResponseDataContract: Directories='{0}']", (_DirectoriesHasValue? System.Convert.ToString(_Directories): "<not set>"));
+            return string.Format("[GetQuestionnaireDirsResponseDataContract: Directories='{0}']", (_DirectoriesHasValue? global::System.Convert.ToString(_Directories): "<not set>"));
         }
     }
 }
@@ -464,19 +464,19 @@ namespace PELMEDEX.ICWS.QualityManagement {
     public class GetRankGroupsResponseDataContract : PELMEDEX.WebServices.Core.DataContractBase {
     
         private const string _RankGroupsPropertyName = "rankGroups";
-        private System.Collections.Generic.List<RankGroupDataContract> _RankGroups;
+        private global::System.Collections.Generic.List<RankGroupDataContract> _RankGroups;
         private bool _RankGroupsHasValue;
 
         public GetRankGroupsResponseDataContract() {
         }
 
-        protected GetRankGroupsResponseDataContract(System.Collections.Generic.IDictionary<string, object> json) : base(json) {
+        protected GetRankGroupsResponseDataContract(global::System.Collections.Generic.IDictionary<string, object> json) : base(json) {
             // Each group is converted through RankGroupDataContract.ConvertFromJson, with
             // NeverOmitObject as on write.
-            PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<System.Collections.Generic.List<RankGroupDataContract>>(json, _RankGroupsPropertyName, (v) => RankGroups = v, (o0) => PELMEDEX.WebServices.Core.JsonConverters.ToList<RankGroupDataContract>(o0, (o1) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<RankGroupDataContract>(o1, RankGroupDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.NeverOmitObject, "GetRankGroupsResponseDataContract");
+            PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Collections.Generic.List<RankGroupDataContract>>(json, _RankGroupsPropertyName, (v) => RankGroups = v, (o0) => PELMEDEX.WebServices.Core.JsonConverters.ToList<RankGroupDataContract>(o0, (o1) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<RankGroupDataContract>(o1, RankGroupDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.NeverOmitObject, "GetRankGroupsResponseDataContract");
         }
 
-        public System.Collections.Generic.List<RankGroupDataContract> RankGroups {
+        public global::System.Collections.Generic.List<RankGroupDataContract> RankGroups {
             get {
                 return _RankGroups;
             }
@@ -494,19 +494,19 @@ namespace PELMEDEX.ICWS.QualityManagement {
 
         protected override void AddMembers(PELMEDEX.WebServices.Core.JsonBuilder builder) {
             base.AddMembers(builder);
-            builder.AddMember<System.Collections.Generic.List<RankGroupDataContract>>(_RankGroupsPropertyName, _RankGroups, _RankGroupsHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.NeverOmitObject, (list0) => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<RankGroupDataContract>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
+            builder.AddMember<global::System.Collections.Generic.List<RankGroupDataContract>>(_RankGroupsPropertyName, _RankGroups, _RankGroupsHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.NeverOmitObject, (list0) => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<RankGroupDataContract>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract));
         }
 
         public static GetRankGroupsResponseDataContract CreateFromJson(string json) {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, GetRankGroupsResponseDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, GetRankGroupsResponseDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetRankGroupsResponseDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetRankGroupsResponseDataContract>>();
 
-        public static GetRankGroupsResponseDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json) {
+        public static GetRankGroupsResponseDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json) {
             string typeName = PELMEDEX.WebServices.Core.DictionaryExtensions.GetTypeNameOrNull(json);
             if ((null != typeName)) {
-                System.Func<System.Collections.Generic.IDictionary<string, object>, GetRankGroupsResponseDataContract> factory;
+                global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetRankGroupsResponseDataContract> factory;
                 if (_SubtypeFactories.TryGetValue(typeName, out factory)) {
                     return factory(json);
                 }
@@ -514,12 +514,12 @@ namespace PELMEDEX.ICWS.QualityManagement {
             return new GetRankGroupsResponseDataContract(json);
         }
 
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, GetRankGroupsResponseDataContract> factory) {
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetRankGroupsResponseDataContract> factory) {
             _SubtypeFactories[typeName] = factory;
         }
 
         public override string ToString() {
-            return string.Format("[GetRankGroupsResponseDataContract: RankGroups='{0}']", (_RankGroupsHasValue? System.Convert.ToString(_RankGroups): "<not set>"));
+            return string.Format("[GetRankGroupsResponseDataContract: RankGroups='{0}']", (_RankGroupsHasValue? global::System.Convert.ToString(_RankGroups): "<not set>"));
         }
     }
 }

@@ -2,11 +2,11 @@
 
 namespace PELMEDEX.ICWS.QualityManagement
 {
-	using System;
-	using System.Collections.Generic;
-	using System.ComponentModel;
-	using System.Runtime.Serialization;
-	using System.Security;
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.ComponentModel;
+	using global::System.Runtime.Serialization;
+	using global::System.Security;
 	using PELMEDEX.ICWS.Recordings;
 	using PELMEDEX.WebServices.Core;
 
@@ -111,7 +111,7 @@ namespace PELMEDEX.ICWS.QualityManagement
 			json.SetValue(_RecordingIdPropertyName, (string v) => RecordingId = v, JsonConverters.ToString, JsonBuilderOptions.Required, "QualitySearchResultDataContract");
 			// Enum-like members are read and written through JsonSerializedEnumConverters rather
 			// than the plain JsonConverters.
-			json.SetValue(_MediaTypePropertyName, (PELMEDEX.ICWS.Recordings.MediaTypeDataContract v) => MediaType = v, JsonSerializedEnumConverters.ToMediaTypeDataContract, JsonBuilderOptions.Null, "QualitySearchResultDataContract");
+			json.SetValue(_MediaTypePropertyName, (PELMEDEX.ICWS.Recordings.MediaTypeDataContract v) => MediaType = v, PELMEDEX.ICWS.Recordings.JsonSerializedEnumConverters.ToMediaTypeDataContract, JsonBuilderOptions.Null, "QualitySearchResultDataContract");
 			json.SetValue(_InteractionIdPropertyName, (string v) => InteractionId = v, JsonConverters.ToString, JsonBuilderOptions.Required, "QualitySearchResultDataContract");
 			json.SetValue(_RecordingDurationPropertyName, (int? v) => RecordingDuration = v, JsonConverters.ToNullableInt32, JsonBuilderOptions.Null, "QualitySearchResultDataContract");
 			json.SetValue(_RecordingTimePropertyName, (DateTime v) => RecordingTime = v, JsonConverters.ToDateTime, JsonBuilderOptions.Required, "QualitySearchResultDataContract");
@@ -119,7 +119,7 @@ namespace PELMEDEX.ICWS.QualityManagement
 			json.SetValue(_RecordingVersionPropertyName, (int v) => RecordingVersion = v, JsonConverters.ToInt32, JsonBuilderOptions.Required, "QualitySearchResultDataContract");
 			json.SetValue(_RecordingFileSizePropertyName, (int? v) => RecordingFileSize = v, JsonConverters.ToNullableInt32, JsonBuilderOptions.Null, "QualitySearchResultDataContract");
 			json.SetValue(_WorkgroupPropertyName, (string v) => Workgroup = v, JsonConverters.ToString, JsonBuilderOptions.Null, "QualitySearchResultDataContract");
-			json.SetValue(_RecordingRightsPropertyName, (PELMEDEX.ICWS.Recordings.RecordingRightsDataContract v) => RecordingRights = v, JsonSerializedEnumConverters.ToRecordingRightsDataContract, JsonBuilderOptions.Null, "QualitySearchResultDataContract");
+			json.SetValue(_RecordingRightsPropertyName, (PELMEDEX.ICWS.Recordings.RecordingRightsDataContract v) => RecordingRights = v, PELMEDEX.ICWS.Recordings.JsonSerializedEnumConverters.ToRecordingRightsDataContract, JsonBuilderOptions.Null, "QualitySearchResultDataContract");
 			json.SetValue(_RecordingMediaStatusPropertyName, (string v) => RecordingMediaStatus = v, JsonConverters.ToString, JsonBuilderOptions.Null, "QualitySearchResultDataContract");
 			// The nested scorecard is built through its own ConvertFromJson, so registered
 			// scorecard subtypes are honored here as well.
@@ -360,7 +360,7 @@ namespace PELMEDEX.ICWS.QualityManagement
 			// never set from one set to null or to a default. The options here must stay in step
 			// with the ones used when reading in the constructor.
 			builder.AddMember(_RecordingIdPropertyName, _RecordingId, _RecordingIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
-			builder.AddMember(_MediaTypePropertyName, _MediaType, _MediaTypeHasValue, JsonBuilderOptions.Null, JsonSerializedEnumConverters.Serialize);
+			builder.AddMember(_MediaTypePropertyName, _MediaType, _MediaTypeHasValue, JsonBuilderOptions.Null, PELMEDEX.ICWS.Recordings.JsonSerializedEnumConverters.Serialize);
 			builder.AddMember(_InteractionIdPropertyName, _InteractionId, _InteractionIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
 			builder.AddMember(_RecordingDurationPropertyName, _RecordingDuration, _RecordingDurationHasValue, JsonBuilderOptions.Null, JsonBuilder.SerializeInt);
 			builder.AddMember(_RecordingTimePropertyName, _RecordingTime, _RecordingTimeHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeDateTime);
@@ -368,7 +368,7 @@ namespace PELMEDEX.ICWS.QualityManagement
 			builder.AddMember(_RecordingVersionPropertyName, _RecordingVersion, _RecordingVersionHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeInt);
 			builder.AddMember(_RecordingFileSizePropertyName, _RecordingFileSize, _RecordingFileSizeHasValue, JsonBuilderOptions.Null, JsonBuilder.SerializeInt);
 			builder.AddMember(_WorkgroupPropertyName, _Workgroup, _WorkgroupHasValue, JsonBuilderOptions.Null, JsonBuilder.SerializeString);
-			builder.AddMember(_RecordingRightsPropertyName, _RecordingRights, _RecordingRightsHasValue, JsonBuilderOptions.Null, JsonSerializedEnumConverters.Serialize);
+			builder.AddMember(_RecordingRightsPropertyName, _RecordingRights, _RecordingRightsHasValue, JsonBuilderOptions.Null, PELMEDEX.ICWS.Recordings.JsonSerializedEnumConverters.Serialize);
 			builder.AddMember(_RecordingMediaStatusPropertyName, _RecordingMediaStatus, _RecordingMediaStatusHasValue, JsonBuilderOptions.Null, JsonBuilder.SerializeString);
 			builder.AddMember(_ScorecardPropertyName, _Scorecard, _ScorecardHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeDataContract);
 			builder.AddMember(_SurveyPropertyName, _Survey, _SurveyHasValue, JsonBuilderOptions.Null, JsonBuilder.SerializeDataContract);

@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.QualityManagement
 {
 	using PELMEDEX.WebServices.Core;
-	using System;
-	using System.Collections.Generic;
+	using global::System;
+	using global::System.Collections.Generic;
 
 	/// <summary>
 	/// Assessments receive a rank based on how well they meet agreed standards.  The Percent value determines which Rank an Assessment will receive.

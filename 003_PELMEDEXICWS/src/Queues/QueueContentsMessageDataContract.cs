@@ -19,13 +19,13 @@ namespace PELMEDEX.ICWS.Queues
         private string _SubscriptionId;
         private bool _SubscriptionIdHasValue;
         private const string _InteractionsAddedPropertyName = "interactionsAdded";
-        private System.Collections.Generic.List<QueueInteractionDataContract> _InteractionsAdded;
+        private global::System.Collections.Generic.List<QueueInteractionDataContract> _InteractionsAdded;
         private bool _InteractionsAddedHasValue;
         private const string _InteractionsChangedPropertyName = "interactionsChanged";
-        private System.Collections.Generic.List<InteractionDataContract> _InteractionsChanged;
+        private global::System.Collections.Generic.List<InteractionDataContract> _InteractionsChanged;
         private bool _InteractionsChangedHasValue;
         private const string _InteractionsRemovedPropertyName = "interactionsRemoved";
-        private System.Collections.Generic.List<System.String> _InteractionsRemoved;
+        private global::System.Collections.Generic.List<global::System.String> _InteractionsRemoved;
         private bool _InteractionsRemovedHasValue;
         // CONSTRUCTORS
         public QueueContentsMessageDataContract()
@@ -34,7 +34,7 @@ namespace PELMEDEX.ICWS.Queues
             // it to the base class, which reads it from the incoming object.
             __TypeValue = "urn:pelmedex.com:queues:queueContentsMessage";
         }
-        protected QueueContentsMessageDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected QueueContentsMessageDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             json.SetValue(_SubscriptionIdPropertyName, v => SubscriptionId = v, JsonConverters.ToString, JsonBuilderOptions.None, "QueueContentsMessageDataContract");
@@ -47,9 +47,9 @@ namespace PELMEDEX.ICWS.Queues
             json.SetValue(_InteractionsRemovedPropertyName, v => InteractionsRemoved = v, o => JsonConverters.ToList<string>(o, JsonConverters.ToString), JsonBuilderOptions.Ignorable, "QueueContentsMessageDataContract");
         }
         // Dictionary and property definitions that allow this type to be subtyped
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, QueueContentsMessageDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, QueueContentsMessageDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, QueueContentsMessageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, QueueContentsMessageDataContract>>();
         // VALUE PROPERTIES
-        public System.String SubscriptionId
+        public global::System.String SubscriptionId
         {
             get { return _SubscriptionId; }
             set { _SubscriptionId = value; _SubscriptionIdHasValue = true; }
@@ -58,7 +58,7 @@ namespace PELMEDEX.ICWS.Queues
         {
             get { return _SubscriptionIdHasValue; }
         }
-        public System.Collections.Generic.List<QueueInteractionDataContract> InteractionsAdded
+        public global::System.Collections.Generic.List<QueueInteractionDataContract> InteractionsAdded
         {
             get { return _InteractionsAdded; }
             set { _InteractionsAdded = value; _InteractionsAddedHasValue = true; }
@@ -67,7 +67,7 @@ namespace PELMEDEX.ICWS.Queues
         {
             get { return _InteractionsAddedHasValue; }
         }
-        public System.Collections.Generic.List<InteractionDataContract> InteractionsChanged
+        public global::System.Collections.Generic.List<InteractionDataContract> InteractionsChanged
         {
             get { return _InteractionsChanged; }
             set { _InteractionsChanged = value; _InteractionsChangedHasValue = true; }
@@ -76,7 +76,7 @@ namespace PELMEDEX.ICWS.Queues
         {
             get { return _InteractionsChangedHasValue; }
         }
-        public System.Collections.Generic.List<System.String> InteractionsRemoved
+        public global::System.Collections.Generic.List<global::System.String> InteractionsRemoved
         {
             get { return _InteractionsRemoved; }
             set { _InteractionsRemoved = value; _InteractionsRemovedHasValue = true; }
@@ -99,10 +99,10 @@ namespace PELMEDEX.ICWS.Queues
         // FACTORY METHODS
         public static QueueContentsMessageDataContract CreateFromJson(string json)
         {
-            var rawObject = (System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json);
+            var rawObject = (global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json);
             return QueueContentsMessageDataContract.ConvertFromJson(rawObject);
         }
-        public static QueueContentsMessageDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static QueueContentsMessageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             var type = json.GetTypeNameOrNull();
             // The type name is also this message's own type, so a subtype registered under that
@@ -114,7 +114,7 @@ namespace PELMEDEX.ICWS.Queues
             return new QueueContentsMessageDataContract(json);
         }
 
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, QueueContentsMessageDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, QueueContentsMessageDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
             // Also registered with MessageDataContract, so a message parsed through the general
@@ -127,7 +127,7 @@ namespace PELMEDEX.ICWS.Queues
         public override string ToString()
         {
             // List members print as their type name through Convert.ToString, not their contents.
-            return string.Format("[QueueContentsMessageDataContract: SubscriptionId='{0}', InteractionsAdded='{1}', InteractionsChanged='{2}', InteractionsRemoved='{3}']", _SubscriptionIdHasValue ? System.Convert.ToString(_SubscriptionId) : "<not set>", _InteractionsAddedHasValue ? System.Convert.ToString(_InteractionsAdded) : "<not set>", _InteractionsChangedHasValue ? System.Convert.ToString(_InteractionsChanged) : "<not set>", _InteractionsRemovedHasValue ? System.Convert.ToString(_InteractionsRemoved) : "<not set>");
+            return string.Format("[QueueContentsMessageDataContract: SubscriptionId='{0}', InteractionsAdded='{1}', InteractionsChanged='{2}', InteractionsRemoved='{3}']", _SubscriptionIdHasValue ? global::System.Convert.ToString(_SubscriptionId) : "<not set>", _InteractionsAddedHasValue ? global::System.Convert.ToString(_InteractionsAdded) : "<not set>", _InteractionsChangedHasValue ? global::System.Convert.ToString(_InteractionsChanged) : "<not set>", _InteractionsRemovedHasValue ? global::System.Convert.ToString(_InteractionsRemoved) : "<not set>");
         }
     }
 }

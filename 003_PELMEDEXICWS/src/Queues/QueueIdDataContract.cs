@@ -23,7 +23,7 @@ namespace PELMEDEX.ICWS.Queues
         public QueueIdDataContract()
         {
         }
-        protected QueueIdDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected QueueIdDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             // The queue type is an enum mapped from its JSON form by JsonSerializedEnumConverters.
@@ -32,7 +32,7 @@ namespace PELMEDEX.ICWS.Queues
             json.SetValue(_QueueNamePropertyName, v => QueueName = v, JsonConverters.ToString, JsonBuilderOptions.None, "QueueIdDataContract");
         }
         // Dictionary and property definitions that allow this type to be subtyped
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, QueueIdDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, QueueIdDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, QueueIdDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, QueueIdDataContract>>();
         // VALUE PROPERTIES
         public QueueTypeDataContract QueueType
         {
@@ -43,7 +43,7 @@ namespace PELMEDEX.ICWS.Queues
         {
             get { return _QueueTypeHasValue; }
         }
-        public System.String QueueName
+        public global::System.String QueueName
         {
             get { return _QueueName; }
             set { _QueueName = value; _QueueNameHasValue = true; }
@@ -62,10 +62,10 @@ namespace PELMEDEX.ICWS.Queues
         // FACTORY METHODS
         public static QueueIdDataContract CreateFromJson(string json)
         {
-            var rawObject = (System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json);
+            var rawObject = (global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json);
             return QueueIdDataContract.ConvertFromJson(rawObject);
         }
-        public static QueueIdDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static QueueIdDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             var type = json.GetTypeNameOrNull();
             // No type name, or one not registered, gives a plain QueueIdDataContract.
@@ -75,7 +75,7 @@ namespace PELMEDEX.ICWS.Queues
             }
             return new QueueIdDataContract(json);
         }
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, QueueIdDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, QueueIdDataContract> factory)
         {
             // A repeated name replaces the earlier factory.
             _SubtypeFactories[typeName] = factory; 
@@ -83,7 +83,7 @@ namespace PELMEDEX.ICWS.Queues
         // TO STRING
         public override string ToString()
         {
-            return string.Format("[QueueIdDataContract: QueueType='{0}', QueueName='{1}']", _QueueTypeHasValue ? System.Convert.ToString(_QueueType) : "<not set>", _QueueNameHasValue ? System.Convert.ToString(_QueueName) : "<not set>");
+            return string.Format("[QueueIdDataContract: QueueType='{0}', QueueName='{1}']", _QueueTypeHasValue ? global::System.Convert.ToString(_QueueType) : "<not set>", _QueueNameHasValue ? global::System.Convert.ToString(_QueueName) : "<not set>");
         }
     }
 }

@@ -23,7 +23,7 @@ namespace PELMEDEX.ICWS.Queues
         /// </summary>
         private bool _InteractionIdHasValue;
         private const string _AttributesPropertyName = "attributes";
-        private System.Collections.Generic.Dictionary<string, string> _Attributes;
+        private global::System.Collections.Generic.Dictionary<string, string> _Attributes;
         private bool _AttributesHasValue;
         private const string _ConferenceParentIdPropertyName = "conferenceParentId";
         private string _ConferenceParentId;
@@ -36,7 +36,7 @@ namespace PELMEDEX.ICWS.Queues
         /// Used by ConvertFromJson and by registered subtype factories; the base constructor reads
         /// its own members first, then this one reads the three below.
         /// </summary>
-        protected QueueInteractionDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected QueueInteractionDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             json.SetValue(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, JsonBuilderOptions.None, "QueueInteractionDataContract");
@@ -47,7 +47,7 @@ namespace PELMEDEX.ICWS.Queues
             json.SetValue(_ConferenceParentIdPropertyName, v => ConferenceParentId = v, JsonConverters.ToString, JsonBuilderOptions.Ignorable, "QueueInteractionDataContract");
         }
         // VALUE PROPERTIES
-        public System.String InteractionId
+        public global::System.String InteractionId
         {
             get { return _InteractionId; }
             set { _InteractionId = value; _InteractionIdHasValue = true; }
@@ -56,7 +56,7 @@ namespace PELMEDEX.ICWS.Queues
         {
             get { return _InteractionIdHasValue; }
         }
-        public System.Collections.Generic.Dictionary<System.String, System.String> Attributes
+        public global::System.Collections.Generic.Dictionary<global::System.String, global::System.String> Attributes
         {
             get { return _Attributes; }
             set { _Attributes = value; _AttributesHasValue = true; }
@@ -65,7 +65,7 @@ namespace PELMEDEX.ICWS.Queues
         {
             get { return _AttributesHasValue; }
         }
-        public System.String ConferenceParentId
+        public global::System.String ConferenceParentId
         {
             get { return _ConferenceParentId; }
             set { _ConferenceParentId = value; _ConferenceParentIdHasValue = true; }
@@ -87,10 +87,10 @@ namespace PELMEDEX.ICWS.Queues
         // FACTORY METHODS
         public static QueueInteractionDataContract CreateFromJson(string json)
         {
-            var rawObject = (System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json);
+            var rawObject = (global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json);
             return QueueInteractionDataContract.ConvertFromJson(rawObject);
         }
-        public static QueueInteractionDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static QueueInteractionDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             var type = json.GetTypeNameOrNull();
             // A type name with no registered factory, or no type name at all, falls back to
@@ -101,8 +101,8 @@ namespace PELMEDEX.ICWS.Queues
             }
             return new QueueInteractionDataContract(json);
         }
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, QueueInteractionDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, QueueInteractionDataContract>>();
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, QueueInteractionDataContract> factory)
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, QueueInteractionDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, QueueInteractionDataContract>>();
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, QueueInteractionDataContract> factory)
         {
             // Indexer assignment means registering the same name again replaces the earlier
             // factory instead of throwing.
@@ -112,7 +112,7 @@ namespace PELMEDEX.ICWS.Queues
         public override string ToString()
         {
             // Convert.ToString on the dictionary yields its type name, not its entries.
-            return string.Format("[QueueInteractionDataContract: InteractionId='{0}', Attributes='{1}', ConferenceParentId='{2}']", _InteractionIdHasValue ? System.Convert.ToString(_InteractionId) : "<not set>", _AttributesHasValue ? System.Convert.ToString(_Attributes) : "<not set>", _ConferenceParentIdHasValue ? System.Convert.ToString(_ConferenceParentId) : "<not set>");
+            return string.Format("[QueueInteractionDataContract: InteractionId='{0}', Attributes='{1}', ConferenceParentId='{2}']", _InteractionIdHasValue ? global::System.Convert.ToString(_InteractionId) : "<not set>", _AttributesHasValue ? global::System.Convert.ToString(_Attributes) : "<not set>", _ConferenceParentIdHasValue ? global::System.Convert.ToString(_ConferenceParentId) : "<not set>");
         }
     }
     /// <summary>
@@ -126,13 +126,13 @@ namespace PELMEDEX.ICWS.Queues
         private string _InteractionId;
         private bool _InteractionIdHasValue;
         private const string _AttributesPropertyName = "attributes";
-        private System.Collections.Generic.Dictionary<string, string> _Attributes;
+        private global::System.Collections.Generic.Dictionary<string, string> _Attributes;
         private bool _AttributesHasValue;
         // CONSTRUCTORS
         public InteractionDataContract()
         {
         }
-        protected InteractionDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected InteractionDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             json.SetValue(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, JsonBuilderOptions.None, "InteractionDataContract");
@@ -140,7 +140,7 @@ namespace PELMEDEX.ICWS.Queues
             json.SetValue(_AttributesPropertyName, v => Attributes = v, o => JsonConverters.ToDictionary<string>(o, JsonConverters.ToString), JsonBuilderOptions.None, "InteractionDataContract");
         }
         // VALUE PROPERTIES
-        public System.String InteractionId
+        public global::System.String InteractionId
         {
             get { return _InteractionId; }
             set { _InteractionId = value; _InteractionIdHasValue = true; }
@@ -149,7 +149,7 @@ namespace PELMEDEX.ICWS.Queues
         {
             get { return _InteractionIdHasValue; }
         }
-        public System.Collections.Generic.Dictionary<System.String, System.String> Attributes
+        public global::System.Collections.Generic.Dictionary<global::System.String, global::System.String> Attributes
         {
             get { return _Attributes; }
             set { _Attributes = value; _AttributesHasValue = true; }
@@ -168,10 +168,10 @@ namespace PELMEDEX.ICWS.Queues
         // FACTORY METHODS
         public static InteractionDataContract CreateFromJson(string json)
         {
-            var rawObject = (System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json);
+            var rawObject = (global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json);
             return InteractionDataContract.ConvertFromJson(rawObject);
         }
-        public static InteractionDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static InteractionDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             var type = json.GetTypeNameOrNull();
             if (type != null && _SubtypeFactories.TryGetValue(type, out var factory))
@@ -180,8 +180,8 @@ namespace PELMEDEX.ICWS.Queues
             }
             return new InteractionDataContract(json);
         }
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionDataContract>>();
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionDataContract> factory)
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionDataContract>>();
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionDataContract> factory)
         {
             // A later registration under the same name replaces the earlier one.
             _SubtypeFactories[typeName] = factory; 
@@ -189,7 +189,7 @@ namespace PELMEDEX.ICWS.Queues
         // TO STRING
         public override string ToString()
         {
-            return string.Format("[InteractionDataContract: InteractionId='{0}', Attributes='{1}']", _InteractionIdHasValue ? System.Convert.ToString(_InteractionId) : "<not set>", _AttributesHasValue ? System.Convert.ToString(_Attributes) : "<not set>");
+            return string.Format("[InteractionDataContract: InteractionId='{0}', Attributes='{1}']", _InteractionIdHasValue ? global::System.Convert.ToString(_InteractionId) : "<not set>", _AttributesHasValue ? global::System.Convert.ToString(_Attributes) : "<not set>");
         }
     }
 }

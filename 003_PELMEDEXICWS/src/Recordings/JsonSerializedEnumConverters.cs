@@ -1,6 +1,6 @@
 namespace PELMEDEX.ICWS.Recordings
 {
-    using System;
+    using global::System;
 
     using WebServices.Core;
 

@@ -253,7 +253,7 @@ namespace PELMEDEX.ICWS.Security
 						return;
 					}
 					// If the status code doesn't match, exit
-					if (StatusCode != System.Net.HttpStatusCode.NoContent) { 
+					if (StatusCode != global::System.Net.HttpStatusCode.NoContent) { 
 						return;
 					}
 								
@@ -283,7 +283,7 @@ namespace PELMEDEX.ICWS.Security
 						return;
 					}
 					// If the status code doesn't match, exit
-					if (StatusCode != System.Net.HttpStatusCode.BadRequest) { 
+					if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) { 
 						return;
 					}
 								
@@ -315,7 +315,7 @@ namespace PELMEDEX.ICWS.Security
 						return;
 					}
 					// If the status code doesn't match, exit
-					if (StatusCode != System.Net.HttpStatusCode.Unauthorized) { 
+					if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { 
 						return;
 					}
 								
@@ -346,7 +346,7 @@ namespace PELMEDEX.ICWS.Security
 						return;
 					}
 					// If the status code doesn't match, exit
-					if (StatusCode != System.Net.HttpStatusCode.Gone) { 
+					if (StatusCode != global::System.Net.HttpStatusCode.Gone) { 
 						return;
 					}
 								
@@ -377,7 +377,7 @@ namespace PELMEDEX.ICWS.Security
 						return;
 					}
 					// If the status code doesn't match, exit
-					if (StatusCode != System.Net.HttpStatusCode.InternalServerError) { 
+					if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { 
 						return;
 					}
 								
@@ -386,7 +386,7 @@ namespace PELMEDEX.ICWS.Security
 				}
 				
 
-				bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode) 
+				bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode) 
 				{
 				   var code = (int)statusCode;
 				   // Inclusive range: 200 and 299 both count as success, 300 does not.
@@ -403,7 +403,7 @@ namespace PELMEDEX.ICWS.Security
 				/// <remarks>
 				///     Invokes the important success handler.
 				/// </remarks>
-				public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+				public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 				{
 					if (handler == null) {
 						return;
@@ -429,7 +429,7 @@ namespace PELMEDEX.ICWS.Security
 				/// <remarks>
 				///     Invokes the important failure handler.
 				/// </remarks>
-				public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+				public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 				{
 					if (handler == null) {
 						return;
@@ -458,7 +458,7 @@ namespace PELMEDEX.ICWS.Security
 				///     This allows the system to perform some action on a response when not defined, without
 				///     requiring the client to pull back a potentially non-existent data body and serialize it.
 				/// </remarks>
-				public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+				public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 				{
 					if (handler == null) {
 						return;
@@ -468,7 +468,7 @@ namespace PELMEDEX.ICWS.Security
 
 					// This list must match the status codes that have their own
 					// PerformIfResponseIs method; adding a code there means adding it here too.
-					if (statusCode == System.Net.HttpStatusCode.NoContent || statusCode == System.Net.HttpStatusCode.BadRequest || statusCode == System.Net.HttpStatusCode.Unauthorized || statusCode == System.Net.HttpStatusCode.Gone || statusCode == System.Net.HttpStatusCode.InternalServerError)
+					if (statusCode == global::System.Net.HttpStatusCode.NoContent || statusCode == global::System.Net.HttpStatusCode.BadRequest || statusCode == global::System.Net.HttpStatusCode.Unauthorized || statusCode == global::System.Net.HttpStatusCode.Gone || statusCode == global::System.Net.HttpStatusCode.InternalServerError)
 					{
 						return;
 					}
@@ -480,7 +480,7 @@ namespace PELMEDEX.ICWS.Security
 /// <summary>
 				///     Gets the value of the status code returned by the web service operation.
 				/// </summary>
-				public System.Net.HttpStatusCode StatusCode { get; set; }
+				public global::System.Net.HttpStatusCode StatusCode { get; set; }
 			}
 
 		#endregion

@@ -181,7 +181,7 @@ namespace PELMEDEX.ICWS.Statistics
         /// </summary>
         public override string ToString()
         {
-            return string.Format("[StatisticDefinitionDataDataContract: LowerBoundValue='{0}', UpperBoundValue='{1}', Precision='{2}', Units='{3}', ValueType='{4}']", _LowerBoundValueHasValue ? System.Convert.ToString(_LowerBoundValue) : "<not set>", _UpperBoundValueHasValue ? System.Convert.ToString(_UpperBoundValue) : "<not set>", _PrecisionHasValue ? System.Convert.ToString(_Precision) : "<not set>", _UnitsHasValue ? System.Convert.ToString(_Units) : "<not set>", _ValueTypeHasValue ? System.Convert.ToString(_ValueType) : "<not set>");
+            return string.Format("[StatisticDefinitionDataDataContract: LowerBoundValue='{0}', UpperBoundValue='{1}', Precision='{2}', Units='{3}', ValueType='{4}']", _LowerBoundValueHasValue ? global::System.Convert.ToString(_LowerBoundValue) : "<not set>", _UpperBoundValueHasValue ? global::System.Convert.ToString(_UpperBoundValue) : "<not set>", _PrecisionHasValue ? global::System.Convert.ToString(_Precision) : "<not set>", _UnitsHasValue ? global::System.Convert.ToString(_Units) : "<not set>", _ValueTypeHasValue ? global::System.Convert.ToString(_ValueType) : "<not set>");
         }
     }
 }
@@ -268,7 +268,7 @@ namespace PELMEDEX.ICWS.Statistics
         
         public override string ToString()
         {
-            return string.Format("[StatisticDoubleValueDataContract: Value='{0}']", _ValueHasValue ? System.Convert.ToString(_Value) : "<not set>");
+            return string.Format("[StatisticDoubleValueDataContract: Value='{0}']", _ValueHasValue ? global::System.Convert.ToString(_Value) : "<not set>");
         }
     }
 }
@@ -283,7 +283,7 @@ namespace PELMEDEX.ICWS.Statistics
     {
         const string _ValuePropertyName = "value";
         
-        System.TimeSpan _Value;
+        global::System.TimeSpan _Value;
         bool _ValueHasValue;
         
         public StatisticDurationValueDataContract()
@@ -303,7 +303,7 @@ namespace PELMEDEX.ICWS.Statistics
         /// <summary>
         /// TimeSpan.Zero still counts as set once it is assigned.
         /// </summary>
-        public System.TimeSpan Value
+        public global::System.TimeSpan Value
         {
             get { return _Value; }
             set { _Value = value; _ValueHasValue = true;}
@@ -349,7 +349,7 @@ namespace PELMEDEX.ICWS.Statistics
         
         public override string ToString()
         {
-            return string.Format("[StatisticDurationValueDataContract: Value='{0}']", _ValueHasValue ? System.Convert.ToString(_Value) : "<not set>");
+            return string.Format("[StatisticDurationValueDataContract: Value='{0}']", _ValueHasValue ? global::System.Convert.ToString(_Value) : "<not set>");
         }
     }
 }
@@ -428,7 +428,7 @@ namespace PELMEDEX.ICWS.Statistics
         
         public override string ToString()
         {
-            return string.Format("[StatisticErrorValueDataContract: Value='{0}']", _ValueHasValue ? System.Convert.ToString(_Value) : "<not set>");
+            return string.Format("[StatisticErrorValueDataContract: Value='{0}']", _ValueHasValue ? global::System.Convert.ToString(_Value) : "<not set>");
         }
     }
 }
@@ -445,10 +445,10 @@ namespace PELMEDEX.ICWS.Statistics
         const string _StartTickingTimePropertyName = "startTickingTime";
         const string _TickingPropertyName = "ticking";
         
-        System.TimeSpan _StoppedTimeSpan;
+        global::System.TimeSpan _StoppedTimeSpan;
         bool _StoppedTimeSpanHasValue;
         
-        System.DateTime _StartTickingTime;
+        global::System.DateTime _StartTickingTime;
         bool _StartTickingTimeHasValue;
         
         bool _Ticking;
@@ -472,7 +472,7 @@ namespace PELMEDEX.ICWS.Statistics
             (json).SetValue(_TickingPropertyName, v => Ticking = v, PELMEDEX.WebServices.Core.JsonConverters.ToBoolean, PELMEDEX.WebServices.Core.JsonBuilderOptions.NoOptions, "StatisticFiniteDurationValueDataContract");            
         }
         
-        public System.TimeSpan StoppedTimeSpan
+        public global::System.TimeSpan StoppedTimeSpan
         {
             get { return _StoppedTimeSpan; }
             set { _StoppedTimeSpan = value; _StoppedTimeSpanHasValue = true;}
@@ -487,7 +487,7 @@ namespace PELMEDEX.ICWS.Statistics
         /// A DateTime left unset reads as DateTime.MinValue. Check StartTickingTimeHasValue rather
         /// than comparing against that value.
         /// </summary>
-        public System.DateTime StartTickingTime
+        public global::System.DateTime StartTickingTime
         {
             get { return _StartTickingTime; }
             set { _StartTickingTime = value; _StartTickingTimeHasValue = true;}
@@ -558,7 +558,7 @@ namespace PELMEDEX.ICWS.Statistics
         /// </summary>
         public override string ToString()
         {
-            return string.Format("[StatisticFiniteDurationValueDataContract: StoppedTimeSpan='{0}', StartTickingTime='{1}', Ticking='{2}']", _StoppedTimeSpanHasValue ? System.Convert.ToString(_StoppedTimeSpan) : "<not set>", _StartTickingTimeHasValue ? System.Convert.ToString(_StartTickingTime) : "<not set>", _TickingHasValue ? System.Convert.ToString(_Ticking) : "<not set>");
+            return string.Format("[StatisticFiniteDurationValueDataContract: StoppedTimeSpan='{0}', StartTickingTime='{1}', Ticking='{2}']", _StoppedTimeSpanHasValue ? global::System.Convert.ToString(_StoppedTimeSpan) : "<not set>", _StartTickingTimeHasValue ? global::System.Convert.ToString(_StartTickingTime) : "<not set>", _TickingHasValue ? global::System.Convert.ToString(_Ticking) : "<not set>");
         }
     }
 }
@@ -573,7 +573,7 @@ namespace PELMEDEX.ICWS.Statistics
     {
         const string _ValuePropertyName = "value";
         
-        System.TimeSpan _Value;
+        global::System.TimeSpan _Value;
         bool _ValueHasValue;
         
         public StatisticFutureDurationValueDataContract()
@@ -589,7 +589,7 @@ namespace PELMEDEX.ICWS.Statistics
             (json).SetValue(_ValuePropertyName, v => Value = v, PELMEDEX.WebServices.Core.JsonConverters.ToTimeSpan, PELMEDEX.WebServices.Core.JsonBuilderOptions.NoOptions, "StatisticFutureDurationValueDataContract");            
         }
         
-        public System.TimeSpan Value
+        public global::System.TimeSpan Value
         {
             get { return _Value; }
             set { _Value = value; _ValueHasValue = true;}
@@ -635,7 +635,7 @@ namespace PELMEDEX.ICWS.Statistics
         
         public override string ToString()
         {
-            return string.Format("[StatisticFutureDurationValueDataContract: Value='{0}']", _ValueHasValue ? System.Convert.ToString(_Value) : "<not set>");
+            return string.Format("[StatisticFutureDurationValueDataContract: Value='{0}']", _ValueHasValue ? global::System.Convert.ToString(_Value) : "<not set>");
         }
     }
 }

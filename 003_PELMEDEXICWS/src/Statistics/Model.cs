@@ -22,7 +22,7 @@ namespace PELMEDEX.ICWS.Statistics
 			__TypeValue = "urn:pelmedex.com:statistics:statisticBoolValue";
 		}
 
-		protected StatisticBoolValueDataContract(System.Collections.Generic.IDictionary<string, object> json)
+		protected StatisticBoolValueDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
 			: base( json )
 		{
 			json.SetValue( _ValuePropertyName, (v) => Value = v, PELMEDEX.WebServices.Core.JsonConverters.ToBoolean, PELMEDEX.WebServices.Core.JsonBuilderOptions.NONE, "StatisticBoolValueDataContract" );
@@ -61,7 +61,7 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public static new StatisticBoolValueDataContract CreateFromJson( string json )
 		{
-			return ConvertFromJson( (System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
+			return ConvertFromJson( (global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
 		}
 
 		/// <summary>
@@ -70,12 +70,12 @@ namespace PELMEDEX.ICWS.Statistics
 		/// carries. The base table maps the bool type name here, and that dispatch ends in this
 		/// method without coming back to the base.
 		/// </summary>
-		public static new StatisticBoolValueDataContract ConvertFromJson( System.Collections.Generic.IDictionary<string, object> json )
+		public static new StatisticBoolValueDataContract ConvertFromJson( global::System.Collections.Generic.IDictionary<string, object> json )
 		{
 			string typeName = json.GetTypeNameOrNull();
 			if( typeName != null )
 			{
-				System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticBoolValueDataContract> factory;
+				global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticBoolValueDataContract> factory;
 				if( _SubtypeFactories.TryGetValue( typeName, out factory ) )
 				{
 					return factory( json );
@@ -90,7 +90,7 @@ namespace PELMEDEX.ICWS.Statistics
 		/// Skipping the second call would leave the base reader falling back to the base type for
 		/// this name.
 		/// </summary>
-		public static new void RegisterSubtype( string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticBoolValueDataContract> factory )
+		public static new void RegisterSubtype( string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticBoolValueDataContract> factory )
 		{
 			_SubtypeFactories[typeName] = factory;
 			PELMEDEX.ICWS.Statistics.StatisticValueDataContract.RegisterSubtype( typeName, factory );
@@ -101,12 +101,12 @@ namespace PELMEDEX.ICWS.Statistics
 		public override string ToString()
 		{
 			return "[StatisticBoolValueDataContract: "
-				+ "Value='" + ( _ValueHasValue ? System.Convert.ToString(_Value) : "<not set>")
+				+ "Value='" + ( _ValueHasValue ? global::System.Convert.ToString(_Value) : "<not set>")
 				+ "']";
 		}
 		#endregion
 
-		private static readonly global::System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticBoolValueDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticBoolValueDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticBoolValueDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticBoolValueDataContract>>();
 	}
 
 	public class StatisticCatalogMessageDataContract : PELMEDEX.ICWS.Messaging.MessageDataContract
@@ -137,14 +137,14 @@ namespace PELMEDEX.ICWS.Statistics
 			__TypeValue = "urn:pelmedex.com:statistics:statisticCatalogMessage";
 		}
 
-		protected StatisticCatalogMessageDataContract(System.Collections.Generic.IDictionary<string, object> json)
+		protected StatisticCatalogMessageDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
 			: base( json )
 		{
 			// The cache tag is read with NON_NULL while the two lists use NONE. The same options
 			// are used when writing, so a change here should be made in AddMembers as well.
 			json.SetValue( _StatisticCatalogCacheTagPropertyName, (v) => StatisticCatalogCacheTag = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, PELMEDEX.WebServices.Core.JsonBuilderOptions.NON_NULL, "StatisticCatalogMessageDataContract" );
-			( (System.Collections.Generic.IDictionary<System.String, System.Object>)json ).SetValue( _StatisticCategoryListPropertyName, (v) => StatisticCategoryList = v, (o0) => o0.ToList( (o1) => o1.ToObject( PELMEDEX.ICWS.Statistics.StatisticCategoryDataContract.ConvertFromJson ) ), PELMEDEX.WebServices.Core.JsonBuilderOptions.NONE, "StatisticCatalogMessageDataContract" );
-			( (System.Collections.Generic.IDictionary<System.String, System.Object>)json ).SetValue( _ParameterTypeDefinitionsPropertyName, (v) => ParameterTypeDefinitions = v, (o0) => o0.ToList( (o1) => o1.ToObject( PELMEDEX.ICWS.Statistics.ParameterTypeDefinitionDataContract.ConvertFromJson ) ), PELMEDEX.WebServices.Core.JsonBuilderOptions.NONE, "StatisticCatalogMessageDataContract" );
+			( (global::System.Collections.Generic.IDictionary<global::System.String, global::System.Object>)json ).SetValue( _StatisticCategoryListPropertyName, (v) => StatisticCategoryList = v, (o0) => o0.ToList( (o1) => o1.ToObject( PELMEDEX.ICWS.Statistics.StatisticCategoryDataContract.ConvertFromJson ) ), PELMEDEX.WebServices.Core.JsonBuilderOptions.NONE, "StatisticCatalogMessageDataContract" );
+			( (global::System.Collections.Generic.IDictionary<global::System.String, global::System.Object>)json ).SetValue( _ParameterTypeDefinitionsPropertyName, (v) => ParameterTypeDefinitions = v, (o0) => o0.ToList( (o1) => o1.ToObject( PELMEDEX.ICWS.Statistics.ParameterTypeDefinitionDataContract.ConvertFromJson ) ), PELMEDEX.WebServices.Core.JsonBuilderOptions.NONE, "StatisticCatalogMessageDataContract" );
 		}
 		#endregion
 
@@ -214,15 +214,15 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public static new StatisticCatalogMessageDataContract CreateFromJson( string json )
 		{
-			return ConvertFromJson( (System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
+			return ConvertFromJson( (global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
 		}
 
-		public static new StatisticCatalogMessageDataContract ConvertFromJson( System.Collections.Generic.IDictionary<string, object> json )
+		public static new StatisticCatalogMessageDataContract ConvertFromJson( global::System.Collections.Generic.IDictionary<string, object> json )
 		{
 			string typeName = json.GetTypeNameOrNull();
 			if( typeName != null )
 			{
-				System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticCatalogMessageDataContract> factory;
+				global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticCatalogMessageDataContract> factory;
 				if( _SubtypeFactories.TryGetValue( typeName, out factory ) )
 				{
 					return factory( json );
@@ -236,7 +236,7 @@ namespace PELMEDEX.ICWS.Statistics
 		/// this subtype from its type name. Registering only locally would hide it from that
 		/// reader.
 		/// </summary>
-		public static new void RegisterSubtype( string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticCatalogMessageDataContract> factory )
+		public static new void RegisterSubtype( string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticCatalogMessageDataContract> factory )
 		{
 			_SubtypeFactories[typeName] = factory;
 			PELMEDEX.ICWS.Messaging.MessageDataContract.RegisterSubtype( typeName, factory );
@@ -247,14 +247,14 @@ namespace PELMEDEX.ICWS.Statistics
 		public override string ToString()
 		{
 			return "[StatisticCatalogMessageDataContract: "
-				+ "StatisticCatalogCacheTag='" + ( _StatisticCatalogCacheTagHasValue ? System.Convert.ToString(_StatisticCatalogCacheTag) : "<not set>")
-				+ "', StatisticCategoryList='" + ( _StatisticCategoryListHasValue ? System.Convert.ToString(_StatisticCategoryList) : "<not set>")
-				+ "', ParameterTypeDefinitions='" + ( _ParameterTypeDefinitionsHasValue ? System.Convert.ToString(_ParameterTypeDefinitions) : "<not set>")
+				+ "StatisticCatalogCacheTag='" + ( _StatisticCatalogCacheTagHasValue ? global::System.Convert.ToString(_StatisticCatalogCacheTag) : "<not set>")
+				+ "', StatisticCategoryList='" + ( _StatisticCategoryListHasValue ? global::System.Convert.ToString(_StatisticCategoryList) : "<not set>")
+				+ "', ParameterTypeDefinitions='" + ( _ParameterTypeDefinitionsHasValue ? global::System.Convert.ToString(_ParameterTypeDefinitions) : "<not set>")
 				+ "']";
 		}
 		#endregion
 
-		private static readonly global::System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticCatalogMessageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticCatalogMessageDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticCatalogMessageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticCatalogMessageDataContract>>();
 	}
 
 	/// <summary>
@@ -278,7 +278,7 @@ namespace PELMEDEX.ICWS.Statistics
 		{
 		}
 
-		protected StatisticCatalogSubscriptionDataContract(System.Collections.Generic.IDictionary<string, object> json)
+		protected StatisticCatalogSubscriptionDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
 			: base( json )
 		{
 			// The options passed for the cache tag here must agree with those in AddMembers, or a
@@ -315,15 +315,15 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public static StatisticCatalogSubscriptionDataContract CreateFromJson( string json )
 		{
-			return ConvertFromJson( (System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
+			return ConvertFromJson( (global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
 		}
 
-		public static StatisticCatalogSubscriptionDataContract ConvertFromJson( System.Collections.Generic.IDictionary<string, object> json )
+		public static StatisticCatalogSubscriptionDataContract ConvertFromJson( global::System.Collections.Generic.IDictionary<string, object> json )
 		{
 			string typeName = json.GetTypeNameOrNull();
 			if( typeName != null )
 			{
-				System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionDataContract> factory;
+				global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionDataContract> factory;
 				if( _SubtypeFactories.TryGetValue( typeName, out factory ) )
 				{
 					return factory( json );
@@ -333,7 +333,7 @@ namespace PELMEDEX.ICWS.Statistics
 			return new PELMEDEX.ICWS.Statistics.StatisticCatalogSubscriptionDataContract( json );
 		}
 
-		public static void RegisterSubtype( string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionDataContract> factory )
+		public static void RegisterSubtype( string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionDataContract> factory )
 		{
 			_SubtypeFactories[typeName] = factory;
 		}
@@ -343,12 +343,12 @@ namespace PELMEDEX.ICWS.Statistics
 		public override string ToString()
 		{
 			return "[StatisticCatalogSubscriptionDataContract: "
-				+ "StatisticCatalogCacheTag='" + ( _StatisticCatalogCacheTagHasValue ? System.Convert.ToString(_StatisticCatalogCacheTag) : "<not set>")
+				+ "StatisticCatalogCacheTag='" + ( _StatisticCatalogCacheTagHasValue ? global::System.Convert.ToString(_StatisticCatalogCacheTag) : "<not set>")
 				+ "']";
 		}
 		#endregion
 
-		private static readonly global::System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionDataContract>>();
 	}
 
 	/// <summary>
@@ -372,7 +372,7 @@ namespace PELMEDEX.ICWS.Statistics
 		{
 		}
 
-		protected StatisticCatalogSubscriptionResponseDataContract(System.Collections.Generic.IDictionary<string, object> json)
+		protected StatisticCatalogSubscriptionResponseDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
 			: base( json )
 		{
 			// When clientStateIsFresh is absent, ClientStateIsFresh stays false. Callers should
@@ -413,15 +413,15 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public static StatisticCatalogSubscriptionResponseDataContract CreateFromJson( string json )
 		{
-			return ConvertFromJson( (System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
+			return ConvertFromJson( (global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
 		}
 
-		public static StatisticCatalogSubscriptionResponseDataContract ConvertFromJson( System.Collections.Generic.IDictionary<string, object> json )
+		public static StatisticCatalogSubscriptionResponseDataContract ConvertFromJson( global::System.Collections.Generic.IDictionary<string, object> json )
 		{
 			string typeName = json.GetTypeNameOrNull();
 			if( typeName != null )
 			{
-				System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionResponseDataContract> factory;
+				global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionResponseDataContract> factory;
 				if( _SubtypeFactories.TryGetValue( typeName, out factory ) )
 				{
 					return factory( json );
@@ -432,7 +432,7 @@ namespace PELMEDEX.ICWS.Statistics
 			return new PELMEDEX.ICWS.Statistics.StatisticCatalogSubscriptionResponseDataContract( json );
 		}
 
-		public static void RegisterSubtype( string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionResponseDataContract> factory )
+		public static void RegisterSubtype( string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionResponseDataContract> factory )
 		{
 			_SubtypeFactories[typeName] = factory;
 		}
@@ -442,11 +442,11 @@ namespace PELMEDEX.ICWS.Statistics
 		public override string ToString()
 		{
 			return "[StatisticCatalogSubscriptionResponseDataContract: "
-				+ "ClientStateIsFresh='" + ( _ClientStateIsFreshHasValue ? System.Convert.ToString(_ClientStateIsFresh) : "<not set>")
+				+ "ClientStateIsFresh='" + ( _ClientStateIsFreshHasValue ? global::System.Convert.ToString(_ClientStateIsFresh) : "<not set>")
 				+ "']";
 		}
 		#endregion
 
-		private static readonly global::System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionResponseDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionResponseDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionResponseDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticCatalogSubscriptionResponseDataContract>>();
 	}
 }

@@ -20,7 +20,7 @@ namespace PELMEDEX.ICWS.Statistics
 		/// </summary>
 		static StatisticValueDataContract()
 		{
-			_SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticValueDataContract>>();
+			_SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticValueDataContract>>();
 			_SubtypeFactories["urn:pelmedex.com:statistics:statisticBoolValue"] = (json) => StatisticBoolValueDataContract.ConvertFromJson(json);
 			_SubtypeFactories["urn:pelmedex.com:statistics:statisticIntValue"] = (json) => StatisticIntValueDataContract.ConvertFromJson(json);
 			_SubtypeFactories["urn:pelmedex.com:statistics:statisticDoubleValue"] = (json) => StatisticDoubleValueDataContract.ConvertFromJson(json);
@@ -42,7 +42,7 @@ namespace PELMEDEX.ICWS.Statistics
 		{
 		}
 
-		protected StatisticValueDataContract(System.Collections.Generic.IDictionary<string, object> json)
+		protected StatisticValueDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
 			: base( json )
 		{
 			json.SetValue( _StatisticValueTypePropertyName, (v) => StatisticValueType = v, PELMEDEX.ICWS.Statistics.JsonSerializedEnumConverters.ToStatisticValueTypeDataContract, PELMEDEX.WebServices.Core.JsonBuilderOptions.NONE, "StatisticValueDataContract" );
@@ -83,10 +83,10 @@ namespace PELMEDEX.ICWS.Statistics
 		{
 			// The parsed result is cast to a dictionary, so JSON whose top level is not an object
 			// fails at this cast instead of being read.
-			return ConvertFromJson( (System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
+			return ConvertFromJson( (global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
 		}
 
-		public static StatisticValueDataContract ConvertFromJson( System.Collections.Generic.IDictionary<string, object> json )
+		public static StatisticValueDataContract ConvertFromJson( global::System.Collections.Generic.IDictionary<string, object> json )
 		{
 			// GetTypeNameOrNull can return null, and Dictionary.TryGetValue throws
 			// ArgumentNullException on a null key, so the lookup runs only when a type name is
@@ -94,7 +94,7 @@ namespace PELMEDEX.ICWS.Statistics
 			string typeName = json.GetTypeNameOrNull();
 			if( typeName != null )
 			{
-				System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticValueDataContract> factory;
+				global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticValueDataContract> factory;
 				if( _SubtypeFactories.TryGetValue( typeName, out factory ) )
 				{
 					return factory( json );
@@ -110,7 +110,7 @@ namespace PELMEDEX.ICWS.Statistics
 		/// Writes through the indexer, so registering the same type name again replaces the earlier
 		/// factory rather than throwing. Registration affects only lookups made after it.
 		/// </summary>
-		public static void RegisterSubtype( string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticValueDataContract> factory )
+		public static void RegisterSubtype( string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticValueDataContract> factory )
 		{
 			_SubtypeFactories[typeName] = factory;
 		}
@@ -122,11 +122,11 @@ namespace PELMEDEX.ICWS.Statistics
 			// Uses the HasValue flag to print "<not set>", so an unset member is not shown as the
 			// enum's default.
 			return "[StatisticValueDataContract: "
-				+ "StatisticValueType='" + ( _StatisticValueTypeHasValue ? System.Convert.ToString(_StatisticValueType) : "<not set>")
+				+ "StatisticValueType='" + ( _StatisticValueTypeHasValue ? global::System.Convert.ToString(_StatisticValueType) : "<not set>")
 				+ "']";
 		}
 		#endregion
 
-		private static readonly global::System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, StatisticValueDataContract>> _SubtypeFactories;
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StatisticValueDataContract>> _SubtypeFactories;
 	}
 }

@@ -50,72 +50,72 @@ namespace PELMEDEX.ICWS.Status
 				_StatusIdPropertyName /* statusId */,
 				v => StatusId = v,
 				JsonConverters.ToString,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_MessageTextPropertyName /* messageText */,
 				v => MessageText = v,
 				JsonConverters.ToString,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_IconUriPropertyName /* iconUri */,
 				v => IconUri = v,
 				JsonConverters.ToUri,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_GroupTagPropertyName /* groupTag */,
 				v => GroupTag = v,
 				JsonConverters.ToString,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_CanHaveDatePropertyName /* canHaveDate */,
 				v => CanHaveDate = v,
 				JsonConverters.ToBoolean,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_CanHaveTimePropertyName /* canHaveTime */,
 				v => CanHaveTime = v,
 				JsonConverters.ToBoolean,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_IsDoNotDisturbStatusPropertyName /* isDoNotDisturbStatus */,
 				v => IsDoNotDisturbStatus = v,
 				JsonConverters.ToBoolean,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_IsSelectableStatusPropertyName /* isSelectableStatus */,
 				v => IsSelectableStatus = v,
 				JsonConverters.ToBoolean,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_IsPersistentStatusPropertyName /* isPersistentStatus */,
 				v => IsPersistentStatus = v,
 				JsonConverters.ToBoolean,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_IsForwardStatusPropertyName /* isForwardStatus */,
 				v => IsForwardStatus = v,
 				JsonConverters.ToBoolean,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_IsAfterCallWorkStatusPropertyName /* isAfterCallWorkStatus */,
 				v => IsAfterCallWorkStatus = v,
 				JsonConverters.ToBoolean,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_IsAcdStatusPropertyName /* isAcdStatus */,
 				v => IsAcdStatus = v,
 				JsonConverters.ToBoolean,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_IsAllowFollowUpStatusPropertyName /* isAllowFollowUpStatus */,
 				v => IsAllowFollowUpStatus = v,
 				JsonConverters.ToBoolean,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 			json.SetValue(
 				_SystemIdPropertyName /* systemId */,
 				v => SystemId = v,
 				JsonConverters.ToString,
-				converterName: "StatusMessageDataContract");
+				contractName: "StatusMessageDataContract");
 		}
 
 		/// <summary>

@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Status
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
 
     /// <summary>
@@ -125,9 +125,9 @@ namespace PELMEDEX.ICWS.Status
                 // show as empty.
                 return string.Format(
                     "[UserStatusPreviousInfoDataContract: StatusId='{0}', Notes='{1}', ForwardNumber='{2}']",
-                    _StatusIdHasValue ? System.Convert.ToString(_StatusId) : "<not set>",
-                    _NotesHasValue ? System.Convert.ToString(_Notes) : "<not set>",
-                    _ForwardNumberHasValue ? System.Convert.ToString(_ForwardNumber) : "<not set>");
+                    _StatusIdHasValue ? global::System.Convert.ToString(_StatusId) : "<not set>",
+                    _NotesHasValue ? global::System.Convert.ToString(_Notes) : "<not set>",
+                    _ForwardNumberHasValue ? global::System.Convert.ToString(_ForwardNumber) : "<not set>");
             }
     }
 }

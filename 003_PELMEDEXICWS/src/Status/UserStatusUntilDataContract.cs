@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Status
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
 
     /// <summary>
@@ -30,13 +30,13 @@ namespace PELMEDEX.ICWS.Status
             /// DateTime is a value type, so it is never null, and the HasValue flag is the only way
             /// to know whether it was set.
             /// </summary>
-            private System.DateTime _UntilDateTime;
+            private global::System.DateTime _UntilDateTime;
             private bool _UntilDateTimeHasValue;
             private bool _HasDate;
             private bool _HasDateHasValue;
             private bool _HasTime;
             private bool _HasTimeHasValue;
-                public System.DateTime UntilDateTime
+                public global::System.DateTime UntilDateTime
                 {
                     get { return _UntilDateTime; }
                     set
@@ -114,9 +114,9 @@ namespace PELMEDEX.ICWS.Status
             {
                 return string.Format(
                     "[UserStatusUntilDataContract: UntilDateTime='{0}', HasDate='{1}', HasTime='{2}']",
-                    _UntilDateTimeHasValue ? System.Convert.ToString(_UntilDateTime) : "<not set>",
-                    _HasDateHasValue ? System.Convert.ToString(_HasDate) : "<not set>",
-                    _HasTimeHasValue ? System.Convert.ToString(_HasTime) : "<not set>");
+                    _UntilDateTimeHasValue ? global::System.Convert.ToString(_UntilDateTime) : "<not set>",
+                    _HasDateHasValue ? global::System.Convert.ToString(_HasDate) : "<not set>",
+                    _HasTimeHasValue ? global::System.Convert.ToString(_HasTime) : "<not set>");
             }
     }
 }

@@ -1,7 +1,4 @@
-using Crla = PELMEDEX.ICWS.WebCallback;
 using Cwsa = PELMEDEX.ICWS.WebChat;
-using Cwea = PELMEDEX.ICWS.WebEmail;
-using Cja = PELMEDEX.ICWS.Journaling;
 
 namespace PELMEDEX.ICWS.WebChat
 {
@@ -58,7 +55,7 @@ namespace PELMEDEX.ICWS.WebChat
         {
             // Convert.ToInt32 accepts any numeric or numeric string input; null gives 0, and an
             // unparseable string throws FormatException.
-            int enumInt = System.Convert.ToInt32(input);
+            int enumInt = global::System.Convert.ToInt32(input);
             // The cast does not check that the integer is a defined member, so unknown values from
             // the server pass through unchanged.
             return (Cwsa.ChatParticipantStateDataContract)enumInt;

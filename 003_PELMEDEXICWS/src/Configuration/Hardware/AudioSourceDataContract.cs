@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Configuration.Hardware
 {
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
 
     /// <summary>
     /// One audio source record; every property keeps a separate flag saying whether it was set, so

@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Configuration.Hardware
 {
     using PELMEDEX.WebServices.Core;
-    using System;
+    using global::System;
 
     /// <summary>
     /// Converters between the line-setting enumerations and their JSON form; every enumeration is

@@ -96,7 +96,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
         public static new SalesforceCTIConfigurationsDataContract ConvertFromJson(IDictionary<string, object> json)
         {
             var type = json.GetTypeNameOrNull();
-            System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsDataContract> subtypeFactory;
+            global::System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsDataContract> subtypeFactory;
             if (type != null && _SubtypeFactories.TryGetValue(type, out subtypeFactory))
             {
                 return subtypeFactory(json);
@@ -113,20 +113,20 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
         /// </summary>
         /// <param name="typeName">The name of the subtype's JSON type field.</param>
         /// <param name="factory">The function that converts from JSON to the subtype.</param>
-        public new static void RegisterSubtype(string typeName, System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsDataContract> factory)
+        public new static void RegisterSubtype(string typeName, global::System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
 
-        private static readonly Dictionary<string, System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsDataContract>> _SubtypeFactories
-            = new Dictionary<string, System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsDataContract>>();
+        private static readonly Dictionary<string, global::System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsDataContract>> _SubtypeFactories
+            = new Dictionary<string, global::System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsDataContract>>();
 
         #endregion
 
         /// <summary>For debugging purposes.</summary>
         public override string ToString()
         {
-            return string.Format("[SalesforceCTIConfigurationsDataContract: Items='{0}']", _ItemsHasValue ? System.Convert.ToString(_Items) : "<not set>");
+            return string.Format("[SalesforceCTIConfigurationsDataContract: Items='{0}']", _ItemsHasValue ? global::System.Convert.ToString(_Items) : "<not set>");
         }
 
     }
@@ -279,7 +279,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
         public static new SalesforceCTIConfigurationsMessageDataContract ConvertFromJson(IDictionary<string, object> json)
         {
             var type = json.GetTypeNameOrNull();
-            System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsMessageDataContract> subtypeFactory;
+            global::System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsMessageDataContract> subtypeFactory;
             if (type != null && _SubtypeFactories.TryGetValue(type, out subtypeFactory))
             {
                 return subtypeFactory(json);
@@ -296,21 +296,21 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
         /// </summary>
         /// <param name="typeName">The name of the subtype's JSON type field.</param>
         /// <param name="factory">The function that converts from JSON to the subtype.</param>
-        public new static void RegisterSubtype(string typeName, System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsMessageDataContract> factory)
+        public new static void RegisterSubtype(string typeName, global::System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsMessageDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
             MultipleSubscriptionMessageDataContract.RegisterSubtype(typeName, factory);
         }
 
-        private static readonly Dictionary<string, System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsMessageDataContract>> _SubtypeFactories
-            = new Dictionary<string, System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsMessageDataContract>>();
+        private static readonly Dictionary<string, global::System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsMessageDataContract>> _SubtypeFactories
+            = new Dictionary<string, global::System.Func<IDictionary<string, object>, SalesforceCTIConfigurationsMessageDataContract>>();
 
         #endregion
 
         /// <summary>For debugging purposes.</summary>
         public override string ToString()
         {
-            return string.Format("[SalesforceCTIConfigurationsMessageDataContract: Added='{0}', Changed='{1}', Removed='{2}']", _AddedHasValue ? System.Convert.ToString(_Added) : "<not set>", _ChangedHasValue ? System.Convert.ToString(_Changed) : "<not set>", _RemovedHasValue ? System.Convert.ToString(_Removed) : "<not set>");
+            return string.Format("[SalesforceCTIConfigurationsMessageDataContract: Added='{0}', Changed='{1}', Removed='{2}']", _AddedHasValue ? global::System.Convert.ToString(_Added) : "<not set>", _ChangedHasValue ? global::System.Convert.ToString(_Changed) : "<not set>", _RemovedHasValue ? global::System.Convert.ToString(_Removed) : "<not set>");
         }
 
     }

@@ -74,17 +74,17 @@ namespace PELMEDEX.ICWS.Configuration.InteractionAnalyzer
 
         #region Private Fields
 
-        private PELMEDEX.ICWS.Configuration.InteractionAnalyzer.ConfigurationIdDataContract _ConfigurationId;
+        private PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract _ConfigurationId;
         private bool _ConfigurationIdHasValue;
         private Nullable<DateTime> _CreatedDate;
         private bool _CreatedDateHasValue;
-        private List<PELMEDEX.ICWS.Configuration.InteractionAnalyzer.CustomAttributeDataContract> _CustomAttributes;
+        private List<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract> _CustomAttributes;
         private bool _CustomAttributesHasValue;
         private Nullable<DateTime> _LastModifiedDate;
         private bool _LastModifiedDateHasValue;
         private String _Notes;
         private bool _NotesHasValue;
-        private PELMEDEX.ICWS.Configuration.InteractionAnalyzer.ConfigurationIdDataContract _AccessControlGroupAssignment;
+        private PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract _AccessControlGroupAssignment;
         private bool _AccessControlGroupAssignmentHasValue;
         private String _Category;
         private bool _CategoryHasValue;
@@ -95,7 +95,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionAnalyzer
     
         #region Public Properties
 
-        public PELMEDEX.ICWS.Configuration.InteractionAnalyzer.ConfigurationIdDataContract ConfigurationId
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract ConfigurationId
         {
             get { return _ConfigurationId; }
             // Setting a property, even to null, marks it as set. Afterwards the property is
@@ -131,7 +131,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionAnalyzer
             get { return _CreatedDateHasValue; }
         }
 
-        public List<PELMEDEX.ICWS.Configuration.InteractionAnalyzer.CustomAttributeDataContract> CustomAttributes
+        public List<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract> CustomAttributes
         {
             get { return _CustomAttributes; }
             set
@@ -186,7 +186,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionAnalyzer
         /// Write Only:
         /// false
         /// </remarks>
-        public PELMEDEX.ICWS.Configuration.InteractionAnalyzer.ConfigurationIdDataContract AccessControlGroupAssignment
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract AccessControlGroupAssignment
         {
             get { return _AccessControlGroupAssignment; }
             set
@@ -273,14 +273,14 @@ namespace PELMEDEX.ICWS.Configuration.InteractionAnalyzer
         protected override void AddMembers(JsonBuilder builder)
         {
             base.AddMembers(builder);
-            builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, JsonBuilderOptions.NeverOmit, JsonBuilder.SerializeDataContract<PELMEDEX.ICWS.Configuration.InteractionAnalyzer.ConfigurationIdDataContract>);
+            builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, JsonBuilderOptions.NeverOmit, JsonBuilder.SerializeDataContract<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>);
             // Both nullable dates go through SerializeDateTime, so the date format matches
             // whatever JsonConverters.ToNullableDateTime reads back.
             builder.AddMember(_CreatedDatePropertyName, _CreatedDate, _CreatedDateHasValue, JsonBuilderOptions.NeverOmit, JsonBuilder.SerializeDateTime);
-            builder.AddMember(_CustomAttributesPropertyName, _CustomAttributes, _CustomAttributesHasValue, JsonBuilderOptions.NeverOmit, list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract<PELMEDEX.ICWS.Configuration.InteractionAnalyzer.CustomAttributeDataContract>));
+            builder.AddMember(_CustomAttributesPropertyName, _CustomAttributes, _CustomAttributesHasValue, JsonBuilderOptions.NeverOmit, list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>));
             builder.AddMember(_LastModifiedDatePropertyName, _LastModifiedDate, _LastModifiedDateHasValue, JsonBuilderOptions.NeverOmit, JsonBuilder.SerializeDateTime);
             builder.AddMember(_NotesPropertyName, _Notes, _NotesHasValue, JsonBuilderOptions.NeverOmit, JsonBuilder.SerializeString);
-            builder.AddMember(_AccessControlGroupAssignmentPropertyName, _AccessControlGroupAssignment, _AccessControlGroupAssignmentHasValue, JsonBuilderOptions.NeverOmit, JsonBuilder.SerializeDataContract<PELMEDEX.ICWS.Configuration.InteractionAnalyzer.ConfigurationIdDataContract>);
+            builder.AddMember(_AccessControlGroupAssignmentPropertyName, _AccessControlGroupAssignment, _AccessControlGroupAssignmentHasValue, JsonBuilderOptions.NeverOmit, JsonBuilder.SerializeDataContract<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>);
             builder.AddMember(_CategoryPropertyName, _Category, _CategoryHasValue, JsonBuilderOptions.NeverOmit, JsonBuilder.SerializeString);
             builder.AddMember(_KeywordsPropertyName, _Keywords, _KeywordsHasValue, JsonBuilderOptions.NeverOmit, list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract<PELMEDEX.ICWS.Configuration.InteractionAnalyzer.KeywordDataContract>));
         }

@@ -113,7 +113,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 		/// <summary>
 		/// Shared by all instances; registrations are global for the process.
 		/// </summary>
-		private static readonly Dictionary <string, System.Func<IDictionary<string, object>, AccountCodesMessageDataContract>> _SubtypeFactories = new Dictionary<string, System.Func<IDictionary<string, object>, AccountCodesMessageDataContract>>();
+		private static readonly Dictionary <string, global::System.Func<IDictionary<string, object>, AccountCodesMessageDataContract>> _SubtypeFactories = new Dictionary<string, global::System.Func<IDictionary<string, object>, AccountCodesMessageDataContract>>();
         
 		public static AccountCodesMessageDataContract ConvertFromJson(IDictionary<string, object> json)
         {
@@ -122,7 +122,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             var type = json.GetTypeNameOrNull();
             if (type != null)
             {
-                System.Func<IDictionary<string, object>, AccountCodesMessageDataContract> creator;
+                global::System.Func<IDictionary<string, object>, AccountCodesMessageDataContract> creator;
                 if (_SubtypeFactories.TryGetValue(type, out creator))
                 {
                     return creator(json);
@@ -131,7 +131,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             return new AccountCodesMessageDataContract(json);
         }
 
-        public static void RegisterSubtype(string typeName, System.Func<IDictionary<string, object>, AccountCodesMessageDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<IDictionary<string, object>, AccountCodesMessageDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
             // Also registers with the base message class so the factory is used when a message is
@@ -143,7 +143,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 		{
 			// Unset members print as "<not set>"; lists print by their runtime type name, not
 			// their contents.
-			return string.Format("[AccountCodesMessageDataContract: Added='{0}', Changed='{1}', Removed='{2}']", _AddedHasValue ? System.Convert.ToString(_Added) : "<not set>", _ChangedHasValue ? System.Convert.ToString(_Changed) : "<not set>", _RemovedHasValue ? System.Convert.ToString(_Removed) : "<not set>");
+			return string.Format("[AccountCodesMessageDataContract: Added='{0}', Changed='{1}', Removed='{2}']", _AddedHasValue ? global::System.Convert.ToString(_Added) : "<not set>", _ChangedHasValue ? global::System.Convert.ToString(_Changed) : "<not set>", _RemovedHasValue ? global::System.Convert.ToString(_Removed) : "<not set>");
 		}
 	}
 }

@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Configuration.People
 {
-	using System;
-	using System.Collections.Generic;
+	using global::System;
+	using global::System.Collections.Generic;
 	using PELMEDEX.ICWS.Messaging;
 	using PELMEDEX.WebServices.Core;
 
@@ -43,29 +43,29 @@ namespace PELMEDEX.ICWS.Configuration.People
 			// accepted and recorded as set with a null value, unlike Items in the templates list.
 			json.SetValue<List<ClientConfigurationTemplateDataContract>>
 			(
-				property: _AddedPropertyName,
+				propertyName: _AddedPropertyName,
 				setter: v => Added = v,
 				converter: o0 => JsonConverters.ToList<ClientConfigurationTemplateDataContract>(o0, o1 => JsonConverters.ToObject<ClientConfigurationTemplateDataContract>(o1, ClientConfigurationTemplateDataContract.ConvertFromJson)),
-				options: JsonBuilderOptions.Nullable,
-				source: "ClientConfigurationTemplatesMessageDataContract"
+				optionsMask: JsonBuilderOptions.Nullable,
+				contractName: "ClientConfigurationTemplatesMessageDataContract"
 			);
 			json.SetValue<List<ClientConfigurationTemplateDataContract>>
 			(
-				property: _ChangedPropertyName,
+				propertyName: _ChangedPropertyName,
 				setter: v => Changed = v,
 				converter: o0 => JsonConverters.ToList<ClientConfigurationTemplateDataContract>(o0, o1 => JsonConverters.ToObject<ClientConfigurationTemplateDataContract>(o1, ClientConfigurationTemplateDataContract.ConvertFromJson)),
-				options: JsonBuilderOptions.Nullable,
-				source: "ClientConfigurationTemplatesMessageDataContract"
+				optionsMask: JsonBuilderOptions.Nullable,
+				contractName: "ClientConfigurationTemplatesMessageDataContract"
 			);
 			// Removed holds only the identifiers of templates, not full template objects as Added
 			// and Changed do.
 			json.SetValue<List<string>>
 			(
-				property: _RemovedPropertyName,
+				propertyName: _RemovedPropertyName,
 				setter: v => Removed = v,
 				converter: o0 => JsonConverters.ToList<string>(o0, JsonConverters.ToString),
-				options: JsonBuilderOptions.Nullable,
-				source: "ClientConfigurationTemplatesMessageDataContract"
+				optionsMask: JsonBuilderOptions.Nullable,
+				contractName: "ClientConfigurationTemplatesMessageDataContract"
 			);
 		}
 
@@ -158,7 +158,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 			// dropped, matching how it is read.
 			builder.AddMember<List<ClientConfigurationTemplateDataContract>>
 			(
-				property: _AddedPropertyName,
+				propertyName: _AddedPropertyName,
 				value: _Added,
 				hasValue: _AddedHasValue,
 				options: JsonBuilderOptions.Nullable,
@@ -166,7 +166,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 			);
 			builder.AddMember<List<ClientConfigurationTemplateDataContract>>
 			(
-				property: _ChangedPropertyName,
+				propertyName: _ChangedPropertyName,
 				value: _Changed,
 				hasValue: _ChangedHasValue,
 				options: JsonBuilderOptions.Nullable,
@@ -174,7 +174,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 			);
 			builder.AddMember<List<string>>
 			(
-				property: _RemovedPropertyName,
+				propertyName: _RemovedPropertyName,
 				value: _Removed,
 				hasValue: _RemovedHasValue,
 				options: JsonBuilderOptions.Nullable,

@@ -32,7 +32,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             // Each list element is converted on its own through
             // CustomAttributeDataContract.ConvertFromJson, so one list can hold registered
             // subtypes mixed with the base type.
-            json.SetValue(_CustomAttributesPropertyName, v => { CustomAttributes = v; }, o => JsonConverters.ToList<PELMEDEX.ICWS.Configuration.People.CustomAttributeDataContract>(o, list0 => JsonConverters.ToObject(list0, CustomAttributeDataContract.ConvertFromJson)), JsonBuilderOptions.IncludeNullValues, "ClientTemplateDataContract");
+            json.SetValue(_CustomAttributesPropertyName, v => { CustomAttributes = v; }, o => JsonConverters.ToList<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>(o, list0 => JsonConverters.ToObject(list0, CustomAttributeDataContract.ConvertFromJson)), JsonBuilderOptions.IncludeNullValues, "ClientTemplateDataContract");
             json.SetValue(_FileDateLastModifiedPropertyName, v => { FileDateLastModified = v; }, o => JsonConverters.ToNullableDateTime(o), JsonBuilderOptions.IncludeNullValues, "ClientTemplateDataContract");
             json.SetValue(_IsPermanentPropertyName, v => { IsPermanent = v; }, o => JsonConverters.ToNullableBoolean(o), JsonBuilderOptions.IncludeNullValues, "ClientTemplateDataContract");
             json.SetValue(_LastModifiedDatePropertyName, v => { LastModifiedDate = v; }, o => JsonConverters.ToNullableDateTime(o), JsonBuilderOptions.IncludeNullValues, "ClientTemplateDataContract");

@@ -1,6 +1,6 @@
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
+    using global::System;
     using PELMEDEX.WebServices.Core;
 
     /// <summary>

@@ -9,7 +9,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// ConfigurationId property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract ConfigurationId { get { return _ConfigurationId; } set { _ConfigurationId = value; _ConfigurationIdHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract ConfigurationId { get { return _ConfigurationId; } set { _ConfigurationId = value; _ConfigurationIdHasValue = true; } }
         /// <summary>
         /// Indicates if the ConfigurationId property has been assigned a value.
         /// </summary>
@@ -27,7 +27,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// CustomAttributes property.
         /// </summary>
-        public List<PELMEDEX.ICWS.Configuration.People.CustomAttributeDataContract> CustomAttributes { get { return _CustomAttributes; } set { _CustomAttributes = value; _CustomAttributesHasValue = true; } }
+        public List<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract> CustomAttributes { get { return _CustomAttributes; } set { _CustomAttributes = value; _CustomAttributesHasValue = true; } }
         /// <summary>
         /// Indicates if the CustomAttributes property has been assigned a value.
         /// </summary>
@@ -54,7 +54,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// AccessControlGroupAssignment property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract AccessControlGroupAssignment { get { return _AccessControlGroupAssignment; } set { _AccessControlGroupAssignment = value; _AccessControlGroupAssignmentHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract AccessControlGroupAssignment { get { return _AccessControlGroupAssignment; } set { _AccessControlGroupAssignment = value; _AccessControlGroupAssignmentHasValue = true; } }
         /// <summary>
         /// Indicates if the AccessControlGroupAssignment property has been assigned a value.
         /// </summary>
@@ -72,7 +72,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// AcdDisconnectedAction property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract AcdDisconnectedAction { get { return _AcdDisconnectedAction; } set { _AcdDisconnectedAction = value; _AcdDisconnectedActionHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract AcdDisconnectedAction { get { return _AcdDisconnectedAction; } set { _AcdDisconnectedAction = value; _AcdDisconnectedActionHasValue = true; } }
         /// <summary>
         /// Indicates if the AcdDisconnectedAction property has been assigned a value.
         /// </summary>
@@ -81,7 +81,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// AcdIncomingAction property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract AcdIncomingAction { get { return _AcdIncomingAction; } set { _AcdIncomingAction = value; _AcdIncomingActionHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract AcdIncomingAction { get { return _AcdIncomingAction; } set { _AcdIncomingAction = value; _AcdIncomingActionHasValue = true; } }
         /// <summary>
         /// Indicates if the AcdIncomingAction property has been assigned a value.
         /// </summary>
@@ -90,7 +90,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// AcdOfferingAction property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract AcdOfferingAction { get { return _AcdOfferingAction; } set { _AcdOfferingAction = value; _AcdOfferingActionHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract AcdOfferingAction { get { return _AcdOfferingAction; } set { _AcdOfferingAction = value; _AcdOfferingActionHasValue = true; } }
         /// <summary>
         /// Indicates if the AcdOfferingAction property has been assigned a value.
         /// </summary>
@@ -108,7 +108,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// AcdTransferAction property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract AcdTransferAction { get { return _AcdTransferAction; } set { _AcdTransferAction = value; _AcdTransferActionHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract AcdTransferAction { get { return _AcdTransferAction; } set { _AcdTransferAction = value; _AcdTransferActionHasValue = true; } }
         /// <summary>
         /// Indicates if the AcdTransferAction property has been assigned a value.
         /// </summary>
@@ -333,7 +333,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// InteractionDisconnectedAction property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract InteractionDisconnectedAction { get { return _InteractionDisconnectedAction; } set { _InteractionDisconnectedAction = value; _InteractionDisconnectedActionHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract InteractionDisconnectedAction { get { return _InteractionDisconnectedAction; } set { _InteractionDisconnectedAction = value; _InteractionDisconnectedActionHasValue = true; } }
         /// <summary>
         /// Indicates if the InteractionDisconnectedAction property has been assigned a value.
         /// </summary>
@@ -342,7 +342,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// InteractionOfferingAction property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract InteractionOfferingAction { get { return _InteractionOfferingAction; } set { _InteractionOfferingAction = value; _InteractionOfferingActionHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract InteractionOfferingAction { get { return _InteractionOfferingAction; } set { _InteractionOfferingAction = value; _InteractionOfferingActionHasValue = true; } }
         /// <summary>
         /// Indicates if the InteractionOfferingAction property has been assigned a value.
         /// </summary>
@@ -432,7 +432,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// Members property.
         /// </summary>
-        public List<PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract> Members { get { return _Members; } set { _Members = value; _MembersHasValue = true; } }
+        public List<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract> Members { get { return _Members; } set { _Members = value; _MembersHasValue = true; } }
         /// <summary>
         /// Indicates if the Members property has been assigned a value.
         /// </summary>
@@ -477,7 +477,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// NoAnswerStatus property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract NoAnswerStatus { get { return _NoAnswerStatus; } set { _NoAnswerStatus = value; _NoAnswerStatusHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract NoAnswerStatus { get { return _NoAnswerStatus; } set { _NoAnswerStatus = value; _NoAnswerStatusHasValue = true; } }
         /// <summary>
         /// Indicates if the NoAnswerStatus property has been assigned a value.
         /// </summary>
@@ -486,7 +486,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// OnCallStatus property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract OnCallStatus { get { return _OnCallStatus; } set { _OnCallStatus = value; _OnCallStatusHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract OnCallStatus { get { return _OnCallStatus; } set { _OnCallStatus = value; _OnCallStatusHasValue = true; } }
         /// <summary>
         /// Indicates if the OnCallStatus property has been assigned a value.
         /// </summary>
@@ -603,7 +603,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// PreferredLanguage property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.IdDisplayNameDataContract PreferredLanguage { get { return _PreferredLanguage; } set { _PreferredLanguage = value; _PreferredLanguageHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.IdDisplayNameDataContract PreferredLanguage { get { return _PreferredLanguage; } set { _PreferredLanguage = value; _PreferredLanguageHasValue = true; } }
         /// <summary>
         /// Indicates if the PreferredLanguage property has been assigned a value.
         /// </summary>
@@ -639,7 +639,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// Roles property.
         /// </summary>
-        public List<PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract> Roles { get { return _Roles; } set { _Roles = value; _RolesHasValue = true; } }
+        public List<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract> Roles { get { return _Roles; } set { _Roles = value; _RolesHasValue = true; } }
         /// <summary>
         /// Indicates if the Roles property has been assigned a value.
         /// </summary>
@@ -648,7 +648,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// SecureInputForms property.
         /// </summary>
-        public List<PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract> SecureInputForms { get { return _SecureInputForms; } set { _SecureInputForms = value; _SecureInputFormsHasValue = true; } }
+        public List<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract> SecureInputForms { get { return _SecureInputForms; } set { _SecureInputForms = value; _SecureInputFormsHasValue = true; } }
         /// <summary>
         /// Indicates if the SecureInputForms property has been assigned a value.
         /// </summary>
@@ -666,7 +666,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// SelectedTone property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract SelectedTone { get { return _SelectedTone; } set { _SelectedTone = value; _SelectedToneHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract SelectedTone { get { return _SelectedTone; } set { _SelectedTone = value; _SelectedToneHasValue = true; } }
         /// <summary>
         /// Indicates if the SelectedTone property has been assigned a value.
         /// </summary>
@@ -675,7 +675,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// Skills property.
         /// </summary>
-        public List<PELMEDEX.ICWS.Configuration.People.SkillSettingDataContract> Skills { get { return _Skills; } set { _Skills = value; _SkillsHasValue = true; } }
+        public List<PELMEDEX.ICWS.Configuration.SkillSettingDataContract> Skills { get { return _Skills; } set { _Skills = value; _SkillsHasValue = true; } }
         /// <summary>
         /// Indicates if the Skills property has been assigned a value.
         /// </summary>
@@ -720,7 +720,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// StatisticParameterGroup property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract StatisticParameterGroup { get { return _StatisticParameterGroup; } set { _StatisticParameterGroup = value; _StatisticParameterGroupHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract StatisticParameterGroup { get { return _StatisticParameterGroup; } set { _StatisticParameterGroup = value; _StatisticParameterGroupHasValue = true; } }
         /// <summary>
         /// Indicates if the StatisticParameterGroup property has been assigned a value.
         /// </summary>
@@ -738,7 +738,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// Supervisors property.
         /// </summary>
-        public List<PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract> Supervisors { get { return _Supervisors; } set { _Supervisors = value; _SupervisorsHasValue = true; } }
+        public List<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract> Supervisors { get { return _Supervisors; } set { _Supervisors = value; _SupervisorsHasValue = true; } }
         /// <summary>
         /// Indicates if the Supervisors property has been assigned a value.
         /// </summary>
@@ -765,7 +765,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// Utilizations property.
         /// </summary>
-        public List<PELMEDEX.ICWS.Configuration.People.UtilizationSettingDataContract> Utilizations { get { return _Utilizations; } set { _Utilizations = value; _UtilizationsHasValue = true; } }
+        public List<PELMEDEX.ICWS.Configuration.UtilizationSettingDataContract> Utilizations { get { return _Utilizations; } set { _Utilizations = value; _UtilizationsHasValue = true; } }
         /// <summary>
         /// Indicates if the Utilizations property has been assigned a value.
         /// </summary>
@@ -783,7 +783,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// WorkgroupMailboxProperties property.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.People.WorkgroupMailboxPropertiesDataContract WorkgroupMailboxProperties { get { return _WorkgroupMailboxProperties; } set { _WorkgroupMailboxProperties = value; _WorkgroupMailboxPropertiesHasValue = true; } }
+        public PELMEDEX.ICWS.Configuration.WorkgroupMailboxPropertiesDataContract WorkgroupMailboxProperties { get { return _WorkgroupMailboxProperties; } set { _WorkgroupMailboxProperties = value; _WorkgroupMailboxPropertiesHasValue = true; } }
         /// <summary>
         /// Indicates if the WorkgroupMailboxProperties property has been assigned a value.
         /// </summary>

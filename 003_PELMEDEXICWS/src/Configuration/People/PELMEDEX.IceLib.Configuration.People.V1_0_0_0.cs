@@ -2,8 +2,8 @@ namespace PELMEDEX.ICWS.Configuration.People {
 
     using PELMEDEX.WebServices.Core;
     using System;
-    using System.Collections.Generic;
-    using System.Linq;
+    using global::System.Collections.Generic;
+    using global::System.Linq;
     
     
     public class ResponseManagementDocumentsMessageDataContract : PELMEDEX.ICWS.Messaging.MultipleSubscriptionMessageDataContract {
@@ -18,9 +18,9 @@ namespace PELMEDEX.ICWS.Configuration.People {
         /// Maps a type name to the factory for a subtype. It is static and shared by every instance
         /// and thread, and it only fills up through RegisterSubtype.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, ResponseManagementDocumentsMessageDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, ResponseManagementDocumentsMessageDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, ResponseManagementDocumentsMessageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, ResponseManagementDocumentsMessageDataContract>>();
         
-        private System.Collections.Generic.List<ResponseManagementDocumentDataContract> _Added;
+        private global::System.Collections.Generic.List<ResponseManagementDocumentDataContract> _Added;
         
         /// <summary>
         /// Tracks whether Added was assigned, kept apart from the list itself. Assigning null still
@@ -28,11 +28,11 @@ namespace PELMEDEX.ICWS.Configuration.People {
         /// </summary>
         private bool _AddedHasValue;
         
-        private System.Collections.Generic.List<ResponseManagementDocumentDataContract> _Changed;
+        private global::System.Collections.Generic.List<ResponseManagementDocumentDataContract> _Changed;
         
         private bool _ChangedHasValue;
         
-        private System.Collections.Generic.List<string> _Removed;
+        private global::System.Collections.Generic.List<string> _Removed;
         
         private bool _RemovedHasValue;
         
@@ -47,18 +47,18 @@ namespace PELMEDEX.ICWS.Configuration.People {
             // All three members are optional. A missing key leaves the property unassigned, so its
             // HasValue flag stays false and the member is left out again when the object is
             // written back.
-            global::PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<System.Collections.Generic.List<ResponseManagementDocumentDataContract>>(json, "added", delegate(System.Collections.Generic.List<ResponseManagementDocumentDataContract> v) {
+            global::PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Collections.Generic.List<ResponseManagementDocumentDataContract>>(json, "added", delegate(global::System.Collections.Generic.List<ResponseManagementDocumentDataContract> v) {
                         this.Added = v;
                     }, o0 => PELMEDEX.WebServices.Core.JsonConverters.ToList(o0, o1 => PELMEDEX.WebServices.Core.JsonConverters.ToObject(o1, ResponseManagementDocumentDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, "ResponseManagementDocumentsMessageDataContract");
-            global::PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<System.Collections.Generic.List<ResponseManagementDocumentDataContract>>(json, "changed", delegate(System.Collections.Generic.List<ResponseManagementDocumentDataContract> v) {
+            global::PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Collections.Generic.List<ResponseManagementDocumentDataContract>>(json, "changed", delegate(global::System.Collections.Generic.List<ResponseManagementDocumentDataContract> v) {
                         this.Changed = v;
                     }, o0 => PELMEDEX.WebServices.Core.JsonConverters.ToList(o0, o1 => PELMEDEX.WebServices.Core.JsonConverters.ToObject(o1, ResponseManagementDocumentDataContract.ConvertFromJson)), PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, "ResponseManagementDocumentsMessageDataContract");
-            global::PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<System.Collections.Generic.List<string>>(json, "removed", delegate(System.Collections.Generic.List<string> v) {
+            global::PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Collections.Generic.List<string>>(json, "removed", delegate(global::System.Collections.Generic.List<string> v) {
                         this.Removed = v;
                     }, o0 => PELMEDEX.WebServices.Core.JsonConverters.ToList(o0, PELMEDEX.WebServices.Core.JsonConverters.ToString), PELMEDEX.WebServices.Core.JsonBuilderOptions.Optional, "ResponseManagementDocumentsMessageDataContract");
         }
         
-        public System.Collections.Generic.List<ResponseManagementDocumentDataContract> Added {
+        public global::System.Collections.Generic.List<ResponseManagementDocumentDataContract> Added {
             get {
                 return this._Added;
             }
@@ -76,7 +76,7 @@ namespace PELMEDEX.ICWS.Configuration.People {
             }
         }
         
-        public System.Collections.Generic.List<ResponseManagementDocumentDataContract> Changed {
+        public global::System.Collections.Generic.List<ResponseManagementDocumentDataContract> Changed {
             get {
                 return this._Changed;
             }
@@ -92,7 +92,7 @@ namespace PELMEDEX.ICWS.Configuration.People {
             }
         }
         
-        public System.Collections.Generic.List<string> Removed {
+        public global::System.Collections.Generic.List<string> Removed {
             get {
                 return this._Removed;
             }
@@ -131,7 +131,7 @@ namespace PELMEDEX.ICWS.Configuration.People {
             // With no type name, or one nobody registered, the base message type is built instead,
             // so unknown subtypes still parse but lose their extra fields.
             var json0 = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, ResponseManagementDocumentsMessageDataContract> factory0;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, ResponseManagementDocumentsMessageDataContract> factory0;
             if (((json0 != null) 
                         && _SubtypeFactories.TryGetValue(json0, out factory0))) {
                 return factory0(json);
@@ -139,7 +139,7 @@ namespace PELMEDEX.ICWS.Configuration.People {
             return new ResponseManagementDocumentsMessageDataContract(json);
         }
         
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, ResponseManagementDocumentsMessageDataContract> factory) {
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, ResponseManagementDocumentsMessageDataContract> factory) {
             // Registering the same type name again replaces the earlier factory rather than
             // throwing. The name is also registered with the base message type, so parsing through
             // MultipleSubscriptionMessageDataContract yields the same subtype.
@@ -150,7 +150,7 @@ namespace PELMEDEX.ICWS.Configuration.People {
         public override string ToString() {
             // Prints "<not set>" for members that were never assigned. This keeps an unassigned
             // member apart from one set to null, which prints as empty.
-            return string.Format("[ResponseManagementDocumentsMessageDataContract: Added=\'{0}\', Changed=\'{1}\', Removed=\'{2}\']", (this._AddedHasValue ? System.Convert.ToString(this._Added) : "<not set>"), (this._ChangedHasValue ? System.Convert.ToString(this._Changed) : "<not set>"), (this._RemovedHasValue ? System.Convert.ToString(this._Removed) : "<not set>"));
+            return string.Format("[ResponseManagementDocumentsMessageDataContract: Added=\'{0}\', Changed=\'{1}\', Removed=\'{2}\']", (this._AddedHasValue ? global::System.Convert.ToString(this._Added) : "<not set>"), (this._ChangedHasValue ? global::System.Convert.ToString(this._Changed) : "<not set>"), (this._RemovedHasValue ? global::System.Convert.ToString(this._Removed) : "<not set>"));
         }
     }
 }

@@ -1,3 +1,4 @@
+using PELMEDEX.WebServices.Core;
 namespace PELMEDEX.ICWS.Configuration.People {
 	/// <summary>
 	/// Data structure representing skills event messages regarding the base skill resource.

@@ -1,3 +1,4 @@
+using PELMEDEX.WebServices.Core;
 namespace PELMEDEX.ICWS.Configuration.People {
 	/// <summary>
 	/// Configuration data structure representing a statistic parameter group. This configuration object groups related statistical data and defines parameters for categorized and averaged metrics that will be captured for a subset of CIC Skills.

@@ -83,7 +83,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         public static StatisticParameterGroupsMessageDataContract ConvertFromJson(IDictionary<string, object> json)
         {
             var typeName = json.GetTypeNameOrNull();
-            System.Func<IDictionary<string, object>, StatisticParameterGroupsMessageDataContract> factory;
+            global::System.Func<IDictionary<string, object>, StatisticParameterGroupsMessageDataContract> factory;
             if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
                 return factory(json);
             return new StatisticParameterGroupsMessageDataContract(json);
@@ -94,7 +94,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// is also registered with the base class under the same name, so both tables agree. A null
         /// typeName throws from the dictionary indexer before the base registration runs.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<IDictionary<string, object>, StatisticParameterGroupsMessageDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<IDictionary<string, object>, StatisticParameterGroupsMessageDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
             MultipleSubscriptionMessageDataContract.RegisterSubtype(typeName, factory);
@@ -104,7 +104,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         {
             // Uses "<not set>" for fields never assigned, so an unset field reads differently from
             // one explicitly set to null.
-            return string.Format("[StatisticParameterGroupsMessageDataContract: Added='{0}', Changed='{1}', Removed='{2}']",_AddedHasValue ? System.Convert.ToString(_Added) : "<not set>",_ChangedHasValue ? System.Convert.ToString(_Changed) : "<not set>",_RemovedHasValue ? System.Convert.ToString(_Removed) : "<not set>");
+            return string.Format("[StatisticParameterGroupsMessageDataContract: Added='{0}', Changed='{1}', Removed='{2}']",_AddedHasValue ? global::System.Convert.ToString(_Added) : "<not set>",_ChangedHasValue ? global::System.Convert.ToString(_Changed) : "<not set>",_RemovedHasValue ? global::System.Convert.ToString(_Removed) : "<not set>");
         }
         private const string _AddedPropertyName = "added";
         private List<StatisticParameterGroupDataContract> _Added;
@@ -120,7 +120,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// One table per closed type. It holds only factories registered through this class's
         /// RegisterSubtype.
         /// </summary>
-        private static readonly Dictionary<string, System.Func<IDictionary<string, object>, StatisticParameterGroupsMessageDataContract>> _SubtypeFactories =
-            new Dictionary<string, System.Func<IDictionary<string, object>, StatisticParameterGroupsMessageDataContract>>();
+        private static readonly Dictionary<string, global::System.Func<IDictionary<string, object>, StatisticParameterGroupsMessageDataContract>> _SubtypeFactories =
+            new Dictionary<string, global::System.Func<IDictionary<string, object>, StatisticParameterGroupsMessageDataContract>>();
     }
 }

@@ -1,7 +1,5 @@
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using PELMEDEX.ICWS.Configuration.Settings;
-    using PELMEDEX.ICWS.Configuration.Workgroups;
     using PELMEDEX.WebServices.Core;
 
     public partial class WorkgroupDataContract : DataContractBase, IStandardProperties

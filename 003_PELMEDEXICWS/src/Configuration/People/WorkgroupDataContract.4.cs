@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System.CodeDom.Compiler;
-    using System.Diagnostics.CodeAnalysis;
+    using global::System.CodeDom.Compiler;
+    using global::System.Diagnostics.CodeAnalysis;
     using PELMEDEX.WebServices.Core;
 
     public partial class WorkgroupDataContract : DataContractBase, IStandardProperties

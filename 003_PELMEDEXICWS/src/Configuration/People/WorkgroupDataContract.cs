@@ -224,7 +224,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// still have its flag true, and then the null counts as an explicit value.
         /// </summary>
         private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract
                     _ConfigurationId;
         
         private bool 
@@ -235,8 +235,8 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// A null Nullable&lt;DateTime&gt; with the flag true means the property was set to null.
         /// The same value with the flag false means the property was left unset.
         /// </summary>
-        private System.Nullable<
-            System.DateTime> _CreatedDate;
+        private global::System.Nullable<
+            global::System.DateTime> _CreatedDate;
         
         private bool 
             _CreatedDateHasValue;
@@ -245,14 +245,14 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// For lists the flag is likewise independent of emptiness. An empty list with the flag
         /// true is a set value of zero items, which differs from an unset list.
         /// </summary>
-        private System.Collections.Generic.List<
-            PELMEDEX.ICWS.Configuration.People.CustomAttributeDataContract> _CustomAttributes;
+        private global::System.Collections.Generic.List<
+            PELMEDEX.ICWS.Configuration.CustomAttributeDataContract> _CustomAttributes;
         
         private bool 
             _CustomAttributesHasValue;
         
-        private System.Nullable<
-            System.DateTime> _LastModifiedDate;
+        private global::System.Nullable<
+            global::System.DateTime> _LastModifiedDate;
         
         private bool 
             _LastModifiedDateHasValue;
@@ -267,7 +267,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             _NotesHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract
                     _AccessControlGroupAssignment;
         
         private bool 
@@ -281,21 +281,21 @@ namespace PELMEDEX.ICWS.Configuration.People
             _AccessRightsHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract
                     _AcdDisconnectedAction;
         
         private bool 
             _AcdDisconnectedActionHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract
                     _AcdIncomingAction;
         
         private bool 
             _AcdIncomingActionHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract
                     _AcdOfferingAction;
         
         private bool 
@@ -305,19 +305,19 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// The paired flag is what marks this bool as set. A null here with the flag true is an
         /// explicit null, not a false.
         /// </summary>
-        private System.Nullable<bool> _AcdSaveRepliesToSentItemsFolder;
+        private global::System.Nullable<bool> _AcdSaveRepliesToSentItemsFolder;
         
         private bool 
             _AcdSaveRepliesToSentItemsFolderHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract
                     _AcdTransferAction;
         
         private bool 
             _AcdTransferActionHasValue;
         
-        private System.Nullable<bool> _AcdUseAvailablityTime;
+        private global::System.Nullable<bool> _AcdUseAvailablityTime;
         
         private bool
             _AcdUseAvailablityTimeHasValue;
@@ -329,12 +329,12 @@ namespace PELMEDEX.ICWS.Configuration.People
         private bool 
             _AdministrativeRightsHasValue;
         
-        private System.Nullable<int> _AgentScoreChange;
+        private global::System.Nullable<int> _AgentScoreChange;
         
         private bool 
             _AgentScoreChangeHasValue;
         
-        private System.Nullable<int> _CallbackMaxRetry;
+        private global::System.Nullable<int> _CallbackMaxRetry;
         
         private bool 
             _CallbackMaxRetryHasValue;
@@ -343,7 +343,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Each service-level distribution is an ordered list of TimeSpan values. Order and
         /// duplicates are kept as given, since a List imposes neither sorting nor uniqueness.
         /// </summary>
-        private System.Collections.Generic.List<System.TimeSpan> _CallbackServiceLevelDistribution;
+        private global::System.Collections.Generic.List<global::System.TimeSpan> _CallbackServiceLevelDistribution;
         
         private bool 
             _CallbackServiceLevelDistributionHasValue;
@@ -352,71 +352,71 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Each media type has a single-span target next to its distribution list. The two are
         /// separate fields with separate flags, so either can be set without the other.
         /// </summary>
-        private System.Nullable<
-            System.TimeSpan> _CallbackServiceLevelTarget;
+        private global::System.Nullable<
+            global::System.TimeSpan> _CallbackServiceLevelTarget;
         
         private bool 
             _CallbackServiceLevelTargetHasValue;
         
-        private System.Nullable<int> _CallbackSnoozeDuration;
+        private global::System.Nullable<int> _CallbackSnoozeDuration;
         
         private bool 
             _CallbackSnoozeDurationHasValue;
         
-        private System.Collections.Generic.List<System.TimeSpan> _CallServiceLevelDistribution;
+        private global::System.Collections.Generic.List<global::System.TimeSpan> _CallServiceLevelDistribution;
         
         private bool 
             _CallServiceLevelDistributionHasValue;
         
-        private System.Nullable<
-            System.TimeSpan> _CallServiceLevelTarget;
+        private global::System.Nullable<
+            global::System.TimeSpan> _CallServiceLevelTarget;
         
         private bool 
             _CallServiceLevelTargetHasValue;
         
-        private System.Nullable<int> _CallStatisticsPeriod;
+        private global::System.Nullable<int> _CallStatisticsPeriod;
         
         private bool 
             _CallStatisticsPeriodHasValue;
         
-        private System.Nullable<bool> _CaptureInRecordings;
+        private global::System.Nullable<bool> _CaptureInRecordings;
         
         private bool 
             _CaptureInRecordingsHasValue;
         
-        private System.Collections.Generic.List<System.TimeSpan> _ChatServiceLevelDistribution;
+        private global::System.Collections.Generic.List<global::System.TimeSpan> _ChatServiceLevelDistribution;
         
         private bool 
             _ChatServiceLevelDistributionHasValue;
         
-        private System.Nullable<
-            System.TimeSpan> _ChatServiceLevelTarget;
+        private global::System.Nullable<
+            global::System.TimeSpan> _ChatServiceLevelTarget;
         
         private bool 
             _ChatServiceLevelTargetHasValue;
         
-        private System.Nullable<int> _ClientWaitTimeout;
+        private global::System.Nullable<int> _ClientWaitTimeout;
         
         private bool 
             _ClientWaitTimeoutHasValue;
         
-        private System.Collections.Generic.List<System.TimeSpan> _EmailServiceLevelDistribution;
+        private global::System.Collections.Generic.List<global::System.TimeSpan> _EmailServiceLevelDistribution;
         
         private bool
             _EmailServiceLevelDistributionHasValue;
         
-        private System.Nullable<
-            System.TimeSpan> _EmailServiceLevelTarget;
+        private global::System.Nullable<
+            global::System.TimeSpan> _EmailServiceLevelTarget;
         
         private bool 
             _EmailServiceLevelTargetHasValue;
         
-        private System.Nullable<int> _EstimatedCallTimeInterval;
+        private global::System.Nullable<int> _EstimatedCallTimeInterval;
         
         private bool 
             _EstimatedCallTimeIntervalHasValue;
         
-        private System.Nullable<
+        private global::System.Nullable<
             bool> _ExecuteTransferActionOnUserTransfer;
         
         private bool 
@@ -430,42 +430,42 @@ namespace PELMEDEX.ICWS.Configuration.People
         private bool
             _ExtensionHasValue;
         
-        private System.Nullable<bool> _FaxCapability;
+        private global::System.Nullable<bool> _FaxCapability;
         
         private bool 
             _FaxCapabilityHasValue;
         
-        private System.Collections.Generic.List<System.TimeSpan> _GenericServiceLevelDistribution;
+        private global::System.Collections.Generic.List<global::System.TimeSpan> _GenericServiceLevelDistribution;
         
         private bool 
             _GenericServiceLevelDistributionHasValue;
         
-        private System.Nullable<
-            System.TimeSpan> _GenericServiceLevelTarget;
+        private global::System.Nullable<
+            global::System.TimeSpan> _GenericServiceLevelTarget;
         
         private bool 
             _GenericServiceLevelTargetHasValue;
         
-        private System.Nullable<
+        private global::System.Nullable<
             int> _GracePeriodBeforeNew;
         
         private bool 
             _GracePeriodBeforeNewHasValue;
         
-        private System.Nullable<bool> _HasQueue;
+        private global::System.Nullable<bool> _HasQueue;
         
         private bool
             _HasQueueHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract
                     _InteractionDisconnectedAction;
         
         private bool 
             _InteractionDisconnectedActionHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract
                     _InteractionOfferingAction;
         
         private bool 
@@ -477,54 +477,54 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// from whatever the contract itself carries.
         /// </summary>
         private 
-            PELMEDEX.ICWS.Configuration.People.InheritableDurationPropertyDataContract
+            PELMEDEX.ICWS.Configuration.InheritableDurationPropertyDataContract
                     _InteractionOfferingTimeout;
         
         private bool 
             _InteractionOfferingTimeoutHasValue;
         
-        private System.Nullable<
+        private global::System.Nullable<
             bool> _IsAcdEmailRoutingActive;
         
         private bool 
             _IsAcdEmailRoutingActiveHasValue;
         
-        private System.Nullable<bool> _IsActive;
+        private global::System.Nullable<bool> _IsActive;
         
         private bool
             _IsActiveHasValue;
         
-        private System.Nullable<
+        private global::System.Nullable<
             bool> _IsCallbackEnabled;
         
         private bool 
             _IsCallbackEnabledHasValue;
         
-        private System.Nullable<
+        private global::System.Nullable<
             bool> _IsExemptHeldInteractionsEnabled;
         
         private bool 
             _IsExemptHeldInteractionsEnabledHasValue;
         
-        private System.Nullable<
+        private global::System.Nullable<
             bool> _IsWrapUpActive;
         
         private bool 
             _IsWrapUpActiveHasValue;
         
-        private System.Nullable<
+        private global::System.Nullable<
             int> _KeypadWaitTimeout;
         
         private bool 
             _KeypadWaitTimeoutHasValue;
         
-        private System.Nullable<
+        private global::System.Nullable<
             int> _MaximumChatReponseTime;
         
         private bool 
             _MaximumChatReponseTimeHasValue;
         
-        private System.Nullable<
+        private global::System.Nullable<
             int> _MaxNumberOfExempt;
         
         private bool 
@@ -534,19 +534,19 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Members, supervisors, roles, secure input forms and wrap-up codes are all lists of
         /// configuration ids. Nothing in the type prevents the same id from appearing twice.
         /// </summary>
-        private System.Collections.Generic.List<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract> _Members;
+        private global::System.Collections.Generic.List<
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract> _Members;
         
         private bool 
             _MembersHasValue;
         
-        private System.Nullable<
+        private global::System.Nullable<
             bool> _MembersSpanSites;
         
         private bool 
             _MembersSpanSitesHasValue;
         
-        private System.Collections.Generic.List<
+        private global::System.Collections.Generic.List<
             PELMEDEX.ICWS.Configuration.People.MonitoredMailboxDataContract> _MonitoredMailboxes;
         
         private bool 
@@ -556,7 +556,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// The ASR name spellings are a list, while the TTS spelling below is a single string. Each
         /// has its own flag.
         /// </summary>
-        private System.Collections.Generic.List<string> _NameSpellingsAsr;
+        private global::System.Collections.Generic.List<string> _NameSpellingsAsr;
         
         private bool 
             _NameSpellingsAsrHasValue;
@@ -567,14 +567,14 @@ namespace PELMEDEX.ICWS.Configuration.People
             _NameSpellingTtsHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract
                     _NoAnswerStatus;
         
         private bool 
             _NoAnswerStatusHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract
                     _OnCallStatus;
         
         private bool 
@@ -600,62 +600,62 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// the pair has its own flag and converter.
         /// </summary>
         private 
-            PELMEDEX.ICWS.Configuration.People.InheritableStringPropertyDataContract
+            PELMEDEX.ICWS.Configuration.InheritableStringPropertyDataContract
                     _ParkedCallExtension;
         
         private bool 
             _ParkedCallExtensionHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.InheritableDurationPropertyDataContract
+            PELMEDEX.ICWS.Configuration.InheritableDurationPropertyDataContract
                     _ParkedCallTimeout;
         
         private bool 
             _ParkedCallTimeoutHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.InheritableStringPropertyDataContract
+            PELMEDEX.ICWS.Configuration.InheritableStringPropertyDataContract
                     _ParkedChatExtension;
         
         private bool 
             _ParkedChatExtensionHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.InheritableDurationPropertyDataContract
+            PELMEDEX.ICWS.Configuration.InheritableDurationPropertyDataContract
                     _ParkedChatTimeout;
         
         private bool 
             _ParkedChatTimeoutHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.InheritableStringPropertyDataContract
+            PELMEDEX.ICWS.Configuration.InheritableStringPropertyDataContract
                     _ParkedEmailExtension;
         
         private bool 
             _ParkedEmailExtensionHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.InheritableDurationPropertyDataContract
+            PELMEDEX.ICWS.Configuration.InheritableDurationPropertyDataContract
                     _ParkedEmailTimeout;
         
         private bool 
             _ParkedEmailTimeoutHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.InheritableStringPropertyDataContract
+            PELMEDEX.ICWS.Configuration.InheritableStringPropertyDataContract
                     _ParkedGenericObjectExtension;
         
         private bool 
             _ParkedGenericObjectExtensionHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.InheritableDurationPropertyDataContract
+            PELMEDEX.ICWS.Configuration.InheritableDurationPropertyDataContract
                     _ParkedGenericObjectTimeout;
         
         private bool 
             _ParkedGenericObjectTimeoutHasValue;
         
-        private System.Nullable<
+        private global::System.Nullable<
             bool> _PlayToExternalPartiesOnly;
         
         private bool 
@@ -666,7 +666,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// id, and has its own converter type to match.
         /// </summary>
         private 
-            PELMEDEX.ICWS.Configuration.People.IdDisplayNameDataContract
+            PELMEDEX.ICWS.Configuration.IdDisplayNameDataContract
                     _PreferredLanguage;
         
         private bool 
@@ -676,30 +676,30 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// The queue type is a nullable enum contract. Its converter below is declared over the
         /// Nullable form, so null is a value the converter handles, not only an absent field.
         /// </summary>
-        private System.Nullable<
+        private global::System.Nullable<
             PELMEDEX.ICWS.Configuration.People.WorkgroupQueueTypeDataContract> _QueueType;
         
         private bool 
             _QueueTypeHasValue;
         
-        private System.Nullable<bool> _RecordAll;
+        private global::System.Nullable<bool> _RecordAll;
         
         private bool 
             _RecordAllHasValue;
         
-        private System.Nullable<int> _RevertToAvailableTimeout;
+        private global::System.Nullable<int> _RevertToAvailableTimeout;
         
         private bool
             _RevertToAvailableTimeoutHasValue;
         
-        private System.Collections.Generic.List<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract> _Roles;
+        private global::System.Collections.Generic.List<
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract> _Roles;
         
         private bool 
             _RolesHasValue;
         
-        private System.Collections.Generic.List<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract> _SecureInputForms;
+        private global::System.Collections.Generic.List<
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract> _SecureInputForms;
         
         private bool 
             _SecureInputFormsHasValue;
@@ -712,42 +712,42 @@ namespace PELMEDEX.ICWS.Configuration.People
             _SecurityRightsHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract
                     _SelectedTone;
         
         private bool 
             _SelectedToneHasValue;
         
-        private System.Collections.Generic.List<
-            PELMEDEX.ICWS.Configuration.People.SkillSettingDataContract> _Skills;
+        private global::System.Collections.Generic.List<
+            PELMEDEX.ICWS.Configuration.SkillSettingDataContract> _Skills;
         
         private bool 
             _SkillsHasValue;
         
-        private System.Collections.Generic.List<System.TimeSpan> _SocialConversationServiceLevelDistribution;
+        private global::System.Collections.Generic.List<global::System.TimeSpan> _SocialConversationServiceLevelDistribution;
         
         private bool 
             _SocialConversationServiceLevelDistributionHasValue;
         
-        private System.Nullable<
-            System.TimeSpan> _SocialConversationServiceLevelTarget;
+        private global::System.Nullable<
+            global::System.TimeSpan> _SocialConversationServiceLevelTarget;
         
         private bool 
             _SocialConversationServiceLevelTargetHasValue;
         
-        private System.Collections.Generic.List<System.TimeSpan> _SocialDirectMessageServiceLevelDistribution;
+        private global::System.Collections.Generic.List<global::System.TimeSpan> _SocialDirectMessageServiceLevelDistribution;
         
         private bool 
             _SocialDirectMessageServiceLevelDistributionHasValue;
         
-        private System.Nullable<
-            System.TimeSpan> _SocialDirectMessageServiceLevelTarget;
+        private global::System.Nullable<
+            global::System.TimeSpan> _SocialDirectMessageServiceLevelTarget;
         
         private bool 
             _SocialDirectMessageServiceLevelTargetHasValue;
         
         private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract
                     _StatisticParameterGroup;
         
         private bool 
@@ -756,29 +756,29 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// Shift starts are stored as a list of TimeSpan values, kept in the order given.
         /// </summary>
-        private System.Collections.Generic.List<System.TimeSpan> _StatisticsShiftStarts;
+        private global::System.Collections.Generic.List<global::System.TimeSpan> _StatisticsShiftStarts;
         
         private bool 
             _StatisticsShiftStartsHasValue;
         
-        private System.Collections.Generic.List<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract> _Supervisors;
+        private global::System.Collections.Generic.List<
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract> _Supervisors;
         
         private bool 
             _SupervisorsHasValue;
         
-        private System.Nullable<bool> _UseRecordingTones;
+        private global::System.Nullable<bool> _UseRecordingTones;
         
         private bool 
             _UseRecordingTonesHasValue;
         
-        private System.Nullable<bool> _UseTiffForFaxes;
+        private global::System.Nullable<bool> _UseTiffForFaxes;
         
         private bool
             _UseTiffForFaxesHasValue;
         
-        private System.Collections.Generic.List<
-            PELMEDEX.ICWS.Configuration.People.UtilizationSettingDataContract> _Utilizations;
+        private global::System.Collections.Generic.List<
+            PELMEDEX.ICWS.Configuration.UtilizationSettingDataContract> _Utilizations;
         
         private bool 
             _UtilizationsHasValue;
@@ -793,46 +793,22 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// covers the whole object, not its individual members.
         /// </summary>
         private 
-            PELMEDEX.ICWS.Configuration.People.WorkgroupMailboxPropertiesDataContract
+            PELMEDEX.ICWS.Configuration.WorkgroupMailboxPropertiesDataContract
                     _WorkgroupMailboxProperties;
         
         private bool 
             _WorkgroupMailboxPropertiesHasValue;
         
-        private System.Collections.Generic.List<System.TimeSpan> _WorkItemServiceLevelDistribution;
+        private global::System.Collections.Generic.List<global::System.TimeSpan> _WorkItemServiceLevelDistribution;
         
         private bool 
             _WorkItemServiceLevelDistributionHasValue;
         
-        private System.Nullable<
-            System.TimeSpan> _WorkItemServiceLevelTarget;
+        private global::System.Nullable<
+            global::System.TimeSpan> _WorkItemServiceLevelTarget;
         
         private bool 
             _WorkItemServiceLevelTargetHasValue;
-        
-        private System.Collections.Generic.List<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract> _WrapUpCodes;
-        
-        private bool 
-            _WrapUpCodesHasValue;
-        
-        private string _WrapUpPrompt;
-        
-        private bool 
-            _WrapUpPromptHasValue;
-        
-        private 
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract
-                    _WrapUpStatus;
-        
-        private bool 
-            _WrapUpStatusHasValue;
-        
-        private System.Nullable<
-            int> _WrapUpTimeout;
-        
-        private bool 
-            _WrapUpTimeoutHasValue;
         
         /// <summary>
         /// The static converters are shared by every instance of the class. Only properties whose
@@ -840,7 +816,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// TimeSpans, DateTimes and strings have no converter field here.
         /// </summary>
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _ConfigurationIdConverter;
         
         /// <summary>
@@ -848,12 +824,12 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// further down for each element. Adding a new list property of contracts needs both.
         /// </summary>
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.CustomAttributeDataContract>>
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>>
                     _CustomAttributesConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _AccessControlGroupAssignmentConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
@@ -861,19 +837,19 @@ namespace PELMEDEX.ICWS.Configuration.People
                 _AccessRightsConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _AcdDisconnectedActionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _AcdIncomingActionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _AcdOfferingActionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _AcdTransferActionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
@@ -885,49 +861,49 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// list converter but no per-item converter.
         /// </summary>
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                System.TimeSpan>>
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>>
                     _CallbackServiceLevelDistributionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                System.TimeSpan>>
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>>
                     _CallServiceLevelDistributionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                System.TimeSpan>>
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>>
                     _ChatServiceLevelDistributionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                System.TimeSpan>>
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>>
                     _EmailServiceLevelDistributionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                System.TimeSpan>>
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>>
                     _GenericServiceLevelDistributionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _InteractionDisconnectedActionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _InteractionOfferingActionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.InheritableDurationPropertyDataContract>
+            PELMEDEX.ICWS.Configuration.InheritableDurationPropertyDataContract>
                 _InteractionOfferingTimeoutConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>>
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>>
                     _MembersConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
+            global::System.Collections.Generic.List<
                 PELMEDEX.ICWS.Configuration.People.MonitoredMailboxDataContract>>
                     _MonitoredMailboxesConverter;
         
@@ -936,51 +912,51 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// serializer, but no per-item converter.
         /// </summary>
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<string>>
+            global::System.Collections.Generic.List<string>>
                 _NameSpellingsAsrConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _NoAnswerStatusConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _OnCallStatusConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.InheritableStringPropertyDataContract>
+            PELMEDEX.ICWS.Configuration.InheritableStringPropertyDataContract>
                 _ParkedCallExtensionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.InheritableDurationPropertyDataContract>
+            PELMEDEX.ICWS.Configuration.InheritableDurationPropertyDataContract>
                 _ParkedCallTimeoutConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.InheritableStringPropertyDataContract>
+            PELMEDEX.ICWS.Configuration.InheritableStringPropertyDataContract>
                 _ParkedChatExtensionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.InheritableDurationPropertyDataContract>
+            PELMEDEX.ICWS.Configuration.InheritableDurationPropertyDataContract>
                 _ParkedChatTimeoutConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.InheritableStringPropertyDataContract>
+            PELMEDEX.ICWS.Configuration.InheritableStringPropertyDataContract>
                 _ParkedEmailExtensionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.InheritableDurationPropertyDataContract>
+            PELMEDEX.ICWS.Configuration.InheritableDurationPropertyDataContract>
                 _ParkedEmailTimeoutConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.InheritableStringPropertyDataContract>
+            PELMEDEX.ICWS.Configuration.InheritableStringPropertyDataContract>
                 _ParkedGenericObjectExtensionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.InheritableDurationPropertyDataContract>
+            PELMEDEX.ICWS.Configuration.InheritableDurationPropertyDataContract>
                 _ParkedGenericObjectTimeoutConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.IdDisplayNameDataContract>
+            PELMEDEX.ICWS.Configuration.IdDisplayNameDataContract>
                 _PreferredLanguageConverter;
         
         /// <summary>
@@ -988,17 +964,17 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// the field, rather than over the enum contract itself.
         /// </summary>
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Nullable<PELMEDEX.ICWS.Configuration.People.WorkgroupQueueTypeDataContract>>
+            global::System.Nullable<PELMEDEX.ICWS.Configuration.People.WorkgroupQueueTypeDataContract>>
                 _QueueTypeConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>>
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>>
                     _RolesConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>>
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>>
                     _SecureInputFormsConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
@@ -1006,59 +982,59 @@ namespace PELMEDEX.ICWS.Configuration.People
                 _SecurityRightsConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _SelectedToneConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.SkillSettingDataContract>>
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.SkillSettingDataContract>>
                     _SkillsConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                System.TimeSpan>>
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>>
                     _SocialConversationServiceLevelDistributionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                System.TimeSpan>>
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>>
                     _SocialDirectMessageServiceLevelDistributionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _StatisticParameterGroupConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                System.TimeSpan>>
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>>
                     _StatisticsShiftStartsConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>>
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>>
                     _SupervisorsConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.UtilizationSettingDataContract>>
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.UtilizationSettingDataContract>>
                     _UtilizationsConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.WorkgroupMailboxPropertiesDataContract>
+            PELMEDEX.ICWS.Configuration.WorkgroupMailboxPropertiesDataContract>
                 _WorkgroupMailboxPropertiesConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                System.TimeSpan>>
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>>
                     _WorkItemServiceLevelDistributionConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>>
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>>
                     _WrapUpCodesConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _WrapUpStatusConverter;
         
         /// <summary>
@@ -1067,11 +1043,11 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// one per property.
         /// </summary>
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.CustomAttributeDataContract>
+            PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>
                 _CustomAttributesItemConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _MembersItemConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
@@ -1079,27 +1055,27 @@ namespace PELMEDEX.ICWS.Configuration.People
                 _MonitoredMailboxesItemConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _RolesItemConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _SecureInputFormsItemConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.SkillSettingDataContract>
+            PELMEDEX.ICWS.Configuration.SkillSettingDataContract>
                 _SkillsItemConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _SupervisorsItemConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.UtilizationSettingDataContract>
+            PELMEDEX.ICWS.Configuration.UtilizationSettingDataContract>
                 _UtilizationsItemConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<
-            PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>
+            PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>
                 _WrapUpCodesItemConverter;
         
         /// <summary>
@@ -1107,42 +1083,42 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// string. Only list-typed properties have one, and the delegate type takes the same
         /// List&lt;T&gt; as the field it belongs to.
         /// </summary>
-        private static System.Func<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.CustomAttributeDataContract>,
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>,
                     string> _CustomAttributesSerializer;
         
         /// <summary>
         /// The TimeSpan list serializers are declared one per property even though their types are
         /// identical. Each one can be assigned independently.
         /// </summary>
-        private static System.Func<
-            System.Collections.Generic.List<
-                System.TimeSpan>, string> _CallbackServiceLevelDistributionSerializer;
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>, string> _CallbackServiceLevelDistributionSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                System.TimeSpan>, string> _CallServiceLevelDistributionSerializer;
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>, string> _CallServiceLevelDistributionSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                System.TimeSpan>, string> _ChatServiceLevelDistributionSerializer;
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>, string> _ChatServiceLevelDistributionSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                System.TimeSpan>, string> _EmailServiceLevelDistributionSerializer;
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>, string> _EmailServiceLevelDistributionSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                System.TimeSpan>, string> _GenericServiceLevelDistributionSerializer;
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>, string> _GenericServiceLevelDistributionSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>,
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>,
                     string> _MembersSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
                 PELMEDEX.ICWS.Configuration.People.MonitoredMailboxDataContract>,
                     string> _MonitoredMailboxesSerializer;
         
@@ -1150,53 +1126,53 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// The string-list serializer takes the raw List&lt;string&gt;. There is no item converter
         /// for it, so it receives the elements exactly as stored.
         /// </summary>
-        private static System.Func<
-            System.Collections.Generic.List<string>, string> _NameSpellingsAsrSerializer;
+        private static global::System.Func<
+            global::System.Collections.Generic.List<string>, string> _NameSpellingsAsrSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>,
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>,
                     string> _RolesSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>,
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>,
                     string> _SecureInputFormsSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.SkillSettingDataContract>,
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.SkillSettingDataContract>,
                     string> _SkillsSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                System.TimeSpan>, string> _SocialConversationServiceLevelDistributionSerializer;
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>, string> _SocialConversationServiceLevelDistributionSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                System.TimeSpan>, string> _SocialDirectMessageServiceLevelDistributionSerializer;
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>, string> _SocialDirectMessageServiceLevelDistributionSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                System.TimeSpan>, string> _StatisticsShiftStartsSerializer;
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>, string> _StatisticsShiftStartsSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>,
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>,
                     string> _SupervisorsSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.UtilizationSettingDataContract>,
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.UtilizationSettingDataContract>,
                     string> _UtilizationsSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                System.TimeSpan>, string> _WorkItemServiceLevelDistributionSerializer;
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                global::System.TimeSpan>, string> _WorkItemServiceLevelDistributionSerializer;
         
-        private static System.Func<
-            System.Collections.Generic.List<
-                PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract>,
+        private static global::System.Func<
+            global::System.Collections.Generic.List<
+                PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>,
                     string> _WrapUpCodesSerializer;
     }
 }

@@ -36,7 +36,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Gets or sets the configuration identifier.
         /// </summary>
         /// <value>The configuration identifier.</value>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract ConfigurationId
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract ConfigurationId
         {
             get
             {
@@ -71,7 +71,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Gets or sets the created date.
         /// </summary>
         /// <value>The created date.</value>
-        public System.DateTime? CreatedDate
+        public global::System.DateTime? CreatedDate
         {
             get
             {
@@ -104,7 +104,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Gets or sets the custom attributes.
         /// </summary>
         /// <value>The custom attributes.</value>
-        public List<PELMEDEX.ICWS.Configuration.People.CustomAttributeDataContract> CustomAttributes
+        public List<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract> CustomAttributes
         {
             get
             {
@@ -137,7 +137,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Gets or sets the last modified date.
         /// </summary>
         /// <value>The last modified date.</value>
-        public System.DateTime? LastModifiedDate
+        public global::System.DateTime? LastModifiedDate
         {
             get
             {
@@ -199,7 +199,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Gets or sets the access control group assignment.
         /// </summary>
         /// <value>The access control group assignment.</value>
-        public PELMEDEX.ICWS.Configuration.People.ConfigurationIdDataContract AccessControlGroupAssignment
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract AccessControlGroupAssignment
         {
             get
             {
@@ -325,7 +325,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Gets or sets the label.
         /// </summary>
         /// <value>The label.</value>
-        public PELMEDEX.ICWS.Configuration.People.MultiLanguageStringDataContract Label
+        public PELMEDEX.ICWS.Configuration.MultiLanguageStringDataContract Label
         {
             get
             {
@@ -562,7 +562,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             // empty value, because Convert.ToString turns null into an empty or null string. Lists
             // print their type name rather than their elements, since List does not override
             // ToString.
-            return string.Format("[WrapUpCategoryDataContract: ConfigurationId='{0}', CreatedDate='{1}', CustomAttributes='{2}', LastModifiedDate='{3}', Notes='{4}', AccessControlGroupAssignment='{5}', IsActualContact='{6}', IsPermanent='{7}', IsSuccessfulInteraction='{8}', Label='{9}', PhoneNumberStatus='{10}', RecordStatus='{11}', ShouldIncrementAttempts='{12}']", _ConfigurationIdHasValue ? System.Convert.ToString(_ConfigurationId) : "<not set>", _CreatedDateHasValue ? System.Convert.ToString(_CreatedDate) : "<not set>", _CustomAttributesHasValue ? System.Convert.ToString(_CustomAttributes) : "<not set>", _LastModifiedDateHasValue ? System.Convert.ToString(_LastModifiedDate) : "<not set>", _NotesHasValue ? System.Convert.ToString(_Notes) : "<not set>", _AccessControlGroupAssignmentHasValue ? System.Convert.ToString(_AccessControlGroupAssignment) : "<not set>", _IsActualContactHasValue ? System.Convert.ToString(_IsActualContact) : "<not set>", _IsPermanentHasValue ? System.Convert.ToString(_IsPermanent) : "<not set>", _IsSuccessfulInteractionHasValue ? System.Convert.ToString(_IsSuccessfulInteraction) : "<not set>", _LabelHasValue ? System.Convert.ToString(_Label) : "<not set>", _PhoneNumberStatusHasValue ? System.Convert.ToString(_PhoneNumberStatus) : "<not set>", _RecordStatusHasValue ? System.Convert.ToString(_RecordStatus) : "<not set>", _ShouldIncrementAttemptsHasValue ? System.Convert.ToString(_ShouldIncrementAttempts) : "<not set>");
+            return string.Format("[WrapUpCategoryDataContract: ConfigurationId='{0}', CreatedDate='{1}', CustomAttributes='{2}', LastModifiedDate='{3}', Notes='{4}', AccessControlGroupAssignment='{5}', IsActualContact='{6}', IsPermanent='{7}', IsSuccessfulInteraction='{8}', Label='{9}', PhoneNumberStatus='{10}', RecordStatus='{11}', ShouldIncrementAttempts='{12}']", _ConfigurationIdHasValue ? global::System.Convert.ToString(_ConfigurationId) : "<not set>", _CreatedDateHasValue ? global::System.Convert.ToString(_CreatedDate) : "<not set>", _CustomAttributesHasValue ? global::System.Convert.ToString(_CustomAttributes) : "<not set>", _LastModifiedDateHasValue ? global::System.Convert.ToString(_LastModifiedDate) : "<not set>", _NotesHasValue ? global::System.Convert.ToString(_Notes) : "<not set>", _AccessControlGroupAssignmentHasValue ? global::System.Convert.ToString(_AccessControlGroupAssignment) : "<not set>", _IsActualContactHasValue ? global::System.Convert.ToString(_IsActualContact) : "<not set>", _IsPermanentHasValue ? global::System.Convert.ToString(_IsPermanent) : "<not set>", _IsSuccessfulInteractionHasValue ? global::System.Convert.ToString(_IsSuccessfulInteraction) : "<not set>", _LabelHasValue ? global::System.Convert.ToString(_Label) : "<not set>", _PhoneNumberStatusHasValue ? global::System.Convert.ToString(_PhoneNumberStatus) : "<not set>", _RecordStatusHasValue ? global::System.Convert.ToString(_RecordStatus) : "<not set>", _ShouldIncrementAttemptsHasValue ? global::System.Convert.ToString(_ShouldIncrementAttempts) : "<not set>");
         }
     }
 }

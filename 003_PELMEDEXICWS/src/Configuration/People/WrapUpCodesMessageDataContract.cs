@@ -21,33 +21,33 @@ namespace PELMEDEX.ICWS.Configuration.People
         
         private const string _RemovedPropertyName = "removed";
         
-        private System.Collections.Generic.List<WrapUpCodeDataContract> _Added;
+        private global::System.Collections.Generic.List<WrapUpCodeDataContract> _Added;
         
         private bool _AddedHasValue;
         
-        private System.Collections.Generic.List<WrapUpCodeDataContract> _Changed;
+        private global::System.Collections.Generic.List<WrapUpCodeDataContract> _Changed;
         
         private bool _ChangedHasValue;
         
-        private System.Collections.Generic.List<string> _Removed;
+        private global::System.Collections.Generic.List<string> _Removed;
         
         private bool _RemovedHasValue;
         
-        private static PELMEDEX.WebServices.Core.Converter<System.Collections.Generic.List<WrapUpCodeDataContract>> _AddedConverter;
+        private static PELMEDEX.WebServices.Core.Converter<global::System.Collections.Generic.List<WrapUpCodeDataContract>> _AddedConverter;
         
-        private static PELMEDEX.WebServices.Core.Converter<System.Collections.Generic.List<WrapUpCodeDataContract>> _ChangedConverter;
+        private static PELMEDEX.WebServices.Core.Converter<global::System.Collections.Generic.List<WrapUpCodeDataContract>> _ChangedConverter;
         
-        private static PELMEDEX.WebServices.Core.Converter<System.Collections.Generic.List<string>> _RemovedConverter;
+        private static PELMEDEX.WebServices.Core.Converter<global::System.Collections.Generic.List<string>> _RemovedConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<WrapUpCodeDataContract> _AddedItemConverter;
         
         private static PELMEDEX.WebServices.Core.Converter<WrapUpCodeDataContract> _ChangedItemConverter;
         
-        private static System.Func<System.Collections.Generic.List<WrapUpCodeDataContract>, string> _AddedSerializer;
+        private static global::System.Func<global::System.Collections.Generic.List<WrapUpCodeDataContract>, string> _AddedSerializer;
         
-        private static System.Func<System.Collections.Generic.List<WrapUpCodeDataContract>, string> _ChangedSerializer;
+        private static global::System.Func<global::System.Collections.Generic.List<WrapUpCodeDataContract>, string> _ChangedSerializer;
         
-        private static System.Func<System.Collections.Generic.List<string>, string> _RemovedSerializer;
+        private static global::System.Func<global::System.Collections.Generic.List<string>, string> _RemovedSerializer;
         
         public WrapUpCodesMessageDataContract()
         {
@@ -65,41 +65,41 @@ namespace PELMEDEX.ICWS.Configuration.People
         protected WrapUpCodesMessageDataContract(IDictionary<string, object> json) : 
                 base(json)
         {
-            Action<System.Collections.Generic.List<WrapUpCodeDataContract>> setter = delegate (System.Collections.Generic.List<WrapUpCodeDataContract> v)
+            Action<global::System.Collections.Generic.List<WrapUpCodeDataContract>> setter = delegate (global::System.Collections.Generic.List<WrapUpCodeDataContract> v)
             {
                 Added = v;
             };
-            json.SetValue<System.Collections.Generic.List<WrapUpCodeDataContract>>(_AddedPropertyName, setter, delegate (object o0)
+            json.SetValue<global::System.Collections.Generic.List<WrapUpCodeDataContract>>(_AddedPropertyName, setter, delegate (object o0)
             {
                 return JsonConverters.ToList<WrapUpCodeDataContract>(o0, delegate (object o1)
                 {
                     return JsonConverters.ToObject<WrapUpCodeDataContract>(o1, WrapUpCodeDataContract.ConvertFromJson);
                 });
             }, JsonBuilderOptions.AllowNull, "WrapUpCodesMessageDataContract");
-            Action<System.Collections.Generic.List<WrapUpCodeDataContract>> setter0 = delegate (System.Collections.Generic.List<WrapUpCodeDataContract> v)
+            Action<global::System.Collections.Generic.List<WrapUpCodeDataContract>> setter0 = delegate (global::System.Collections.Generic.List<WrapUpCodeDataContract> v)
             {
                 Changed = v;
             };
-            json.SetValue<System.Collections.Generic.List<WrapUpCodeDataContract>>(_ChangedPropertyName, setter0, delegate (object o0)
+            json.SetValue<global::System.Collections.Generic.List<WrapUpCodeDataContract>>(_ChangedPropertyName, setter0, delegate (object o0)
             {
                 return JsonConverters.ToList<WrapUpCodeDataContract>(o0, delegate (object o1)
                 {
                     return JsonConverters.ToObject<WrapUpCodeDataContract>(o1, WrapUpCodeDataContract.ConvertFromJson);
                 });
             }, JsonBuilderOptions.AllowNull, "WrapUpCodesMessageDataContract");
-            Action<System.Collections.Generic.List<string>> setter1 = delegate (System.Collections.Generic.List<string> v)
+            Action<global::System.Collections.Generic.List<string>> setter1 = delegate (global::System.Collections.Generic.List<string> v)
             {
                 Removed = v;
             };
             // Removed codes travel as plain strings, while added and changed codes are full
             // objects.
-            json.SetValue<System.Collections.Generic.List<string>>(_RemovedPropertyName, setter1, delegate (object o0)
+            json.SetValue<global::System.Collections.Generic.List<string>>(_RemovedPropertyName, setter1, delegate (object o0)
             {
                 return JsonConverters.ToList<string>(o0, JsonConverters.ToString);
             }, JsonBuilderOptions.AllowNull, "WrapUpCodesMessageDataContract");
         }
         
-        public System.Collections.Generic.List<WrapUpCodeDataContract> Added
+        public global::System.Collections.Generic.List<WrapUpCodeDataContract> Added
         {
             get
             {
@@ -121,7 +121,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
         }
         
-        public System.Collections.Generic.List<WrapUpCodeDataContract> Changed
+        public global::System.Collections.Generic.List<WrapUpCodeDataContract> Changed
         {
             get
             {
@@ -142,7 +142,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
         }
         
-        public System.Collections.Generic.List<string> Removed
+        public global::System.Collections.Generic.List<string> Removed
         {
             get
             {
@@ -171,17 +171,17 @@ namespace PELMEDEX.ICWS.Configuration.People
         protected override void AddMembers(JsonBuilder builder)
         {
             base.AddMembers(builder);
-            builder.AddMember<System.Collections.Generic.List<WrapUpCodeDataContract>>(_AddedPropertyName, _Added, _AddedHasValue, JsonBuilderOptions.AllowNull, delegate (System.Collections.Generic.List<WrapUpCodeDataContract> list0)
+            builder.AddMember<global::System.Collections.Generic.List<WrapUpCodeDataContract>>(_AddedPropertyName, _Added, _AddedHasValue, JsonBuilderOptions.AllowNull, delegate (global::System.Collections.Generic.List<WrapUpCodeDataContract> list0)
             {
-                return JsonBuilder.SerializeList(list0, new System.Func<WrapUpCodeDataContract, string>(JsonBuilder.SerializeDataContract));
+                return JsonBuilder.SerializeList(list0, new global::System.Func<WrapUpCodeDataContract, string>(JsonBuilder.SerializeDataContract));
             });
-            builder.AddMember<System.Collections.Generic.List<WrapUpCodeDataContract>>(_ChangedPropertyName, _Changed, _ChangedHasValue, JsonBuilderOptions.AllowNull, delegate (System.Collections.Generic.List<WrapUpCodeDataContract> list0)
+            builder.AddMember<global::System.Collections.Generic.List<WrapUpCodeDataContract>>(_ChangedPropertyName, _Changed, _ChangedHasValue, JsonBuilderOptions.AllowNull, delegate (global::System.Collections.Generic.List<WrapUpCodeDataContract> list0)
             {
-                return JsonBuilder.SerializeList(list0, new System.Func<WrapUpCodeDataContract, string>(JsonBuilder.SerializeDataContract));
+                return JsonBuilder.SerializeList(list0, new global::System.Func<WrapUpCodeDataContract, string>(JsonBuilder.SerializeDataContract));
             });
-            builder.AddMember<System.Collections.Generic.List<string>>(_RemovedPropertyName, _Removed, _RemovedHasValue, JsonBuilderOptions.AllowNull, delegate (System.Collections.Generic.List<string> list0)
+            builder.AddMember<global::System.Collections.Generic.List<string>>(_RemovedPropertyName, _Removed, _RemovedHasValue, JsonBuilderOptions.AllowNull, delegate (global::System.Collections.Generic.List<string> list0)
             {
-                return JsonBuilder.SerializeList(list0, new System.Func<string, string>(JsonBuilder.SerializeString));
+                return JsonBuilder.SerializeList(list0, new global::System.Func<string, string>(JsonBuilder.SerializeString));
             });
         }
         
@@ -193,7 +193,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         
-        private static readonly System.Collections.Generic.Dictionary<string, Func<IDictionary<string, object>, WrapUpCodesMessageDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, Func<IDictionary<string, object>, WrapUpCodesMessageDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, Func<IDictionary<string, object>, WrapUpCodesMessageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, Func<IDictionary<string, object>, WrapUpCodesMessageDataContract>>();
         
         public static WrapUpCodesMessageDataContract ConvertFromJson(IDictionary<string, object> json)
         {

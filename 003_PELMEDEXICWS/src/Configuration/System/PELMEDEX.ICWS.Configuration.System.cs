@@ -8,7 +8,7 @@ namespace PELMEDEX.ICWS.Configuration.System
     /// </summary>
     public class LayoutDataContract :
         DataContractBase,
-        global::PELMEDEX.ICWS.IStandardProperties
+        global::PELMEDEX.ICWS.Configuration.IStandardProperties
     {
         /// <summary>
         /// These strings are the JSON member names used both for reading and for writing. Renaming

@@ -18,21 +18,21 @@ namespace PELMEDEX.ICWS.Configuration.System
 			// Every member here is read with JsonBuilderOptions.CaseSensitive. Nested objects are
 			// built through ConfigurationIdDataContract.ConvertFromJson, so a registered subtype
 			// of that class can also be produced here.
-			json.SetValue(_ConfigurationIdPropertyName, v => ConfigurationId = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.CaseSensitive, context: "PositionDataContract");
-			json.SetValue(_CreatedDatePropertyName, v => CreatedDate = v, JsonConverters.ToNullableDateTime, JsonBuilderOptions.CaseSensitive, context: "PositionDataContract");
+			json.SetValue(_ConfigurationIdPropertyName, v => ConfigurationId = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.CaseSensitive, contractName: "PositionDataContract");
+			json.SetValue(_CreatedDatePropertyName, v => CreatedDate = v, JsonConverters.ToNullableDateTime, JsonBuilderOptions.CaseSensitive, contractName: "PositionDataContract");
 			// Each list element goes through CustomAttributeDataContract.ConvertFromJson, so
 			// element subtypes resolve the same way as top-level objects.
-			json.SetValue(_CustomAttributesPropertyName, v => CustomAttributes = v, o => JsonConverters.ToList(o, o1 => JsonConverters.ToObject(o1, CustomAttributeDataContract.ConvertFromJson)), JsonBuilderOptions.CaseSensitive, context: "PositionDataContract");
-			json.SetValue(_LastModifiedDatePropertyName, v => LastModifiedDate = v, JsonConverters.ToNullableDateTime, JsonBuilderOptions.CaseSensitive, context: "PositionDataContract");
-			json.SetValue(_NotesPropertyName, v => Notes = v, JsonConverters.ToString, JsonBuilderOptions.CaseSensitive, context: "PositionDataContract");
+			json.SetValue(_CustomAttributesPropertyName, v => CustomAttributes = v, o => JsonConverters.ToList(o, o1 => JsonConverters.ToObject(o1, CustomAttributeDataContract.ConvertFromJson)), JsonBuilderOptions.CaseSensitive, contractName: "PositionDataContract");
+			json.SetValue(_LastModifiedDatePropertyName, v => LastModifiedDate = v, JsonConverters.ToNullableDateTime, JsonBuilderOptions.CaseSensitive, contractName: "PositionDataContract");
+			json.SetValue(_NotesPropertyName, v => Notes = v, JsonConverters.ToString, JsonBuilderOptions.CaseSensitive, contractName: "PositionDataContract");
 			// The four edges are read independently as nullable floats. Nothing checks that left
 			// is at most right or that top and bottom are ordered.
-			json.SetValue(_BottomPropertyName, v => Bottom = v, JsonConverters.ToNullableSingle, JsonBuilderOptions.CaseSensitive, context: "PositionDataContract");
-			json.SetValue(_LayoutPropertyName, v => Layout = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.CaseSensitive, context: "PositionDataContract");
-			json.SetValue(_LeftPropertyName, v => Left = v, JsonConverters.ToNullableSingle, JsonBuilderOptions.CaseSensitive, context: "PositionDataContract");
-			json.SetValue(_RightPropertyName, v => Right = v, JsonConverters.ToNullableSingle, JsonBuilderOptions.CaseSensitive, context: "PositionDataContract");
-			json.SetValue(_StationPropertyName, v => Station = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.CaseSensitive, context: "PositionDataContract");
-			json.SetValue(_TopPropertyName, v => Top = v, JsonConverters.ToNullableSingle, JsonBuilderOptions.CaseSensitive, context: "PositionDataContract");
+			json.SetValue(_BottomPropertyName, v => Bottom = v, JsonConverters.ToNullableSingle, JsonBuilderOptions.CaseSensitive, contractName: "PositionDataContract");
+			json.SetValue(_LayoutPropertyName, v => Layout = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.CaseSensitive, contractName: "PositionDataContract");
+			json.SetValue(_LeftPropertyName, v => Left = v, JsonConverters.ToNullableSingle, JsonBuilderOptions.CaseSensitive, contractName: "PositionDataContract");
+			json.SetValue(_RightPropertyName, v => Right = v, JsonConverters.ToNullableSingle, JsonBuilderOptions.CaseSensitive, contractName: "PositionDataContract");
+			json.SetValue(_StationPropertyName, v => Station = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.CaseSensitive, contractName: "PositionDataContract");
+			json.SetValue(_TopPropertyName, v => Top = v, JsonConverters.ToNullableSingle, JsonBuilderOptions.CaseSensitive, contractName: "PositionDataContract");
 		}
 		
 		/// <summary>

@@ -24,7 +24,7 @@ namespace PELMEDEX.ICWS.Configuration.System
                 _ProblemReporterPropertyName,
                 delegate(ProblemReporterDataContract v) { ProblemReporter = v; },
                 o0 => JsonConverters.ToObject<ProblemReporterDataContract>(o0, ProblemReporterDataContract.ConvertFromJson),
-                context: "ProblemReporterMessageDataContract"
+                contractName: "ProblemReporterMessageDataContract"
             );
         }
 				/// <summary>
@@ -56,7 +56,7 @@ namespace PELMEDEX.ICWS.Configuration.System
             base.AddMembers(builder);
             // Written only when the flag is set. No NullsAllowed option is passed here, unlike the
             // optional fields in the other contracts.
-            builder.AddMember(_ProblemReporterPropertyName, _ProblemReporter, _ProblemReporterHasValue, valueToJson: JsonBuilder.SerializeDataContract);
+            builder.AddMember(_ProblemReporterPropertyName, _ProblemReporter, _ProblemReporterHasValue, serializer: JsonBuilder.SerializeDataContract);
         }
         public static ProblemReporterMessageDataContract CreateFromJson(string json)
         {

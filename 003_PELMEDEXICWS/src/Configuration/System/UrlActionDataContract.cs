@@ -91,19 +91,19 @@ namespace PELMEDEX.ICWS.Configuration.System
                 v => Url = v,
                 JsonConverters.ToString,
                 JsonBuilderOptions.None,
-                dataContractClassName: "UrlActionDataContract");
+                contractName: "UrlActionDataContract");
             json.SetValue<PopupTypeDataContract>(_PopupTypePropertyName,
                 v => PopupType = v,
                 JsonSerializedEnumConverters.ToPopupTypeDataContract,
                 JsonBuilderOptions.None,
-                dataContractClassName: "UrlActionDataContract");
+                contractName: "UrlActionDataContract");
             // Each element is built through ActionParameterDataContract.ConvertFromJson, so
             // registered subtypes of the parameter type are honoured inside the list.
             json.SetValue<List<ActionParameterDataContract>>(_ParametersPropertyName,
                 v => Parameters = v,
                 v => v.ToList(v1 => v1.ToObject(ActionParameterDataContract.ConvertFromJson)),
                 JsonBuilderOptions.IncludeList,
-                dataContractClassName: "UrlActionDataContract");
+                contractName: "UrlActionDataContract");
         }
 
         ///<summary>

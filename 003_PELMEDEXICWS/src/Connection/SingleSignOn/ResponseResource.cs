@@ -134,16 +134,16 @@ namespace PELMEDEX.ICWS.Connection.SingleSignOn
         /// </summary>
         public class GetSingleSignOnResponseResponses
         {
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
 
             /// <summary>
             /// Success.
             /// </summary>
             internal SingleSignOnResponseDataContract Response200 { get; set; }
-            public void PerformIfResponseIs200(System.Action<SingleSignOnResponseDataContract> handler)
+            public void PerformIfResponseIs200(global::System.Action<SingleSignOnResponseDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode == System.Net.HttpStatusCode.OK)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK)
                 {
                     handler(Response200);
                 }
@@ -153,10 +153,10 @@ namespace PELMEDEX.ICWS.Connection.SingleSignOn
             /// Invalid Request
             /// </summary>
             internal ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode == System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode == global::System.Net.HttpStatusCode.BadRequest)
                 {
                     handler(Response400);
                 }
@@ -166,10 +166,10 @@ namespace PELMEDEX.ICWS.Connection.SingleSignOn
             /// Internal Error
             /// </summary>
             internal ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     handler(Response500);
                 }
@@ -179,22 +179,22 @@ namespace PELMEDEX.ICWS.Connection.SingleSignOn
             /// Gone
             /// </summary>
             internal ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     handler(Response410);
                 }
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var intStatus = (int)statusCode;
                 return intStatus >= 200 && intStatus < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (IsSuccessStatusCode(StatusCode))
@@ -203,7 +203,7 @@ namespace PELMEDEX.ICWS.Connection.SingleSignOn
                 }
             }
 
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (!IsSuccessStatusCode(StatusCode))
@@ -216,13 +216,13 @@ namespace PELMEDEX.ICWS.Connection.SingleSignOn
             /// Covers every status outside 200, 400, 410 and 500; keep this list matching the
             /// switch.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.OK &&
-                   StatusCode != System.Net.HttpStatusCode.BadRequest &&
-                   StatusCode != System.Net.HttpStatusCode.InternalServerError &&
-                   StatusCode != System.Net.HttpStatusCode.Gone)
+                if(StatusCode != global::System.Net.HttpStatusCode.OK &&
+                   StatusCode != global::System.Net.HttpStatusCode.BadRequest &&
+                   StatusCode != global::System.Net.HttpStatusCode.InternalServerError &&
+                   StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     handler(StatusCode);
                 }

@@ -8,8 +8,8 @@ namespace PELMEDEX.ICWS.Interactions.Assistance
 	/// <summary>
 	/// Provides a data contract representing assistanceRequestDetails message
 	/// </summary>
-	[System.Diagnostics.DebuggerNonUserCode()]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Websharp", "0.30.0.930")]
+	[global::System.Diagnostics.DebuggerNonUserCode()]
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Websharp", "0.30.0.930")]
 	public class AssistanceRequestDetailsMessageDataContract
 		:
 			MessageDataContract

@@ -7,8 +7,8 @@ namespace PELMEDEX.ICWS.Interactions.Assistance
 	/// <summary>
 	/// Provides a data contract representing message for AssistanceRequest
 	/// </summary>
-	[System.Diagnostics.DebuggerNonUserCode()]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Websharp", "0.30.0.930")]
+	[global::System.Diagnostics.DebuggerNonUserCode()]
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Websharp", "0.30.0.930")]
 	public class AssistanceRequestMessageDataContract
 		:
 			DataContractBase

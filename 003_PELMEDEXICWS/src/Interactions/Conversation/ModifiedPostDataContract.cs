@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Interactions.Conversation
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
 	using PELMEDEX.ICWS.Interactions.SocialMedia;
 
@@ -19,8 +19,8 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
         {
             // Content is parsed through ContentDataContract.ConvertFromJson, so subtypes
             // registered there are honoured for the nested object.
-            json.SetValue(_ContentPropertyName, v => Content = v, v0 => JsonConverters.ToObject(v0, ContentDataContract.ConvertFromJson), typeName: "ModifiedPostDataContract");
-			json.SetValue(_PostIdPropertyName, v => PostId = v, JsonConverters.ToString, typeName: "ModifiedPostDataContract");
+            json.SetValue(_ContentPropertyName, v => Content = v, v0 => JsonConverters.ToObject(v0, ContentDataContract.ConvertFromJson), contractName: "ModifiedPostDataContract");
+			json.SetValue(_PostIdPropertyName, v => PostId = v, JsonConverters.ToString, contractName: "ModifiedPostDataContract");
         }
 
         public ContentDataContract Content

@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Interactions.Conversation
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Linq;
     using PELMEDEX.WebServices.Core;
 	using PELMEDEX.ICWS.Interactions.SocialMedia;
 
@@ -21,10 +21,10 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 		
 		protected ModifiedPostsDataContract(IDictionary<string, object> json) : base(json)
         {
-            json.SetValue(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, typeName: "ModifiedPostsDataContract");
+            json.SetValue(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, contractName: "ModifiedPostsDataContract");
 			// Each list element is parsed through ModifiedPostDataContract.ConvertFromJson, so
 			// registered subtypes of a single change apply per element.
-			json.SetValue(_ChangesPropertyName, v => Changes = v, v0 => JsonConverters.ToList(v0, v1 => JsonConverters.ToObject(v1, ModifiedPostDataContract.ConvertFromJson)), typeName: "ModifiedPostsDataContract");
+			json.SetValue(_ChangesPropertyName, v => Changes = v, v0 => JsonConverters.ToList(v0, v1 => JsonConverters.ToObject(v1, ModifiedPostDataContract.ConvertFromJson)), contractName: "ModifiedPostsDataContract");
         }
 
         public String InteractionId

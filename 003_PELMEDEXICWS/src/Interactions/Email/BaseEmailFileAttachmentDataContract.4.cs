@@ -17,7 +17,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			// Unset members print as <not set>, so an unset value can be told apart from an empty
 			// string. For example, a new instance with only Name "a.png" prints Name='a.png',
 			// ContentId='<not set>', DownloadUri='<not set>'.
-			return string.Format("[BaseEmailFileAttachmentDataContract: Name='{0}', ContentId='{1}', DownloadUri='{2}']", (this._NameHasValue ? System.Convert.ToString(this._Name) : "<not set>"), (this._ContentIdHasValue ? System.Convert.ToString(this._ContentId) : "<not set>"), (this._DownloadUriHasValue ? System.Convert.ToString(this._DownloadUri) : "<not set>"));
+			return string.Format("[BaseEmailFileAttachmentDataContract: Name='{0}', ContentId='{1}', DownloadUri='{2}']", (this._NameHasValue ? global::System.Convert.ToString(this._Name) : "<not set>"), (this._ContentIdHasValue ? global::System.Convert.ToString(this._ContentId) : "<not set>"), (this._DownloadUriHasValue ? global::System.Convert.ToString(this._DownloadUri) : "<not set>"));
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 		public override string ToString()
 		{
 			// Shows both members, with <not set> for any that were never assigned.
-			return string.Format("[EmailAddressDataContract: DisplayName='{0}', Address='{1}']", (this._DisplayNameHasValue ? System.Convert.ToString(this._DisplayName) : "<not set>"), (this._AddressHasValue ? System.Convert.ToString(this._Address) : "<not set>"));
+			return string.Format("[EmailAddressDataContract: DisplayName='{0}', Address='{1}']", (this._DisplayNameHasValue ? global::System.Convert.ToString(this._DisplayName) : "<not set>"), (this._AddressHasValue ? global::System.Convert.ToString(this._Address) : "<not set>"));
 		}
 	}
 }

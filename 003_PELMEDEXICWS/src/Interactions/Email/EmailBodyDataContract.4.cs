@@ -15,7 +15,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 		public override string ToString()
 		{
 			// Body is printed in full, so a long HTML body makes the summary equally long.
-			return string.Format("[EmailBodyDataContract: Body='{0}', BodyType='{1}']", (this._BodyHasValue ? System.Convert.ToString(this._Body) : "<not set>"), (this._BodyTypeHasValue ? System.Convert.ToString(this._BodyType) : "<not set>"));
+			return string.Format("[EmailBodyDataContract: Body='{0}', BodyType='{1}']", (this._BodyHasValue ? global::System.Convert.ToString(this._Body) : "<not set>"), (this._BodyTypeHasValue ? global::System.Convert.ToString(this._BodyType) : "<not set>"));
 		}
 	}
 }

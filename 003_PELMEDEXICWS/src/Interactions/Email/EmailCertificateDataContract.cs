@@ -62,13 +62,13 @@ namespace PELMEDEX.ICWS.Interactions.Email
         {
             // Version is converted with ToInt32. Unlike the contact's name, no member here passes
             // the Nullable option.
-            json.SetValue(_VersionPropertyName, v => Version = v, JsonConverters.ToInt32, typeName: "EmailCertificateDataContract");
-            json.SetValue(_SerialNumberPropertyName, v => SerialNumber = v, JsonConverters.ToString, typeName: "EmailCertificateDataContract");
-            json.SetValue(_SignatureAlgorithmPropertyName, v => SignatureAlgorithm = v, JsonConverters.ToString, typeName: "EmailCertificateDataContract");
-            json.SetValue(_IssuerPropertyName, v => Issuer = v, JsonConverters.ToString, typeName: "EmailCertificateDataContract");
-            json.SetValue(_ValidFromPropertyName, v => ValidFrom = v, JsonConverters.ToDateTime, typeName: "EmailCertificateDataContract");
-            json.SetValue(_ValidToPropertyName, v => ValidTo = v, JsonConverters.ToDateTime, typeName: "EmailCertificateDataContract");
-            json.SetValue(_SubjectPropertyName, v => Subject = v, JsonConverters.ToString, typeName: "EmailCertificateDataContract");
+            json.SetValue(_VersionPropertyName, v => Version = v, JsonConverters.ToInt32, contractName: "EmailCertificateDataContract");
+            json.SetValue(_SerialNumberPropertyName, v => SerialNumber = v, JsonConverters.ToString, contractName: "EmailCertificateDataContract");
+            json.SetValue(_SignatureAlgorithmPropertyName, v => SignatureAlgorithm = v, JsonConverters.ToString, contractName: "EmailCertificateDataContract");
+            json.SetValue(_IssuerPropertyName, v => Issuer = v, JsonConverters.ToString, contractName: "EmailCertificateDataContract");
+            json.SetValue(_ValidFromPropertyName, v => ValidFrom = v, JsonConverters.ToDateTime, contractName: "EmailCertificateDataContract");
+            json.SetValue(_ValidToPropertyName, v => ValidTo = v, JsonConverters.ToDateTime, contractName: "EmailCertificateDataContract");
+            json.SetValue(_SubjectPropertyName, v => Subject = v, JsonConverters.ToString, contractName: "EmailCertificateDataContract");
         }
 
         #endregion
@@ -224,13 +224,13 @@ namespace PELMEDEX.ICWS.Interactions.Email
         protected override void AddMembers(JsonBuilder builder)
         {
             base.AddMembers(builder);
-            builder.AddMember<int>(_VersionPropertyName, _Version, _VersionHasValue, serialize: JsonBuilder.SerializeInt);
-            builder.AddMember<string>(_SerialNumberPropertyName, _SerialNumber, _SerialNumberHasValue, serialize: JsonBuilder.SerializeString);
-            builder.AddMember<string>(_SignatureAlgorithmPropertyName, _SignatureAlgorithm, _SignatureAlgorithmHasValue, serialize: JsonBuilder.SerializeString);
-            builder.AddMember<string>(_IssuerPropertyName, _Issuer, _IssuerHasValue, serialize: JsonBuilder.SerializeString);
-            builder.AddMember<DateTime>(_ValidFromPropertyName, _ValidFrom, _ValidFromHasValue, serialize: JsonBuilder.SerializeDateTime);
-            builder.AddMember<DateTime>(_ValidToPropertyName, _ValidTo, _ValidToHasValue, serialize: JsonBuilder.SerializeDateTime);
-            builder.AddMember<string>(_SubjectPropertyName, _Subject, _SubjectHasValue, serialize: JsonBuilder.SerializeString);
+            builder.AddMember<int>(_VersionPropertyName, _Version, _VersionHasValue, serializer: JsonBuilder.SerializeInt);
+            builder.AddMember<string>(_SerialNumberPropertyName, _SerialNumber, _SerialNumberHasValue, serializer: JsonBuilder.SerializeString);
+            builder.AddMember<string>(_SignatureAlgorithmPropertyName, _SignatureAlgorithm, _SignatureAlgorithmHasValue, serializer: JsonBuilder.SerializeString);
+            builder.AddMember<string>(_IssuerPropertyName, _Issuer, _IssuerHasValue, serializer: JsonBuilder.SerializeString);
+            builder.AddMember<DateTime>(_ValidFromPropertyName, _ValidFrom, _ValidFromHasValue, serializer: JsonBuilder.SerializeDateTime);
+            builder.AddMember<DateTime>(_ValidToPropertyName, _ValidTo, _ValidToHasValue, serializer: JsonBuilder.SerializeDateTime);
+            builder.AddMember<string>(_SubjectPropertyName, _Subject, _SubjectHasValue, serializer: JsonBuilder.SerializeString);
         }
 
         #endregion

@@ -38,8 +38,8 @@ namespace PELMEDEX.ICWS.Interactions.Email
         {
             // Only the name is read with the Nullable option, so a JSON null is accepted for it.
             // The address takes no such option.
-            json.SetValue(_NamePropertyName, v => Name = v, JsonConverters.ToString, optionsIfRequired: JsonBuilderOptions.Nullable, typeName: "EmailContactDataContract");
-            json.SetValue(_AddressPropertyName, v => Address = v, JsonConverters.ToString, typeName: "EmailContactDataContract");
+            json.SetValue(_NamePropertyName, v => Name = v, JsonConverters.ToString, optionsMask: JsonBuilderOptions.Nullable, contractName: "EmailContactDataContract");
+            json.SetValue(_AddressPropertyName, v => Address = v, JsonConverters.ToString, contractName: "EmailContactDataContract");
         }
 
         #endregion
@@ -96,8 +96,8 @@ namespace PELMEDEX.ICWS.Interactions.Email
             base.AddMembers(builder);
             // Name and address differ only in the Nullable option, and that option must match the
             // one used when reading at construction.
-            builder.AddMember<string>(_NamePropertyName, _Name, _NameHasValue, serialize: JsonBuilder.SerializeString, options: JsonBuilderOptions.Nullable);
-            builder.AddMember<string>(_AddressPropertyName, _Address, _AddressHasValue, serialize: JsonBuilder.SerializeString);
+            builder.AddMember<string>(_NamePropertyName, _Name, _NameHasValue, serializer: JsonBuilder.SerializeString, options: JsonBuilderOptions.Nullable);
+            builder.AddMember<string>(_AddressPropertyName, _Address, _AddressHasValue, serializer: JsonBuilder.SerializeString);
         }
 
         #endregion

@@ -16,15 +16,15 @@ namespace PELMEDEX.ICWS.Interactions.Email
 		private bool _SubjectHasValue;
 		private EmailAddressDataContract _Sender;
 		private bool _SenderHasValue;
-		private System.Collections.Generic.List<EmailAddressDataContract> _ToRecipients;
+		private global::System.Collections.Generic.List<EmailAddressDataContract> _ToRecipients;
 		private bool _ToRecipientsHasValue;
-		private System.Collections.Generic.List<EmailAddressDataContract> _CcRecipients;
+		private global::System.Collections.Generic.List<EmailAddressDataContract> _CcRecipients;
 		private bool _CcRecipientsHasValue;
-		private System.Collections.Generic.List<EmailAddressDataContract> _BccRecipients;
+		private global::System.Collections.Generic.List<EmailAddressDataContract> _BccRecipients;
 		private bool _BccRecipientsHasValue;
-		private System.Collections.Generic.List<EmailAddressDataContract> _ReplyToRecipients;
+		private global::System.Collections.Generic.List<EmailAddressDataContract> _ReplyToRecipients;
 		private bool _ReplyToRecipientsHasValue;
-		private System.Collections.Generic.List<EmailBodyDataContract> _Bodies;
+		private global::System.Collections.Generic.List<EmailBodyDataContract> _Bodies;
 		private bool _BodiesHasValue;
 		
 		/// <summary>

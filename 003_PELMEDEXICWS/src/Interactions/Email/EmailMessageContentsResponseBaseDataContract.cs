@@ -26,17 +26,17 @@ namespace PELMEDEX.ICWS.Interactions.Email
             // also gets its HasValue flag set. Fields passed without JsonBuilderOptions.Optional
             // (subject, sender, bodies, receivedTimestamp) are treated as required, while the
             // recipient lists and signature may be absent.
-            json.SetValue<string>(_SubjectPropertyName, v => Subject = v, JsonConverters.ToString, context: "EmailMessageContentsResponseBaseDataContract");
-            json.SetValue<EmailAddressDataContract>(_SenderPropertyName, v => Sender = v, o => JsonConverters.ToObject(o, EmailAddressDataContract.ConvertFromJson), context: "EmailMessageContentsResponseBaseDataContract");
+            json.SetValue<string>(_SubjectPropertyName, v => Subject = v, JsonConverters.ToString, contractName: "EmailMessageContentsResponseBaseDataContract");
+            json.SetValue<EmailAddressDataContract>(_SenderPropertyName, v => Sender = v, o => JsonConverters.ToObject(o, EmailAddressDataContract.ConvertFromJson), contractName: "EmailMessageContentsResponseBaseDataContract");
             // Each list element is converted through EmailAddressDataContract.ConvertFromJson, so
             // an element carrying a registered type name becomes that address subtype.
-            json.SetValue<List<EmailAddressDataContract>>(_ToRecipientsPropertyName, v => ToRecipients = v, o0 => JsonConverters.ToList(o0, o1 => JsonConverters.ToObject(o1, EmailAddressDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, context: "EmailMessageContentsResponseBaseDataContract");
-            json.SetValue<List<EmailAddressDataContract>>(_CcRecipientsPropertyName, v => CcRecipients = v, o0 => JsonConverters.ToList(o0, o1 => JsonConverters.ToObject(o1, EmailAddressDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, context: "EmailMessageContentsResponseBaseDataContract");
-            json.SetValue<List<EmailAddressDataContract>>(_BccRecipientsPropertyName, v => BccRecipients = v, o0 => JsonConverters.ToList(o0, o1 => JsonConverters.ToObject(o1, EmailAddressDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, context: "EmailMessageContentsResponseBaseDataContract");
-            json.SetValue<List<EmailAddressDataContract>>(_ReplyToRecipientsPropertyName, v => ReplyToRecipients = v, o0 => JsonConverters.ToList(o0, o1 => JsonConverters.ToObject(o1, EmailAddressDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, context: "EmailMessageContentsResponseBaseDataContract");
-            json.SetValue<List<EmailBodyDataContract>>(_BodiesPropertyName, v => Bodies = v, o0 => JsonConverters.ToList(o0, o1 => JsonConverters.ToObject(o1, EmailBodyDataContract.ConvertFromJson)), context: "EmailMessageContentsResponseBaseDataContract");
-            json.SetValue<DateTime>(_ReceivedTimestampPropertyName, v => ReceivedTimestamp = v, JsonConverters.ToDateTime, context: "EmailMessageContentsResponseBaseDataContract");
-            json.SetValue<EmailSignatureDataContract>(_SignaturePropertyName, v => Signature = v, o => JsonConverters.ToObject(o, EmailSignatureDataContract.ConvertFromJson), JsonBuilderOptions.Optional, context: "EmailMessageContentsResponseBaseDataContract");
+            json.SetValue<List<EmailAddressDataContract>>(_ToRecipientsPropertyName, v => ToRecipients = v, o0 => JsonConverters.ToList(o0, o1 => JsonConverters.ToObject(o1, EmailAddressDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, contractName: "EmailMessageContentsResponseBaseDataContract");
+            json.SetValue<List<EmailAddressDataContract>>(_CcRecipientsPropertyName, v => CcRecipients = v, o0 => JsonConverters.ToList(o0, o1 => JsonConverters.ToObject(o1, EmailAddressDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, contractName: "EmailMessageContentsResponseBaseDataContract");
+            json.SetValue<List<EmailAddressDataContract>>(_BccRecipientsPropertyName, v => BccRecipients = v, o0 => JsonConverters.ToList(o0, o1 => JsonConverters.ToObject(o1, EmailAddressDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, contractName: "EmailMessageContentsResponseBaseDataContract");
+            json.SetValue<List<EmailAddressDataContract>>(_ReplyToRecipientsPropertyName, v => ReplyToRecipients = v, o0 => JsonConverters.ToList(o0, o1 => JsonConverters.ToObject(o1, EmailAddressDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, contractName: "EmailMessageContentsResponseBaseDataContract");
+            json.SetValue<List<EmailBodyDataContract>>(_BodiesPropertyName, v => Bodies = v, o0 => JsonConverters.ToList(o0, o1 => JsonConverters.ToObject(o1, EmailBodyDataContract.ConvertFromJson)), contractName: "EmailMessageContentsResponseBaseDataContract");
+            json.SetValue<DateTime>(_ReceivedTimestampPropertyName, v => ReceivedTimestamp = v, JsonConverters.ToDateTime, contractName: "EmailMessageContentsResponseBaseDataContract");
+            json.SetValue<EmailSignatureDataContract>(_SignaturePropertyName, v => Signature = v, o => JsonConverters.ToObject(o, EmailSignatureDataContract.ConvertFromJson), JsonBuilderOptions.Optional, contractName: "EmailMessageContentsResponseBaseDataContract");
         }
 
         #endregion

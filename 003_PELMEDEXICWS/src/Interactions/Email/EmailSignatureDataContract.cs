@@ -191,7 +191,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
         {
             // Unset fields print as "<not set>" so they can be told apart from fields explicitly
             // set to null.
-            return string.Format(System.Globalization.CultureInfo.CurrentCulture, @"[EmailSignatureDataContract: Status='{0}', Certificate='{1}']", (_StatusHasValue ? Convert.ToString(_Status) : @"<not set>"), (_CertificateHasValue ? Convert.ToString(_Certificate) : @"<not set>"));
+            return string.Format(global::System.Globalization.CultureInfo.CurrentCulture, @"[EmailSignatureDataContract: Status='{0}', Certificate='{1}']", (_StatusHasValue ? Convert.ToString(_Status) : @"<not set>"), (_CertificateHasValue ? Convert.ToString(_Certificate) : @"<not set>"));
         }
     }
 }

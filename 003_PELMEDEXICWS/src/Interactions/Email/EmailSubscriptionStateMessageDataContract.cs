@@ -115,7 +115,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 
         public override string ToString()
         {
-            return string.Format(System.Globalization.CultureInfo.CurrentCulture, @"[EmailSubscriptionStateMessageDataContract]");
+            return string.Format(global::System.Globalization.CultureInfo.CurrentCulture, @"[EmailSubscriptionStateMessageDataContract]");
         }
     }
 }

@@ -283,7 +283,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
         {
             // Each field prints "<not set>" when unassigned, so a null ContentId that was set
             // shows as empty quotes instead.
-            return string.Format(System.Globalization.CultureInfo.CurrentCulture, @"[EmailUploadFileAttachmentResponseDataContract: InteractionId='{0}', FileName='{1}', ContentId='{2}', UploadUri='{3}']", (_InteractionIdHasValue ? Convert.ToString(_InteractionId) : @"<not set>"), (_FileNameHasValue ? Convert.ToString(_FileName) : @"<not set>"), (_ContentIdHasValue ? Convert.ToString(_ContentId) : @"<not set>"), (_UploadUriHasValue ? Convert.ToString(_UploadUri) : @"<not set>"));
+            return string.Format(global::System.Globalization.CultureInfo.CurrentCulture, @"[EmailUploadFileAttachmentResponseDataContract: InteractionId='{0}', FileName='{1}', ContentId='{2}', UploadUri='{3}']", (_InteractionIdHasValue ? Convert.ToString(_InteractionId) : @"<not set>"), (_FileNameHasValue ? Convert.ToString(_FileName) : @"<not set>"), (_ContentIdHasValue ? Convert.ToString(_ContentId) : @"<not set>"), (_UploadUriHasValue ? Convert.ToString(_UploadUri) : @"<not set>"));
         }
     }
 }

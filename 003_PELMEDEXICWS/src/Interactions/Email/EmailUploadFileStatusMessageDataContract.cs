@@ -241,7 +241,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
         public override string ToString()
         {
             // Unset fields show "<not set>", so an absent success flag is not mistaken for False.
-            return string.Format(System.Globalization.CultureInfo.CurrentCulture, @"[EmailUploadFileStatusMessageDataContract: InteractionId='{0}', FileName='{1}', UploadSuccess='{2}']", (_InteractionIdHasValue ? Convert.ToString(_InteractionId) : @"<not set>"), (_FileNameHasValue ? Convert.ToString(_FileName) : @"<not set>"), (_UploadSuccessHasValue ? Convert.ToString(_UploadSuccess) : @"<not set>"));
+            return string.Format(global::System.Globalization.CultureInfo.CurrentCulture, @"[EmailUploadFileStatusMessageDataContract: InteractionId='{0}', FileName='{1}', UploadSuccess='{2}']", (_InteractionIdHasValue ? Convert.ToString(_InteractionId) : @"<not set>"), (_FileNameHasValue ? Convert.ToString(_FileName) : @"<not set>"), (_UploadSuccessHasValue ? Convert.ToString(_UploadSuccess) : @"<not set>"));
         }
     }
 }

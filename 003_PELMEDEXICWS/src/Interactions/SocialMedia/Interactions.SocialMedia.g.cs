@@ -81,7 +81,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
 
          builder.AddMember<DateTime>(_TimePropertyName, this._Time, this._TimeHasValue, JsonBuilderOptions.None, (v) => JsonBuilder.SerializeDateTime(v));
          builder.AddMember<String>(_TextPropertyName, this._Text, this._TextHasValue, JsonBuilderOptions.None, (v) => JsonBuilder.SerializeString(v));
-         builder.AddMember<List<string>>(_ImagesPropertyName, this._Images, this._ImagesHasValue, JsonBuilderOptions.None, (v) => JsonBuilder.SerializeList<System.String>(v, (x) => JsonBuilder.SerializeString(x)));
+         builder.AddMember<List<string>>(_ImagesPropertyName, this._Images, this._ImagesHasValue, JsonBuilderOptions.None, (v) => JsonBuilder.SerializeList<global::System.String>(v, (x) => JsonBuilder.SerializeString(x)));
       }
 
       // Public Static Methods

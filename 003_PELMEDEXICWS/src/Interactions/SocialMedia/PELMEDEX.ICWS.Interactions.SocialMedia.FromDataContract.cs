@@ -30,7 +30,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
         /// Keyed by the type name read from the JSON. The dictionary is static and shared by every
         /// instance, so a registration holds for the whole process.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, FromDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, FromDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, FromDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, FromDataContract>>();
 
         public FromDataContract()
         {
@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
         /// Fills properties from a parsed JSON object. Each SetValue passes a setter lambda, so
         /// only the members it assigns get their HasValue flag raised.
         /// </summary>
-        protected FromDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected FromDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             // Name uses option None while the other members use EmitDefaultValue. The option must
@@ -129,17 +129,17 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
 
         public static FromDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// A registered subtype factory is used when the JSON names a type with a factory. When the
         /// type name is missing or has no factory, a plain FromDataContract is built.
         /// </summary>
-        public static FromDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static FromDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             string typeName = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, FromDataContract> factory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, FromDataContract> factory;
 
             if ((typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory)))
                 return factory(json);
@@ -151,7 +151,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
         /// The indexer is used, so registering the same type name again replaces the earlier
         /// factory instead of throwing.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, FromDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, FromDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
@@ -160,7 +160,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
         {
             // Unset fields print as "<not set>". A field set to null prints as empty quotes, which
             // keeps the two cases apart.
-            return string.Format("[FromDataContract: Name='{0}', ScreenName='{1}', Agent='{2}', PictureURL='{3}', Followers='{4}']", _NameHasValue ? System.Convert.ToString(_Name) : "<not set>", _ScreenNameHasValue ? System.Convert.ToString(_ScreenName) : "<not set>", _AgentHasValue ? System.Convert.ToString(_Agent) : "<not set>", _PictureURLHasValue ? System.Convert.ToString(_PictureURL) : "<not set>", _FollowersHasValue ? System.Convert.ToString(_Followers) : "<not set>");
+            return string.Format("[FromDataContract: Name='{0}', ScreenName='{1}', Agent='{2}', PictureURL='{3}', Followers='{4}']", _NameHasValue ? global::System.Convert.ToString(_Name) : "<not set>", _ScreenNameHasValue ? global::System.Convert.ToString(_ScreenName) : "<not set>", _AgentHasValue ? global::System.Convert.ToString(_Agent) : "<not set>", _PictureURLHasValue ? global::System.Convert.ToString(_PictureURL) : "<not set>", _FollowersHasValue ? global::System.Convert.ToString(_Followers) : "<not set>");
         }
     }
 }

@@ -19,7 +19,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
         /// <summary>
         /// Static per class, keyed by type name, and shared across all instances.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, SocialMediaImageDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, SocialMediaImageDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SocialMediaImageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SocialMediaImageDataContract>>();
 
         public SocialMediaImageDataContract()
         {
@@ -29,7 +29,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
         /// Both members are read with option None. Only the members that SetValue assigns get their
         /// HasValue flag raised.
         /// </summary>
-        protected SocialMediaImageDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected SocialMediaImageDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             json.SetValue<string>(_ContentTypePropertyName, v => this.ContentType = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, "SocialMediaImageDataContract");
@@ -72,16 +72,16 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
 
         public static SocialMediaImageDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// Falls back to this class itself when the type name is absent or has not been registered.
         /// </summary>
-        public static SocialMediaImageDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static SocialMediaImageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             string typeName = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, SocialMediaImageDataContract> factory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SocialMediaImageDataContract> factory;
 
             if ((typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory)))
                 return factory(json);
@@ -92,7 +92,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
         /// <summary>
         /// Registering an existing name overwrites the earlier factory.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, SocialMediaImageDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SocialMediaImageDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
@@ -101,7 +101,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
         {
             // "<not set>" tells an unassigned field apart from one assigned null, which prints as
             // empty quotes.
-            return string.Format("[SocialMediaImageDataContract: ContentType='{0}', Image='{1}']", _ContentTypeHasValue ? System.Convert.ToString(_ContentType) : "<not set>", _ImageHasValue ? System.Convert.ToString(_Image) : "<not set>");
+            return string.Format("[SocialMediaImageDataContract: ContentType='{0}', Image='{1}']", _ContentTypeHasValue ? global::System.Convert.ToString(_ContentType) : "<not set>", _ImageHasValue ? global::System.Convert.ToString(_Image) : "<not set>");
         }
     }
 }

@@ -15,16 +15,16 @@ namespace PELMEDEX.WebServices.Core
 		/// is skipped when Optional and an error when Required. The contract name only labels the
 		/// error.
 		/// </summary>
-		public static void SetValue<T>(this IDictionary<string, object> json, string name, Action<T> setter, Converter<T> converter, JsonBuilderOptions optionsMask = JsonBuilderOptions.Optional, string contractName = null)
+		public static void SetValue<T>(this IDictionary<string, object> json, string propertyName, Action<T> setter, Converter<T> converter, JsonBuilderOptions optionsMask = JsonBuilderOptions.Optional, string contractName = null)
 		{
 			object value;
-			if(json.TryGetValue(name, out value))
+			if(json.TryGetValue(propertyName, out value))
 			{
 				setter(converter(value));
 			}
 			else if(optionsMask == JsonBuilderOptions.Required)
 			{
-				throw new ArgumentException("Required member '" + name + "' is missing from " + contractName + ".", name);
+				throw new ArgumentException("Required member '" + propertyName + "' is missing from " + contractName + ".", propertyName);
 			}
 		}
 

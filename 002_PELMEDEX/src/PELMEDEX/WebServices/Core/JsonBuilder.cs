@@ -20,29 +20,33 @@ namespace PELMEDEX.WebServices.Core
 
 		readonly StringBuilder		_Members							= new StringBuilder();
 
-		public void AddMember<T>(string name, T value, bool hasValue, JsonBuilderOptions options = JsonBuilderOptions.Optional, Func<T, string> serializer = null)
+		/// <summary>
+		/// Returns the builder, so calls can be chained.
+		/// </summary>
+		public JsonBuilder AddMember<T>(string propertyName, T value, bool hasValue, JsonBuilderOptions options = JsonBuilderOptions.Optional, Func<T, string> serializer = null)
 		{
 			if(!hasValue)
 			{
 				if(options == JsonBuilderOptions.Required)
 				{
-					throw new ArgumentException("Required member '" + name + "' was not set.", name);
+					throw new ArgumentException("Required member '" + propertyName + "' was not set.", propertyName);
 				}
-				return;
+				return this;
 			}
 
 			if(_Members.Length > 0)
 			{
 				_Members.Append(',');
 			}
-			_Members.Append(SerializeString(name));
+			_Members.Append(SerializeString(propertyName));
 			_Members.Append(':');
 			_Members.Append(value == null ? SerializeNull() : serializer(value));
+			return this;
 		}
 
-		public void AddMember<T>(string name, T value, bool hasValue, Func<T, string> serializer)
+		public JsonBuilder AddMember<T>(string propertyName, T value, bool hasValue, Func<T, string> serializer)
 		{
-			AddMember(name, value, hasValue, JsonBuilderOptions.Optional, serializer);
+			return AddMember(propertyName, value, hasValue, JsonBuilderOptions.Optional, serializer);
 		}
 
 		public override string ToString()
@@ -197,7 +201,7 @@ namespace PELMEDEX.WebServices.Core
 			return value.HasValue ? SerializeGuid(value.Value) : _NullText;
 		}
 
-		public static string SerializeDataContract(IDataContract value)
+		public static string SerializeDataContract<T>(T value) where T : IDataContract
 		{
 			return value == null ? _NullText : value.SerializeToJson();
 		}

@@ -98,9 +98,9 @@ namespace PELMEDEX.WebServices.Core
 			return ToNullable(input, ToTimeSpan);
 		}
 
-		public static T ToObject<T>(this object input, ObjectConverter<T> converter)
+		public static T ToObject<T>(this object input, ObjectConverter<T> objectConverter)
 		{
-			return input == null ? default(T) : converter((IDictionary<string, object>)input);
+			return input == null ? default(T) : objectConverter((IDictionary<string, object>)input);
 		}
 
 		public static List<T> ToList<T>(this object input, Converter<T> converter)

@@ -2,7 +2,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 {   
     #region Using Directives
 
-    using System.Collections.Generic;
+    using global::System.Collections.Generic;
 
     using PELMEDEX.WebServices.Core;
 

@@ -12,7 +12,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets StationGroups.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableGroupedConfigurationIdCollectionDataContract StationGroups
+		public PELMEDEX.ICWS.Configuration.InheritableGroupedConfigurationIdCollectionDataContract StationGroups
 		{
 			get
 			{
@@ -47,7 +47,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets Stations.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableGroupedConfigurationIdCollectionDataContract Stations
+		public PELMEDEX.ICWS.Configuration.InheritableGroupedConfigurationIdCollectionDataContract Stations
 		{
 			get
 			{
@@ -76,7 +76,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets StationTemplates.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableGroupedConfigurationIdCollectionDataContract StationTemplates
+		public PELMEDEX.ICWS.Configuration.InheritableGroupedConfigurationIdCollectionDataContract StationTemplates
 		{
 			get
 			{
@@ -105,7 +105,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets StatisticGroups.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableGroupedConfigurationIdCollectionDataContract StatisticGroups
+		public PELMEDEX.ICWS.Configuration.InheritableGroupedConfigurationIdCollectionDataContract StatisticGroups
 		{
 			get
 			{
@@ -134,7 +134,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets StatusMessages.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableGroupedConfigurationIdCollectionDataContract StatusMessages
+		public PELMEDEX.ICWS.Configuration.InheritableGroupedConfigurationIdCollectionDataContract StatusMessages
 		{
 			get
 			{
@@ -161,7 +161,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets StructuredParameters.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableGroupedConfigurationIdCollectionDataContract StructuredParameters
+		public PELMEDEX.ICWS.Configuration.InheritableGroupedConfigurationIdCollectionDataContract StructuredParameters
 		{
 			get
 			{
@@ -188,7 +188,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets SystemConfiguration.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableBooleanPropertyDataContract SystemConfiguration
+		public PELMEDEX.ICWS.Configuration.InheritableBooleanPropertyDataContract SystemConfiguration
 		{
 			get
 			{
@@ -218,7 +218,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets SystemParameters.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableGroupedConfigurationIdCollectionDataContract SystemParameters
+		public PELMEDEX.ICWS.Configuration.InheritableGroupedConfigurationIdCollectionDataContract SystemParameters
 		{
 			get
 			{
@@ -245,7 +245,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets Users.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableGroupedConfigurationIdCollectionDataContract Users
+		public PELMEDEX.ICWS.Configuration.InheritableGroupedConfigurationIdCollectionDataContract Users
 		{
 			get
 			{
@@ -275,7 +275,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets WebServicesParameters.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableGroupedConfigurationIdCollectionDataContract WebServicesParameters
+		public PELMEDEX.ICWS.Configuration.InheritableGroupedConfigurationIdCollectionDataContract WebServicesParameters
 		{
 			get
 			{
@@ -302,7 +302,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets WidgetsConfiguration.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableBooleanPropertyDataContract WidgetsConfiguration
+		public PELMEDEX.ICWS.Configuration.InheritableBooleanPropertyDataContract WidgetsConfiguration
 		{
 			get
 			{
@@ -331,7 +331,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets Workgroups.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableGroupedConfigurationIdCollectionDataContract Workgroups
+		public PELMEDEX.ICWS.Configuration.InheritableGroupedConfigurationIdCollectionDataContract Workgroups
 		{
 			get
 			{
@@ -358,7 +358,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets WrapUpCategories.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableGroupedConfigurationIdCollectionDataContract WrapUpCategories
+		public PELMEDEX.ICWS.Configuration.InheritableGroupedConfigurationIdCollectionDataContract WrapUpCategories
 		{
 			get
 			{
@@ -385,7 +385,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 		/// <summary>
 		/// Gets or sets WrapUpCodes.
 		/// </summary>
-		public PELMEDEX.ICWS.Configuration.People.Accessrights.InheritableGroupedConfigurationIdCollectionDataContract WrapUpCodes
+		public PELMEDEX.ICWS.Configuration.InheritableGroupedConfigurationIdCollectionDataContract WrapUpCodes
 		{
 			get
 			{

@@ -1,6 +1,6 @@
 namespace PELMEDEX.ICWS.Configuration.People.Accessrights
 {
-    using System.Diagnostics;
+    using global::System.Diagnostics;
     using PELMEDEX.WebServices.Core;
 
     /// <summary>
