@@ -4,6 +4,8 @@ using System.Runtime.InteropServices;
 
 using System.Runtime.CompilerServices;
 
+[assembly: NorlaTro.PELMEDEXModuleRegistration]
+
 namespace NorlaTro {
     [AttributeUsage(
         AttributeTargets.Assembly,
