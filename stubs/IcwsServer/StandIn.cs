@@ -210,7 +210,6 @@ namespace IcwsServer
 				return;
 			}
 
-			List<string> children					= store.Keys.Where(key => key.StartsWith(path + "/") && key.IndexOf('/', path.Length + 1) < 0).ToList();
 			if(HttpMethods.IsDelete(method))
 			{
 				if(stored == null)
@@ -231,6 +230,7 @@ namespace IcwsServer
 				reply								= stored.DeepClone();
 				return;
 			}
+			List<string> children					= store.Keys.Where(key => key.StartsWith(path + "/") && key.IndexOf('/', path.Length + 1) < 0).ToList();
 			if(children.Count > 0)
 			{
 				var items							= new JsonArray();
