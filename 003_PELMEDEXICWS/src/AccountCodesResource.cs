@@ -1,13 +1,13 @@
 namespace PELMEDEX.ICWS
 {
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Net;
-    using System.Text;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Net;
+    using global::System.Text;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
     using PELMEDEX.ICWS.Common;
 
     namespace Configuration.People

@@ -16,7 +16,7 @@ using Microsoft.Extensions.Logging;
 
 namespace IcwsServer
 {
-	public static class StandIn
+	public static partial class StandIn
 	{
 		const string				_CsrfHeader							= "PELMEDEX-ICWS-CSRF-Token";
 		const string				_SessionHeader						= "PELMEDEX-ICWS-Session-ID";
@@ -37,7 +37,7 @@ namespace IcwsServer
 			return app;
 		}
 
-		class Session
+		partial class Session
 		{
 			public string			Id;
 			public string			CsrfToken;
@@ -46,7 +46,7 @@ namespace IcwsServer
 			public string			UserId;
 		}
 
-		class ServerState
+		partial class ServerState
 		{
 			public readonly ConcurrentDictionary<string, Session>		Sessions	= new ConcurrentDictionary<string, Session>();
 			public readonly Dictionary<string, JsonObject>				Store		= new Dictionary<string, JsonObject>();
@@ -59,6 +59,12 @@ namespace IcwsServer
 			string body								= await new StreamReader(request.Body).ReadToEndAsync();
 			string[] segments						= request.Path.Value.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToArray();
 
+			if(segments.Length >= 2 && segments[0] == "talratec")
+			{
+				await HandleTalratec(context, state, segments, body);
+				return;
+			}
+
 			if(segments.Length < 2 || segments[0] != "icws")
 			{
 				await Reply(context, 404, Error("error.request.notFound", "No such route: " + request.Path));
@@ -70,6 +76,10 @@ namespace IcwsServer
 				await HandleConnection(context, state, segments, body);
 				return;
 			}
+			if(await HandleVisitor(context, state, segments, body))
+				return;
+			if(await HandleWidgets(context, segments))
+				return;
 
 			Session session;
 			if(!state.Sessions.TryGetValue(segments[1], out session) || !IsAuthorized(request, session))
@@ -92,11 +102,19 @@ namespace IcwsServer
 				return;
 			}
 
+			if(await HandleInteraction(context, state, path, body))
+			{
+				Changed(context, state, path, context.Response.StatusCode);
+				return;
+			}
 			int status;
 			JsonNode reply;
 			lock(state.Store)
 			{
-				HandleStore(context, state, path, body, out status, out reply);
+				if(!HandleIpaData(context, state, session, path, body, out status, out reply) && !HandleMessaging(context, session, path, body, out status, out reply) && !HandleMediaDirectories(context, state, path, body, out status, out reply) && !HandleDialer(context, path, body, out status, out reply) && !HandleJourneymap(context, state, path, body, out status, out reply) && !HandleWfm(context, state, path, out status, out reply)
+					&& !HandleRestAreas(context, state, path, body, out status, out reply) && !HandleTransaction(context, state, path, out status, out reply))
+					HandleStore(context, state, path, body, out status, out reply);
+				Changed(context, state, path, status);
 			}
 			await Reply(context, status, reply);
 		}
@@ -219,7 +237,7 @@ namespace IcwsServer
 					return;
 				}
 				store.Remove(path);
-				status								= 200;
+				status								= 204;
 				reply								= null;
 				return;
 			}
@@ -227,7 +245,7 @@ namespace IcwsServer
 			if(stored != null)
 			{
 				status								= 200;
-				reply								= stored.DeepClone();
+				reply								= Selected(context.Request, (JsonObject)stored.DeepClone());
 				return;
 			}
 			List<string> children					= store.Keys.Where(key => key.StartsWith(path + "/") && key.IndexOf('/', path.Length + 1) < 0).ToList();
@@ -236,10 +254,12 @@ namespace IcwsServer
 				var items							= new JsonArray();
 				foreach(string child in children)
 				{
-					items.Add(Identified(store[child], child, child.Split('/').Last()));
+					var item						= Identified(store[child], child, child.Split('/').Last());
+					if(MatchesWhere(context.Request, item))
+						items.Add(Selected(context.Request, item));
 				}
 				status								= 200;
-				reply								= new JsonObject { ["items"] = items };
+				reply								= new JsonObject { ["items"] = Ranged(context, items) };
 				return;
 			}
 

@@ -13,16 +13,16 @@ namespace PELMEDEX.ICWS.Alerts
 		{
 		}
 
-		protected AlertCatalogSubscriptionDataContract(System.Collections.Generic.IDictionary<string, object> json)
+		protected AlertCatalogSubscriptionDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
 			: base(json)
 		{
 			// Default options here, unlike EmitNullIsSet elsewhere, so a null categories value is
 			// not treated as set the same way.
-			PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<System.Collections.Generic.List<AlertSetCategoryDataContract>>(json, _AlertSetCategoriesPropertyName, v => AlertSetCategories = v, o0 => PELMEDEX.WebServices.Core.JsonConverters.ToList<AlertSetCategoryDataContract>(o0, JsonSerializedEnumConverters.ToAlertSetCategoryDataContract), PELMEDEX.WebServices.Core.JsonBuilderOptions.Default, "AlertCatalogSubscriptionDataContract");
+			PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Collections.Generic.List<AlertSetCategoryDataContract>>(json, _AlertSetCategoriesPropertyName, v => AlertSetCategories = v, o0 => PELMEDEX.WebServices.Core.JsonConverters.ToList<AlertSetCategoryDataContract>(o0, JsonSerializedEnumConverters.ToAlertSetCategoryDataContract), PELMEDEX.WebServices.Core.JsonBuilderOptions.Default, "AlertCatalogSubscriptionDataContract");
 		}
 
 
-		public System.Collections.Generic.List<AlertSetCategoryDataContract> AlertSetCategories
+		public global::System.Collections.Generic.List<AlertSetCategoryDataContract> AlertSetCategories
 		{
 			get { return _AlertSetCategories; }
 			set { _AlertSetCategories = value; _AlertSetCategoriesHasValue = true; }
@@ -38,19 +38,19 @@ namespace PELMEDEX.ICWS.Alerts
 			base.AddMembers(builder);
 			// Categories are written back through the same enum serializer used for reading, so
 			// both directions agree on the wire form.
-			builder.AddMember<System.Collections.Generic.List<AlertSetCategoryDataContract>>(_AlertSetCategoriesPropertyName, _AlertSetCategories, _AlertSetCategoriesHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Default, list0 => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<AlertSetCategoryDataContract>(list0, JsonSerializedEnumConverters.Serialize));
+			builder.AddMember<global::System.Collections.Generic.List<AlertSetCategoryDataContract>>(_AlertSetCategoriesPropertyName, _AlertSetCategories, _AlertSetCategoriesHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Default, list0 => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<AlertSetCategoryDataContract>(list0, JsonSerializedEnumConverters.Serialize));
 		}
 
 		public static AlertCatalogSubscriptionDataContract CreateFromJson(string json)
 		{
 			// Top-level JSON must be an object, or the cast throws.
-			return AlertCatalogSubscriptionDataContract.ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return AlertCatalogSubscriptionDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
-		public static AlertCatalogSubscriptionDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static AlertCatalogSubscriptionDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			string typeName;
-			System.Func<System.Collections.Generic.IDictionary<string, object>, AlertCatalogSubscriptionDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, AlertCatalogSubscriptionDataContract> factory;
 			// Unknown or missing type names fall back to building this class directly.
 			if ((typeName = PELMEDEX.WebServices.Core.DictionaryExtensions.GetTypeNameOrNull(json)) != null && AlertCatalogSubscriptionDataContract._SubtypeFactories.TryGetValue(typeName, out factory))
 			{
@@ -66,20 +66,20 @@ namespace PELMEDEX.ICWS.Alerts
 		/// Unlike the message class, registration here stays local to this class's table; a
 		/// repeated name overwrites the earlier factory.
 		/// </summary>
-		public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, AlertCatalogSubscriptionDataContract> factory)
+		public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, AlertCatalogSubscriptionDataContract> factory)
 		{
 			AlertCatalogSubscriptionDataContract._SubtypeFactories[typeName] = factory;
 		}
 
 		public override string ToString()
 		{
-			return string.Format("[AlertCatalogSubscriptionDataContract: AlertSetCategories='{0}']", this._AlertSetCategoriesHasValue ? System.Convert.ToString(this._AlertSetCategories) : "<not set>");
+			return string.Format("[AlertCatalogSubscriptionDataContract: AlertSetCategories='{0}']", this._AlertSetCategoriesHasValue ? global::System.Convert.ToString(this._AlertSetCategories) : "<not set>");
 		}
 
 		private const string _AlertSetCategoriesPropertyName = "alertSetCategories";
-		private System.Collections.Generic.List<AlertSetCategoryDataContract> _AlertSetCategories;
+		private global::System.Collections.Generic.List<AlertSetCategoryDataContract> _AlertSetCategories;
 		private bool _AlertSetCategoriesHasValue;
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, AlertCatalogSubscriptionDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, AlertCatalogSubscriptionDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, AlertCatalogSubscriptionDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, AlertCatalogSubscriptionDataContract>>();
 	}
 }
 

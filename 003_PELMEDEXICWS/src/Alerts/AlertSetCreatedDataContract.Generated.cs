@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Alerts
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
     /// <summary>
     /// Response shape holding the identifier of a newly created alert set. It does not stamp a type

@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Alerts
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
     /// <summary>
     /// Key shape that names an alert set by its identifier alone. It has no type name of its own.

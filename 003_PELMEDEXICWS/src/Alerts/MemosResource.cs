@@ -14,20 +14,20 @@ namespace PELMEDEX.ICWS.Alerts
 		
         public class CreateMemoRequestParameters
         {
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 			{
                 // The session value must be a string; any other type is treated as missing because
                 // "as" yields null.
                 string sessionIdSessionVariable = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if(sessionIdSessionVariable == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
+                    throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
                 
-                System.Text.StringBuilder pathBuilder = new System.Text.StringBuilder();
+                global::System.Text.StringBuilder pathBuilder = new global::System.Text.StringBuilder();
                 // The session id is escaped so that characters like '/' or '?' cannot change the
                 // path. For example, "a/b" becomes "a%2Fb".
-                pathBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/alerts/memos", System.Uri.EscapeDataString(sessionIdSessionVariable));
+                pathBuilder.AppendFormat(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/alerts/memos", global::System.Uri.EscapeDataString(sessionIdSessionVariable));
                 return webServiceUtility.CreateUri(pathBuilder.ToString(), GetQueryString());
             }
 
@@ -36,9 +36,9 @@ namespace PELMEDEX.ICWS.Alerts
                 return string.Empty;
             }
 
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                System.Collections.Generic.IDictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+                global::System.Collections.Generic.IDictionary<string, object> parameters = new global::System.Collections.Generic.Dictionary<string, object>();
                 
                 // The CSRF token and cookie are optional. When either is absent or not a string
                 // its header is left out rather than sent empty.
@@ -63,7 +63,7 @@ namespace PELMEDEX.ICWS.Alerts
         /// </summary>
         public class CreateMemoResponses
         {
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
 
             public string WWW_Authenticate { get; internal set; }
 
@@ -73,14 +73,14 @@ namespace PELMEDEX.ICWS.Alerts
             /// Runs the handler only for 201 Created. The payload passed may be null if the server
             /// sent no body.
             /// </summary>
-            public void PerformIfResponseIs201(System.Action<CreateMemoResponseDataContract> handler)
+            public void PerformIfResponseIs201(global::System.Action<CreateMemoResponseDataContract> handler)
             {
                 if(handler == null)
                 {
                     return;
                 }
 
-                if(StatusCode != System.Net.HttpStatusCode.Created)
+                if(StatusCode != global::System.Net.HttpStatusCode.Created)
                 {
                     return;
                 }
@@ -89,14 +89,14 @@ namespace PELMEDEX.ICWS.Alerts
             }
             
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null)
                 {
                     return;
                 }
 
-                if(StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if(StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -105,14 +105,14 @@ namespace PELMEDEX.ICWS.Alerts
             }
             
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null)
                 {
                     return;
                 }
 
-                if(StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if(StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -121,14 +121,14 @@ namespace PELMEDEX.ICWS.Alerts
             }
             
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null)
                 {
                     return;
                 }
 
-                if(StatusCode != System.Net.HttpStatusCode.Gone)
+                if(StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -137,14 +137,14 @@ namespace PELMEDEX.ICWS.Alerts
             }
             
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null)
                 {
                     return;
                 }
 
-                if(StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if(StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -156,13 +156,13 @@ namespace PELMEDEX.ICWS.Alerts
             /// A success is any code from 200 through 299; for example 201 and 204 pass, and 300
             /// does not.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int checkedStatusCode = (int)statusCode;
                 return checkedStatusCode >= 200 && checkedStatusCode < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -175,7 +175,7 @@ namespace PELMEDEX.ICWS.Alerts
                 }
             }
 
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -192,7 +192,7 @@ namespace PELMEDEX.ICWS.Alerts
             /// Runs the handler only for codes that have no dedicated PerformIfResponseIs method,
             /// so each status reaches exactly one typed or default handler.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -201,7 +201,7 @@ namespace PELMEDEX.ICWS.Alerts
 
                 // The set listed here must match the PerformIfResponseIs methods; adding a typed
                 // status means adding it here too.
-                if (StatusCode == System.Net.HttpStatusCode.Created || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.Created || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -217,12 +217,12 @@ namespace PELMEDEX.ICWS.Alerts
         {
             if(requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
 
             if(request == null)
             {
-                throw new System.ArgumentNullException("request");
+                throw new global::System.ArgumentNullException("request");
             }
 
             int statusCode = -1;
@@ -248,7 +248,7 @@ namespace PELMEDEX.ICWS.Alerts
                     // AggregateException; callers see two levels of nesting.
                     if(t.IsFaulted)
                     {
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     }
 
                     // Reaching here means the call completed without fault, so t.Result does not
@@ -333,9 +333,9 @@ namespace PELMEDEX.ICWS.Alerts
                         // PerformOnFailureResponse.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
@@ -346,24 +346,24 @@ namespace PELMEDEX.ICWS.Alerts
         {
             public string MemoId { get; set; }
 
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 			{
                 string sessionIdSessionVariable = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if(sessionIdSessionVariable == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
+                    throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
                 
                 string memoIdVar = MemoId;
                 if(memoIdVar == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'memoId' was missing or of the wrong type.", "memoId");
+                    throw new global::System.ArgumentException("Value for required parameter 'memoId' was missing or of the wrong type.", "memoId");
                 }
                 
-                System.Text.StringBuilder pathBuilder = new System.Text.StringBuilder();
+                global::System.Text.StringBuilder pathBuilder = new global::System.Text.StringBuilder();
                 // Both segments are escaped on their own, so a memo id holding '/' stays one path
                 // segment.
-                pathBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/alerts/memos/{1}", System.Uri.EscapeDataString(sessionIdSessionVariable), System.Uri.EscapeDataString(memoIdVar));
+                pathBuilder.AppendFormat(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/alerts/memos/{1}", global::System.Uri.EscapeDataString(sessionIdSessionVariable), global::System.Uri.EscapeDataString(memoIdVar));
                 return webServiceUtility.CreateUri(pathBuilder.ToString(), GetQueryString());
             }
 
@@ -372,9 +372,9 @@ namespace PELMEDEX.ICWS.Alerts
                 return string.Empty;
             }
 
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                System.Collections.Generic.IDictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+                global::System.Collections.Generic.IDictionary<string, object> parameters = new global::System.Collections.Generic.Dictionary<string, object>();
                 
                 string ININICWSCSRFTokenSessionVariable = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 if(ININICWSCSRFTokenSessionVariable != null)
@@ -397,7 +397,7 @@ namespace PELMEDEX.ICWS.Alerts
         /// </summary>
         public class DeleteMemoResponses
         {
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
 
             public string WWW_Authenticate { get; internal set; }
 
@@ -405,14 +405,14 @@ namespace PELMEDEX.ICWS.Alerts
             /// <summary>
             /// 204 carries no body, so the handler takes no argument.
             /// </summary>
-            public void PerformIfResponseIs204(System.Action handler)
+            public void PerformIfResponseIs204(global::System.Action handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -421,14 +421,14 @@ namespace PELMEDEX.ICWS.Alerts
             }
             
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null)
                 {
                     return;
                 }
 
-                if(StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if(StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -437,14 +437,14 @@ namespace PELMEDEX.ICWS.Alerts
             }
             
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null)
                 {
                     return;
                 }
 
-                if(StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if(StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -453,14 +453,14 @@ namespace PELMEDEX.ICWS.Alerts
             }
             
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null)
                 {
                     return;
                 }
 
-                if(StatusCode != System.Net.HttpStatusCode.Gone)
+                if(StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -469,14 +469,14 @@ namespace PELMEDEX.ICWS.Alerts
             }
             
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null)
                 {
                     return;
                 }
 
-                if(StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if(StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -484,13 +484,13 @@ namespace PELMEDEX.ICWS.Alerts
                 handler(Response500);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int checkedStatusCode = (int)statusCode;
                 return checkedStatusCode >= 200 && checkedStatusCode < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -503,7 +503,7 @@ namespace PELMEDEX.ICWS.Alerts
                 }
             }
 
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -520,14 +520,14 @@ namespace PELMEDEX.ICWS.Alerts
             /// The set listed here must match the PerformIfResponseIs methods on this class; adding
             /// a typed status means adding it here too.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode == System.Net.HttpStatusCode.NoContent || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -543,7 +543,7 @@ namespace PELMEDEX.ICWS.Alerts
         {
             if(requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
 
             int statusCode = -1;
@@ -566,7 +566,7 @@ namespace PELMEDEX.ICWS.Alerts
                     {
                         // As in CreateMemo, the fault comes out nested inside a second
                         // AggregateException on the returned task.
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     }
 
                     using(var response = t.Result)
@@ -632,9 +632,9 @@ namespace PELMEDEX.ICWS.Alerts
                         // StatusCode, and WWW_Authenticate for a 401, set.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }

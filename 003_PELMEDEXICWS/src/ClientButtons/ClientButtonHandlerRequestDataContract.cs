@@ -1,3 +1,4 @@
+using PELMEDEX.WebServices.Core;
 namespace PELMEDEX.ICWS.ClientButtons
 {
     /// <summary>

@@ -129,7 +129,7 @@ namespace PELMEDEX.ICWS.ClientButtons
                         }
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
 
             }
             catch (Exception)
@@ -198,7 +198,7 @@ namespace PELMEDEX.ICWS.ClientButtons
             public void PerformIfResponseIs204(Action handler)
             {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.NoContent) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.NoContent) return;
                 handler();
             }
 
@@ -209,7 +209,7 @@ namespace PELMEDEX.ICWS.ClientButtons
             public void PerformIfResponseIs403(Action handler)
             {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.Forbidden) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Forbidden) return;
                 handler();
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
@@ -221,7 +221,7 @@ namespace PELMEDEX.ICWS.ClientButtons
             public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 // Response400 can be null when the server sent no body.
                 handler(Response400);
             }
@@ -234,7 +234,7 @@ namespace PELMEDEX.ICWS.ClientButtons
             public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler(Response401);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
@@ -246,7 +246,7 @@ namespace PELMEDEX.ICWS.ClientButtons
             public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler(Response410);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
@@ -258,14 +258,14 @@ namespace PELMEDEX.ICWS.ClientButtons
             public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(Response500);
             }
 
             /// <summary>
             /// Any 2xx code counts as success, not only 204.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int code = (int)statusCode;
                 return (code >= 200 && code < 300);
@@ -275,7 +275,7 @@ namespace PELMEDEX.ICWS.ClientButtons
             /// Performs the specified handler if the response status code indicates success.
             /// </summary>
             /// <param name="handler">Method to execute. Can be null. Will be passed the status code of the response.</param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (IsSuccessStatusCode(this.StatusCode)) handler(this.StatusCode);
@@ -285,7 +285,7 @@ namespace PELMEDEX.ICWS.ClientButtons
             /// Performs the specified handler if the response status code indicates failure.
             /// </summary>
             /// <param name="handler">Method to execute. Can be null. Will be passed the status code of the response.</param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (!IsSuccessStatusCode(this.StatusCode)) handler(this.StatusCode);
@@ -295,19 +295,19 @@ namespace PELMEDEX.ICWS.ClientButtons
             /// Performs the specified handler if the response body has not already been read as part of the response management.
             /// </summary>
             /// <param name="handler">Method to execute. Can be null. Will be passed the status code of the response.</param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 // Each status code listed below already has a PerformIfResponseIs method; the
                 // default handler runs only for other codes, such as 200 or 404.
                 if (handler == null) return;
                 switch (this.StatusCode)
                 {
-                    case System.Net.HttpStatusCode.NoContent:
-                    case System.Net.HttpStatusCode.Forbidden:
-                    case System.Net.HttpStatusCode.BadRequest:
-                    case System.Net.HttpStatusCode.Unauthorized:
-                    case System.Net.HttpStatusCode.Gone:
-                    case System.Net.HttpStatusCode.InternalServerError:
+                    case global::System.Net.HttpStatusCode.NoContent:
+                    case global::System.Net.HttpStatusCode.Forbidden:
+                    case global::System.Net.HttpStatusCode.BadRequest:
+                    case global::System.Net.HttpStatusCode.Unauthorized:
+                    case global::System.Net.HttpStatusCode.Gone:
+                    case global::System.Net.HttpStatusCode.InternalServerError:
                         break;
                     default:
                         handler(this.StatusCode);
@@ -318,7 +318,7 @@ namespace PELMEDEX.ICWS.ClientButtons
             /// <summary>
             /// Returns the HTTP status code for the response.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         #endregion
     }

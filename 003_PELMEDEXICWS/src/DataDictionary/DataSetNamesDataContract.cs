@@ -123,7 +123,7 @@ namespace PELMEDEX.ICWS.DataDictionary
         {
             // Convert.ToString on a List yields the list's type name rather than its elements.
             // Set-to-null prints as '' and unset prints as "<not set>".
-            return string.Format("[DataSetNamesDataContract: DataSetNameList='{0}']", _DataSetNameListHasValue ? System.Convert.ToString(_DataSetNameList) : "<not set>");
+            return string.Format("[DataSetNamesDataContract: DataSetNameList='{0}']", _DataSetNameListHasValue ? global::System.Convert.ToString(_DataSetNameList) : "<not set>");
         }
 
         private static readonly Dictionary<string, Func<IDictionary<string, object>, DataSetNamesDataContract>> _SubtypeFactories = new Dictionary<string, Func<IDictionary<string, object>, DataSetNamesDataContract>>();

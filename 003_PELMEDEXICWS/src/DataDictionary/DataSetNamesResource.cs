@@ -25,7 +25,7 @@ namespace PELMEDEX.ICWS.DataDictionary
         /// Summary of GetDataSetNames
         /// </summary>
         /// <param name="requestParameters">The GetDataSetNamesRequestParameters.</param>
-        public System.Threading.Tasks.Task<GetDataSetNamesResponses> GetDataSetNames(GetDataSetNamesRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<GetDataSetNamesResponses> GetDataSetNames(GetDataSetNamesRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
@@ -124,7 +124,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                         // object carrying only StatusCode.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);                
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);                
             }
             catch (Exception)
             {
@@ -207,7 +207,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -228,7 +228,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -249,7 +249,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -270,7 +270,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -291,7 +291,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -300,7 +300,7 @@ namespace PELMEDEX.ICWS.DataDictionary
             /// <summary>
             /// Any 2xx code counts as success, including codes without their own case.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {                
                 return (int)statusCode >= 200 && (int)statusCode < 300;                                
             }
@@ -310,7 +310,7 @@ namespace PELMEDEX.ICWS.DataDictionary
             /// Performs the handler if the response was a successful response.            
             /// </summary>
             /// <param name="handler">The handler to perform.</param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -327,7 +327,7 @@ namespace PELMEDEX.ICWS.DataDictionary
             /// Performs the handler if the response was a failure response.            
             /// </summary>
             /// <param name="handler">The handler to perform.</param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -344,7 +344,7 @@ namespace PELMEDEX.ICWS.DataDictionary
             /// Performs the handler if there was no specific handler for the response received.            
             /// </summary>
             /// <param name="handler">The handler to perform.</param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -353,7 +353,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                 
                 // Must stay in step with the switch cases in GetDataSetNames so that each status
                 // reaches exactly one specific handler or the default.
-                if (this.StatusCode != System.Net.HttpStatusCode.OK && this.StatusCode != System.Net.HttpStatusCode.BadRequest && this.StatusCode != System.Net.HttpStatusCode.Unauthorized && this.StatusCode != System.Net.HttpStatusCode.Gone && this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.OK && this.StatusCode != global::System.Net.HttpStatusCode.BadRequest && this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized && this.StatusCode != global::System.Net.HttpStatusCode.Gone && this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     handler(StatusCode);
                 }                     
@@ -362,7 +362,7 @@ namespace PELMEDEX.ICWS.DataDictionary
             /// <summary>
             /// Gets or sets the StatusCode.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

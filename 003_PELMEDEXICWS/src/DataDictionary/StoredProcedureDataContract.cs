@@ -1,9 +1,9 @@
 namespace PELMEDEX.ICWS.DataDictionary
 {
 	using PELMEDEX.WebServices.Core;
-	using System;
-	using System.Collections.Generic;
-	using System.Linq;
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.Linq;
 
 	/// <summary>
 	/// Record for one stored procedure. Every property has a matching HasValue flag, so "never set"

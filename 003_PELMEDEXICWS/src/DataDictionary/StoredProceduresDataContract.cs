@@ -1,9 +1,9 @@
 namespace PELMEDEX.ICWS.DataDictionary
 {
 	using PELMEDEX.WebServices.Core;
-	using System;
-	using System.Collections.Generic;
-	using System.Linq;
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.Linq;
 
 	/// <summary>
 	/// Wrapper for a list of stored procedure records. The list is a Required member, both when

@@ -25,7 +25,7 @@ namespace PELMEDEX.ICWS.DataDictionary
         /// Summary of GetStoredProcedures
         /// </summary>
         /// <param name="requestParameters">The GetStoredProceduresRequestParameters.</param>
-        public System.Threading.Tasks.Task<GetStoredProceduresResponses> GetStoredProcedures(GetStoredProceduresRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<GetStoredProceduresResponses> GetStoredProcedures(GetStoredProceduresRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
@@ -128,7 +128,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                         // PerformDefault or PerformOnFailureResponse to handle them.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);                
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);                
             }
             catch (Exception)
             {
@@ -181,7 +181,7 @@ namespace PELMEDEX.ICWS.DataDictionary
             /// </summary>
             private string GetQueryString()
             {
-                var queryBuilder = new System.Text.StringBuilder();
+                var queryBuilder = new global::System.Text.StringBuilder();
                 var ids = Ids;
                 if (ids != null)
                 {
@@ -248,7 +248,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                 }
                 // Handlers are chosen only by StatusCode, not by whether a body was parsed, so the
                 // argument passed to them can be null.
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -269,7 +269,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -290,7 +290,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -311,7 +311,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -332,7 +332,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -341,7 +341,7 @@ namespace PELMEDEX.ICWS.DataDictionary
             /// <summary>
             /// Any 2xx code counts as success, including ones with no specific case such as 204.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {                
                 return (int)statusCode >= 200 && (int)statusCode < 300;                                
             }
@@ -351,7 +351,7 @@ namespace PELMEDEX.ICWS.DataDictionary
             /// Performs the handler if the response was a successful response.            
             /// </summary>
             /// <param name="handler">The handler to perform.</param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -368,7 +368,7 @@ namespace PELMEDEX.ICWS.DataDictionary
             /// Performs the handler if the response was a failure response.            
             /// </summary>
             /// <param name="handler">The handler to perform.</param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -385,7 +385,7 @@ namespace PELMEDEX.ICWS.DataDictionary
             /// Performs the handler if there was no specific handler for the response received.            
             /// </summary>
             /// <param name="handler">The handler to perform.</param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -394,7 +394,7 @@ namespace PELMEDEX.ICWS.DataDictionary
                 
                 // This list must match the cases in the response switch; a code added there but
                 // not here would reach both its specific handler and the default one.
-                if (this.StatusCode != System.Net.HttpStatusCode.OK && this.StatusCode != System.Net.HttpStatusCode.BadRequest && this.StatusCode != System.Net.HttpStatusCode.Unauthorized && this.StatusCode != System.Net.HttpStatusCode.Gone && this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.OK && this.StatusCode != global::System.Net.HttpStatusCode.BadRequest && this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized && this.StatusCode != global::System.Net.HttpStatusCode.Gone && this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     handler(StatusCode);
                 }                     
@@ -403,7 +403,7 @@ namespace PELMEDEX.ICWS.DataDictionary
             /// <summary>
             /// Gets or sets the StatusCode.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

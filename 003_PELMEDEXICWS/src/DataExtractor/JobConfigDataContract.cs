@@ -1,5 +1,7 @@
 namespace PELMEDEX.ICWS.DataExtractor
 {
+	using PELMEDEX.WebServices.Core;
+
 	/// <summary>
 	/// Data contract for an extraction job. Every field pairs with a HasValue flag, so "never set"
 	/// stays distinct from a default value such as null or DateTime.MinValue.
@@ -14,7 +16,7 @@ namespace PELMEDEX.ICWS.DataExtractor
 		/// process, and a Dictionary gives no locking, so registrations belong at startup, before
 		/// any parsing runs.
 		/// </summary>
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, JobConfigDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, JobConfigDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, JobConfigDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, JobConfigDataContract>>();
 		
 		private const string _NamePropertyName = "name";
 		private const string _SubmittedUserIdPropertyName = "submittedUserId";
@@ -35,11 +37,11 @@ namespace PELMEDEX.ICWS.DataExtractor
 		private bool _TablesHasValue = false;
 		private ViewsDataContract _Views;
 		private bool _ViewsHasValue = false;
-		private System.DateTime _StartTimeFilter;
+		private global::System.DateTime _StartTimeFilter;
 		private bool _StartTimeFilterHasValue = false;
-		private System.DateTime _EndTimeFilter;
+		private global::System.DateTime _EndTimeFilter;
 		private bool _EndTimeFilterHasValue = false;
-		private System.Collections.Generic.List<SiteIdFilterDataContract> _SiteIdFilters;
+		private global::System.Collections.Generic.List<SiteIdFilterDataContract> _SiteIdFilters;
 		private bool _SiteIdFiltersHasValue = false;
 		
 		/// <summary>
@@ -52,38 +54,38 @@ namespace PELMEDEX.ICWS.DataExtractor
 		/// Each element of the list goes through SiteIdFilterDataContract.ConvertFromJson, so
 		/// subtypes registered there apply to elements too.
 		/// </summary>
-		private static readonly PELMEDEX.WebServices.Core.Converter<System.Collections.Generic.List<SiteIdFilterDataContract>> convertToListOfSiteIdFilterDataContract = (o0) => PELMEDEX.WebServices.Core.JsonConverters.ToList<SiteIdFilterDataContract>(o0, (o1) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<SiteIdFilterDataContract>(o1, SiteIdFilterDataContract.ConvertFromJson));
+		private static readonly PELMEDEX.WebServices.Core.Converter<global::System.Collections.Generic.List<SiteIdFilterDataContract>> convertToListOfSiteIdFilterDataContract = (o0) => PELMEDEX.WebServices.Core.JsonConverters.ToList<SiteIdFilterDataContract>(o0, (o1) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<SiteIdFilterDataContract>(o1, SiteIdFilterDataContract.ConvertFromJson));
 		private static readonly PELMEDEX.WebServices.Core.Converter<SiteIdFilterDataContract> convertToSiteIdFilterDataContract = (o1) => PELMEDEX.WebServices.Core.JsonConverters.ToObject<SiteIdFilterDataContract>(o1, SiteIdFilterDataContract.ConvertFromJson);
 		
-		private readonly static System.Func<System.Collections.Generic.List<SiteIdFilterDataContract>, string> serializeListOfSiteIdFilterDataContractDelegate = (list0) => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<SiteIdFilterDataContract>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract);
+		private readonly static global::System.Func<global::System.Collections.Generic.List<SiteIdFilterDataContract>, string> serializeListOfSiteIdFilterDataContractDelegate = (list0) => PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<SiteIdFilterDataContract>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract);
 		
 		public JobConfigDataContract()
 		{
 		}
 		
-		protected JobConfigDataContract(System.Collections.Generic.IDictionary<string, object> json)
+		protected JobConfigDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
 			: base(json)
 		{
 			// Name and SubmittedUserId are parsed without Required, so a payload may leave them
 			// out. Every other member is passed Required.
 			json.SetValue<string>(
-				_NamePropertyName, v => Name = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, memberName: "JobConfigDataContract");
+				_NamePropertyName, v => Name = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, contractName: "JobConfigDataContract");
 			json.SetValue<string>(
-				_SubmittedUserIdPropertyName, v => SubmittedUserId = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, memberName: "JobConfigDataContract");
+				_SubmittedUserIdPropertyName, v => SubmittedUserId = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, contractName: "JobConfigDataContract");
 			json.SetValue<string>(
-				_IdPropertyName, v => Id = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, PELMEDEX.WebServices.Core.JsonBuilderOptions.Required, memberName: "JobConfigDataContract");
+				_IdPropertyName, v => Id = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, PELMEDEX.WebServices.Core.JsonBuilderOptions.Required, contractName: "JobConfigDataContract");
 			json.SetValue<TablesDataContract>(
-				_TablesPropertyName, v => Tables = v, convertToTablesDataContract, PELMEDEX.WebServices.Core.JsonBuilderOptions.Required, memberName: "JobConfigDataContract");
+				_TablesPropertyName, v => Tables = v, convertToTablesDataContract, PELMEDEX.WebServices.Core.JsonBuilderOptions.Required, contractName: "JobConfigDataContract");
 			json.SetValue<ViewsDataContract>(
-				_ViewsPropertyName, v => Views = v, convertToViewsDataContract, PELMEDEX.WebServices.Core.JsonBuilderOptions.Required, memberName: "JobConfigDataContract");
+				_ViewsPropertyName, v => Views = v, convertToViewsDataContract, PELMEDEX.WebServices.Core.JsonBuilderOptions.Required, contractName: "JobConfigDataContract");
 			// Start and end times are read independently. Nothing here checks that the start comes
 			// before the end.
-			json.SetValue<System.DateTime>(
-				_StartTimeFilterPropertyName, v => StartTimeFilter = v, PELMEDEX.WebServices.Core.JsonConverters.ToDateTime, PELMEDEX.WebServices.Core.JsonBuilderOptions.Required, memberName: "JobConfigDataContract");
-			json.SetValue<System.DateTime>(
-				_EndTimeFilterPropertyName, v => EndTimeFilter = v, PELMEDEX.WebServices.Core.JsonConverters.ToDateTime, PELMEDEX.WebServices.Core.JsonBuilderOptions.Required, memberName: "JobConfigDataContract");
-			json.SetValue<System.Collections.Generic.List<SiteIdFilterDataContract>>(
-				_SiteIdFiltersPropertyName, v => SiteIdFilters = v, convertToListOfSiteIdFilterDataContract, PELMEDEX.WebServices.Core.JsonBuilderOptions.Required, memberName: "JobConfigDataContract");
+			json.SetValue<global::System.DateTime>(
+				_StartTimeFilterPropertyName, v => StartTimeFilter = v, PELMEDEX.WebServices.Core.JsonConverters.ToDateTime, PELMEDEX.WebServices.Core.JsonBuilderOptions.Required, contractName: "JobConfigDataContract");
+			json.SetValue<global::System.DateTime>(
+				_EndTimeFilterPropertyName, v => EndTimeFilter = v, PELMEDEX.WebServices.Core.JsonConverters.ToDateTime, PELMEDEX.WebServices.Core.JsonBuilderOptions.Required, contractName: "JobConfigDataContract");
+			json.SetValue<global::System.Collections.Generic.List<SiteIdFilterDataContract>>(
+				_SiteIdFiltersPropertyName, v => SiteIdFilters = v, convertToListOfSiteIdFilterDataContract, PELMEDEX.WebServices.Core.JsonBuilderOptions.Required, contractName: "JobConfigDataContract");
 		}
 		
 		public string Name
@@ -163,7 +165,7 @@ namespace PELMEDEX.ICWS.DataExtractor
 			get { return _ViewsHasValue; }
 		}
 		
-		public System.DateTime StartTimeFilter
+		public global::System.DateTime StartTimeFilter
 		{
 			get { return _StartTimeFilter; }
 			set
@@ -178,7 +180,7 @@ namespace PELMEDEX.ICWS.DataExtractor
 			get { return _StartTimeFilterHasValue; }
 		}
 		
-		public System.DateTime EndTimeFilter
+		public global::System.DateTime EndTimeFilter
 		{
 			get { return _EndTimeFilter; }
 			set
@@ -193,7 +195,7 @@ namespace PELMEDEX.ICWS.DataExtractor
 			get { return _EndTimeFilterHasValue; }
 		}
 		
-		public System.Collections.Generic.List<SiteIdFilterDataContract> SiteIdFilters
+		public global::System.Collections.Generic.List<SiteIdFilterDataContract> SiteIdFilters
 		{
 			get { return _SiteIdFilters; }
 			set
@@ -236,11 +238,11 @@ namespace PELMEDEX.ICWS.DataExtractor
 		/// Falls back to the base type when the JSON carries no type name or the name is not
 		/// registered. An unknown subtype therefore comes back as a plain JobConfigDataContract.
 		/// </summary>
-		public static JobConfigDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static JobConfigDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			string typeName = json.GetTypeNameOrNull();
 			
-			System.Func<System.Collections.Generic.IDictionary<string, object>, JobConfigDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, JobConfigDataContract> factory;
 			if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
 			{
 				return factory(json);
@@ -252,7 +254,7 @@ namespace PELMEDEX.ICWS.DataExtractor
 		/// <summary>
 		/// Registering the same name again replaces the earlier factory without any error.
 		/// </summary>
-		public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, JobConfigDataContract> factory)
+		public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, JobConfigDataContract> factory)
 		{
 			_SubtypeFactories[typeName] = factory;
 		}
@@ -263,7 +265,7 @@ namespace PELMEDEX.ICWS.DataExtractor
 		/// </summary>
 		public override string ToString()
 		{
-			return string.Format("[JobConfigDataContract: Name='{0}', SubmittedUserId='{1}', Id='{2}', Tables='{3}', Views='{4}', StartTimeFilter='{5}', EndTimeFilter='{6}', SiteIdFilters='{7}']", _NameHasValue ? System.Convert.ToString(_Name) : "<not set>", _SubmittedUserIdHasValue ? System.Convert.ToString(_SubmittedUserId) : "<not set>", _IdHasValue ? System.Convert.ToString(_Id) : "<not set>", _TablesHasValue ? System.Convert.ToString(_Tables) : "<not set>", _ViewsHasValue ? System.Convert.ToString(_Views) : "<not set>", _StartTimeFilterHasValue ? System.Convert.ToString(_StartTimeFilter) : "<not set>", _EndTimeFilterHasValue ? System.Convert.ToString(_EndTimeFilter) : "<not set>", _SiteIdFiltersHasValue ? System.Convert.ToString(_SiteIdFilters) : "<not set>");
+			return string.Format("[JobConfigDataContract: Name='{0}', SubmittedUserId='{1}', Id='{2}', Tables='{3}', Views='{4}', StartTimeFilter='{5}', EndTimeFilter='{6}', SiteIdFilters='{7}']", _NameHasValue ? global::System.Convert.ToString(_Name) : "<not set>", _SubmittedUserIdHasValue ? global::System.Convert.ToString(_SubmittedUserId) : "<not set>", _IdHasValue ? global::System.Convert.ToString(_Id) : "<not set>", _TablesHasValue ? global::System.Convert.ToString(_Tables) : "<not set>", _ViewsHasValue ? global::System.Convert.ToString(_Views) : "<not set>", _StartTimeFilterHasValue ? global::System.Convert.ToString(_StartTimeFilter) : "<not set>", _EndTimeFilterHasValue ? global::System.Convert.ToString(_EndTimeFilter) : "<not set>", _SiteIdFiltersHasValue ? global::System.Convert.ToString(_SiteIdFilters) : "<not set>");
 		}
 	}
 }

@@ -1,12 +1,14 @@
 namespace PELMEDEX.ICWS.DataExtractor
 {
+	using PELMEDEX.WebServices.Core;
+
 	/// <summary>
 	/// Reply to a job submission. It carries only the id of the created job.
 	/// </summary>
 	public class JobReponseDataContract
 		: PELMEDEX.WebServices.Core.DataContractBase
 	{
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, JobReponseDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, JobReponseDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, JobReponseDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, JobReponseDataContract>>();
 		
 		private const string _IdPropertyName = "id";
 		
@@ -21,11 +23,11 @@ namespace PELMEDEX.ICWS.DataExtractor
 		/// Id is parsed without Required, so a reply missing "id" still parses and IdHasValue stays
 		/// false.
 		/// </summary>
-		protected JobReponseDataContract(System.Collections.Generic.IDictionary<string, object> json)
+		protected JobReponseDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
 			: base(json)
 		{
 			json.SetValue<string>(
-				_IdPropertyName, v => Id = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, memberName: "JobReponseDataContract");
+				_IdPropertyName, v => Id = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, contractName: "JobReponseDataContract");
 		}
 		
 		public string Id
@@ -60,11 +62,11 @@ namespace PELMEDEX.ICWS.DataExtractor
 		/// Same dispatch as the config contract. A type name that is absent or unregistered
 		/// produces the base class.
 		/// </summary>
-		public static JobReponseDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static JobReponseDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			string typeName = json.GetTypeNameOrNull();
 			
-			System.Func<System.Collections.Generic.IDictionary<string, object>, JobReponseDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, JobReponseDataContract> factory;
 			if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
 			{
 				return factory(json);
@@ -77,14 +79,14 @@ namespace PELMEDEX.ICWS.DataExtractor
 		/// This shares no registry with JobConfigDataContract. Each contract keeps its own static
 		/// factory table.
 		/// </summary>
-		public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, JobReponseDataContract> factory)
+		public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, JobReponseDataContract> factory)
 		{
 			_SubtypeFactories[typeName] = factory;
 		}
 		
 		public override string ToString()
 		{
-			return string.Format("[JobReponseDataContract: Id='{0}']", _IdHasValue ? System.Convert.ToString(_Id) : "<not set>");
+			return string.Format("[JobReponseDataContract: Id='{0}']", _IdHasValue ? global::System.Convert.ToString(_Id) : "<not set>");
 		}
 	}
 }

@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.DataExtractor
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
 
 	/// <summary>Job status subscription criteria.</summary>

@@ -950,7 +950,7 @@ namespace PELMEDEX.ICWS.DataExtractor
 			/// <summary>
 			///  Exposes the HTTP Status Code returned by the target system.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 		#endregion // Responses
 
@@ -1283,7 +1283,7 @@ namespace PELMEDEX.ICWS.DataExtractor
 			/// <summary>
 			///  Exposes the HTTP Status Code returned by the target system.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 		#endregion // Responses
 
@@ -1641,7 +1641,7 @@ namespace PELMEDEX.ICWS.DataExtractor
 			/// <summary>
 			///  Exposes the HTTP Status Code returned by the target system.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 		#endregion // Responses
 
@@ -1984,7 +1984,7 @@ namespace PELMEDEX.ICWS.DataExtractor
 			/// <summary>
 			///  Exposes the HTTP Status Code returned by the target system.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 		#endregion // Responses
 

@@ -18,11 +18,11 @@ namespace PELMEDEX.ICWS.Dialer
 		{
 			// Recordsaffected stays 0 and unset when the key is missing. Check
 			// RecordsaffectedHasValue to tell a missing count apart from a real 0.
-			json.SetValue<int>(_RecordsaffectedPropertyName, v => Recordsaffected = v, JsonConverters.ToInt32, typename: "CallListQueryResponseDataContract");
-			json.SetValue<string>(_ErrorMessagePropertyName, v => ErrorMessage = v, JsonConverters.ToString, typename: "CallListQueryResponseDataContract");
+			json.SetValue<int>(_RecordsaffectedPropertyName, v => Recordsaffected = v, JsonConverters.ToInt32, contractName: "CallListQueryResponseDataContract");
+			json.SetValue<string>(_ErrorMessagePropertyName, v => ErrorMessage = v, JsonConverters.ToString, contractName: "CallListQueryResponseDataContract");
 			// Each list element goes through DialerContactDataDataContract.ConvertFromJson, so
 			// elements that name a registered subtype come back as that subtype.
-			json.SetValue<List<DialerContactDataDataContract>>(_RecordsPropertyName, v => Records = v, o0 => JsonConverters.ToList<DialerContactDataDataContract>(o0, o1 => JsonConverters.ToObject<DialerContactDataDataContract>(o1, DialerContactDataDataContract.ConvertFromJson)), typename: "CallListQueryResponseDataContract");
+			json.SetValue<List<DialerContactDataDataContract>>(_RecordsPropertyName, v => Records = v, o0 => JsonConverters.ToList<DialerContactDataDataContract>(o0, o1 => JsonConverters.ToObject<DialerContactDataDataContract>(o1, DialerContactDataDataContract.ConvertFromJson)), contractName: "CallListQueryResponseDataContract");
 		}
 
 		private const string _RecordsaffectedPropertyName = "recordsaffected";

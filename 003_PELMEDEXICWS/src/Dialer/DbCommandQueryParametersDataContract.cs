@@ -137,10 +137,10 @@ public class DbCommandQueryParametersDataContract: PELMEDEX.WebServices.Core.Dat
 	public override string ToString()
 	{
 		return string.Format("[DbCommandQueryParametersDataContract: Value='{0}', Type='{1}', Size='{2}', Scale='{3}'" + 
-				", Precision='{4}']", _ValueHasValue ? System.Convert.ToString(_Value) : "<not set>", _TypeHasValue
-				 ? System.Convert.ToString(_Type) : "<not set>", _SizeHasValue ? System.Convert.ToString(_Size)
-				 : "<not set>", _ScaleHasValue ? System.Convert.ToString(_Scale) : "<not set>", _PrecisionHasValue
-				 ? System.Convert.ToString(_Precision) : "<not set>");
+				", Precision='{4}']", _ValueHasValue ? global::System.Convert.ToString(_Value) : "<not set>", _TypeHasValue
+				 ? global::System.Convert.ToString(_Type) : "<not set>", _SizeHasValue ? global::System.Convert.ToString(_Size)
+				 : "<not set>", _ScaleHasValue ? global::System.Convert.ToString(_Scale) : "<not set>", _PrecisionHasValue
+				 ? global::System.Convert.ToString(_Precision) : "<not set>");
 	}
 	/// <summary>
 	/// Shared by every caller in the process and guarded by no lock, so registration is best

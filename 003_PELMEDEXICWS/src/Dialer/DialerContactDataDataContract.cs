@@ -118,8 +118,8 @@ public class DialerContactDataDataContract: PELMEDEX.WebServices.Core.DataContra
 	public override string ToString()
 	{
 		return string.Format("[DialerContactDataDataContract: Status='{0}', Identity='{1}', Zone='{2}', Values='{3}']"
-				, _StatusHasValue ? System.Convert.ToString(_Status) : "<not set>", _IdentityHasValue ? System.Convert.ToString(_Identity) : "<not set>", _ZoneHasValue ? System.Convert.ToString(_Zone) : "<not set>"
-				, _ValuesHasValue ? System.Convert.ToString(_Values) : "<not set>");
+				, _StatusHasValue ? global::System.Convert.ToString(_Status) : "<not set>", _IdentityHasValue ? global::System.Convert.ToString(_Identity) : "<not set>", _ZoneHasValue ? global::System.Convert.ToString(_Zone) : "<not set>"
+				, _ValuesHasValue ? global::System.Convert.ToString(_Values) : "<not set>");
 	}
 	/// <summary>
 	/// One shared table per process with no locking, so register subtypes before any conversion

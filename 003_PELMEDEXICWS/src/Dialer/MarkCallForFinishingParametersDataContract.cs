@@ -13,11 +13,11 @@ namespace PELMEDEX.ICWS.Dialer {
 		protected MarkCallForFinishingParametersDataContract(IDictionary<string, object> json) : base(json) {
 			// As in the other contracts, a key present in the JSON sets CallIdHasValue even when
 			// its value is null.
-			json.SetValue(_CallIdPropertyName, v => CallId = v, JsonConverters.ToString, typeName: "MarkCallForFinishingParametersDataContract");
+			json.SetValue(_CallIdPropertyName, v => CallId = v, JsonConverters.ToString, contractName: "MarkCallForFinishingParametersDataContract");
 			// CallAttributes is read with the Raw option and each value converted to a string,
 			// giving a string-to-string map of customer attribute updates.
-			json.SetValue(_CallAttributesPropertyName, v => CallAttributes = v, o0 => JsonConverters.ToDictionary(o0, JsonConverters.ToString), JsonBuilderOptions.Raw, typeName: "MarkCallForFinishingParametersDataContract");
-			json.SetValue(_CampaignIdPropertyName, v => CampaignId = v, JsonConverters.ToString, typeName: "MarkCallForFinishingParametersDataContract");
+			json.SetValue(_CallAttributesPropertyName, v => CallAttributes = v, o0 => JsonConverters.ToDictionary(o0, JsonConverters.ToString), JsonBuilderOptions.Raw, contractName: "MarkCallForFinishingParametersDataContract");
+			json.SetValue(_CampaignIdPropertyName, v => CampaignId = v, JsonConverters.ToString, contractName: "MarkCallForFinishingParametersDataContract");
 		}
 
 		private const string _CallIdPropertyName = @"callId";

@@ -131,7 +131,7 @@ namespace PELMEDEX.ICWS.Dialer
         {
             // "<not set>" is kept separate from a set null value, so logs can tell an absent
             // member from an explicit null.
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "[RequestContactDataResponseDataContract: Contacts='{0}']", _ContactsHasValue ? Convert.ToString(_Contacts) : "<not set>");
+            return string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "[RequestContactDataResponseDataContract: Contacts='{0}']", _ContactsHasValue ? Convert.ToString(_Contacts) : "<not set>");
         }
 
         private static readonly Dictionary<string, Func<IDictionary<string, object>, RequestContactDataResponseDataContract>> _SubtypeFactories = new Dictionary<string, Func<IDictionary<string, object>, RequestContactDataResponseDataContract>>();

@@ -122,7 +122,7 @@ namespace PELMEDEX.ICWS.Dialer
         {
             // Invariant culture keeps the diagnostic text the same regardless of the thread's
             // culture settings.
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "[ResetCampaignParametersDataContract: Campaignid='{0}']", _CampaignidHasValue ? Convert.ToString(_Campaignid) : "<not set>");
+            return string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "[ResetCampaignParametersDataContract: Campaignid='{0}']", _CampaignidHasValue ? Convert.ToString(_Campaignid) : "<not set>");
         }
 
         private static readonly Dictionary<string, Func<IDictionary<string, object>, ResetCampaignParametersDataContract>> _SubtypeFactories = new Dictionary<string, Func<IDictionary<string, object>, ResetCampaignParametersDataContract>>();

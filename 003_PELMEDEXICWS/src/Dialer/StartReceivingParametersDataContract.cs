@@ -121,7 +121,7 @@ namespace PELMEDEX.ICWS.Dialer
         {
             // Convert.ToString on a List prints its type name, not the ids, so this text shows
             // only whether the list is set.
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "[StartReceivingParametersDataContract: CampaignIds='{0}']", _CampaignIdsHasValue ? Convert.ToString(_CampaignIds) : "<not set>");
+            return string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "[StartReceivingParametersDataContract: CampaignIds='{0}']", _CampaignIdsHasValue ? Convert.ToString(_CampaignIds) : "<not set>");
         }
 
         private static readonly Dictionary<string, Func<IDictionary<string, object>, StartReceivingParametersDataContract>> _SubtypeFactories = new Dictionary<string, Func<IDictionary<string, object>, StartReceivingParametersDataContract>>();

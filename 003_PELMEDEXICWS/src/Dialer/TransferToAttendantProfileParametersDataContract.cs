@@ -183,7 +183,7 @@ namespace PELMEDEX.ICWS.Dialer
         {
             // The three members are formatted independently, each showing its value or "<not
             // set>".
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "[TransferToAttendantProfileParametersDataContract: CallId='{0}', CampaignId='{1}', Target='{2}']", _CallIdHasValue ? Convert.ToString(_CallId) : "<not set>", _CampaignIdHasValue ? Convert.ToString(_CampaignId) : "<not set>", _TargetHasValue ? Convert.ToString(_Target) : "<not set>");
+            return string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "[TransferToAttendantProfileParametersDataContract: CallId='{0}', CampaignId='{1}', Target='{2}']", _CallIdHasValue ? Convert.ToString(_CallId) : "<not set>", _CampaignIdHasValue ? Convert.ToString(_CampaignId) : "<not set>", _TargetHasValue ? Convert.ToString(_Target) : "<not set>");
         }
 
         private static readonly Dictionary<string, Func<IDictionary<string, object>, TransferToAttendantProfileParametersDataContract>> _SubtypeFactories = new Dictionary<string, Func<IDictionary<string, object>, TransferToAttendantProfileParametersDataContract>>();

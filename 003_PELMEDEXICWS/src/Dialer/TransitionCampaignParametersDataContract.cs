@@ -148,7 +148,7 @@ namespace PELMEDEX.ICWS.Dialer
         /// <returns>A <see cref="System.String"/> that represents this instance.</returns>
         public override string ToString()
         {
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "[TransitionCampaignParametersDataContract: Campaignid='{0}', Groupname='{1}']", _CampaignidHasValue ? Convert.ToString(_Campaignid) : "<not set>", _GroupnameHasValue ? Convert.ToString(_Groupname) : "<not set>");
+            return string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "[TransitionCampaignParametersDataContract: Campaignid='{0}', Groupname='{1}']", _CampaignidHasValue ? Convert.ToString(_Campaignid) : "<not set>", _GroupnameHasValue ? Convert.ToString(_Groupname) : "<not set>");
         }
 
         private static readonly Dictionary<string, Func<IDictionary<string, object>, TransitionCampaignParametersDataContract>> _SubtypeFactories = new Dictionary<string, Func<IDictionary<string, object>, TransitionCampaignParametersDataContract>>();

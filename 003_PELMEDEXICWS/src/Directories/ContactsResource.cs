@@ -3,11 +3,11 @@
 namespace PELMEDEX.ICWS.Directories
 {
 
-    using System;
-    using System.Collections.Generic;
-    using System.Globalization;
-	using System.Threading;
-	using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+	using global::System.Threading;
+	using global::System.Threading.Tasks;
 	using PELMEDEX.ICWS.Common;
 	using PELMEDEX.WebServices.Core;
 
@@ -131,7 +131,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.Created) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Created) return;
 				handler(Response201);
 			}
 			
@@ -142,7 +142,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.Forbidden) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Forbidden) return;
 				handler(Response403);
 			}
 			
@@ -153,7 +153,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
 				handler(Response400);
 			}
 			
@@ -164,7 +164,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
 				handler(Response401);
 			}
 			
@@ -175,7 +175,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
 				handler(Response410);
 			}
 			
@@ -186,7 +186,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
 				handler(Response500);
 			}
 			
@@ -194,7 +194,7 @@ namespace PELMEDEX.ICWS.Directories
 			/// A status counts as success when it is from 200 to 299 inclusive. For example, 204 is
 			/// success, while 199 and 300 are failures.
 			/// </summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				int s_StatusCodeValue = (int)statusCode;
 				return s_StatusCodeValue >= 200 && s_StatusCodeValue < 300;
@@ -204,7 +204,7 @@ namespace PELMEDEX.ICWS.Directories
 			/// This is independent of the per-code helpers, so a 201 triggers both this handler and
 			/// PerformIfResponseIs201.
 			/// </summary>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -216,7 +216,7 @@ namespace PELMEDEX.ICWS.Directories
 			/// This covers every status outside 2xx, including codes with no dedicated helper, such
 			/// as 404.
 			/// </summary>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -228,15 +228,15 @@ namespace PELMEDEX.ICWS.Directories
 			/// This runs only for codes that have no PerformIfResponseIs helper. The list here must
 			/// stay in step with those helpers, or a code would reach both handlers or neither.
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
-				if (StatusCode == System.Net.HttpStatusCode.Created || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError) return;
+				if (StatusCode == global::System.Net.HttpStatusCode.Created || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError) return;
 				handler(StatusCode);
 			}
 			
-		    public System.Net.HttpStatusCode StatusCode { get; set; }
+		    public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 
 	
@@ -330,7 +330,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.NoContent) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.NoContent) return;
 				handler();
 			}
 			
@@ -341,7 +341,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.Forbidden) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Forbidden) return;
 				handler(Response403);
 			}
 			
@@ -352,7 +352,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
 				handler(Response400);
 			}
 			
@@ -363,7 +363,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
 				handler(Response401);
 			}
 			
@@ -374,7 +374,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
 				handler(Response410);
 			}
 			
@@ -385,17 +385,17 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
 				handler(Response500);
 			}
 			
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				int s_StatusCodeValue = (int)statusCode;
 				return s_StatusCodeValue >= 200 && s_StatusCodeValue < 300;
 			}
 			
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -403,7 +403,7 @@ namespace PELMEDEX.ICWS.Directories
 					handler(StatusCode);
 			}
 			
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -414,15 +414,15 @@ namespace PELMEDEX.ICWS.Directories
 			/// <summary>
 			/// This excludes NoContent instead of Created, because update reports success as 204.
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
-				if (StatusCode == System.Net.HttpStatusCode.NoContent || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError) return;
+				if (StatusCode == global::System.Net.HttpStatusCode.NoContent || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError) return;
 				handler(StatusCode);
 			}
 			
-		    public System.Net.HttpStatusCode StatusCode { get; set; }
+		    public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 
 	
@@ -509,7 +509,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.NoContent) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.NoContent) return;
 				handler();
 			}
 			
@@ -520,7 +520,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.Forbidden) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Forbidden) return;
 				handler(Response403);
 			}
 			
@@ -531,7 +531,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
 				handler(Response400);
 			}
 			
@@ -542,7 +542,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
 				handler(Response401);
 			}
 			
@@ -553,7 +553,7 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
 				handler(Response410);
 			}
 			
@@ -564,17 +564,17 @@ namespace PELMEDEX.ICWS.Directories
 			{
 				if (handler == null)
 					return;
-				if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
 				handler(Response500);
 			}
 			
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				int s_StatusCodeValue = (int)statusCode;
 				return s_StatusCodeValue >= 200 && s_StatusCodeValue < 300;
 			}
 			
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -582,7 +582,7 @@ namespace PELMEDEX.ICWS.Directories
 					handler(StatusCode);
 			}
 			
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -593,15 +593,15 @@ namespace PELMEDEX.ICWS.Directories
 			/// <summary>
 			/// This excludes NoContent instead of Created, because delete reports success as 204.
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
-				if (StatusCode == System.Net.HttpStatusCode.NoContent || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError) return;
+				if (StatusCode == global::System.Net.HttpStatusCode.NoContent || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError) return;
 				handler(StatusCode);
 			}
 			
-		    public System.Net.HttpStatusCode StatusCode { get; set; }
+		    public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 
         /// <summary>

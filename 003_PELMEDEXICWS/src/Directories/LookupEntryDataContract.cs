@@ -578,11 +578,9 @@ namespace PELMEDEX.ICWS.Directories
             }, JsonBuilderOptions.Optional, "LookupEntryDataContract");
             json.SetValue(_IsActivePropertyName, value => IsActive = value, JsonConverters.ToBoolean, JsonBuilderOptions.Optional, "LookupEntryDataContract");
             json.SetValue(_LastNamePropertyName, value => LastName = value, JsonConverters.ToString, JsonBuilderOptions.Optional, "LookupEntryDataContract");
-            // Unlike the other members, lookupEntryType is read with JsonBuilderOptions.Default
-            // rather than Optional, so it is the one of the two fields that parsing treats as
-            // expected in the payload. The enum converter maps the JSON value onto
-            // LookupEntryTypeDataContract; changing the option here changes how a payload without
-            // this key is handled.
+            // lookupEntryType is read with JsonBuilderOptions.Default, which, like Optional, lets
+            // a payload leave the key out. The enum converter maps the JSON value onto
+            // LookupEntryTypeDataContract.
             json.SetValue(_LookupEntryTypePropertyName, value => LookupEntryType = value, JsonSerializedEnumConverters.ToLookupEntryTypeDataContract, JsonBuilderOptions.Default, "LookupEntryDataContract");
             json.SetValue(_MobilePhonePropertyName, value => MobilePhone = value, (object o0) =>
             {

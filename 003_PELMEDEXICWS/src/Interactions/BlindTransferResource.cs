@@ -30,7 +30,7 @@ namespace PELMEDEX.ICWS.Interactions
         /// <param name="requestParameters">Rest API request parameters</param>
         /// <param name="request">ICWS Transfer Parameter data</param>
         /// <returns>Blind Transfer responses</returns>
-        public System.Threading.Tasks.Task<BlindTransferResponses> BlindTransfer(BlindTransferRequestParameters requestParameters, TransferParametersDataContract request)
+        public global::System.Threading.Tasks.Task<BlindTransferResponses> BlindTransfer(BlindTransferRequestParameters requestParameters, TransferParametersDataContract request)
         {
             if (requestParameters == null)
                 throw new ArgumentNullException("requestParameters");
@@ -141,9 +141,9 @@ namespace PELMEDEX.ICWS.Interactions
                         return blindTransferResponses;
                     }
                 },
-                    System.Threading.CancellationToken.None,
-                    System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously,
-                    System.Threading.Tasks.TaskScheduler.Default);
+                    global::System.Threading.CancellationToken.None,
+                    global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously,
+                    global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch (Exception)
             {
@@ -182,7 +182,7 @@ namespace PELMEDEX.ICWS.Interactions
                 // as '/' cannot split a segment. For example, session "a b" and interaction "1/2"
                 // give /icws/a%20b/interactions/1%2F2/blind-transfer.
                 var resource = string.Format(
-                    System.Globalization.CultureInfo.InvariantCulture,
+                    global::System.Globalization.CultureInfo.InvariantCulture,
                     "/icws/{0}/interactions/{1}/blind-transfer",
                     Uri.EscapeDataString(sessionIdText),
                     Uri.EscapeDataString(interactionIdText));

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PELMEDEX.WebServices.Core;
-using PELMEDEX.WebServices.Core.Exceptions;
 
 namespace PELMEDEX.ICWS.Interactions {
     /// <summary>

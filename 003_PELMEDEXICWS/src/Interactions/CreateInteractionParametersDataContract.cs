@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PELMEDEX.WebServices.Core;
-using PELMEDEX.WebServices.Core.Exceptions;
 
 namespace PELMEDEX.ICWS.Interactions {
     /// <summary>

@@ -27,7 +27,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// Throws synchronously for a null argument or a missing session or interaction id;
 		/// transport failures surface only when the returned task is awaited.
 		/// </summary>
-		public System.Threading.Tasks.Task<DisconnectResource.DisconnectResponses> Disconnect(DisconnectResource.DisconnectRequestParameters requestParameters)
+		public global::System.Threading.Tasks.Task<DisconnectResource.DisconnectResponses> Disconnect(DisconnectResource.DisconnectRequestParameters requestParameters)
 		{
 			if (requestParameters == null)
 			{
@@ -44,11 +44,11 @@ namespace PELMEDEX.ICWS.Interactions
 
 				// Build the URI before the headers so a missing session or interaction id throws
 				// before any request is sent.
-				System.Uri target = requestParameters.GetUri(_WebServiceUtility);
+				global::System.Uri target = requestParameters.GetUri(_WebServiceUtility);
 				var headers = requestParameters.GetHeaderParameters(_WebServiceUtility);
 
 				// Disconnect sends no body, so null is passed as the content.
-				System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> responseTask = _WebServiceUtility.CallAsync(
+				global::System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> responseTask = _WebServiceUtility.CallAsync(
 					target, 
 					"POST", 
 					null, 
@@ -172,7 +172,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// Requires both ids to be non-null; an empty string passes and yields an empty path
 			/// segment.
 			/// </summary>
-			internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+			internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 			{
 				string sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
 
@@ -462,7 +462,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// Left at its default of zero when no response was set; zero is neither success nor
 			/// one of the listed cases, so the failure and default handlers both fire.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 	}
 }

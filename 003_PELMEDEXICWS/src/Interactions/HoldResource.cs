@@ -27,7 +27,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// Both arguments must be non-null; a missing session or interaction id also throws here,
 		/// before any request is made.
 		/// </summary>
-		public System.Threading.Tasks.Task<HoldResource.HoldResponses> Hold(HoldResource.HoldRequestParameters requestParameters, HoldParametersDataContract request)
+		public global::System.Threading.Tasks.Task<HoldResource.HoldResponses> Hold(HoldResource.HoldRequestParameters requestParameters, HoldParametersDataContract request)
 		{
 			if (requestParameters == null)
 			{
@@ -50,12 +50,12 @@ namespace PELMEDEX.ICWS.Interactions
 
 				// The URI is built first so missing ids fail before the body is serialized or
 				// sent.
-				System.Uri target = requestParameters.GetUri(_WebServiceUtility);
+				global::System.Uri target = requestParameters.GetUri(_WebServiceUtility);
 				var headers = requestParameters.GetHeaderParameters(_WebServiceUtility);
 
 				// The request body is serialized here on the calling thread, so a serialization
 				// error throws synchronously.
-				System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> responseTask = _WebServiceUtility.CallAsync(
+				global::System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> responseTask = _WebServiceUtility.CallAsync(
 					target, 
 					"POST", 
 					request.SerializeToJson(), 
@@ -175,7 +175,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// <summary>
 			/// An empty interaction id passes the null check and produces an empty path segment.
 			/// </summary>
-			internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+			internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 			{
 				string sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
 
@@ -465,7 +465,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// Zero until a response sets it; zero is treated as a failure and also reaches
 			/// PerformDefault.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 	}
 }

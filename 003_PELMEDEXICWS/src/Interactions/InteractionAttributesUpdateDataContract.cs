@@ -16,7 +16,7 @@ namespace PELMEDEX.ICWS.Interactions
 		private const string _AppendModePropertyName = "appendMode";
 
 		#region Generated Properties
-		private System.Collections.Generic.Dictionary<string, string> _Attributes;
+		private global::System.Collections.Generic.Dictionary<string, string> _Attributes;
 		/// <summary>
 		/// Tracks whether Attributes was assigned at all, so an explicit null can be told apart
 		/// from a value that was never set.
@@ -40,10 +40,10 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Initializes a new instance of the InteractionAttributesUpdateDataContract class.
 		/// </summary>
-		protected InteractionAttributesUpdateDataContract(System.Collections.Generic.IDictionary<String, Object> json) : base(json)
+		protected InteractionAttributesUpdateDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			((System.Collections.Generic.IDictionary<String, Object>)json).SetValue<System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, v => Attributes = v, o0 => JsonConverters.ToDictionary<string>(o0, JsonConverters.ToString), 0, "InteractionAttributesUpdateDataContract");
-			((System.Collections.Generic.IDictionary<String, Object>)json).SetValue<AppendModeDataContract>(_AppendModePropertyName, v => AppendMode = v, JsonSerializedEnumConverters.ToAppendModeDataContract, (JsonBuilderOptions)1, "InteractionAttributesUpdateDataContract");
+			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, v => Attributes = v, o0 => JsonConverters.ToDictionary<string>(o0, JsonConverters.ToString), 0, "InteractionAttributesUpdateDataContract");
+			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<AppendModeDataContract>(_AppendModePropertyName, v => AppendMode = v, JsonSerializedEnumConverters.ToAppendModeDataContract, (JsonBuilderOptions)1, "InteractionAttributesUpdateDataContract");
 		}
 
 		#endregion Generated Constructors
@@ -52,7 +52,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Gets and sets the Attributes property.
 		/// </summary>
-		public System.Collections.Generic.Dictionary<string, string> Attributes
+		public global::System.Collections.Generic.Dictionary<string, string> Attributes
 		{
 			get
 			{
@@ -117,7 +117,7 @@ namespace PELMEDEX.ICWS.Interactions
 			base.AddMembers(builder);
 			// The HasValue flag decides whether the member is written; an unset property is left
 			// out of the JSON rather than written as null.
-			builder.AddMember<System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, _Attributes, _AttributesHasValue, (JsonBuilderOptions)0, dict0 => JsonBuilder.SerializeDictionary<string>(dict0, JsonBuilder.SerializeString));
+			builder.AddMember<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, _Attributes, _AttributesHasValue, (JsonBuilderOptions)0, dict0 => JsonBuilder.SerializeDictionary<string>(dict0, JsonBuilder.SerializeString));
 			// AppendMode is written with option 1, unlike the other members here, and is read back
 			// in the constructor with the same option.
 			builder.AddMember<AppendModeDataContract>(_AppendModePropertyName, _AppendMode, _AppendModeHasValue, (JsonBuilderOptions)1, JsonSerializedEnumConverters.Serialize);
@@ -126,7 +126,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Creates the InteractionAttributesUpdateDataContract object from a json string.
 		/// </summary>
-		public static InteractionAttributesUpdateDataContract CreateFromJson(System.String json)
+		public static InteractionAttributesUpdateDataContract CreateFromJson(global::System.String json)
 		{
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
@@ -134,11 +134,11 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Converts the specified JSON value to an instance of this type.
 		/// </summary>
-		public static new InteractionAttributesUpdateDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static new InteractionAttributesUpdateDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			var internalTypeName = json.GetTypeNameOrNull();
 
-			System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionAttributesUpdateDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionAttributesUpdateDataContract> factory;
 
 			// A null or unregistered type name falls back to this class, so parsing never fails
 			// just because the type name is unknown.
@@ -152,11 +152,11 @@ namespace PELMEDEX.ICWS.Interactions
 		/// Starts empty; entries exist only after RegisterSubtype is called, and a later
 		/// registration for the same name replaces the earlier one.
 		/// </summary>
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionAttributesUpdateDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionAttributesUpdateDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionAttributesUpdateDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionAttributesUpdateDataContract>>();
 		/// <summary>
 		/// Sets the factory function to use when constructing a subtype via FromJson. For internal use.
 		/// </summary>
-		public static new void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionAttributesUpdateDataContract> factory)
+		public static new void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionAttributesUpdateDataContract> factory)
 		{
 			// Only this class's table is updated; DataContractBase is not told about the subtype.
 			_SubtypeFactories[typeName] = factory;
@@ -168,7 +168,7 @@ namespace PELMEDEX.ICWS.Interactions
 		public override string ToString()
 		{
 			// Unset members print as "<not set>" so they can be told apart from ones set to null.
-			return string.Format("[InteractionAttributesUpdateDataContract: Attributes='{0}', AppendMode='{1}']", _AttributesHasValue ? System.Convert.ToString(_Attributes) : "<not set>", _AppendModeHasValue ? System.Convert.ToString(_AppendMode) : "<not set>");
+			return string.Format("[InteractionAttributesUpdateDataContract: Attributes='{0}', AppendMode='{1}']", _AttributesHasValue ? global::System.Convert.ToString(_Attributes) : "<not set>", _AppendModeHasValue ? global::System.Convert.ToString(_AppendMode) : "<not set>");
 		}
 
 		#endregion Generated Methods

@@ -17,7 +17,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// Starts empty, and this class assigns no type value, so parsing falls through to this
 		/// class unless something registers a subtype.
 		/// </summary>
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionCreatedDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionCreatedDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionCreatedDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionCreatedDataContract>>();
 
 		#region Generated Properties
 		private string _InteractionId;
@@ -37,9 +37,9 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Initializes a new instance of the InteractionCreatedDataContract class.
 		/// </summary>
-		protected InteractionCreatedDataContract(System.Collections.Generic.IDictionary<String, Object> json) : base(json)
+		protected InteractionCreatedDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			((System.Collections.Generic.IDictionary<String, Object>)json).SetValue<string>(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, 0, "InteractionCreatedDataContract");
+			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<string>(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, 0, "InteractionCreatedDataContract");
 		}
 
 		#endregion Generated Constructors
@@ -89,7 +89,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Creates the InteractionCreatedDataContract object from a json string.
 		/// </summary>
-		public static InteractionCreatedDataContract CreateFromJson(System.String json)
+		public static InteractionCreatedDataContract CreateFromJson(global::System.String json)
 		{
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
@@ -97,11 +97,11 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Converts the specified JSON value to an instance of this type.
 		/// </summary>
-		public static new InteractionCreatedDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static new InteractionCreatedDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			var internalTypeName = json.GetTypeNameOrNull();
 
-			System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionCreatedDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionCreatedDataContract> factory;
 
 			if (internalTypeName != null && _SubtypeFactories.TryGetValue(internalTypeName, out factory))
 				return factory(json);
@@ -112,7 +112,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Sets the factory function to use when constructing a subtype via FromJson. For internal use.
 		/// </summary>
-		public static new void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionCreatedDataContract> factory)
+		public static new void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionCreatedDataContract> factory)
 		{
 			// Unlike the message classes, no base registration follows; this contract derives
 			// straight from DataContractBase.
@@ -124,7 +124,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		public override string ToString()
 		{
-			return string.Format("[InteractionCreatedDataContract: InteractionId='{0}']", _InteractionIdHasValue ? System.Convert.ToString(_InteractionId) : "<not set>");
+			return string.Format("[InteractionCreatedDataContract: InteractionId='{0}']", _InteractionIdHasValue ? global::System.Convert.ToString(_InteractionId) : "<not set>");
 		}
 
 		#endregion Generated Methods

@@ -12,7 +12,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// Wire name for the digit string; it must stay the same in the constructor and AddMembers.
 		/// </summary>
 		private const string _DtmfDigitsPropertyName = "dtmfDigits";
-		private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionDtmfDigitsDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionDtmfDigitsDataContract>>();
+		private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionDtmfDigitsDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionDtmfDigitsDataContract>>();
 
 		#region Generated Properties
 		private string _DtmfDigits;
@@ -35,9 +35,9 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Initializes a new instance of the InteractionDtmfDigitsDataContract class.
 		/// </summary>
-		protected InteractionDtmfDigitsDataContract(System.Collections.Generic.IDictionary<String, Object> json) : base(json)
+		protected InteractionDtmfDigitsDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			((System.Collections.Generic.IDictionary<String, Object>)json).SetValue<string>(_DtmfDigitsPropertyName, v => DtmfDigits = v, JsonConverters.ToString, 0, "InteractionDtmfDigitsDataContract");
+			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<string>(_DtmfDigitsPropertyName, v => DtmfDigits = v, JsonConverters.ToString, 0, "InteractionDtmfDigitsDataContract");
 		}
 
 		#endregion Generated Constructors
@@ -89,7 +89,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Creates the InteractionDtmfDigitsDataContract object from a json string.
 		/// </summary>
-		public static InteractionDtmfDigitsDataContract CreateFromJson(System.String json)
+		public static InteractionDtmfDigitsDataContract CreateFromJson(global::System.String json)
 		{
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
@@ -97,11 +97,11 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Converts the specified JSON value to an instance of this type.
 		/// </summary>
-		public static new InteractionDtmfDigitsDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+		public static new InteractionDtmfDigitsDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
 		{
 			var internalTypeName = json.GetTypeNameOrNull();
 
-			System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionDtmfDigitsDataContract> factory;
+			global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionDtmfDigitsDataContract> factory;
 
 			if (internalTypeName != null && _SubtypeFactories.TryGetValue(internalTypeName, out factory))
 				return factory(json);
@@ -112,7 +112,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// <summary>
 		/// Sets the factory function to use when constructing a subtype via FromJson. For internal use.
 		/// </summary>
-		public static new void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, InteractionDtmfDigitsDataContract> factory)
+		public static new void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, InteractionDtmfDigitsDataContract> factory)
 		{
 			// Only the local table is updated; this type has no message base to forward to.
 			_SubtypeFactories[typeName] = factory;
@@ -123,7 +123,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		public override string ToString()
 		{
-			return string.Format("[InteractionDtmfDigitsDataContract: DtmfDigits='{0}']", _DtmfDigitsHasValue ? System.Convert.ToString(_DtmfDigits) : "<not set>");
+			return string.Format("[InteractionDtmfDigitsDataContract: DtmfDigits='{0}']", _DtmfDigitsHasValue ? global::System.Convert.ToString(_DtmfDigits) : "<not set>");
 		}
 
 		#endregion Generated Methods

@@ -27,7 +27,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// Null arguments and missing ids throw synchronously; transport errors appear only through
 		/// the returned task.
 		/// </summary>
-		public System.Threading.Tasks.Task<InvitePartyResource.InvitePartyResponses> InviteParty(InvitePartyResource.InvitePartyRequestParameters requestParameters, InvitePartyParametersDataContract request)
+		public global::System.Threading.Tasks.Task<InvitePartyResource.InvitePartyResponses> InviteParty(InvitePartyResource.InvitePartyRequestParameters requestParameters, InvitePartyParametersDataContract request)
 		{
 			if (requestParameters == null)
 			{
@@ -46,12 +46,12 @@ namespace PELMEDEX.ICWS.Interactions
 			{
 				var responses = new InvitePartyResource.InvitePartyResponses();
 
-				System.Uri target = requestParameters.GetUri(_WebServiceUtility);
+				global::System.Uri target = requestParameters.GetUri(_WebServiceUtility);
 				var headers = requestParameters.GetHeaderParameters(_WebServiceUtility);
 
 				// Serialization happens before the call, so a serialization failure throws
 				// synchronously instead of faulting the task.
-				System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> responseTask = _WebServiceUtility.CallAsync(
+				global::System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> responseTask = _WebServiceUtility.CallAsync(
 					target, 
 					"POST", 
 					request.SerializeToJson(), 
@@ -143,7 +143,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// </summary>
 			public string InteractionId { get; set; }
 
-			internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+			internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 			{
 				string sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
 
@@ -376,7 +376,7 @@ namespace PELMEDEX.ICWS.Interactions
 				}
 			}
 
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 	}
 }

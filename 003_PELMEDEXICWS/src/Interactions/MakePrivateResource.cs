@@ -278,7 +278,7 @@ namespace PELMEDEX.ICWS.Interactions
                 if (handler == null) { return; }
                 // Only an exact 200 matches. Other 2xx codes reach only PerformOnSuccessResponse
                 // and PerformDefault.
-                if (this.StatusCode != System.Net.HttpStatusCode.OK) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.OK) { return; }
                 handler();
             }
 
@@ -291,7 +291,7 @@ namespace PELMEDEX.ICWS.Interactions
             public void PerformIfResponseIs404(Action<ErrorDataContract> handler)
             {   
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.NotFound) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.NotFound) { return; }
                 // The argument may be null when the 404 response had no body.
                 handler(this.Response404);
             }
@@ -305,7 +305,7 @@ namespace PELMEDEX.ICWS.Interactions
             public void PerformIfResponseIs403(Action<ErrorDataContract> handler)
             {   
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.Forbidden) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Forbidden) { return; }
                 handler(this.Response403);
             }
 
@@ -318,7 +318,7 @@ namespace PELMEDEX.ICWS.Interactions
             public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
             {   
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
                 handler(this.Response400);
             }
 
@@ -331,7 +331,7 @@ namespace PELMEDEX.ICWS.Interactions
             public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
             {   
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
                 handler(this.Response401);
             }
 
@@ -344,7 +344,7 @@ namespace PELMEDEX.ICWS.Interactions
             public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
             {   
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
                 handler(this.Response410);
             }
 
@@ -357,7 +357,7 @@ namespace PELMEDEX.ICWS.Interactions
             public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
             {   
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
                 handler(this.Response500);
             }
 
@@ -402,13 +402,13 @@ namespace PELMEDEX.ICWS.Interactions
                 // that each status goes to exactly one specific-or-default handler.
                 switch(this.StatusCode)
                 {
-                    case System.Net.HttpStatusCode.OK: return;
-                                        case System.Net.HttpStatusCode.NotFound: return;
-                                        case System.Net.HttpStatusCode.Forbidden: return;
-                                        case System.Net.HttpStatusCode.BadRequest: return;
-                                        case System.Net.HttpStatusCode.Unauthorized: return;
-                                        case System.Net.HttpStatusCode.Gone: return;
-                                        case System.Net.HttpStatusCode.InternalServerError: return;
+                    case global::System.Net.HttpStatusCode.OK: return;
+                                        case global::System.Net.HttpStatusCode.NotFound: return;
+                                        case global::System.Net.HttpStatusCode.Forbidden: return;
+                                        case global::System.Net.HttpStatusCode.BadRequest: return;
+                                        case global::System.Net.HttpStatusCode.Unauthorized: return;
+                                        case global::System.Net.HttpStatusCode.Gone: return;
+                                        case global::System.Net.HttpStatusCode.InternalServerError: return;
                                     }
                 // Reached only for statuses with no handler of their own, for example 204 or 409.
                 handler(this.StatusCode);

@@ -140,7 +140,7 @@ namespace PELMEDEX.ICWS.Interactions
 								return response;
 						}
 					}
-				}, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+				}, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
 			}
 			catch (Exception)
 			{
@@ -224,7 +224,7 @@ namespace PELMEDEX.ICWS.Interactions
 
 				// This fires only for exactly 200, not for other 2xx codes such as 204;
 				// PerformOnSuccessResponse covers those.
-				if (this.StatusCode != System.Net.HttpStatusCode.OK)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.OK)
 					return;
 
 				handler();
@@ -241,7 +241,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.NotFound)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.NotFound)
 					return;
 
 				// Response404 may be null when the server sent no body.
@@ -259,7 +259,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.Forbidden)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Forbidden)
 					return;
 
 				handler(Response403);
@@ -276,7 +276,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
 					return;
 
 				handler(Response400);
@@ -293,7 +293,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
 					return;
 
 				handler(Response401);
@@ -310,7 +310,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
 					return;
 
 				handler(Response410);
@@ -327,7 +327,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
 					return;
 
 				handler(Response500);
@@ -337,7 +337,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// This treats the 2xx range as success. For example, 204 counts as success, while 199,
 			/// 302 and 404 do not.
 			/// </summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				var convertedStatusCode = (int)statusCode;
 				return convertedStatusCode >= 200 && convertedStatusCode < 300;
@@ -347,7 +347,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// Performs the provided action with the corresponding response status code in the event of a success HTTP status code.
 			/// </summary>
 			/// <param name="handler">A delegate that represents the action to perform.</param>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -360,7 +360,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// Performs the provided action with the corresponding response status code in the event of a failure HTTP status code.
 			/// </summary>
 			/// <param name="handler">A delegate that represents the action to perform.</param>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				// StatusCode defaults to 0 until the continuation sets it, and 0 counts as failure
 				// here.
@@ -375,7 +375,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// Performs the provided action with the corresponding response status code in the event no other status code applies.
 			/// </summary>
 			/// <param name="handler">A delegate that represents the action to perform.</param>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -385,19 +385,19 @@ namespace PELMEDEX.ICWS.Interactions
 				// codes do not. A new dedicated code must be listed here too.
 				switch (this.StatusCode)
 				{
-					case System.Net.HttpStatusCode.OK:
+					case global::System.Net.HttpStatusCode.OK:
 						break;
-					case System.Net.HttpStatusCode.NotFound:
+					case global::System.Net.HttpStatusCode.NotFound:
 						break;
-					case System.Net.HttpStatusCode.Forbidden:
+					case global::System.Net.HttpStatusCode.Forbidden:
 						break;
-					case System.Net.HttpStatusCode.BadRequest:
+					case global::System.Net.HttpStatusCode.BadRequest:
 						break;
-					case System.Net.HttpStatusCode.Unauthorized:
+					case global::System.Net.HttpStatusCode.Unauthorized:
 						break;
-					case System.Net.HttpStatusCode.Gone:
+					case global::System.Net.HttpStatusCode.Gone:
 						break;
-					case System.Net.HttpStatusCode.InternalServerError:
+					case global::System.Net.HttpStatusCode.InternalServerError:
 						break;
 					default:
 						handler(this.StatusCode);
@@ -408,7 +408,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// <summary>
 			/// Gets or sets the HTTP status code of the response.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 	}
 }

@@ -274,7 +274,7 @@ namespace PELMEDEX.ICWS.Interactions
                 if (handler == null) { return; }
                 // Only an exact 200 matches here. Other 2xx codes are reported only through
                 // PerformOnSuccessResponse and PerformDefault.
-                if (this.StatusCode != System.Net.HttpStatusCode.OK) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.OK) { return; }
                 handler();
             }
 
@@ -287,7 +287,7 @@ namespace PELMEDEX.ICWS.Interactions
             public void PerformIfResponseIs404(Action<ErrorDataContract> handler)
             {   
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.NotFound) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.NotFound) { return; }
                 // The argument may be null when the 404 response had no body.
                 handler(this.Response404);
             }
@@ -301,7 +301,7 @@ namespace PELMEDEX.ICWS.Interactions
             public void PerformIfResponseIs403(Action<ErrorDataContract> handler)
             {   
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.Forbidden) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Forbidden) { return; }
                 handler(this.Response403);
             }
 
@@ -314,7 +314,7 @@ namespace PELMEDEX.ICWS.Interactions
             public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
             {   
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
                 handler(this.Response400);
             }
 
@@ -327,7 +327,7 @@ namespace PELMEDEX.ICWS.Interactions
             public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
             {   
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
                 handler(this.Response401);
             }
 
@@ -340,7 +340,7 @@ namespace PELMEDEX.ICWS.Interactions
             public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
             {   
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
                 handler(this.Response410);
             }
 
@@ -353,7 +353,7 @@ namespace PELMEDEX.ICWS.Interactions
             public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
             {   
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
                 handler(this.Response500);
             }
 
@@ -398,13 +398,13 @@ namespace PELMEDEX.ICWS.Interactions
                 // methods, so that each status reaches exactly one specific-or-default handler.
                 switch(this.StatusCode)
                 {
-                    case System.Net.HttpStatusCode.OK: return;
-                                        case System.Net.HttpStatusCode.NotFound: return;
-                                        case System.Net.HttpStatusCode.Forbidden: return;
-                                        case System.Net.HttpStatusCode.BadRequest: return;
-                                        case System.Net.HttpStatusCode.Unauthorized: return;
-                                        case System.Net.HttpStatusCode.Gone: return;
-                                        case System.Net.HttpStatusCode.InternalServerError: return;
+                    case global::System.Net.HttpStatusCode.OK: return;
+                                        case global::System.Net.HttpStatusCode.NotFound: return;
+                                        case global::System.Net.HttpStatusCode.Forbidden: return;
+                                        case global::System.Net.HttpStatusCode.BadRequest: return;
+                                        case global::System.Net.HttpStatusCode.Unauthorized: return;
+                                        case global::System.Net.HttpStatusCode.Gone: return;
+                                        case global::System.Net.HttpStatusCode.InternalServerError: return;
                                     }
                 // Reached only for statuses with no handler of their own, for example 204 or 409.
                 handler(this.StatusCode);

@@ -138,7 +138,7 @@ namespace PELMEDEX.ICWS.Interactions
 								return response;
 						}
 					}
-				}, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+				}, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
 			}
 			catch (Exception)
 			{
@@ -221,7 +221,7 @@ namespace PELMEDEX.ICWS.Interactions
 					return;
 
 				// This matches only 200 exactly. Use PerformOnSuccessResponse for any 2xx.
-				if (this.StatusCode != System.Net.HttpStatusCode.OK)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.OK)
 					return;
 
 				handler();
@@ -238,7 +238,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.NotFound)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.NotFound)
 					return;
 
 				// Response404 is null if the server's 404 had no body.
@@ -256,7 +256,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.Forbidden)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Forbidden)
 					return;
 
 				handler(Response403);
@@ -273,7 +273,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
 					return;
 
 				handler(Response400);
@@ -290,7 +290,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
 					return;
 
 				handler(Response401);
@@ -307,7 +307,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
 					return;
 
 				handler(Response410);
@@ -324,7 +324,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
 					return;
 
 				handler(Response500);
@@ -333,7 +333,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// <summary>
 			/// Success means 200 through 299 inclusive. For example, 201 passes and 300 does not.
 			/// </summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				var convertedStatusCode = (int)statusCode;
 				return convertedStatusCode >= 200 && convertedStatusCode < 300;
@@ -343,7 +343,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// Performs the provided action with the corresponding response status code in the event of a success HTTP status code.
 			/// </summary>
 			/// <param name="handler">A delegate that represents the action to perform.</param>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -356,7 +356,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// Performs the provided action with the corresponding response status code in the event of a failure HTTP status code.
 			/// </summary>
 			/// <param name="handler">A delegate that represents the action to perform.</param>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				// Before StatusCode is assigned it is 0, which this method reports as a failure.
 				if (handler == null)
@@ -370,7 +370,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// Performs the provided action with the corresponding response status code in the event no other status code applies.
 			/// </summary>
 			/// <param name="handler">A delegate that represents the action to perform.</param>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -380,19 +380,19 @@ namespace PELMEDEX.ICWS.Interactions
 				// requires adding its code here as well.
 				switch (this.StatusCode)
 				{
-					case System.Net.HttpStatusCode.OK:
+					case global::System.Net.HttpStatusCode.OK:
 						break;
-					case System.Net.HttpStatusCode.NotFound:
+					case global::System.Net.HttpStatusCode.NotFound:
 						break;
-					case System.Net.HttpStatusCode.Forbidden:
+					case global::System.Net.HttpStatusCode.Forbidden:
 						break;
-					case System.Net.HttpStatusCode.BadRequest:
+					case global::System.Net.HttpStatusCode.BadRequest:
 						break;
-					case System.Net.HttpStatusCode.Unauthorized:
+					case global::System.Net.HttpStatusCode.Unauthorized:
 						break;
-					case System.Net.HttpStatusCode.Gone:
+					case global::System.Net.HttpStatusCode.Gone:
 						break;
-					case System.Net.HttpStatusCode.InternalServerError:
+					case global::System.Net.HttpStatusCode.InternalServerError:
 						break;
 					default:
 						handler(this.StatusCode);
@@ -403,7 +403,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// <summary>
 			/// Gets or sets the HTTP status code of the response.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 	}
 }

@@ -136,7 +136,7 @@ namespace PELMEDEX.ICWS.Interactions
 								return response;
 						}
 					}
-				}, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+				}, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
 			}
 			catch (Exception)
 			{
@@ -219,7 +219,7 @@ namespace PELMEDEX.ICWS.Interactions
 					return;
 
 				// Only an exact 200 triggers this. Other 2xx codes do not.
-				if (this.StatusCode != System.Net.HttpStatusCode.OK)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.OK)
 					return;
 
 				handler();
@@ -236,7 +236,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.NotFound)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.NotFound)
 					return;
 
 				// This argument is null when the 404 response carried no body.
@@ -254,7 +254,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.Forbidden)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Forbidden)
 					return;
 
 				handler(Response403);
@@ -271,7 +271,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
 					return;
 
 				handler(Response400);
@@ -288,7 +288,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
 					return;
 
 				handler(Response401);
@@ -305,7 +305,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
 					return;
 
 				handler(Response410);
@@ -322,7 +322,7 @@ namespace PELMEDEX.ICWS.Interactions
 				if (handler == null)
 					return;
 
-				if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
 					return;
 
 				handler(Response500);
@@ -331,7 +331,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// <summary>
 			/// The 2xx range counts as success. For example, 299 passes and 300 fails.
 			/// </summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				var convertedStatusCode = (int)statusCode;
 				return convertedStatusCode >= 200 && convertedStatusCode < 300;
@@ -341,7 +341,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// Performs the provided action with the corresponding response status code in the event of a success HTTP status code.
 			/// </summary>
 			/// <param name="handler">A delegate that represents the action to perform.</param>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -354,7 +354,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// Performs the provided action with the corresponding response status code in the event of a failure HTTP status code.
 			/// </summary>
 			/// <param name="handler">A delegate that represents the action to perform.</param>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				// StatusCode is 0 before assignment, and that value is treated as failure.
 				if (handler == null)
@@ -368,7 +368,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// Performs the provided action with the corresponding response status code in the event no other status code applies.
 			/// </summary>
 			/// <param name="handler">A delegate that represents the action to perform.</param>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -377,19 +377,19 @@ namespace PELMEDEX.ICWS.Interactions
 				// given its own method must also be added to this switch, or both will fire.
 				switch (this.StatusCode)
 				{
-					case System.Net.HttpStatusCode.OK:
+					case global::System.Net.HttpStatusCode.OK:
 						break;
-					case System.Net.HttpStatusCode.NotFound:
+					case global::System.Net.HttpStatusCode.NotFound:
 						break;
-					case System.Net.HttpStatusCode.Forbidden:
+					case global::System.Net.HttpStatusCode.Forbidden:
 						break;
-					case System.Net.HttpStatusCode.BadRequest:
+					case global::System.Net.HttpStatusCode.BadRequest:
 						break;
-					case System.Net.HttpStatusCode.Unauthorized:
+					case global::System.Net.HttpStatusCode.Unauthorized:
 						break;
-					case System.Net.HttpStatusCode.Gone:
+					case global::System.Net.HttpStatusCode.Gone:
 						break;
-					case System.Net.HttpStatusCode.InternalServerError:
+					case global::System.Net.HttpStatusCode.InternalServerError:
 						break;
 					default:
 						handler(this.StatusCode);
@@ -400,7 +400,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// <summary>
 			/// Gets or sets the HTTP status code of the response.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 	}
 }

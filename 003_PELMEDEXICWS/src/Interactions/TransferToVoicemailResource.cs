@@ -28,7 +28,7 @@ namespace PELMEDEX.ICWS.Interactions
         /// <param name="requestParameters">Rest API request parameters</param>
         /// <param name="request">ICWS Transfer Parameter data</param>
         /// <returns>Transfer To Voicemail responses </returns>
-        public System.Threading.Tasks.Task<TransferToVoicemailResponses> TransferToVoicemail(TransferToVoicemailRequestParameters requestParameters, TransferParametersDataContract request)
+        public global::System.Threading.Tasks.Task<TransferToVoicemailResponses> TransferToVoicemail(TransferToVoicemailRequestParameters requestParameters, TransferParametersDataContract request)
         {
             if (requestParameters == null)
                 throw new ArgumentNullException("requestParameters");
@@ -137,9 +137,9 @@ namespace PELMEDEX.ICWS.Interactions
                         return transferToVoicemailResponses;
                     }
                 },
-                    System.Threading.CancellationToken.None,
-                    System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously,
-                    System.Threading.Tasks.TaskScheduler.Default);
+                    global::System.Threading.CancellationToken.None,
+                    global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously,
+                    global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch (Exception)
             {
@@ -178,7 +178,7 @@ namespace PELMEDEX.ICWS.Interactions
                 // cannot split a segment. For example, interaction "1/2" becomes 1%2F2 in
                 // /icws/{session}/interactions/1%2F2/transfer-to-voicemail.
                 var resource = string.Format(
-                    System.Globalization.CultureInfo.InvariantCulture,
+                    global::System.Globalization.CultureInfo.InvariantCulture,
                     "/icws/{0}/interactions/{1}/transfer-to-voicemail",
                     Uri.EscapeDataString(sessionIdText),
                     Uri.EscapeDataString(interactionIdText));

@@ -24,11 +24,11 @@ namespace PELMEDEX.ICWS.Ipa
         /// Reads "defId" through the DefId setter, which also marks it as set. The converter is a
         /// plain string conversion with no null-omission option.
         /// </summary>
-        protected BaseTypeDefDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected BaseTypeDefDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             Action<string> converted = null;
-            DictionaryExtensions.SetValue((System.Collections.Generic.IDictionary<string, object>)json, _DefIdPropertyName, converted = (string v) => this.DefId = v, JsonConverters.ToString, JsonBuilderOptions.None, "BaseTypeDefDataContract");
+            DictionaryExtensions.SetValue((global::System.Collections.Generic.IDictionary<string, object>)json, _DefIdPropertyName, converted = (string v) => this.DefId = v, JsonConverters.ToString, JsonBuilderOptions.None, "BaseTypeDefDataContract");
         }
         #endregion
 
@@ -48,17 +48,17 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static BaseTypeDefDataContract CreateFromJson(string json)
         {
-            return BaseTypeDefDataContract.ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return BaseTypeDefDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// The type name is looked up before building anything. Unknown or absent names produce a
         /// plain BaseTypeDefDataContract holding only the base fields and DefId.
         /// </summary>
-        public static BaseTypeDefDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static BaseTypeDefDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             string typeName = DictionaryExtensions.GetTypeNameOrNull(json);
-            Func<System.Collections.Generic.IDictionary<string, object>, BaseTypeDefDataContract> factory;
+            Func<global::System.Collections.Generic.IDictionary<string, object>, BaseTypeDefDataContract> factory;
             if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
             {
                 return factory(json);
@@ -70,7 +70,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// This registry is not forwarded to the base, unlike the property-value and collection
         /// contracts. A later registration under the same name replaces the built-in factory.
         /// </summary>
-        public static void RegisterSubtype(string typeName, Func<System.Collections.Generic.IDictionary<string, object>, BaseTypeDefDataContract> factory)
+        public static void RegisterSubtype(string typeName, Func<global::System.Collections.Generic.IDictionary<string, object>, BaseTypeDefDataContract> factory)
         {
             BaseTypeDefDataContract._SubtypeFactories[typeName] = factory;
         }
@@ -122,7 +122,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// These are the built-in type-definition subtypes keyed by their type identifier, filled
         /// on first use of the class.
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BaseTypeDefDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BaseTypeDefDataContract>>{
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BaseTypeDefDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, BaseTypeDefDataContract>>{
         { "urn:pelmedex.com:ipa:booleanTypeDef", delegate(global::System.Collections.Generic.IDictionary<string, object> json) { return BooleanTypeDefDataContract.ConvertFromJson(json); } },
         { "urn:pelmedex.com:ipa:complexTypeDef", delegate(global::System.Collections.Generic.IDictionary<string, object> json) { return ComplexTypeDefDataContract.ConvertFromJson(json); } },
         { "urn:pelmedex.com:ipa:currencyTypeDef", delegate(global::System.Collections.Generic.IDictionary<string, object> json) { return CurrencyTypeDefDataContract.ConvertFromJson(json); } },

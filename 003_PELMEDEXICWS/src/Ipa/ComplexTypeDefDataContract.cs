@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Ipa
 {
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
 
     public class ComplexTypeDefDataContract : BaseTypeDefDataContract, ISpgPropsForDefinitions
     {

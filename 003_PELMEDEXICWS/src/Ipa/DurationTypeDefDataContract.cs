@@ -2,8 +2,8 @@ namespace PELMEDEX.ICWS.Ipa
 {
 	using PELMEDEX.WebServices.Core;
 
-	using System;
-	using System.Collections.Generic;
+	using global::System;
+	using global::System.Collections.Generic;
 
 	/// <summary>
 	/// Matches the DurationTypeDefDataContract defined in basedt.schema.json.

@@ -1,5 +1,5 @@
-using DataContractAttribute = PELMEDEX.WebServices.Core.DataContractAttribute;
-using DataMemberAttribute = PELMEDEX.WebServices.Core.DataMemberAttribute;
+using DataContractAttribute = System.Runtime.Serialization.DataContractAttribute;
+using DataMemberAttribute = System.Runtime.Serialization.DataMemberAttribute;
 using JsonBuilder = PELMEDEX.WebServices.Core.JsonBuilder;
 using JsonParser = PELMEDEX.WebServices.Core.JsonParser;
 using JsonConverters = PELMEDEX.WebServices.Core.JsonConverters;

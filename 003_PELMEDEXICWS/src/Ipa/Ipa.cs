@@ -277,24 +277,9 @@ namespace PELMEDEX.ICWS.Ipa
         string UniqueId { get; set; }
     }
 
-    public interface ISpgValForBooleanSing
-    {
-        bool? Val { get; set; }
-    }
-
     public interface ISpgValForComplexPropDefInitialValuesItem
     {
         ComplexValueForPropDefCollInitialItemDataContract Val { get; set; }
-    }
-
-    public interface ISpgValForComplexSing
-    {
-        ComplexValueDataContract Val { get; set; }
-    }
-
-    public interface ISpgValForCurrencySing
-    {
-        CurrencyValueDataContract Val { get; set; }
     }
 
     public interface ISpgValForMailboxSing
@@ -302,11 +287,6 @@ namespace PELMEDEX.ICWS.Ipa
         MailboxValueDataContract Val { get; set; }
     }
     
-    public interface ISpgValForStringSing
-    {
-        string Val { get; set; }
-    }
-
     public interface ISpgValForUserQueueSing
     {
         UserQueueValueDataContract Val { get; set; }

@@ -123,17 +123,17 @@ namespace PELMEDEX.ICWS.Ipa
         protected PageStyleDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
-            ((json).SetValue(_BackgroundBrushPropertyName, value => BackgroundBrush = value, o => PELMEDEX.WebServices.Core.JsonConverters.ToObject<PageBrushDataContract>(o, PageBrushDataContract.ConvertFromJson), JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract"));
-            ((json).SetValue(_BorderBrushPropertyName, value => BorderBrush = value, o => PELMEDEX.WebServices.Core.JsonConverters.ToObject<PageBrushDataContract>(o, PageBrushDataContract.ConvertFromJson), JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract"));
-            ((json).SetValue(_BorderThicknessPropertyName, value => BorderThickness = value, PELMEDEX.WebServices.Core.JsonConverters.ToNullableDouble, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract"));
-            ((json).SetValue(_FontFamilyPropertyName, value => FontFamily = value, PELMEDEX.WebServices.Core.JsonConverters.ToString, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract"));
-            ((json).SetValue(_FontSizePropertyName, value => FontSize = value, PELMEDEX.WebServices.Core.JsonConverters.ToNullableDouble, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract"));
-            ((json).SetValue(_ForegroundBrushPropertyName, value => ForegroundBrush = value, o => PELMEDEX.WebServices.Core.JsonConverters.ToObject<PageBrushDataContract>(o, PageBrushDataContract.ConvertFromJson), JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract"));
-            ((json).SetValue(_IsBoldPropertyName, value => IsBold = value, PELMEDEX.WebServices.Core.JsonConverters.ToNullableBoolean, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract"));
-            ((json).SetValue(_IsItalicPropertyName, value => IsItalic = value, PELMEDEX.WebServices.Core.JsonConverters.ToNullableBoolean, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract"));
-            ((json).SetValue(_IsUnderlinePropertyName, value => IsUnderline = value, PELMEDEX.WebServices.Core.JsonConverters.ToNullableBoolean, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract"));
-            ((json).SetValue(_IsStrikethroughPropertyName, value => IsStrikethrough = value, PELMEDEX.WebServices.Core.JsonConverters.ToNullableBoolean, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract"));
-            ((json).SetValue(_TextAlignmentPropertyName, value => TextAlignment = value, PELMEDEX.WebServices.Core.JsonConverters.ToString, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract"));
+            (json).SetValue(_BackgroundBrushPropertyName, value => BackgroundBrush = value, o => PELMEDEX.WebServices.Core.JsonConverters.ToObject<PageBrushDataContract>(o, PageBrushDataContract.ConvertFromJson), JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract");
+            (json).SetValue(_BorderBrushPropertyName, value => BorderBrush = value, o => PELMEDEX.WebServices.Core.JsonConverters.ToObject<PageBrushDataContract>(o, PageBrushDataContract.ConvertFromJson), JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract");
+            (json).SetValue(_BorderThicknessPropertyName, value => BorderThickness = value, PELMEDEX.WebServices.Core.JsonConverters.ToNullableDouble, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract");
+            (json).SetValue(_FontFamilyPropertyName, value => FontFamily = value, PELMEDEX.WebServices.Core.JsonConverters.ToString, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract");
+            (json).SetValue(_FontSizePropertyName, value => FontSize = value, PELMEDEX.WebServices.Core.JsonConverters.ToNullableDouble, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract");
+            (json).SetValue(_ForegroundBrushPropertyName, value => ForegroundBrush = value, o => PELMEDEX.WebServices.Core.JsonConverters.ToObject<PageBrushDataContract>(o, PageBrushDataContract.ConvertFromJson), JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract");
+            (json).SetValue(_IsBoldPropertyName, value => IsBold = value, PELMEDEX.WebServices.Core.JsonConverters.ToNullableBoolean, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract");
+            (json).SetValue(_IsItalicPropertyName, value => IsItalic = value, PELMEDEX.WebServices.Core.JsonConverters.ToNullableBoolean, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract");
+            (json).SetValue(_IsUnderlinePropertyName, value => IsUnderline = value, PELMEDEX.WebServices.Core.JsonConverters.ToNullableBoolean, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract");
+            (json).SetValue(_IsStrikethroughPropertyName, value => IsStrikethrough = value, PELMEDEX.WebServices.Core.JsonConverters.ToNullableBoolean, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract");
+            (json).SetValue(_TextAlignmentPropertyName, value => TextAlignment = value, PELMEDEX.WebServices.Core.JsonConverters.ToString, JsonBuilderOptions.IncludeWhenNull, "PageStyleDataContract");
         }
 
         #endregion

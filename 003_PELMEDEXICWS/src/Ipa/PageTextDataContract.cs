@@ -60,8 +60,8 @@ namespace PELMEDEX.ICWS.Ipa
         protected PageTextDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
-            ((json).SetValue(_TextFieldNamePropertyName, value => TextFieldName = value, PELMEDEX.WebServices.Core.JsonConverters.ToString, JsonBuilderOptions.IncludeAlways, "PageTextDataContract"));
-            ((json).SetValue(_TextFieldValuePropertyName, value => TextFieldValue = value, PELMEDEX.WebServices.Core.JsonConverters.ToString, JsonBuilderOptions.IncludeAlways, "PageTextDataContract"));
+            (json).SetValue(_TextFieldNamePropertyName, value => TextFieldName = value, PELMEDEX.WebServices.Core.JsonConverters.ToString, JsonBuilderOptions.IncludeAlways, "PageTextDataContract");
+            (json).SetValue(_TextFieldValuePropertyName, value => TextFieldValue = value, PELMEDEX.WebServices.Core.JsonConverters.ToString, JsonBuilderOptions.IncludeAlways, "PageTextDataContract");
         }
 
         #endregion

@@ -30,8 +30,8 @@ namespace PELMEDEX.ICWS.Journeymap
         {
             // Assigning through the property setter marks the field as set, so a parsed address is
             // written back out even when its value is null.
-            json.SetValue(_AddressPropertyName, v => Address = v, o => JsonConverters.ToObject<AddressDataContract>(o, AddressDataContract.ConvertFromJson), name: "EditableAddressDataContract");
-            json.SetValue(_AddressIdPropertyName, v => AddressId = v, JsonConverters.ToString, name: "EditableAddressDataContract");
+            json.SetValue(_AddressPropertyName, v => Address = v, o => JsonConverters.ToObject<AddressDataContract>(o, AddressDataContract.ConvertFromJson), contractName: "EditableAddressDataContract");
+            json.SetValue(_AddressIdPropertyName, v => AddressId = v, JsonConverters.ToString, contractName: "EditableAddressDataContract");
         }
 
         private AddressDataContract _Address;
@@ -91,8 +91,8 @@ namespace PELMEDEX.ICWS.Journeymap
             base.AddMembers(builder);
             // An unset address is skipped rather than sent as null, which lets a caller
             // distinguish "not supplied" from "set to null".
-            builder.AddMember<AddressDataContract>(_AddressPropertyName, _Address, _AddressHasValue, members: JsonBuilder.SerializeDataContract);
-            builder.AddMember<string>(_AddressIdPropertyName, _AddressId, _AddressIdHasValue, members: JsonBuilder.SerializeString);
+            builder.AddMember<AddressDataContract>(_AddressPropertyName, _Address, _AddressHasValue, serializer: JsonBuilder.SerializeDataContract);
+            builder.AddMember<string>(_AddressIdPropertyName, _AddressId, _AddressIdHasValue, serializer: JsonBuilder.SerializeString);
         }
 
         /// <summary>

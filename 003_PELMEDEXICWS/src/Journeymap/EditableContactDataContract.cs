@@ -30,8 +30,8 @@ namespace PELMEDEX.ICWS.Journeymap
         {
             // Assigning through the property setter marks the field as set, so a parsed contact is
             // written back out even when its value is null.
-            json.SetValue(_ContactPropertyName, v => Contact = v, o => JsonConverters.ToObject<ContactDataContract>(o, ContactDataContract.ConvertFromJson), name: "EditableContactDataContract");
-            json.SetValue(_ContactIdPropertyName, v => ContactId = v, JsonConverters.ToString, name: "EditableContactDataContract");
+            json.SetValue(_ContactPropertyName, v => Contact = v, o => JsonConverters.ToObject<ContactDataContract>(o, ContactDataContract.ConvertFromJson), contractName: "EditableContactDataContract");
+            json.SetValue(_ContactIdPropertyName, v => ContactId = v, JsonConverters.ToString, contractName: "EditableContactDataContract");
         }
 
         private ContactDataContract _Contact;
@@ -91,8 +91,8 @@ namespace PELMEDEX.ICWS.Journeymap
             base.AddMembers(builder);
             // An unset contact is skipped rather than sent as null, which lets a caller
             // distinguish "not supplied" from "set to null".
-            builder.AddMember<ContactDataContract>(_ContactPropertyName, _Contact, _ContactHasValue, members: JsonBuilder.SerializeDataContract);
-            builder.AddMember<string>(_ContactIdPropertyName, _ContactId, _ContactIdHasValue, members: JsonBuilder.SerializeString);
+            builder.AddMember<ContactDataContract>(_ContactPropertyName, _Contact, _ContactHasValue, serializer: JsonBuilder.SerializeDataContract);
+            builder.AddMember<string>(_ContactIdPropertyName, _ContactId, _ContactIdHasValue, serializer: JsonBuilder.SerializeString);
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 
 using PELMEDEX.WebServices.Core;
-using PELMEDEX.WebServices.Core.Attributes;
 
 namespace PELMEDEX.ICWS.Journeymap
 {

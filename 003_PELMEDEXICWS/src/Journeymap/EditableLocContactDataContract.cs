@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using PELMEDEX.WebServices.Core;
-using PELMEDEX.WebServices.Core.Attributes;
 
 namespace PELMEDEX.ICWS.Journeymap
 {

@@ -45,7 +45,7 @@ namespace PELMEDEX.ICWS.Journeymap
         /// </summary>
         /// <param name="json">A .Net dictionary object populated with values that represent a deserialized instance
         /// of this data contract.</param>
-        protected EditableOrgContactDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected EditableOrgContactDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             // Each SetValue call reads one named member from the parsed dictionary and routes it

@@ -81,7 +81,7 @@ namespace PELMEDEX.ICWS.Journeymap
         /// </summary>
         /// <param name="json">A .Net dictionary object populated with values that represent a deserialized instance
         /// of this data contract.</param>
-        protected EditableOrgEntryDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected EditableOrgEntryDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             json.SetValue(_OrganizationPropertyName,

@@ -44,7 +44,7 @@ namespace PELMEDEX.ICWS.Journeymap
         /// </summary>
         /// <param name="json">A .Net dictionary object populated with values that represent a deserialized instance
         /// of this data contract.</param>
-        protected EditableOrgLocationInfoDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected EditableOrgLocationInfoDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             // The location is converted through LocationInfoDataContract.ConvertFromJson, so

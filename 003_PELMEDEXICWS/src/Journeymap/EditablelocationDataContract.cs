@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PELMEDEX.WebServices.Core;
-using PELMEDEX.WebServices.Core.Serialization;
 
 
 namespace PELMEDEX.ICWS.Journeymap

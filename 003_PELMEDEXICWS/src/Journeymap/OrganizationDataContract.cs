@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Journeymap
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
     
     /// <summary>
@@ -70,7 +70,7 @@ namespace PELMEDEX.ICWS.Journeymap
         
         private bool _VersionHasValue;
         
-        private System.Collections.Generic.List<AttributeDataContract> _OrganizationAttribute;
+        private global::System.Collections.Generic.List<AttributeDataContract> _OrganizationAttribute;
         
         private bool _OrganizationAttributeHasValue;
         
@@ -270,7 +270,7 @@ namespace PELMEDEX.ICWS.Journeymap
             }
         }
         
-        public System.Collections.Generic.List<AttributeDataContract> OrganizationAttribute
+        public global::System.Collections.Generic.List<AttributeDataContract> OrganizationAttribute
         {
             get
             {

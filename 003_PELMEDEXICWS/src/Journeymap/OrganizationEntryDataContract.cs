@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Journeymap
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
     
     /// <summary>
@@ -22,11 +22,11 @@ namespace PELMEDEX.ICWS.Journeymap
         
         private bool _OrganizationHasValue;
         
-        private System.Collections.Generic.List<OrganizationContactDataContract> _OrganizationContactDetails;
+        private global::System.Collections.Generic.List<OrganizationContactDataContract> _OrganizationContactDetails;
         
         private bool _OrganizationContactDetailsHasValue;
         
-        private System.Collections.Generic.List<LocationDataContract> _Locations;
+        private global::System.Collections.Generic.List<LocationDataContract> _Locations;
         
         private bool _LocationsHasValue;
         
@@ -72,7 +72,7 @@ namespace PELMEDEX.ICWS.Journeymap
             }
         }
         
-        public System.Collections.Generic.List<OrganizationContactDataContract> OrganizationContactDetails
+        public global::System.Collections.Generic.List<OrganizationContactDataContract> OrganizationContactDetails
         {
             get
             {
@@ -93,7 +93,7 @@ namespace PELMEDEX.ICWS.Journeymap
             }
         }
         
-        public System.Collections.Generic.List<LocationDataContract> Locations
+        public global::System.Collections.Generic.List<LocationDataContract> Locations
         {
             get
             {

@@ -1,13 +1,13 @@
 namespace PELMEDEX.ICWS.Journeymap
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Linq;
-    using System.Net;
-    using System.Text;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Linq;
+    using global::System.Net;
+    using global::System.Text;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
     using PELMEDEX.ICWS.Common;
     using PELMEDEX.WebServices.Core;
 
@@ -767,7 +767,7 @@ namespace PELMEDEX.ICWS.Journeymap
         /// This runs in addition to any matching PerformIfResponseIs handler. It does not replace
         /// it.
         /// </summary>
-        public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+        public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
         {
             if (handler == null)
             {
@@ -783,7 +783,7 @@ namespace PELMEDEX.ICWS.Journeymap
         /// This covers every status outside 200 to 299, including typed errors such as 400 and
         /// statuses the switch does not handle.
         /// </summary>
-        public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+        public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
         {
             if (handler == null)
             {
@@ -795,7 +795,7 @@ namespace PELMEDEX.ICWS.Journeymap
             }
         }
         
-        public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+        public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
         {
             if (handler == null)
             {
@@ -1041,7 +1041,7 @@ namespace PELMEDEX.ICWS.Journeymap
             return (statusCodeInt >= 200 && statusCodeInt < 300);
         }       
         
-        public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+        public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
         {
             if (handler == null)
             {
@@ -1053,7 +1053,7 @@ namespace PELMEDEX.ICWS.Journeymap
             }
         }
         
-        public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+        public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
         {
             if (handler == null)
             {
@@ -1065,7 +1065,7 @@ namespace PELMEDEX.ICWS.Journeymap
             }
         }
         
-        public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+        public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
         {
             if (handler == null)
             {
@@ -1285,7 +1285,7 @@ namespace PELMEDEX.ICWS.Journeymap
             return (statusCodeInt >= 200 && statusCodeInt < 300);
         }       
         
-        public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+        public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
         {
             if (handler == null)
             {
@@ -1297,7 +1297,7 @@ namespace PELMEDEX.ICWS.Journeymap
             }
         }
         
-        public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+        public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
         {
             if (handler == null)
             {
@@ -1309,7 +1309,7 @@ namespace PELMEDEX.ICWS.Journeymap
             }
         }
         
-        public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+        public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
         {
             if (handler == null)
             {
@@ -1533,7 +1533,7 @@ namespace PELMEDEX.ICWS.Journeymap
             return (statusCodeInt >= 200 && statusCodeInt < 300);
         }       
         
-        public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+        public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
         {
             if (handler == null)
             {
@@ -1545,7 +1545,7 @@ namespace PELMEDEX.ICWS.Journeymap
             }
         }
         
-        public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+        public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
         {
             if (handler == null)
             {
@@ -1557,7 +1557,7 @@ namespace PELMEDEX.ICWS.Journeymap
             }
         }
         
-        public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+        public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
         {
             if (handler == null)
             {

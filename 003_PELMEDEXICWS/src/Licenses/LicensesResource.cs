@@ -5,7 +5,6 @@ using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using PELMEDEX.ICWS.Common;
-using PELMEDEX.ICWS.Types.Conversion;
 using PELMEDEX.WebServices.Core;
 
 namespace PELMEDEX.ICWS.Licenses

@@ -43,7 +43,7 @@ namespace PELMEDEX.ICWS.Messaging
 
                 var uri = requestParameters.GetUri(_WebServiceUtility);
                 var headers = requestParameters.GetHeaderParameters(_WebServiceUtility);
-                // GET sends no body and, unlike the POST calls, no CSRF token header.
+                // GET sends no body.
                 var task = _WebServiceUtility.CallAsync(uri, "GET", null, headers);
 
                 // The continuation always runs; ExecuteSynchronously with the default scheduler
@@ -190,6 +190,11 @@ namespace PELMEDEX.ICWS.Messaging
             internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
             {
                 IDictionary<string, object> headerParams = new Dictionary<string, object>();
+                var pelmedex_ICWS_CSRF_TokenValue = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
+                if (pelmedex_ICWS_CSRF_TokenValue != null)
+                {
+                    headerParams["PELMEDEX-ICWS-CSRF-Token"] = pelmedex_ICWS_CSRF_TokenValue;
+                }
                 var cookieValue = webServiceUtility.GetSessionParameter("Cookie") as string;
                 if (cookieValue != null)
                 {

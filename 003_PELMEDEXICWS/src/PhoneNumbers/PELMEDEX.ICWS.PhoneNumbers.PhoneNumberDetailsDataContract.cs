@@ -2,7 +2,7 @@ namespace PELMEDEX.ICWS.PhoneNumbers
 {
 	using PELMEDEX.WebServices.Core;
 	using System;
-	using System.Collections.Generic;
+	using global::System.Collections.Generic;
 	
 	
 	/// <summary>
@@ -110,45 +110,45 @@ namespace PELMEDEX.ICWS.PhoneNumbers
 		protected PhoneNumberDetailsDataContract(IDictionary<string, object> json) : 
 				base(json)
 		{
-			json.SetValue<System.Boolean>(_AutoDialExtensionPropertyName, delegate(bool v)
+			json.SetValue<global::System.Boolean>(_AutoDialExtensionPropertyName, delegate(bool v)
 			{
 				this.AutoDialExtension = v;
 			}, JsonConverters.ToBoolean, JsonBuilderOptions.None, "PhoneNumberDetailsDataContract");
 			// Classifications, editBase, extension and queueName use ThrowIfPresentButNull, so
 			// these four keys may be absent but not given as JSON null; the other fields use None.
-			json.SetValue<System.Collections.Generic.List<string>>(_ClassificationsPropertyName, delegate(global::System.Collections.Generic.List<string> v)
+			json.SetValue<global::System.Collections.Generic.List<string>>(_ClassificationsPropertyName, delegate(global::System.Collections.Generic.List<string> v)
 			{
 				this.Classifications = v;
-			}, (object o0) => JsonConverters.ToList<System.String>(o0, JsonConverters.ToString), JsonBuilderOptions.ThrowIfPresentButNull, "PhoneNumberDetailsDataContract");
-			json.SetValue<System.String>(_DefaultClassificationPropertyName, delegate(string v)
+			}, (object o0) => JsonConverters.ToList<global::System.String>(o0, JsonConverters.ToString), JsonBuilderOptions.ThrowIfPresentButNull, "PhoneNumberDetailsDataContract");
+			json.SetValue<global::System.String>(_DefaultClassificationPropertyName, delegate(string v)
 			{
 				this.DefaultClassification = v;
 			}, JsonConverters.ToString, JsonBuilderOptions.None, "PhoneNumberDetailsDataContract");
-			json.SetValue<System.Boolean>(_DialCapablePropertyName, delegate(bool v)
+			json.SetValue<global::System.Boolean>(_DialCapablePropertyName, delegate(bool v)
 			{
 				this.DialCapable = v;
 			}, JsonConverters.ToBoolean, JsonBuilderOptions.None, "PhoneNumberDetailsDataContract");
-			json.SetValue<System.String>(_DisplayTextPropertyName, delegate(string v)
+			json.SetValue<global::System.String>(_DisplayTextPropertyName, delegate(string v)
 			{
 				this.DisplayText = v;
 			}, JsonConverters.ToString, JsonBuilderOptions.None, "PhoneNumberDetailsDataContract");
-			json.SetValue<System.String>(_EditBasePropertyName, delegate(string v)
+			json.SetValue<global::System.String>(_EditBasePropertyName, delegate(string v)
 			{
 				this.EditBase = v;
 			}, JsonConverters.ToString, JsonBuilderOptions.ThrowIfPresentButNull, "PhoneNumberDetailsDataContract");
-			json.SetValue<System.String>(_ExtensionPropertyName, delegate(string v)
+			json.SetValue<global::System.String>(_ExtensionPropertyName, delegate(string v)
 			{
 				this.Extension = v;
 			}, JsonConverters.ToString, JsonBuilderOptions.ThrowIfPresentButNull, "PhoneNumberDetailsDataContract");
-			json.SetValue<System.Boolean>(_InternalPropertyName, delegate(bool v)
+			json.SetValue<global::System.Boolean>(_InternalPropertyName, delegate(bool v)
 			{
 				this.Internal = v;
 			}, JsonConverters.ToBoolean, JsonBuilderOptions.None, "PhoneNumberDetailsDataContract");
-			json.SetValue<System.String>(_NormalizedTextPropertyName, delegate(string v)
+			json.SetValue<global::System.String>(_NormalizedTextPropertyName, delegate(string v)
 			{
 				this.NormalizedText = v;
 			}, JsonConverters.ToString, JsonBuilderOptions.None, "PhoneNumberDetailsDataContract");
-			json.SetValue<System.String>(_QueueNamePropertyName, delegate(string v)
+			json.SetValue<global::System.String>(_QueueNamePropertyName, delegate(string v)
 			{
 				this.QueueName = v;
 			}, JsonConverters.ToString, JsonBuilderOptions.ThrowIfPresentButNull, "PhoneNumberDetailsDataContract");
@@ -158,11 +158,11 @@ namespace PELMEDEX.ICWS.PhoneNumbers
 			{
 				this.QueueType = v;
 			}, JsonSerializedEnumConverters.ToQueueTypeDataContract, JsonBuilderOptions.None, "PhoneNumberDetailsDataContract");
-			json.SetValue<System.String>(_RawTextPropertyName, delegate(string v)
+			json.SetValue<global::System.String>(_RawTextPropertyName, delegate(string v)
 			{
 				this.RawText = v;
 			}, JsonConverters.ToString, JsonBuilderOptions.None, "PhoneNumberDetailsDataContract");
-			json.SetValue<System.Boolean>(_VoicemailCapablePropertyName, delegate(bool v)
+			json.SetValue<global::System.Boolean>(_VoicemailCapablePropertyName, delegate(bool v)
 			{
 				this.VoicemailCapable = v;
 			}, JsonConverters.ToBoolean, JsonBuilderOptions.None, "PhoneNumberDetailsDataContract");
@@ -195,7 +195,7 @@ namespace PELMEDEX.ICWS.PhoneNumbers
 		/// The list is stored and returned by reference, so changes made by a caller after setting
 		/// it appear in later serialization.
 		/// </summary>
-		public System.Collections.Generic.List<string> Classifications
+		public global::System.Collections.Generic.List<string> Classifications
 		{
 			get
 			{
@@ -455,21 +455,21 @@ namespace PELMEDEX.ICWS.PhoneNumbers
 		protected override void AddMembers(JsonBuilder builder)
 		{
 			base.AddMembers(builder);
-			builder.AddMember<System.Boolean>(_AutoDialExtensionPropertyName, this._AutoDialExtension, this._AutoDialExtensionHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeBoolean);
+			builder.AddMember<global::System.Boolean>(_AutoDialExtensionPropertyName, this._AutoDialExtension, this._AutoDialExtensionHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeBoolean);
 			// Null-strictness must match the constructor's reading options, or a record could be
 			// written in a form that this same class refuses to read back.
-			builder.AddMember<System.Collections.Generic.List<string>>(_ClassificationsPropertyName, this._Classifications, this._ClassificationsHasValue, JsonBuilderOptions.ThrowIfPresentButNull, (global::System.Collections.Generic.List<string> list0) => JsonBuilder.SerializeList<string>(list0, JsonBuilder.SerializeString));
-			builder.AddMember<System.String>(_DefaultClassificationPropertyName, this._DefaultClassification, this._DefaultClassificationHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
-			builder.AddMember<System.Boolean>(_DialCapablePropertyName, this._DialCapable, this._DialCapableHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeBoolean);
-			builder.AddMember<System.String>(_DisplayTextPropertyName, this._DisplayText, this._DisplayTextHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
-			builder.AddMember<System.String>(_EditBasePropertyName, this._EditBase, this._EditBaseHasValue, JsonBuilderOptions.ThrowIfPresentButNull, JsonBuilder.SerializeString);
-			builder.AddMember<System.String>(_ExtensionPropertyName, this._Extension, this._ExtensionHasValue, JsonBuilderOptions.ThrowIfPresentButNull, JsonBuilder.SerializeString);
-			builder.AddMember<System.Boolean>(_InternalPropertyName, this._Internal, this._InternalHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeBoolean);
-			builder.AddMember<System.String>(_NormalizedTextPropertyName, this._NormalizedText, this._NormalizedTextHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
-			builder.AddMember<System.String>(_QueueNamePropertyName, this._QueueName, this._QueueNameHasValue, JsonBuilderOptions.ThrowIfPresentButNull, JsonBuilder.SerializeString);
+			builder.AddMember<global::System.Collections.Generic.List<string>>(_ClassificationsPropertyName, this._Classifications, this._ClassificationsHasValue, JsonBuilderOptions.ThrowIfPresentButNull, (global::System.Collections.Generic.List<string> list0) => JsonBuilder.SerializeList<string>(list0, JsonBuilder.SerializeString));
+			builder.AddMember<global::System.String>(_DefaultClassificationPropertyName, this._DefaultClassification, this._DefaultClassificationHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
+			builder.AddMember<global::System.Boolean>(_DialCapablePropertyName, this._DialCapable, this._DialCapableHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeBoolean);
+			builder.AddMember<global::System.String>(_DisplayTextPropertyName, this._DisplayText, this._DisplayTextHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
+			builder.AddMember<global::System.String>(_EditBasePropertyName, this._EditBase, this._EditBaseHasValue, JsonBuilderOptions.ThrowIfPresentButNull, JsonBuilder.SerializeString);
+			builder.AddMember<global::System.String>(_ExtensionPropertyName, this._Extension, this._ExtensionHasValue, JsonBuilderOptions.ThrowIfPresentButNull, JsonBuilder.SerializeString);
+			builder.AddMember<global::System.Boolean>(_InternalPropertyName, this._Internal, this._InternalHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeBoolean);
+			builder.AddMember<global::System.String>(_NormalizedTextPropertyName, this._NormalizedText, this._NormalizedTextHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
+			builder.AddMember<global::System.String>(_QueueNamePropertyName, this._QueueName, this._QueueNameHasValue, JsonBuilderOptions.ThrowIfPresentButNull, JsonBuilder.SerializeString);
 			builder.AddMember<PELMEDEX.ICWS.PhoneNumbers.QueueTypeDataContract>(_QueueTypePropertyName, this._QueueType, this._QueueTypeHasValue, JsonBuilderOptions.None, JsonSerializedEnumConverters.Serialize);
-			builder.AddMember<System.String>(_RawTextPropertyName, this._RawText, this._RawTextHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
-			builder.AddMember<System.Boolean>(_VoicemailCapablePropertyName, this._VoicemailCapable, this._VoicemailCapableHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeBoolean);
+			builder.AddMember<global::System.String>(_RawTextPropertyName, this._RawText, this._RawTextHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
+			builder.AddMember<global::System.Boolean>(_VoicemailCapablePropertyName, this._VoicemailCapable, this._VoicemailCapableHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeBoolean);
 		}
 		
 		/// <summary>

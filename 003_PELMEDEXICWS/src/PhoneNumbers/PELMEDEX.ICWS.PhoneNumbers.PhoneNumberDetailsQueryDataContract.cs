@@ -2,7 +2,7 @@ namespace PELMEDEX.ICWS.PhoneNumbers
 {
 	using PELMEDEX.WebServices.Core;
 	using System;
-	using System.Collections.Generic;
+	using global::System.Collections.Generic;
 	
 	
 	/// <summary>
@@ -31,7 +31,7 @@ namespace PELMEDEX.ICWS.PhoneNumbers
 		protected PhoneNumberDetailsQueryDataContract(IDictionary<string, object> json) : 
 				base(json)
 		{
-			json.SetValue<System.String>(_PhoneNumberPropertyName, delegate(string v)
+			json.SetValue<global::System.String>(_PhoneNumberPropertyName, delegate(string v)
 			{
 				this.PhoneNumber = v;
 			}, JsonConverters.ToString, JsonBuilderOptions.None, "PhoneNumberDetailsQueryDataContract");
@@ -63,7 +63,7 @@ namespace PELMEDEX.ICWS.PhoneNumbers
 		protected override void AddMembers(JsonBuilder builder)
 		{
 			base.AddMembers(builder);
-			builder.AddMember<System.String>(_PhoneNumberPropertyName, this._PhoneNumber, this._PhoneNumberHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
+			builder.AddMember<global::System.String>(_PhoneNumberPropertyName, this._PhoneNumber, this._PhoneNumberHasValue, JsonBuilderOptions.None, JsonBuilder.SerializeString);
 		}
 		
 		public static PELMEDEX.ICWS.PhoneNumbers.PhoneNumberDetailsQueryDataContract CreateFromJson(string json)

@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.QualityManagement
 {
 	using PELMEDEX.WebServices.Core;
-	using System;
-	using System.Collections.Generic;
+	using global::System;
+	using global::System.Collections.Generic;
 
 	/// <summary>
 	/// Configuration and default score values for a multiple-choice Question.

@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.QualityManagement
 {
 	using PELMEDEX.WebServices.Core;
-	using System;
-	using System.Collections.Generic;
+	using global::System;
+	using global::System.Collections.Generic;
 
 	/// <summary>
 	/// One or more Questions with similar qualities.

@@ -2,9 +2,9 @@
 
 namespace PELMEDEX.ICWS.Recordings
 {
-	using System;
-	using System.Collections;
-	using System.Collections.Generic;
+	using global::System;
+	using global::System.Collections;
+	using global::System.Collections.Generic;
 
 	using PELMEDEX.WebServices.Core;
 

@@ -935,7 +935,7 @@ namespace PELMEDEX.ICWS.Recordings
             /// </summary>
             private string GetQueryString()
             {
-                var sb = new System.Text.StringBuilder();
+                var sb = new global::System.Text.StringBuilder();
                 // A null AttributeName adds nothing, so the query is empty. An empty string is
                 // still sent, as "attributeName=".
                 if (AttributeName != null)

@@ -129,7 +129,7 @@ namespace PELMEDEX.ICWS.Recordings
                 }
                 , global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception exception)
+            catch (global::System.Exception exception)
             {
                 throw;
             }

@@ -116,7 +116,7 @@ namespace PELMEDEX.ICWS.Recordings
                 }
                 , global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception exception)
+            catch (global::System.Exception exception)
             {
                 throw;
             }
@@ -219,7 +219,7 @@ namespace PELMEDEX.ICWS.Recordings
                 }
                 , global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception exception)
+            catch (global::System.Exception exception)
             {
                 throw;
             }

@@ -27,7 +27,7 @@ namespace PELMEDEX.ICWS.Recordings
         {
             // Tags is assigned through the property setter, which also raises the has-value flag
             // when the dictionary supplies the tags member.
-            json.SetValue(_TagsPropertyName, v => Tags = v, o0 => o0.ToList(JsonConverters.ToString), context: "TagListDataContract");
+            json.SetValue(_TagsPropertyName, v => Tags = v, o0 => o0.ToList(JsonConverters.ToString), contractName: "TagListDataContract");
         }
 
         // Tags property

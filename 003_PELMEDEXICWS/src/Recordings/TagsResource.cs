@@ -1,13 +1,13 @@
 namespace PELMEDEX.ICWS.Recordings
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Linq;
-    using System.Net;
-    using System.Text;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Linq;
+    using global::System.Net;
+    using global::System.Text;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
     using PELMEDEX.WebServices.Core;
 
     /// <summary>Resource for /recordings/:id/tags</summary>

@@ -132,7 +132,7 @@ namespace PELMEDEX.ICWS.ResponseManagement
                 if (sessionId == null) throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 // The session id is escaped so that reserved characters stay inside a single path
                 // segment.
-                var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/response-management/file", Uri.EscapeDataString(sessionId));
+                var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/response-management/file", Uri.EscapeDataString(sessionId));
                             return webServiceUtility.CreateUri(path, GetQueryString());
             }
 

@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.ResponseManagement
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
 
     #region ResponseManagementLibraryDataContract

@@ -123,7 +123,7 @@ namespace PELMEDEX.ICWS.ResponseManagement
                 // sent.
                 if (sessionId == null) throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 // Escaping keeps a session id containing '/' or '?' from changing the path.
-                var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/response-management", Uri.EscapeDataString(sessionId));
+                var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/response-management", Uri.EscapeDataString(sessionId));
                             return webServiceUtility.CreateUri(path, GetQueryString());
             }
 

@@ -23,7 +23,7 @@ namespace PELMEDEX.ICWS.SocialMedia
             // Every element of the "accounts" array is converted through
             // FacebookAccountResponseDataContract.ConvertFromJson, so subtypes registered on that
             // class are honored per element.
-            json.SetValue(_AccountsPropertyName, v => Accounts = v, o0 => o0.ToList(o1 => o1.ToObject(FacebookAccountResponseDataContract.ConvertFromJson)), contractTypeName: "FacebookAccountsResponseDataContract");
+            json.SetValue(_AccountsPropertyName, v => Accounts = v, o0 => o0.ToList(o1 => o1.ToObject(FacebookAccountResponseDataContract.ConvertFromJson)), contractName: "FacebookAccountsResponseDataContract");
         }
 
         public List<FacebookAccountResponseDataContract> Accounts
@@ -105,15 +105,15 @@ namespace PELMEDEX.ICWS.SocialMedia
             // Name and SocialConversationWorkgroup are read with default options, while
             // SocialDirectMessageWorkgroup alone passes OmitNull, matching the OmitNull it is
             // written with in AddMembers.
-            json.SetValue(_NamePropertyName, v => Name = v, JsonConverters.ToString, contractTypeName: "FacebookChannelRequestDataContract");
+            json.SetValue(_NamePropertyName, v => Name = v, JsonConverters.ToString, contractName: "FacebookChannelRequestDataContract");
             // Pages elements go through PageDataContract.ConvertFromJson, which applies any
             // subtype registered for pages.
-            json.SetValue(_PagesPropertyName, v => Pages = v, o0 => o0.ToList(o1 => o1.ToObject(PageDataContract.ConvertFromJson)), contractTypeName: "FacebookChannelRequestDataContract");
-            json.SetValue(_SocialConversationWorkgroupPropertyName, v => SocialConversationWorkgroup = v, JsonConverters.ToString, contractTypeName: "FacebookChannelRequestDataContract");
+            json.SetValue(_PagesPropertyName, v => Pages = v, o0 => o0.ToList(o1 => o1.ToObject(PageDataContract.ConvertFromJson)), contractName: "FacebookChannelRequestDataContract");
+            json.SetValue(_SocialConversationWorkgroupPropertyName, v => SocialConversationWorkgroup = v, JsonConverters.ToString, contractName: "FacebookChannelRequestDataContract");
             // Each SetValue call assigns through the property setter, so the matching HasValue
             // flag turns true only for members the parsed object supplied; absent members stay
             // "<not set>" in ToString and are skipped on output.
-            json.SetValue(_SocialDirectMessageWorkgroupPropertyName, v => SocialDirectMessageWorkgroup = v, JsonConverters.ToString, JsonBuilderOptions.OmitNull, contractTypeName: "FacebookChannelRequestDataContract");
+            json.SetValue(_SocialDirectMessageWorkgroupPropertyName, v => SocialDirectMessageWorkgroup = v, JsonConverters.ToString, JsonBuilderOptions.OmitNull, contractName: "FacebookChannelRequestDataContract");
         }
 
         public String Name
@@ -218,16 +218,16 @@ namespace PELMEDEX.ICWS.SocialMedia
         protected FacebookChannelResponseDataContract(IDictionary<string, object> json)
             : base(json)
         {
-            json.SetValue(_AccountIdPropertyName, v => AccountId = v, JsonConverters.ToString, contractTypeName: "FacebookChannelResponseDataContract");
-            json.SetValue(_ChannelIdPropertyName, v => ChannelId = v, JsonConverters.ToString, contractTypeName: "FacebookChannelResponseDataContract");
-            json.SetValue(_NamePropertyName, v => Name = v, JsonConverters.ToString, contractTypeName: "FacebookChannelResponseDataContract");
+            json.SetValue(_AccountIdPropertyName, v => AccountId = v, JsonConverters.ToString, contractName: "FacebookChannelResponseDataContract");
+            json.SetValue(_ChannelIdPropertyName, v => ChannelId = v, JsonConverters.ToString, contractName: "FacebookChannelResponseDataContract");
+            json.SetValue(_NamePropertyName, v => Name = v, JsonConverters.ToString, contractName: "FacebookChannelResponseDataContract");
             // A set but empty "pages" array yields an empty list with PagesHasValue true. This is
             // distinct from a missing member, which leaves the list null and the flag false.
-            json.SetValue(_PagesPropertyName, v => Pages = v, o0 => o0.ToList(o1 => o1.ToObject(PageDataContract.ConvertFromJson)), contractTypeName: "FacebookChannelResponseDataContract");
-            json.SetValue(_SocialConversationWorkgroupPropertyName, v => SocialConversationWorkgroup = v, JsonConverters.ToString, contractTypeName: "FacebookChannelResponseDataContract");
+            json.SetValue(_PagesPropertyName, v => Pages = v, o0 => o0.ToList(o1 => o1.ToObject(PageDataContract.ConvertFromJson)), contractName: "FacebookChannelResponseDataContract");
+            json.SetValue(_SocialConversationWorkgroupPropertyName, v => SocialConversationWorkgroup = v, JsonConverters.ToString, contractName: "FacebookChannelResponseDataContract");
             // As in the request, only the direct-message workgroup uses OmitNull. A null here is
             // therefore never written back out, while a null SocialConversationWorkgroup is.
-            json.SetValue(_SocialDirectMessageWorkgroupPropertyName, v => SocialDirectMessageWorkgroup = v, JsonConverters.ToString, JsonBuilderOptions.OmitNull, contractTypeName: "FacebookChannelResponseDataContract");
+            json.SetValue(_SocialDirectMessageWorkgroupPropertyName, v => SocialDirectMessageWorkgroup = v, JsonConverters.ToString, JsonBuilderOptions.OmitNull, contractName: "FacebookChannelResponseDataContract");
         }
 
         public String AccountId
@@ -366,7 +366,7 @@ namespace PELMEDEX.ICWS.SocialMedia
         {
             // The contract type name passed here is for the wrapper class, not for the element
             // type.
-            json.SetValue(_ChannelsPropertyName, v => Channels = v, o0 => o0.ToList(o1 => o1.ToObject(FacebookChannelResponseDataContract.ConvertFromJson)), contractTypeName: "FacebookChannelsResponseDataContract");
+            json.SetValue(_ChannelsPropertyName, v => Channels = v, o0 => o0.ToList(o1 => o1.ToObject(FacebookChannelResponseDataContract.ConvertFromJson)), contractName: "FacebookChannelsResponseDataContract");
         }
 
         public List<FacebookChannelResponseDataContract> Channels

@@ -1,10 +1,10 @@
 namespace PELMEDEX.ICWS.Status
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Net;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Net;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
     using PELMEDEX.WebServices.Core;
     using PELMEDEX.ICWS.Common;
 
@@ -230,7 +230,7 @@ namespace PELMEDEX.ICWS.Status
 
                 // The session id is escaped so reserved characters cannot change the path;
                 // InvariantCulture keeps the format independent of the thread culture.
-                var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/status/status-messages", Uri.EscapeDataString(pathbuilder_sessionId));
+                var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/status/status-messages", Uri.EscapeDataString(pathbuilder_sessionId));
                 return webServiceUtility.CreateUri(path, GetQueryString());
             }
 
@@ -623,7 +623,7 @@ namespace PELMEDEX.ICWS.Status
 
                 // Both segments are escaped, so a user id containing "/" or "?" stays a single
                 // path segment.
-                var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/status/status-messages-user-access/{1}", Uri.EscapeDataString(pathbuilder_sessionId), Uri.EscapeDataString(pathbuilder_userId));
+                var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/status/status-messages-user-access/{1}", Uri.EscapeDataString(pathbuilder_sessionId), Uri.EscapeDataString(pathbuilder_userId));
                 return webServiceUtility.CreateUri(path, GetQueryString());
             }
 

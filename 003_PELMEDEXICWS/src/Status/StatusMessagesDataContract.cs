@@ -39,7 +39,7 @@ namespace PELMEDEX.ICWS.Status
 				o0 => JsonConverters.ToList(
 					o0,
 					o1 => JsonConverters.ToObject(o1, StatusMessageDataContract.ConvertFromJson)),
-				converterName: "StatusMessagesDataContract");
+				contractName: "StatusMessagesDataContract");
 		}
 
 		/// <summary>

@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Status
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
 
     /// <summary>
@@ -77,7 +77,7 @@ namespace PELMEDEX.ICWS.Status
             {
                 return string.Format(
                     "[UserStatusPreviousInfosDataContract: UserStatusPreviousInfoList='{0}']",
-                    _UserStatusPreviousInfoListHasValue ? System.Convert.ToString(_UserStatusPreviousInfoList) : "<not set>");
+                    _UserStatusPreviousInfoListHasValue ? global::System.Convert.ToString(_UserStatusPreviousInfoList) : "<not set>");
             }
     }
 }

@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Status
 {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
 
     /// <summary>
@@ -96,8 +96,8 @@ namespace PELMEDEX.ICWS.Status
             {
                 return string.Format(
                     "[UserStatusSubscriptionDataContract: UserIds='{0}', UserStatusProperties='{1}']",
-                    _UserIdsHasValue ? System.Convert.ToString(_UserIds) : "<not set>",
-                    _UserStatusPropertiesHasValue ? System.Convert.ToString(_UserStatusProperties) : "<not set>");
+                    _UserIdsHasValue ? global::System.Convert.ToString(_UserIds) : "<not set>",
+                    _UserStatusPropertiesHasValue ? global::System.Convert.ToString(_UserStatusProperties) : "<not set>");
             }
     }
 }

@@ -106,7 +106,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
                     return;
                 // Runs only on an exact 204. Other 2xx codes go to PerformOnSuccessResponse or
                 // PerformDefault.
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                     return;
 
                 handler.Invoke();
@@ -126,7 +126,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             {
                 if (handler == null)
                     return;
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                     return;
 
                 // This can pass null when the 400 response had no body to read.
@@ -147,7 +147,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             {
                 if (handler == null)
                     return;
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                     return;
 
                 handler.Invoke(Response401);
@@ -167,7 +167,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             {
                 if (handler == null)
                     return;
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                     return;
 
                 handler.Invoke(Response410);
@@ -187,7 +187,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             {
                 if (handler == null)
                     return;
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                     return;
 
                 handler.Invoke(Response500);
@@ -196,7 +196,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             /// <summary>
             /// Success means 200 to 299 inclusive. For example, 204 is success and 300 is failure.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 return (((int)statusCode >= 200) && ((int)statusCode < 300));
             }
@@ -205,7 +205,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             /// Performs the specified action when response code is within the range of successful response codes.
             /// </summary>
             /// <param name="handler">The handler.</param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                     return;
@@ -217,7 +217,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             /// Performs the specified action when the response code is outside the range of successful response codes.
             /// </summary>
             /// <param name="handler">The handler.</param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                     return;
@@ -229,21 +229,21 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             /// Performs the specified action when response code does not match any other known response code.
             /// </summary>
             /// <param name="handler">The handler.</param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 // Handles status codes that have no dedicated PerformIfResponseIs method. The five
                 // codes listed below return early here because each has its own method.
                 if (handler == null)
                     return;
-                if (StatusCode == System.Net.HttpStatusCode.NoContent)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent)
                     return;
-                        if (StatusCode == System.Net.HttpStatusCode.BadRequest)
+                        if (StatusCode == global::System.Net.HttpStatusCode.BadRequest)
                     return;
-                        if (StatusCode == System.Net.HttpStatusCode.Unauthorized)
+                        if (StatusCode == global::System.Net.HttpStatusCode.Unauthorized)
                     return;
-                        if (StatusCode == System.Net.HttpStatusCode.Gone)
+                        if (StatusCode == global::System.Net.HttpStatusCode.Gone)
                     return;
-                        if (StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                        if (StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                     return;
 
                 handler.Invoke(StatusCode);
@@ -252,7 +252,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             /// <summary>
             /// Gets or sets StatusCode.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode
+            public global::System.Net.HttpStatusCode StatusCode
             {
                 get;
                 set;
@@ -432,7 +432,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             {
                 if (handler == null)
                     return;
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                     return;
 
                 handler.Invoke();
@@ -452,7 +452,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             {
                 if (handler == null)
                     return;
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                     return;
 
                 handler.Invoke(Response400);
@@ -472,7 +472,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             {
                 if (handler == null)
                     return;
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                     return;
 
                 handler.Invoke(Response401);
@@ -492,7 +492,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             {
                 if (handler == null)
                     return;
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                     return;
 
                 handler.Invoke(Response410);
@@ -512,13 +512,13 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             {
                 if (handler == null)
                     return;
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                     return;
 
                 handler.Invoke(Response500);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 return (((int)statusCode >= 200) && ((int)statusCode < 300));
             }
@@ -527,7 +527,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             /// Performs the specified action when response code is within the range of successful response codes.
             /// </summary>
             /// <param name="handler">The handler.</param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                     return;
@@ -539,7 +539,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             /// Performs the specified action when the response code is outside the range of successful response codes.
             /// </summary>
             /// <param name="handler">The handler.</param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                     return;
@@ -551,21 +551,21 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             /// Performs the specified action when response code does not match any other known response code.
             /// </summary>
             /// <param name="handler">The handler.</param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                     return;
                 // Each known code has its own handler method, so none of them reach the default
                 // handler.
-                if (StatusCode == System.Net.HttpStatusCode.NoContent)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent)
                     return;
-                        if (StatusCode == System.Net.HttpStatusCode.BadRequest)
+                        if (StatusCode == global::System.Net.HttpStatusCode.BadRequest)
                     return;
-                        if (StatusCode == System.Net.HttpStatusCode.Unauthorized)
+                        if (StatusCode == global::System.Net.HttpStatusCode.Unauthorized)
                     return;
-                        if (StatusCode == System.Net.HttpStatusCode.Gone)
+                        if (StatusCode == global::System.Net.HttpStatusCode.Gone)
                     return;
-                        if (StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                        if (StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                     return;
 
                 handler.Invoke(StatusCode);
@@ -574,7 +574,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
             /// <summary>
             /// Gets or sets StatusCode.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode
+            public global::System.Net.HttpStatusCode StatusCode
             {
                 get;
                 set;

@@ -26,7 +26,7 @@ namespace PELMEDEX.ICWS.WebCallback
                 }
                 // 204 carries no body, so this handler takes no argument and there is no
                 // Response204 property.
-                if (this.StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -47,7 +47,7 @@ namespace PELMEDEX.ICWS.WebCallback
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -66,7 +66,7 @@ namespace PELMEDEX.ICWS.WebCallback
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -84,7 +84,7 @@ namespace PELMEDEX.ICWS.WebCallback
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }

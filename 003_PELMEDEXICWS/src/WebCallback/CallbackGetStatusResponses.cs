@@ -31,7 +31,7 @@ namespace PELMEDEX.ICWS.WebCallback
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.Accepted)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Accepted)
                 {
                     return;
                 }
@@ -53,7 +53,7 @@ namespace PELMEDEX.ICWS.WebCallback
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -72,7 +72,7 @@ namespace PELMEDEX.ICWS.WebCallback
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -90,7 +90,7 @@ namespace PELMEDEX.ICWS.WebCallback
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using PELMEDEX.WebServices.Core;
 using Crla = PELMEDEX.ICWS.WebCallback;
 using Cwsa = PELMEDEX.ICWS.WebChat;
-using Cwea = PELMEDEX.ICWS.WebEmail;
-using Cja = PELMEDEX.ICWS.Journaling;
 
 namespace PELMEDEX.ICWS.WebChat
 {

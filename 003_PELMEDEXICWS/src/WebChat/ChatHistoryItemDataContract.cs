@@ -39,10 +39,10 @@ namespace PELMEDEX.ICWS.WebChat {
 
       // Each property is assigned through its setter, so only keys present in the JSON mark their
       // HasValue flag; an absent key leaves the field null and the flag false.
-      json.SetValue(_TimestampPropertyName, v => Timestamp = v, JsonConverters.ToString, container: "ChatHistoryItemDataContract");
-      json.SetValue(_DisplayNamePropertyName, v => DisplayName = v, JsonConverters.ToString, container: "ChatHistoryItemDataContract");
-      json.SetValue(_ParticipantTypePropertyName, v => ParticipantType = v, JsonConverters.ToString, container: "ChatHistoryItemDataContract");
-      json.SetValue(_MessagePropertyName, v => Message = v, JsonConverters.ToString, container: "ChatHistoryItemDataContract");
+      json.SetValue(_TimestampPropertyName, v => Timestamp = v, JsonConverters.ToString, contractName: "ChatHistoryItemDataContract");
+      json.SetValue(_DisplayNamePropertyName, v => DisplayName = v, JsonConverters.ToString, contractName: "ChatHistoryItemDataContract");
+      json.SetValue(_ParticipantTypePropertyName, v => ParticipantType = v, JsonConverters.ToString, contractName: "ChatHistoryItemDataContract");
+      json.SetValue(_MessagePropertyName, v => Message = v, JsonConverters.ToString, contractName: "ChatHistoryItemDataContract");
     }
     /// <summary>
     /// The timestamp for this entry, in ISO 8601 format.

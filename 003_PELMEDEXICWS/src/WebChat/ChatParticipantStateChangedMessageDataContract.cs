@@ -40,9 +40,9 @@ namespace PELMEDEX.ICWS.WebChat {
       // The state is mapped from its serialized string through the enum converter; Serialize in
       // AddMembers must produce the same strings so a parse and re-serialize round trip gives back
       // the same text.
-      json.SetValue(_StatePropertyName, v => State = v, JsonSerializedEnumConverters.ToChatParticipantStateDataContract, container: "ChatParticipantStateChangedMessageDataContract");
-      json.SetValue(_DisplayNamePropertyName, v => DisplayName = v, JsonConverters.ToString, container: "ChatParticipantStateChangedMessageDataContract");
-      json.SetValue(_ParticipantTypePropertyName, v => ParticipantType = v, JsonConverters.ToString, container: "ChatParticipantStateChangedMessageDataContract");
+      json.SetValue(_StatePropertyName, v => State = v, JsonSerializedEnumConverters.ToChatParticipantStateDataContract, contractName: "ChatParticipantStateChangedMessageDataContract");
+      json.SetValue(_DisplayNamePropertyName, v => DisplayName = v, JsonConverters.ToString, contractName: "ChatParticipantStateChangedMessageDataContract");
+      json.SetValue(_ParticipantTypePropertyName, v => ParticipantType = v, JsonConverters.ToString, contractName: "ChatParticipantStateChangedMessageDataContract");
     }
     /// <summary>
     /// Gets/sets the state change for the participant.

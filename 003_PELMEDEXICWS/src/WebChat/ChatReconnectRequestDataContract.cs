@@ -33,8 +33,8 @@ namespace PELMEDEX.ICWS.WebChat {
 
       // Both IDs are optional when parsing; a missing key leaves its HasValue flag false rather
       // than raising an error.
-      json.SetValue(_ChatIdPropertyName, v => ChatId = v, JsonConverters.ToString, container: "ChatReconnectRequestDataContract");
-      json.SetValue(_ParticipantIdPropertyName, v => ParticipantId = v, JsonConverters.ToString, container: "ChatReconnectRequestDataContract");
+      json.SetValue(_ChatIdPropertyName, v => ChatId = v, JsonConverters.ToString, contractName: "ChatReconnectRequestDataContract");
+      json.SetValue(_ParticipantIdPropertyName, v => ParticipantId = v, JsonConverters.ToString, contractName: "ChatReconnectRequestDataContract");
     }
     /// <summary>
     /// The Id of the chat that should be rejoined.

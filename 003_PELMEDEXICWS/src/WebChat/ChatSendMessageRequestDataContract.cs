@@ -33,8 +33,8 @@ namespace PELMEDEX.ICWS.WebChat {
 
       // Each field is set only when its key is present, which keeps "absent" and "present but
       // null" distinct for serialization.
-      json.SetValue(_MessagePropertyName, v => Message = v, JsonConverters.ToString, container: "ChatSendMessageRequestDataContract");
-      json.SetValue(_ContentTypePropertyName, v => ContentType = v, JsonConverters.ToString, container: "ChatSendMessageRequestDataContract");
+      json.SetValue(_MessagePropertyName, v => Message = v, JsonConverters.ToString, contractName: "ChatSendMessageRequestDataContract");
+      json.SetValue(_ContentTypePropertyName, v => ContentType = v, JsonConverters.ToString, contractName: "ChatSendMessageRequestDataContract");
     }
     /// <summary>
     /// The text of the message to send.

@@ -36,8 +36,8 @@ namespace PELMEDEX.ICWS.WebChat {
 
       // The content type is taken as an unchecked string; the supported values in the doc comment
       // are not enforced here.
-      json.SetValue(_ContentTypePropertyName, v => ContentType = v, JsonConverters.ToString, container: "ChatTextMessageDataContract");
-      json.SetValue(_ValuePropertyName, v => Value = v, JsonConverters.ToString, container: "ChatTextMessageDataContract");
+      json.SetValue(_ContentTypePropertyName, v => ContentType = v, JsonConverters.ToString, contractName: "ChatTextMessageDataContract");
+      json.SetValue(_ValuePropertyName, v => Value = v, JsonConverters.ToString, contractName: "ChatTextMessageDataContract");
     }
     /// <summary>
     /// The content type for the message.  Only .text/plain., .text/html., and .text/markdown. are supported.

@@ -37,7 +37,7 @@ namespace PELMEDEX.ICWS.WebChat {
 
       // JsonConverters.ToBoolean reads the member; if the key is missing, Value stays false and
       // ValueHasValue stays false.
-      json.SetValue(_ValuePropertyName, v => Value = v, JsonConverters.ToBoolean, container: "ChatTypingIndicatorMessageDataContract");
+      json.SetValue(_ValuePropertyName, v => Value = v, JsonConverters.ToBoolean, contractName: "ChatTypingIndicatorMessageDataContract");
     }
     /// <summary>
     /// True, if someone is typing, else false.

@@ -51,7 +51,7 @@ namespace PELMEDEX.ICWS.WebChat
             {
                 // This is thrown before any task exists, so it reaches the caller directly rather
                 // than through the task.
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             
             
@@ -142,7 +142,7 @@ namespace PELMEDEX.ICWS.WebChat
                     
                     
                     
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 
 
             }
@@ -191,7 +191,7 @@ namespace PELMEDEX.ICWS.WebChat
                 var participantId = this.ParticipantId;
                 if (participantId == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'participantId' was missing or of the wrong type.", "participantId");
+                    throw new global::System.ArgumentException("Value for required parameter 'participantId' was missing or of the wrong type.", "participantId");
                 }
                 		
 

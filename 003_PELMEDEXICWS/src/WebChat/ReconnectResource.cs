@@ -52,12 +52,12 @@ namespace PELMEDEX.ICWS.WebChat
             {
                 // These checks run before the try and before any task exists, so null arguments
                 // throw directly to the caller.
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             
             if (request == null)
             {
-                throw new System.ArgumentNullException("request");
+                throw new global::System.ArgumentNullException("request");
             }
             
             // This starts at -1 and is overwritten inside the continuation before the switch reads
@@ -152,7 +152,7 @@ namespace PELMEDEX.ICWS.WebChat
                     
                     
                     
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 
 
             }

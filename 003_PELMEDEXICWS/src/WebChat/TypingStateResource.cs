@@ -52,12 +52,12 @@ namespace PELMEDEX.ICWS.WebChat
             {
                 // These checks run before the try and before any task exists, so null arguments
                 // throw directly to the caller.
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             
             if (request == null)
             {
-                throw new System.ArgumentNullException("request");
+                throw new global::System.ArgumentNullException("request");
             }
             
             // This starts at -1 and is overwritten inside the continuation before the switch reads
@@ -150,7 +150,7 @@ namespace PELMEDEX.ICWS.WebChat
                     
                     
                     
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 
 
             }
@@ -199,7 +199,7 @@ namespace PELMEDEX.ICWS.WebChat
                 var participantId = this.ParticipantId;
                 if (participantId == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'participantId' was missing or of the wrong type.", "participantId");
+                    throw new global::System.ArgumentException("Value for required parameter 'participantId' was missing or of the wrong type.", "participantId");
                 }
                 		
 

@@ -2,9 +2,9 @@
 
 namespace PELMEDEX.ICWS.Wfm
 {
-	using System;
-	using System.Collections.Generic;
-	using System.Linq;
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.Linq;
 
 	using PELMEDEX.WebServices.Core;
 

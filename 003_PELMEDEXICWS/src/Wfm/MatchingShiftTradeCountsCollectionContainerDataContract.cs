@@ -20,7 +20,7 @@ namespace PELMEDEX.ICWS.Wfm {
         /// <remarks>
         /// Required.
         /// </remarks>
-        public System.Collections.Generic.List<global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsDataContract> Items {
+        public global::System.Collections.Generic.List<global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsDataContract> Items {
             // Returns null when Items was never set or read. Callers that iterate it should check
             // ItemsHasValue or test for null first.
             get {
@@ -165,7 +165,7 @@ namespace PELMEDEX.ICWS.Wfm {
         /// </summary>
         private const string _ItemsPropertyName = "items";
         
-        private System.Collections.Generic.List<global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsDataContract> _Items;
+        private global::System.Collections.Generic.List<global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsDataContract> _Items;
 
         private bool _ItemsHasValue;
         

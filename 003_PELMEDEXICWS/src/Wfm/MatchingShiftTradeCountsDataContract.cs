@@ -26,7 +26,7 @@ namespace PELMEDEX.ICWS.Wfm {
         /// <summary>
         /// The "yyyy-MM-dd-'T'HH:mm:ss.fff zzz" day day for which this tagcount applies. The time should always be midnight.
         /// </summary>
-        public System.DateTime MatchDateUTC {
+        public global::System.DateTime MatchDateUTC {
             // Returns default(DateTime) when unset. Use MatchDateUTCHasValue to tell an absent
             // date from DateTime.MinValue.
             get {
@@ -249,7 +249,7 @@ namespace PELMEDEX.ICWS.Wfm {
         
         private const string _OtherMatchesCountPropertyName = "otherMatchesCount";
         
-        private System.DateTime _MatchDateUTC;
+        private global::System.DateTime _MatchDateUTC;
         
         private bool _MatchDateUTCHasValue;
         

@@ -1,12 +1,12 @@
 namespace PELMEDEX.ICWS.Wfm
 {
-	using System;
-	using System.Net;
-	using System.Text;
-	using System.Globalization;
-	using System.Collections.Generic;
-	using System.Threading;
-	using System.Threading.Tasks;
+	using global::System;
+	using global::System.Net;
+	using global::System.Text;
+	using global::System.Globalization;
+	using global::System.Collections.Generic;
+	using global::System.Threading;
+	using global::System.Threading.Tasks;
 	using PELMEDEX.WebServices.Core;
 	using PELMEDEX.ICWS.Common;
 

@@ -1,6 +1,6 @@
 namespace PELMEDEX.ICWS.Wfm {
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
     using PELMEDEX.WebServices.Core;
 
     /// <summary>

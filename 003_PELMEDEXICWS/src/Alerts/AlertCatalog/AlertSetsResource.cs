@@ -1,15 +1,15 @@
 namespace PELMEDEX.ICWS.Alerts.AlertCatalog
 {
-    using System;
+    using global::System;
     using PELMEDEX.ICWS.Alerts.AlertCatalog;
     using PELMEDEX.ICWS.Common;
     using PELMEDEX.WebServices.Core;
-    using System.Linq;
-    using System.Collections.Generic;
-    using System.Net;
-    using System.Globalization;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System.Linq;
+    using global::System.Collections.Generic;
+    using global::System.Net;
+    using global::System.Globalization;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
 
     /// <summary>
     /// Wraps the alert-set endpoints of the alert catalog. Every call builds its path from the
@@ -378,7 +378,7 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
         {
             internal Uri GetUri(IWebServiceUtility webServiceUtility)
             {
-                var pathBuilder = new System.Text.StringBuilder();
+                var pathBuilder = new global::System.Text.StringBuilder();
                 var sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
                 // Only the null check applies to the session id. An empty string passes and yields
                 // "/icws//alerts/...".
@@ -396,7 +396,7 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
 
             string GetQueryString()
             {
-                var queryStringBuilder = new System.Text.StringBuilder();
+                var queryStringBuilder = new global::System.Text.StringBuilder();
 
                 return queryStringBuilder.ToString();
             }
@@ -496,14 +496,14 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
                 return ((int)statusCode >= 200) && ((int)statusCode <= 299);
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
                 if (IsSuccessStatusCode(StatusCode)) { handler(StatusCode); }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
@@ -514,18 +514,18 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
             /// Fires only for codes that have no PerformIfResponseIs method here. For example, a
             /// 204 or 404 reaches this handler, while a 201 or 403 does not.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
-                if (((StatusCode == System.Net.HttpStatusCode.Created) || (StatusCode == System.Net.HttpStatusCode.Forbidden) || (StatusCode == System.Net.HttpStatusCode.BadRequest) || (StatusCode == System.Net.HttpStatusCode.Unauthorized) || (StatusCode == System.Net.HttpStatusCode.Gone) || (StatusCode == System.Net.HttpStatusCode.InternalServerError)))
+                if (((StatusCode == global::System.Net.HttpStatusCode.Created) || (StatusCode == global::System.Net.HttpStatusCode.Forbidden) || (StatusCode == global::System.Net.HttpStatusCode.BadRequest) || (StatusCode == global::System.Net.HttpStatusCode.Unauthorized) || (StatusCode == global::System.Net.HttpStatusCode.Gone) || (StatusCode == global::System.Net.HttpStatusCode.InternalServerError)))
                 {
                     return;
                 }
 
                 handler(StatusCode);
             }
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -537,7 +537,7 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
             public string AlertSetId { get; set; }
             internal Uri GetUri(IWebServiceUtility webServiceUtility)
             {
-                var pathBuilder = new System.Text.StringBuilder();
+                var pathBuilder = new global::System.Text.StringBuilder();
                 var sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if (sessionId == null) throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 pathBuilder.AppendFormat(CultureInfo.InvariantCulture, "/icws/{0}", Uri.EscapeDataString(sessionId));
@@ -556,7 +556,7 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
 
             string GetQueryString()
             {
-                var queryStringBuilder = new System.Text.StringBuilder();
+                var queryStringBuilder = new global::System.Text.StringBuilder();
 
                 return queryStringBuilder.ToString();
             }
@@ -650,14 +650,14 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
                 return ((int)statusCode >= 200) && ((int)statusCode <= 299);
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
                 if (IsSuccessStatusCode(StatusCode)) { handler(StatusCode); }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
@@ -668,18 +668,18 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
             /// Fires only for codes outside 200, 403, 400, 401, 410 and 500. For example, a 404
             /// reaches this handler.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
-                if (((StatusCode == System.Net.HttpStatusCode.OK) || (StatusCode == System.Net.HttpStatusCode.Forbidden) || (StatusCode == System.Net.HttpStatusCode.BadRequest) || (StatusCode == System.Net.HttpStatusCode.Unauthorized) || (StatusCode == System.Net.HttpStatusCode.Gone) || (StatusCode == System.Net.HttpStatusCode.InternalServerError)))
+                if (((StatusCode == global::System.Net.HttpStatusCode.OK) || (StatusCode == global::System.Net.HttpStatusCode.Forbidden) || (StatusCode == global::System.Net.HttpStatusCode.BadRequest) || (StatusCode == global::System.Net.HttpStatusCode.Unauthorized) || (StatusCode == global::System.Net.HttpStatusCode.Gone) || (StatusCode == global::System.Net.HttpStatusCode.InternalServerError)))
                 {
                     return;
                 }
 
                 handler(StatusCode);
             }
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -690,7 +690,7 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
             public string AlertSetId { get; set; }
             internal Uri GetUri(IWebServiceUtility webServiceUtility)
             {
-                var pathBuilder = new System.Text.StringBuilder();
+                var pathBuilder = new global::System.Text.StringBuilder();
                 var sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if (sessionId == null) throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 pathBuilder.AppendFormat(CultureInfo.InvariantCulture, "/icws/{0}", Uri.EscapeDataString(sessionId));
@@ -705,7 +705,7 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
 
             string GetQueryString()
             {
-                var queryStringBuilder = new System.Text.StringBuilder();
+                var queryStringBuilder = new global::System.Text.StringBuilder();
 
                 return queryStringBuilder.ToString();
             }
@@ -792,14 +792,14 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
                 return ((int)statusCode >= 200) && ((int)statusCode <= 299);
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
                 if (IsSuccessStatusCode(StatusCode)) { handler(StatusCode); }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
@@ -810,18 +810,18 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
             /// Fires only for codes outside 200, 404, 400, 401, 410 and 500. For example, a 403
             /// reaches this handler.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
-                if (((StatusCode == System.Net.HttpStatusCode.OK) || (StatusCode == System.Net.HttpStatusCode.NotFound) || (StatusCode == System.Net.HttpStatusCode.BadRequest) || (StatusCode == System.Net.HttpStatusCode.Unauthorized) || (StatusCode == System.Net.HttpStatusCode.Gone) || (StatusCode == System.Net.HttpStatusCode.InternalServerError)))
+                if (((StatusCode == global::System.Net.HttpStatusCode.OK) || (StatusCode == global::System.Net.HttpStatusCode.NotFound) || (StatusCode == global::System.Net.HttpStatusCode.BadRequest) || (StatusCode == global::System.Net.HttpStatusCode.Unauthorized) || (StatusCode == global::System.Net.HttpStatusCode.Gone) || (StatusCode == global::System.Net.HttpStatusCode.InternalServerError)))
                 {
                     return;
                 }
 
                 handler(StatusCode);
             }
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

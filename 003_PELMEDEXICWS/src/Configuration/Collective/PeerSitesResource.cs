@@ -199,7 +199,7 @@ namespace PELMEDEX.ICWS.Configuration.Collective
 
             private string GetQueryString()
             {
-                var queryString = new System.Text.StringBuilder();
+                var queryString = new global::System.Text.StringBuilder();
 
                 var select = Select;
                 // Only null skips a parameter. An empty string is still sent, as "select=" with no
@@ -639,7 +639,7 @@ namespace PELMEDEX.ICWS.Configuration.Collective
             /// </summary>
             private string GetQueryString()
             {
-                var queryString = new System.Text.StringBuilder();
+                var queryString = new global::System.Text.StringBuilder();
 
                 var select = Select;
                 if (select != null)

@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Configuration.Hardware
 {
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
 
     /// <summary>
     /// Wrapper around the list of audio sources returned or sent as one payload.

@@ -50,13 +50,12 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         {
             // Every member is optional: a key missing from the JSON leaves both the field and its
             // flag untouched, so a round trip preserves which fields were present.
-            json
-                .SetValue(_ConfigurationIdPropertyName, v => ConfigurationId = v, o => o.ToObject(ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.Optional, "DefaultLocationDataContract")
-                .SetValue(_CreatedDatePropertyName, v => CreatedDate = v, o => o.ToNullableDateTime(), JsonBuilderOptions.Optional, "DefaultLocationDataContract")
-                .SetValue(_CustomAttributesPropertyName, v => CustomAttributes = v, o => o.ToList(o1 => o1.ToObject(CustomAttributeDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, "DefaultLocationDataContract")
-                .SetValue(_LastModifiedDatePropertyName, v => LastModifiedDate = v, o => o.ToNullableDateTime(), JsonBuilderOptions.Optional, "DefaultLocationDataContract")
-                .SetValue(_NotesPropertyName, v => Notes = v, o => JsonConverters.ToString(o), JsonBuilderOptions.Optional, "DefaultLocationDataContract")
-                .SetValue(_TimezonePropertyName, v => Timezone = v, o => JsonConverters.ToString(o), JsonBuilderOptions.Optional, "DefaultLocationDataContract");
+            json.SetValue(_ConfigurationIdPropertyName, v => ConfigurationId = v, o => o.ToObject(ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.Optional, "DefaultLocationDataContract");
+            json.SetValue(_CreatedDatePropertyName, v => CreatedDate = v, o => o.ToNullableDateTime(), JsonBuilderOptions.Optional, "DefaultLocationDataContract");
+            json.SetValue(_CustomAttributesPropertyName, v => CustomAttributes = v, o => o.ToList(o1 => o1.ToObject(CustomAttributeDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, "DefaultLocationDataContract");
+            json.SetValue(_LastModifiedDatePropertyName, v => LastModifiedDate = v, o => o.ToNullableDateTime(), JsonBuilderOptions.Optional, "DefaultLocationDataContract");
+            json.SetValue(_NotesPropertyName, v => Notes = v, o => JsonConverters.ToString(o), JsonBuilderOptions.Optional, "DefaultLocationDataContract");
+            json.SetValue(_TimezonePropertyName, v => Timezone = v, o => JsonConverters.ToString(o), JsonBuilderOptions.Optional, "DefaultLocationDataContract");
         }
 
         public ConfigurationIdDataContract ConfigurationId

@@ -202,6 +202,39 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             json.SetValue(_UuiProtocolDiscriminatorPropertyName, v => UuiProtocolDiscriminator = v, JsonConverters.ToString, optionsMask: JsonBuilderOptions.ApplyConfiguration, contractName: "LineDataContract");
             json.SetValue(_VoiceActivationDetectionPropertyName, v => VoiceActivationDetection = v, JsonConverters.ToBoolean, optionsMask: JsonBuilderOptions.ApplyConfiguration, contractName: "LineDataContract");
         }
+
+        /// <summary>
+        ///     Creates an instance from a JSON string.
+        /// </summary>
+        public static LineDataContract CreateFromJson(string json)
+        {
+            return ConvertFromJson(JsonParser.ParseObject(json));
+        }
+
+        /// <summary>
+        ///     Creates an instance from a parsed JSON object; a "__type" with a registered factory
+        ///     builds that subtype.
+        /// </summary>
+        public static LineDataContract ConvertFromJson(IDictionary<string, object> json)
+        {
+            string typeName = json.GetTypeNameOrNull();
+            global::System.Func<IDictionary<string, object>, LineDataContract> factory;
+            if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
+            {
+                return factory(json);
+            }
+            return new LineDataContract(json);
+        }
+
+        /// <summary>
+        ///     Registers the factory for a subtype named by "__type".
+        /// </summary>
+        public static void RegisterSubtype(string typeName, global::System.Func<IDictionary<string, object>, LineDataContract> factory)
+        {
+            _SubtypeFactories[typeName] = factory;
+        }
+
+        private static readonly Dictionary<string, global::System.Func<IDictionary<string, object>, LineDataContract>> _SubtypeFactories = new Dictionary<string, global::System.Func<IDictionary<string, object>, LineDataContract>>();
         #endregion
     }
 }

@@ -641,7 +641,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                                         // StatusCode still reads Created.
                                         break;
                                     }
-                                    responses.Response201 = global::PELMEDEX.ICWS.Configuration.Hardware.UpdateOperationResultDataContract.CreateFromJson(content);
+                                    responses.Response201 = global::PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract.CreateFromJson(content);
                                     return responses;
                                 }
                             case 400:

@@ -9,11 +9,11 @@ using System.Globalization;
 #pragma warning disable 1591
 namespace PELMEDEX.ICWS.Configuration.Hardware
 {
-    using System.Net;
-    using System.Net.Http;
-    using System.Text;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System.Net;
+    using global::System.Net.Http;
+    using global::System.Text;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
     
     /// <summary>
     /// Wraps two GET calls on the configuration media-servers endpoint. Each call returns a task
@@ -160,7 +160,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                         // PerformOnFailureResponse.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch (Exception)
             {
@@ -300,7 +300,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                         // Response property null.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch (Exception)
             {

@@ -383,7 +383,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 				
 				var statusCode = this.StatusCode;
-				if (statusCode != System.Net.HttpStatusCode.OK)
+				if (statusCode != global::System.Net.HttpStatusCode.OK)
 				{
 					return;
 				}
@@ -400,7 +400,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 				
 				var statusCode = this.StatusCode;
-				if (statusCode != System.Net.HttpStatusCode.BadRequest)
+				if (statusCode != global::System.Net.HttpStatusCode.BadRequest)
 				{
 					return;
 				}
@@ -417,7 +417,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 				
 				var statusCode = this.StatusCode;
-				if (statusCode != System.Net.HttpStatusCode.InternalServerError)
+				if (statusCode != global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
@@ -434,7 +434,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 				
 				var statusCode = this.StatusCode;
-				if (statusCode != System.Net.HttpStatusCode.Unauthorized)
+				if (statusCode != global::System.Net.HttpStatusCode.Unauthorized)
 				{
 					return;
 				}
@@ -451,7 +451,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 				
 				var statusCode = this.StatusCode;
-				if (statusCode != System.Net.HttpStatusCode.Gone)
+				if (statusCode != global::System.Net.HttpStatusCode.Gone)
 				{
 					return;
 				}
@@ -463,13 +463,13 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 			/// Success means a status from 200 through 299. A 206 would count as success here even
 			/// though it has no typed handler and falls to PerformDefault.
 			/// </summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				int statusCodeInt = (int)statusCode;
 				return (statusCodeInt >= 200 && statusCodeInt < 300);
 			}
 			
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -482,7 +482,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 			}
 			
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -500,7 +500,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 			/// must stay in step with the switch in GetSelectionRules, or a status could be handled
 			/// twice or not at all.
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -509,14 +509,14 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				
 				switch(StatusCode)
 				{
-					case System.Net.HttpStatusCode.OK:
-					case System.Net.HttpStatusCode.BadRequest:
+					case global::System.Net.HttpStatusCode.OK:
+					case global::System.Net.HttpStatusCode.BadRequest:
 					
-					case System.Net.HttpStatusCode.InternalServerError:
+					case global::System.Net.HttpStatusCode.InternalServerError:
 					
-					case System.Net.HttpStatusCode.Unauthorized:
+					case global::System.Net.HttpStatusCode.Unauthorized:
 					
-					case System.Net.HttpStatusCode.Gone:
+					case global::System.Net.HttpStatusCode.Gone:
 					
 						break;
 					default:
@@ -530,7 +530,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 			/// construction changes which Perform handlers fire, even though the stored contracts
 			/// stay the same.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode {get; set;}
+			public global::System.Net.HttpStatusCode StatusCode {get; set;}
 		}
 		public class GetSelectionRuleRequestParameters
 		{
@@ -606,7 +606,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 				
 				var statusCode = this.StatusCode;
-				if (statusCode != System.Net.HttpStatusCode.OK)
+				if (statusCode != global::System.Net.HttpStatusCode.OK)
 				{
 					return;
 				}
@@ -623,7 +623,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 				
 				var statusCode = this.StatusCode;
-				if (statusCode != System.Net.HttpStatusCode.BadRequest)
+				if (statusCode != global::System.Net.HttpStatusCode.BadRequest)
 				{
 					return;
 				}
@@ -640,7 +640,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 				
 				var statusCode = this.StatusCode;
-				if (statusCode != System.Net.HttpStatusCode.Forbidden)
+				if (statusCode != global::System.Net.HttpStatusCode.Forbidden)
 				{
 					return;
 				}
@@ -657,7 +657,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 				
 				var statusCode = this.StatusCode;
-				if (statusCode != System.Net.HttpStatusCode.NotFound)
+				if (statusCode != global::System.Net.HttpStatusCode.NotFound)
 				{
 					return;
 				}
@@ -674,7 +674,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 				
 				var statusCode = this.StatusCode;
-				if (statusCode != System.Net.HttpStatusCode.InternalServerError)
+				if (statusCode != global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
@@ -691,7 +691,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 				
 				var statusCode = this.StatusCode;
-				if (statusCode != System.Net.HttpStatusCode.Unauthorized)
+				if (statusCode != global::System.Net.HttpStatusCode.Unauthorized)
 				{
 					return;
 				}
@@ -708,7 +708,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 				
 				var statusCode = this.StatusCode;
-				if (statusCode != System.Net.HttpStatusCode.Gone)
+				if (statusCode != global::System.Net.HttpStatusCode.Gone)
 				{
 					return;
 				}
@@ -716,13 +716,13 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				handler(Response410);
 			}
 						
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				int statusCodeInt = (int)statusCode;
 				return (statusCodeInt >= 200 && statusCodeInt < 300);
 			}
 			
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -735,7 +735,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 			}
 			
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -752,7 +752,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 			/// This list must match the cases in GetSelectionRule, including 403 and 404, which the
 			/// list response does not treat as known.
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -761,13 +761,13 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				
 				switch(StatusCode)
 				{
-					case System.Net.HttpStatusCode.OK:
-					case System.Net.HttpStatusCode.BadRequest:
-					case System.Net.HttpStatusCode.Forbidden:
-					case System.Net.HttpStatusCode.NotFound:
-					case System.Net.HttpStatusCode.InternalServerError:
-					case System.Net.HttpStatusCode.Unauthorized:
-					case System.Net.HttpStatusCode.Gone:
+					case global::System.Net.HttpStatusCode.OK:
+					case global::System.Net.HttpStatusCode.BadRequest:
+					case global::System.Net.HttpStatusCode.Forbidden:
+					case global::System.Net.HttpStatusCode.NotFound:
+					case global::System.Net.HttpStatusCode.InternalServerError:
+					case global::System.Net.HttpStatusCode.Unauthorized:
+					case global::System.Net.HttpStatusCode.Gone:
 					
 						break;
 					default:
@@ -776,7 +776,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				}
 			}
 
-			public System.Net.HttpStatusCode StatusCode {get; set;}
+			public global::System.Net.HttpStatusCode StatusCode {get; set;}
 		}
 	}
 }

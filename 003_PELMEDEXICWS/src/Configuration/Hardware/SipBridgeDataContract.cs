@@ -15,7 +15,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         /// Used by ConvertFromJson after subtype lookup fails, and by subtype constructors through
         /// base(json). The base fields are read before the ones below.
         /// </summary>
-        protected SipBridgeDataContract(System.Collections.Generic.IDictionary<string, object> json): base(json)
+        protected SipBridgeDataContract(global::System.Collections.Generic.IDictionary<string, object> json): base(json)
         {
             // Each field is read only through its property setter, so a field read from the JSON
             // also gets its HasValue flag raised, even when the JSON value is null.
@@ -108,7 +108,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             get => _CreatedDateHasValue;
         }
 
-        public System.Collections.Generic.List<CustomAttributeDataContract> CustomAttributes
+        public global::System.Collections.Generic.List<CustomAttributeDataContract> CustomAttributes
         {
             get => _CustomAttributes;
             set
@@ -201,16 +201,16 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         /// </summary>
         public static SipBridgeDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// A type name that has been registered picks that subtype's factory. A missing or unknown
         /// type name falls back to this class, so unknown subtypes lose their extra fields.
         /// </summary>
-        public static SipBridgeDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static SipBridgeDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
-            System.Func<System.Collections.Generic.IDictionary<string, object>, SipBridgeDataContract> createMethod;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SipBridgeDataContract> createMethod;
             string typeName = json.GetTypeNameOrNull();
             if ((null != typeName) && _SubtypeFactories.TryGetValue(typeName, out createMethod))
                 return createMethod(json);
@@ -221,13 +221,13 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         /// A later registration under the same name replaces the earlier one. The table is a plain
         /// Dictionary with no locking, so register before any parsing runs on other threads.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, SipBridgeDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SipBridgeDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
 
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, SipBridgeDataContract>> _SubtypeFactories =
-            new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, SipBridgeDataContract>>()
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SipBridgeDataContract>> _SubtypeFactories =
+            new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SipBridgeDataContract>>()
         ;
 
         private const string _ConfigurationIdPropertyName = "configurationId";
@@ -248,7 +248,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 
         private bool _CreatedDateHasValue;
 
-        private System.Collections.Generic.List<CustomAttributeDataContract> _CustomAttributes;
+        private global::System.Collections.Generic.List<CustomAttributeDataContract> _CustomAttributes;
 
         private bool _CustomAttributesHasValue;
 

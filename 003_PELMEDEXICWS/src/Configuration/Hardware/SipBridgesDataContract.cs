@@ -15,7 +15,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         /// Each item goes through SipBridgeDataContract.ConvertFromJson, so every element can
         /// become a registered SIP bridge subtype.
         /// </summary>
-        protected SipBridgesDataContract(System.Collections.Generic.IDictionary<string, object> json): base(json)
+        protected SipBridgesDataContract(global::System.Collections.Generic.IDictionary<string, object> json): base(json)
         {
             json.SetValue(
                 _ItemsPropertyName /* "items" */,
@@ -29,7 +29,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             );
         }
 
-        public System.Collections.Generic.List<SipBridgeDataContract> Items
+        public global::System.Collections.Generic.List<SipBridgeDataContract> Items
         {
             get => _Items;
             set
@@ -61,16 +61,16 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         /// </summary>
         public static SipBridgesDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// Subtype lookup works as in SipBridgeDataContract. With no matching registration, a plain
         /// SipBridgesDataContract is built.
         /// </summary>
-        public static SipBridgesDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static SipBridgesDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
-            System.Func<System.Collections.Generic.IDictionary<string, object>, SipBridgesDataContract> createMethod;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SipBridgesDataContract> createMethod;
             string typeName = json.GetTypeNameOrNull();
             if ((null != typeName) && _SubtypeFactories.TryGetValue(typeName, out createMethod))
                 return createMethod(json);
@@ -80,18 +80,18 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         /// <summary>
         /// Re-registering a name overwrites the previous factory. There is no locking.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, SipBridgesDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SipBridgesDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
 
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, SipBridgesDataContract>> _SubtypeFactories =
-            new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, SipBridgesDataContract>>()
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SipBridgesDataContract>> _SubtypeFactories =
+            new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SipBridgesDataContract>>()
         ;
 
         private const string _ItemsPropertyName = "items";
 
-        private System.Collections.Generic.List<SipBridgeDataContract> _Items;
+        private global::System.Collections.Generic.List<SipBridgeDataContract> _Items;
 
         private bool _ItemsHasValue;
 

@@ -143,7 +143,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                         // PerformDefault or PerformOnFailureResponse.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch(Exception)
             {
@@ -275,7 +275,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                         // reach callers only through PerformDefault or PerformOnFailureResponse.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch(Exception)
             {
@@ -329,7 +329,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 // The session id is escaped as one path segment, so characters such as '/' cannot
                 // add extra segments; invariant culture keeps the formatting independent of the
                 // current locale.
-                var urlPath = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/sip-bridges", Uri.EscapeDataString(sessionId));
+                var urlPath = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/sip-bridges", Uri.EscapeDataString(sessionId));
                 return webServiceUtility.CreateUri(urlPath, GetQueryString());
             }
 
@@ -437,7 +437,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 }
                 // The handler runs only for an exact 200; other 2xx codes are reported through
                 // PerformOnSuccessResponse instead.
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -459,7 +459,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -481,7 +481,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -508,7 +508,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -530,7 +530,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -541,7 +541,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             /// <summary>
             /// Any 2xx counts as success; for example 204 succeeds and 304 fails.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int status = (int)statusCode;
                 return status >= 200 && status < 300;
@@ -550,7 +550,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             /// <summary>
             /// Performs the provided handler on a successful response.
             /// </summary>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -565,7 +565,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             /// <summary>
             /// Performs the provided handler on an unsuccessful response.
             /// </summary>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -582,7 +582,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             /// <summary>
             /// Performs the provided handler if none of the status code defaults have already been called.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -591,7 +591,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 // The listed codes must match the cases in GetSipBridges's switch; adding a case
                 // there without adding it here would make PerformDefault fire for a status that is
                 // already handled.
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -602,7 +602,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             /// <summary>
             /// Gets or sets the <see cref="System.Net.HttpStatusCode"/> of the response.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -646,7 +646,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 
                 // Both the session id and Id are escaped as single path segments, so a '/' inside
                 // Id cannot reach a different resource path.
-                var urlPath = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/sip-bridges/{1}", Uri.EscapeDataString(sessionId), Uri.EscapeDataString(id));
+                var urlPath = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/sip-bridges/{1}", Uri.EscapeDataString(sessionId), Uri.EscapeDataString(id));
                 return webServiceUtility.CreateUri(urlPath, GetQueryString());
             }
 
@@ -719,7 +719,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -741,7 +741,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -763,7 +763,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -785,7 +785,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -807,7 +807,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -834,7 +834,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -856,7 +856,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -867,7 +867,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             /// <summary>
             /// Any code from 200 to 299 is a success, so 204 succeeds and 304 fails.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int status = (int)statusCode;
                 return status >= 200 && status < 300;
@@ -876,7 +876,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             /// <summary>
             /// Performs the provided handler on a successful response.
             /// </summary>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -891,7 +891,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             /// <summary>
             /// Performs the provided handler on an unsuccessful response.
             /// </summary>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -908,7 +908,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             /// <summary>
             /// Performs the provided handler if none of the status code defaults have already been called.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -916,7 +916,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 }
                 // This list must stay in step with the cases handled in GetSipBridge, or
                 // PerformDefault will run for statuses that already have a dedicated handler.
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.NotFound || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.NotFound || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -927,7 +927,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             /// <summary>
             /// Gets or sets the <see cref="System.Net.HttpStatusCode"/> of the response.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
     }

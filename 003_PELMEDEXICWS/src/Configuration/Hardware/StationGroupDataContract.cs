@@ -15,7 +15,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         /// Fields are assigned through the setters so that their HasValue flags are raised. This
         /// includes fields whose JSON value is null.
         /// </summary>
-        protected StationGroupDataContract(System.Collections.Generic.IDictionary<string, object> json): base(json)
+        protected StationGroupDataContract(global::System.Collections.Generic.IDictionary<string, object> json): base(json)
         {
             json.SetValue(
                 _ConfigurationIdPropertyName /* "configurationId" */,
@@ -105,7 +105,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
             get => _CreatedDateHasValue;
         }
 
-        public System.Collections.Generic.List<CustomAttributeDataContract> CustomAttributes
+        public global::System.Collections.Generic.List<CustomAttributeDataContract> CustomAttributes
         {
             get => _CustomAttributes;
             set
@@ -196,16 +196,16 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         /// </summary>
         public static StationGroupDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// A registered type name selects a subtype factory. Anything else yields a base
         /// StationGroupDataContract.
         /// </summary>
-        public static StationGroupDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static StationGroupDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
-            System.Func<System.Collections.Generic.IDictionary<string, object>, StationGroupDataContract> createMethod;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StationGroupDataContract> createMethod;
             string typeName = json.GetTypeNameOrNull();
             if ((null != typeName) && _SubtypeFactories.TryGetValue(typeName, out createMethod))
                 return createMethod(json);
@@ -216,13 +216,13 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         /// A duplicate name replaces the earlier factory. The unsynchronised dictionary means
         /// registration should finish before concurrent parsing starts.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, StationGroupDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StationGroupDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
 
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, StationGroupDataContract>> _SubtypeFactories =
-            new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, StationGroupDataContract>>()
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StationGroupDataContract>> _SubtypeFactories =
+            new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, StationGroupDataContract>>()
         ;
 
         private const string _ConfigurationIdPropertyName = "configurationId";
@@ -243,7 +243,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 
         private bool _CreatedDateHasValue;
 
-        private System.Collections.Generic.List<CustomAttributeDataContract> _CustomAttributes;
+        private global::System.Collections.Generic.List<CustomAttributeDataContract> _CustomAttributes;
 
         private bool _CustomAttributesHasValue;
 

@@ -5,8 +5,6 @@ using System.Net.Http;
 using System.Collections.Generic;
 
 using PELMEDEX.WebServices.Core;
-using PELMEDEX.IceLib;
-using PELMEDEX.IceLib.Configuration;
 
 namespace PELMEDEX.ICWS.Configuration.Hardware
 {

@@ -24,7 +24,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         public Task<GetStationGroupsResponses> GetStationGroups(GetStationGroupsRequestParameters requestParameters)
         {
             if (requestParameters == null)
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             int statusCode = -1;
             try
             {
@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 return responseTask.ContinueWith(t =>
                 {
                     if (t.IsFaulted)
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     var response = t.Result;
                     // The response is disposed as soon as this block ends. Only the copied status,
                     // headers and parsed contracts outlive it, so handlers must never reach back
@@ -111,7 +111,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                         // PerformOnFailureResponse.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None,
+                }, global::System.Threading.CancellationToken.None,
                    TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch (Exception)
@@ -315,7 +315,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         public Task<GetStationGroupResponses> GetStationGroup(GetStationGroupRequestParameters requestParameters)
         {
             if (requestParameters == null)
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             int statusCode = -1;
             try
             {
@@ -326,7 +326,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                 return responseTask.ContinueWith(t =>
                 {
                     if (t.IsFaulted)
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     var response = t.Result;
                     using (response)
                     {
@@ -401,7 +401,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
                         }
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None,
+                }, global::System.Threading.CancellationToken.None,
                    TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch (Exception)

@@ -1,14 +1,14 @@
 namespace PELMEDEX.ICWS.Configuration.Integrations
 {
-	using System;
-	using System.Collections.Generic;
-	using System.Globalization;
-	using System.Linq;
-	using System.Threading;
-	using System.Threading.Tasks;
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.Globalization;
+	using global::System.Linq;
+	using global::System.Threading;
+	using global::System.Threading.Tasks;
 	using PELMEDEX.ICWS.Common;
 	using PELMEDEX.WebServices.Core;
-	using System.Net;
+	using global::System.Net;
 	
 	/// <summary>
 	/// widgets.
@@ -635,7 +635,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
 			
 			private string GetQueryString()
 			{
-				var builder = new System.Text.StringBuilder();
+				var builder = new global::System.Text.StringBuilder();
 				var select = this.Select;
 				// Only null leaves a parameter out. An empty string is still sent, as "select="
 				// with no value.
@@ -930,7 +930,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
 			/// </summary>
 			private string GetQueryString()
 			{
-				var builder = new System.Text.StringBuilder();
+				var builder = new global::System.Text.StringBuilder();
 				return builder.Length > 0 ? builder.ToString(1, builder.Length - 1) : string.Empty;
 			}
 			
@@ -1217,7 +1217,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
 			/// </summary>
 			private string GetQueryString()
 			{
-				var builder = new System.Text.StringBuilder();
+				var builder = new global::System.Text.StringBuilder();
 				var select = this.Select;
 				if (select != null)
 				{
@@ -1516,7 +1516,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
 			/// </summary>
 			private string GetQueryString()
 			{
-				var builder = new System.Text.StringBuilder();
+				var builder = new global::System.Text.StringBuilder();
 				return builder.Length > 0 ? builder.ToString(1, builder.Length - 1) : string.Empty;
 			}
 			
@@ -1799,7 +1799,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
 			
 			private string GetQueryString()
 			{
-				var builder = new System.Text.StringBuilder();
+				var builder = new global::System.Text.StringBuilder();
 				return builder.Length > 0 ? builder.ToString(1, builder.Length - 1) : string.Empty;
 			}
 			

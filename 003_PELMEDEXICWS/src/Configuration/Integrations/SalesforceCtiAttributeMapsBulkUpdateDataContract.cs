@@ -1,3 +1,5 @@
+using PELMEDEX.WebServices.Core;
+
 namespace PELMEDEX.ICWS.Configuration.Integrations
 {
     /// <summary>

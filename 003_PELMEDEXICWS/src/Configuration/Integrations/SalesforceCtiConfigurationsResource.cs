@@ -248,9 +248,9 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
                 return queryParams.ToString(1, queryParams.Length - 1);
             }
 
-            internal System.Collections.Generic.IDictionary<string,object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string,object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
             {
-                var headerParams = new System.Collections.Generic.Dictionary<string,object>();
+                var headerParams = new global::System.Collections.Generic.Dictionary<string,object>();
 
                 // The CSRF token and the cookie are optional. A value that is missing or not a
                 // string is left out of the headers instead of causing an error.
@@ -572,9 +572,9 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
                 return queryParams.ToString(1, queryParams.Length - 1);
             }
 
-            internal System.Collections.Generic.IDictionary<string,object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string,object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
             {
-                var headerParams = new System.Collections.Generic.Dictionary<string,object>();
+                var headerParams = new global::System.Collections.Generic.Dictionary<string,object>();
 
                 Object csrfTokenAsObject  = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token");
                 Object cookieAsObject     = webServiceUtility.GetSessionParameter("Cookie");
@@ -941,9 +941,9 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
                 return queryParams.ToString(1, queryParams.Length - 1);
             }
 
-            internal System.Collections.Generic.IDictionary<string,object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string,object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
             {
-                var headerParams = new System.Collections.Generic.Dictionary<string,object>();
+                var headerParams = new global::System.Collections.Generic.Dictionary<string,object>();
 
                 Object csrfTokenAsObject  = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token");
                 Object cookieAsObject     = webServiceUtility.GetSessionParameter("Cookie");
@@ -1281,9 +1281,9 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
                 return queryParams.ToString(1, queryParams.Length - 1);
             }
 
-            internal System.Collections.Generic.IDictionary<string,object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string,object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
             {
-                var headerParams = new System.Collections.Generic.Dictionary<string,object>();
+                var headerParams = new global::System.Collections.Generic.Dictionary<string,object>();
 
                 Object csrfTokenAsObject  = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token");
                 Object cookieAsObject     = webServiceUtility.GetSessionParameter("Cookie");
@@ -1632,9 +1632,9 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
                 return queryParams.ToString(1, queryParams.Length - 1);
             }
 
-            internal System.Collections.Generic.IDictionary<string,object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string,object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
             {
-                var headerParams = new System.Collections.Generic.Dictionary<string,object>();
+                var headerParams = new global::System.Collections.Generic.Dictionary<string,object>();
 
                 Object csrfTokenAsObject  = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token");
                 Object cookieAsObject     = webServiceUtility.GetSessionParameter("Cookie");

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using PELMEDEX.WebServices;
 using PELMEDEX.WebServices.Core;
-using PELMEDEX.WebServices.Core.Converters;
 
 namespace PELMEDEX.ICWS.Configuration.Integrations
 {
@@ -54,15 +53,15 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
         {
             // Nested objects go through ConfigurationIdDataContract.ConvertFromJson so that any
             // subtype registered for that type is honoured here as well.
-            json.SetValue<ConfigurationIdDataContract>(_ConfigurationIdPropertyName, v => ConfigurationId = v, v => JsonConverters.ToObject(v, ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.StandardProperty, typeName: "WidgetDataContract");
-            json.SetValue<DateTime?>(_CreatedDatePropertyName, v => CreatedDate = v, JsonConverters.ToNullableDateTime, JsonBuilderOptions.StandardProperty, typeName: "WidgetDataContract");
+            json.SetValue<ConfigurationIdDataContract>(_ConfigurationIdPropertyName, v => ConfigurationId = v, v => JsonConverters.ToObject(v, ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.StandardProperty, contractName: "WidgetDataContract");
+            json.SetValue<DateTime?>(_CreatedDatePropertyName, v => CreatedDate = v, JsonConverters.ToNullableDateTime, JsonBuilderOptions.StandardProperty, contractName: "WidgetDataContract");
             // Each list element is converted with CustomAttributeDataContract.ConvertFromJson, so
             // element subtypes are resolved per item.
-            json.SetValue<List<CustomAttributeDataContract>>(_CustomAttributesPropertyName, v => CustomAttributes = v, v => JsonConverters.ToList(v, j => JsonConverters.ToObject(j, CustomAttributeDataContract.ConvertFromJson)), JsonBuilderOptions.StandardProperty, typeName: "WidgetDataContract");
-            json.SetValue<DateTime?>(_LastModifiedDatePropertyName, v => LastModifiedDate = v, JsonConverters.ToNullableDateTime, JsonBuilderOptions.StandardProperty, typeName: "WidgetDataContract");
-            json.SetValue<string>(_NotesPropertyName, v => Notes = v, JsonConverters.ToString, JsonBuilderOptions.StandardProperty, typeName: "WidgetDataContract");
-            json.SetValue<List<string>>(_SupervisorRightsPropertyName, v => SupervisorRights = v, v => JsonConverters.ToList(v, JsonConverters.ToString), JsonBuilderOptions.StandardProperty, typeName: "WidgetDataContract");
-            json.SetValue<string>(_WidgetConfigurationPropertyName, v => WidgetConfiguration = v, JsonConverters.ToString, JsonBuilderOptions.StandardProperty, typeName: "WidgetDataContract");
+            json.SetValue<List<CustomAttributeDataContract>>(_CustomAttributesPropertyName, v => CustomAttributes = v, v => JsonConverters.ToList(v, j => JsonConverters.ToObject(j, CustomAttributeDataContract.ConvertFromJson)), JsonBuilderOptions.StandardProperty, contractName: "WidgetDataContract");
+            json.SetValue<DateTime?>(_LastModifiedDatePropertyName, v => LastModifiedDate = v, JsonConverters.ToNullableDateTime, JsonBuilderOptions.StandardProperty, contractName: "WidgetDataContract");
+            json.SetValue<string>(_NotesPropertyName, v => Notes = v, JsonConverters.ToString, JsonBuilderOptions.StandardProperty, contractName: "WidgetDataContract");
+            json.SetValue<List<string>>(_SupervisorRightsPropertyName, v => SupervisorRights = v, v => JsonConverters.ToList(v, JsonConverters.ToString), JsonBuilderOptions.StandardProperty, contractName: "WidgetDataContract");
+            json.SetValue<string>(_WidgetConfigurationPropertyName, v => WidgetConfiguration = v, JsonConverters.ToString, JsonBuilderOptions.StandardProperty, contractName: "WidgetDataContract");
         }
 
         #endregion
@@ -236,15 +235,15 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
             // Base members are added first so they come before this type's members in the output.
             base.AddMembers(builder);
 
-            builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, JsonBuilderOptions.StandardProperty, converters: JsonBuilder.SerializeDataContract);
-            builder.AddMember(_CreatedDatePropertyName, _CreatedDate, _CreatedDateHasValue, JsonBuilderOptions.StandardProperty, converters: JsonBuilder.SerializeDateTime);
+            builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, JsonBuilderOptions.StandardProperty, serializer: JsonBuilder.SerializeDataContract);
+            builder.AddMember(_CreatedDatePropertyName, _CreatedDate, _CreatedDateHasValue, JsonBuilderOptions.StandardProperty, serializer: JsonBuilder.SerializeDateTime);
             // The list and each element are serialized through the data contract serializer, so
             // nested HasValue flags apply inside each custom attribute too.
-            builder.AddMember(_CustomAttributesPropertyName, _CustomAttributes, _CustomAttributesHasValue, JsonBuilderOptions.StandardProperty, converters: list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
-            builder.AddMember(_LastModifiedDatePropertyName, _LastModifiedDate, _LastModifiedDateHasValue, JsonBuilderOptions.StandardProperty, converters: JsonBuilder.SerializeDateTime);
-            builder.AddMember(_NotesPropertyName, _Notes, _NotesHasValue, JsonBuilderOptions.StandardProperty, converters: JsonBuilder.SerializeString);
-            builder.AddMember(_SupervisorRightsPropertyName, _SupervisorRights, _SupervisorRightsHasValue, JsonBuilderOptions.StandardProperty, converters: list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeString));
-            builder.AddMember(_WidgetConfigurationPropertyName, _WidgetConfiguration, _WidgetConfigurationHasValue, JsonBuilderOptions.StandardProperty, converters: JsonBuilder.SerializeString);
+            builder.AddMember(_CustomAttributesPropertyName, _CustomAttributes, _CustomAttributesHasValue, JsonBuilderOptions.StandardProperty, serializer: list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
+            builder.AddMember(_LastModifiedDatePropertyName, _LastModifiedDate, _LastModifiedDateHasValue, JsonBuilderOptions.StandardProperty, serializer: JsonBuilder.SerializeDateTime);
+            builder.AddMember(_NotesPropertyName, _Notes, _NotesHasValue, JsonBuilderOptions.StandardProperty, serializer: JsonBuilder.SerializeString);
+            builder.AddMember(_SupervisorRightsPropertyName, _SupervisorRights, _SupervisorRightsHasValue, JsonBuilderOptions.StandardProperty, serializer: list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeString));
+            builder.AddMember(_WidgetConfigurationPropertyName, _WidgetConfiguration, _WidgetConfigurationHasValue, JsonBuilderOptions.StandardProperty, serializer: JsonBuilder.SerializeString);
         }
 
         #endregion

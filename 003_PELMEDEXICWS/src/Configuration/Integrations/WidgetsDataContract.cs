@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using PELMEDEX.WebServices;
 using PELMEDEX.WebServices.Core;
-using PELMEDEX.WebServices.Core.Converters;
 
 namespace PELMEDEX.ICWS.Configuration.Integrations
 {
@@ -45,7 +44,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
         {
             // Each element is built through WidgetDataContract.ConvertFromJson, so widget subtypes
             // registered there apply to every item in the list.
-            json.SetValue<List<WidgetDataContract>>(_ItemsPropertyName, v => Items = v, v => JsonConverters.ToList(v, j => JsonConverters.ToObject(j, WidgetDataContract.ConvertFromJson)), typeName: "WidgetsDataContract");
+            json.SetValue<List<WidgetDataContract>>(_ItemsPropertyName, v => Items = v, v => JsonConverters.ToList(v, j => JsonConverters.ToObject(j, WidgetDataContract.ConvertFromJson)), contractName: "WidgetsDataContract");
         }
 
         #endregion
@@ -86,7 +85,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
 
             // Items is only written when it has been assigned, so an unassigned list is left out
             // rather than sent as null.
-            builder.AddMember(_ItemsPropertyName, _Items, _ItemsHasValue, converters: list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
+            builder.AddMember(_ItemsPropertyName, _Items, _ItemsHasValue, serializer: list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
         }
 
         #endregion

@@ -151,7 +151,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionAnalyzer
 
             private string GetQueryString()
             {
-                var queryStringBuilder = new System.Text.StringBuilder();
+                var queryStringBuilder = new global::System.Text.StringBuilder();
                                                                         if (Select != null) {
                             // Values are escaped with EscapeDataString, so "&" or "=" inside a
                             // filter cannot split it into extra query parameters.
@@ -524,7 +524,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionAnalyzer
 
             private string GetQueryString()
             {
-                var queryStringBuilder = new System.Text.StringBuilder();
+                var queryStringBuilder = new global::System.Text.StringBuilder();
                 // No query parameters are defined for this request, so the builder is always empty
                 // and this always returns string.Empty.
                 return queryStringBuilder.Length > 0 ? queryStringBuilder.ToString(1, queryStringBuilder.Length - 1) : string.Empty;
@@ -854,7 +854,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionAnalyzer
 
             private string GetQueryString()
             {
-                var queryStringBuilder = new System.Text.StringBuilder();
+                var queryStringBuilder = new global::System.Text.StringBuilder();
                                                                         if (Select != null) {
                             queryStringBuilder.AppendFormat("&select={0}", global::System.Uri.EscapeDataString(Select));
                         }
@@ -1218,7 +1218,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionAnalyzer
 
             private string GetQueryString()
             {
-                var queryStringBuilder = new System.Text.StringBuilder();
+                var queryStringBuilder = new global::System.Text.StringBuilder();
                 // No query parameters are defined, so this always returns string.Empty.
                 return queryStringBuilder.Length > 0 ? queryStringBuilder.ToString(1, queryStringBuilder.Length - 1) : string.Empty;
             }

@@ -1,11 +1,11 @@
 namespace PELMEDEX.ICWS.Configuration.InteractionAnalyzer
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Net;
-    using System.Globalization;
-    using System.Threading.Tasks;
-    using System.Threading;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Net;
+    using global::System.Globalization;
+    using global::System.Threading.Tasks;
+    using global::System.Threading;
     using PELMEDEX.WebServices.Core;
     using PELMEDEX.ICWS.Common;
     

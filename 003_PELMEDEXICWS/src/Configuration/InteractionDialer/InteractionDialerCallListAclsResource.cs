@@ -19,7 +19,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public string Where { get; set; }
             public string OrderBy { get; set; }
             public string RightsFilter { get; set; }
-            internal System.Uri GetUri(global::PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(global::PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 // The session id is part of the URL path, so a missing or non-string session value
                 // throws before any call is made.
@@ -30,7 +30,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 // The session id is escaped as a path segment, so reserved characters cannot
                 // change the route. InvariantCulture keeps the format independent of the current
                 // culture.
-                var endpoint = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/interaction-dialer-call-list-acls", System.Uri.EscapeDataString(sessionId));
+                var endpoint = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/interaction-dialer-call-list-acls", global::System.Uri.EscapeDataString(sessionId));
                 return webServiceUtility.CreateUri(endpoint, GetQueryString());
             }
             private string GetQueryString()
@@ -39,16 +39,16 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
     
                 var select = Select;
                 if (select != null)
-                    queryStringBuilder.AppendFormat("&select={0}", System.Uri.EscapeDataString(select));
+                    queryStringBuilder.AppendFormat("&select={0}", global::System.Uri.EscapeDataString(select));
                 var where = Where;
                 if (where != null)
-                    queryStringBuilder.AppendFormat("&where={0}", System.Uri.EscapeDataString(where));
+                    queryStringBuilder.AppendFormat("&where={0}", global::System.Uri.EscapeDataString(where));
                 var orderBy = OrderBy;
                 if (orderBy != null)
-                    queryStringBuilder.AppendFormat("&orderBy={0}", System.Uri.EscapeDataString(orderBy));
+                    queryStringBuilder.AppendFormat("&orderBy={0}", global::System.Uri.EscapeDataString(orderBy));
                 var rightsFilter = RightsFilter;
                 if (rightsFilter != null)
-                    queryStringBuilder.AppendFormat("&rightsFilter={0}", System.Uri.EscapeDataString(rightsFilter));
+                    queryStringBuilder.AppendFormat("&rightsFilter={0}", global::System.Uri.EscapeDataString(rightsFilter));
                 // Each parameter is appended with a leading '&', so the first character is dropped
                 // to get a valid query. For example, Select "id" and RightsFilter "view" build
                 // "&select=id&rightsFilter=view", which becomes "select=id&rightsFilter=view".
@@ -190,7 +190,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
         }
         
         /// <summary>Gets the ACLs for the InteractionDialerCallList.</summary>
-        public System.Threading.Tasks.Task<GetInteractionDialerCallListAclsResponses> GetInteractionDialerCallListAcls(GetInteractionDialerCallListAclsRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<GetInteractionDialerCallListAclsResponses> GetInteractionDialerCallListAcls(GetInteractionDialerCallListAclsRequestParameters requestParameters)
         {
         // Checked before the try block, so a null argument throws synchronously rather than
         // faulting the returned task.
@@ -317,7 +317,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public string Id { get; set; }
             public string Select { get; set; }
             public string RightsFilter { get; set; }
-            internal System.Uri GetUri(global::PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(global::PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 // The session id and Id both go into the path and are checked before the call is
                 // made. Either one being null or of the wrong type throws ArgumentException.
@@ -331,7 +331,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
 
                 // Both segments are escaped separately, so an Id containing '/' stays a single
                 // segment and does not change the route.
-                var endpoint = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/interaction-dialer-call-list-acls/{1}", System.Uri.EscapeDataString(sessionId), System.Uri.EscapeDataString(id));
+                var endpoint = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/interaction-dialer-call-list-acls/{1}", global::System.Uri.EscapeDataString(sessionId), global::System.Uri.EscapeDataString(id));
                 return webServiceUtility.CreateUri(endpoint, GetQueryString());
             }
             private string GetQueryString()
@@ -340,10 +340,10 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
     
                 var select = Select;
                 if (select != null)
-                    queryStringBuilder.AppendFormat("&select={0}", System.Uri.EscapeDataString(select));
+                    queryStringBuilder.AppendFormat("&select={0}", global::System.Uri.EscapeDataString(select));
                 var rightsFilter = RightsFilter;
                 if (rightsFilter != null)
-                    queryStringBuilder.AppendFormat("&rightsFilter={0}", System.Uri.EscapeDataString(rightsFilter));
+                    queryStringBuilder.AppendFormat("&rightsFilter={0}", global::System.Uri.EscapeDataString(rightsFilter));
                 // Drops the leading '&' that every appended parameter brings, so Select "id" alone
                 // gives "select=id". With neither Select nor RightsFilter set, the query is the
                 // empty string.
@@ -502,7 +502,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
         }
         
         /// <summary>Gets the ACL for the InteractionDialerCallList.</summary>
-        public System.Threading.Tasks.Task<GetInteractionDialerCallListAclResponses> GetInteractionDialerCallListAcl(GetInteractionDialerCallListAclRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<GetInteractionDialerCallListAclResponses> GetInteractionDialerCallListAcl(GetInteractionDialerCallListAclRequestParameters requestParameters)
         {
         // Checked before the try block, so a null argument throws synchronously rather than
         // faulting the returned task.

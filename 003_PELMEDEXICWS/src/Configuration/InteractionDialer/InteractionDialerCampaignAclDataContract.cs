@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer {
 			base.AddMembers(builder);
 			// The has-value flag decides whether the member is emitted at all, which keeps unset
 			// fields apart from fields set to null.
-			builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, options: JsonBuilderOptions.AllowDataContractWhenNotRequired, valueSerializer: JsonBuilder.SerializeDataContract);
+			builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, options: JsonBuilderOptions.AllowDataContractWhenNotRequired, serializer: JsonBuilder.SerializeDataContract);
 		}
 
 		public static InteractionDialerCampaignAclDataContract CreateFromJson(string json)

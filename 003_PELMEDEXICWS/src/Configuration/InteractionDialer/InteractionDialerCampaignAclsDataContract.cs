@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer {
 			base.AddMembers(builder);
 			// Elements are written with the data-contract serializer, so each entry's own set
 			// flags decide which of its fields appear.
-			builder.AddMember(_ItemsPropertyName, _Items, _ItemsHasValue, options: JsonBuilderOptions.None, valueSerializer: (list0) => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
+			builder.AddMember(_ItemsPropertyName, _Items, _ItemsHasValue, options: JsonBuilderOptions.None, serializer: (list0) => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
 		}
 
 		public static InteractionDialerCampaignAclsDataContract CreateFromJson(string json)

@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer {
 			base.AddMembers(builder);
 			// The has-value flag controls emission, which keeps "never set" apart from "set to
 			// null".
-			builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, options: JsonBuilderOptions.AllowDataContractWhenNotRequired, valueSerializer: JsonBuilder.SerializeDataContract);
+			builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, options: JsonBuilderOptions.AllowDataContractWhenNotRequired, serializer: JsonBuilder.SerializeDataContract);
 		}
 
 		public static InteractionDialerPolicySetAclDataContract CreateFromJson(string json)

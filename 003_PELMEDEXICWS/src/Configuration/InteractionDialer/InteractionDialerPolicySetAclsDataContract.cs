@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer {
 			base.AddMembers(builder);
 			// Each element is serialized as a data contract, so only the fields set on it are
 			// emitted.
-			builder.AddMember(_ItemsPropertyName, _Items, _ItemsHasValue, options: JsonBuilderOptions.None, valueSerializer: (list0) => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
+			builder.AddMember(_ItemsPropertyName, _Items, _ItemsHasValue, options: JsonBuilderOptions.None, serializer: (list0) => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
 		}
 
 		public static InteractionDialerPolicySetAclsDataContract CreateFromJson(string json)

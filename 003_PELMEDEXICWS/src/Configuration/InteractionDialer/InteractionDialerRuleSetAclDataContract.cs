@@ -39,7 +39,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer {
 		protected override void AddMembers(JsonBuilder builder) {
 			base.AddMembers(builder);
 			// The member is written only when its flag is set, which keeps absent apart from null.
-			builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, options: JsonBuilderOptions.AllowDataContractWhenNotRequired, valueSerializer: JsonBuilder.SerializeDataContract);
+			builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, options: JsonBuilderOptions.AllowDataContractWhenNotRequired, serializer: JsonBuilder.SerializeDataContract);
 		}
 
 		public static InteractionDialerRuleSetAclDataContract CreateFromJson(string json)

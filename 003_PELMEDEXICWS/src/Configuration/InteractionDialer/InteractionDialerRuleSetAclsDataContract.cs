@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer {
 			base.AddMembers(builder);
 			// Elements are written as data contracts, so each entry emits only the fields that
 			// were set on it.
-			builder.AddMember(_ItemsPropertyName, _Items, _ItemsHasValue, options: JsonBuilderOptions.None, valueSerializer: (list0) => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
+			builder.AddMember(_ItemsPropertyName, _Items, _ItemsHasValue, options: JsonBuilderOptions.None, serializer: (list0) => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
 		}
 
 		public static InteractionDialerRuleSetAclsDataContract CreateFromJson(string json)

@@ -38,7 +38,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer {
 		protected override void AddMembers(JsonBuilder builder) {
 			base.AddMembers(builder);
 			// Emission depends on the flag, which keeps "never set" apart from an explicit null.
-			builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, options: JsonBuilderOptions.AllowDataContractWhenNotRequired, valueSerializer: JsonBuilder.SerializeDataContract);
+			builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, options: JsonBuilderOptions.AllowDataContractWhenNotRequired, serializer: JsonBuilder.SerializeDataContract);
 		}
 
 		public static InteractionDialerScheduleAclDataContract CreateFromJson(string json)

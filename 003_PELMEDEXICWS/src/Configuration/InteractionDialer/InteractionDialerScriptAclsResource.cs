@@ -251,7 +251,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -269,7 +269,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -287,7 +287,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -305,7 +305,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -323,7 +323,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -334,7 +334,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             /// Treats the whole 2xx range as success, so a 206 counts as success here although only
             /// 200 has a typed handler.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var statusCodeValue = (int) statusCode;
                 return statusCodeValue >= 200 && statusCodeValue < 300;
@@ -388,11 +388,11 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 // GetInteractionDialerScriptAcls; a status added there and not here would fire
                 // both its typed handler and the default.
                 if (
-                    ((StatusCode == System.Net.HttpStatusCode.OK)
-                     || (StatusCode == System.Net.HttpStatusCode.BadRequest)
-                     || (StatusCode == System.Net.HttpStatusCode.InternalServerError)
-                     || (StatusCode == System.Net.HttpStatusCode.Unauthorized)
-                     || (StatusCode == System.Net.HttpStatusCode.Gone)))
+                    ((StatusCode == global::System.Net.HttpStatusCode.OK)
+                     || (StatusCode == global::System.Net.HttpStatusCode.BadRequest)
+                     || (StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
+                     || (StatusCode == global::System.Net.HttpStatusCode.Unauthorized)
+                     || (StatusCode == global::System.Net.HttpStatusCode.Gone)))
                 {
                     return;
                 }
@@ -630,7 +630,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -648,7 +648,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -666,7 +666,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -684,7 +684,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -702,7 +702,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -720,7 +720,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -738,7 +738,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -749,7 +749,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             /// Treats the whole 2xx range as success, so a 206 counts as success here although only
             /// 200 has a typed handler.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var statusCodeValue = (int) statusCode;
                 return statusCodeValue >= 200 && statusCodeValue < 300;
@@ -803,13 +803,13 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 // GetInteractionDialerScriptAcl; a status added there and not here would fire both
                 // its typed handler and the default.
                 if (
-                    ((StatusCode == System.Net.HttpStatusCode.OK)
-                     || (StatusCode == System.Net.HttpStatusCode.BadRequest)
-                     || (StatusCode == System.Net.HttpStatusCode.Forbidden)
-                     || (StatusCode == System.Net.HttpStatusCode.NotFound)
-                     || (StatusCode == System.Net.HttpStatusCode.InternalServerError)
-                     || (StatusCode == System.Net.HttpStatusCode.Unauthorized)
-                     || (StatusCode == System.Net.HttpStatusCode.Gone)))
+                    ((StatusCode == global::System.Net.HttpStatusCode.OK)
+                     || (StatusCode == global::System.Net.HttpStatusCode.BadRequest)
+                     || (StatusCode == global::System.Net.HttpStatusCode.Forbidden)
+                     || (StatusCode == global::System.Net.HttpStatusCode.NotFound)
+                     || (StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
+                     || (StatusCode == global::System.Net.HttpStatusCode.Unauthorized)
+                     || (StatusCode == global::System.Net.HttpStatusCode.Gone)))
                 {
                     return;
                 }

@@ -10,9 +10,9 @@
 namespace PELMEDEX.ICWS.Configuration.InteractionDialer
 {
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.Collections.Generic;
-    using System.Diagnostics.CodeAnalysis;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Diagnostics.CodeAnalysis;
 
     public class InteractionDialerStageSetAclDataContract : DataContractBase
     {

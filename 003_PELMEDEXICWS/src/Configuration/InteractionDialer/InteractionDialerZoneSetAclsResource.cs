@@ -229,7 +229,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public void PerformIfResponseIs200(Action<InteractionDialerZoneSetAclsDataContract> handler)
             {
                 if(handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.OK) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.OK) return;
                 // The handler can receive null here when a 200 arrived with no body.
                 handler(Response200);
             }
@@ -238,7 +238,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler(Response400);
             }
 
@@ -246,7 +246,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(Response500);
             }
 
@@ -255,7 +255,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler(Response401);
             }
 
@@ -263,7 +263,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler(Response410);
             }
 
@@ -271,13 +271,13 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             /// Treats the whole 2xx range as success, so a 204 or 206 counts even though only 200
             /// has a typed payload.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int status = (int) statusCode;
                 return status >= 200 && status < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 if(IsSuccessStatusCode(StatusCode))
@@ -286,7 +286,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 if(!IsSuccessStatusCode(StatusCode))
@@ -299,16 +299,16 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             /// Runs the handler only for status codes that have no dedicated PerformIfResponseIs
             /// method, so the two mechanisms never both fire for one response.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 switch(StatusCode)
                 {
-                    case System.Net.HttpStatusCode.OK:
-                    case System.Net.HttpStatusCode.BadRequest:
-                    case System.Net.HttpStatusCode.InternalServerError:
-                    case System.Net.HttpStatusCode.Unauthorized:
-                    case System.Net.HttpStatusCode.Gone:
+                    case global::System.Net.HttpStatusCode.OK:
+                    case global::System.Net.HttpStatusCode.BadRequest:
+                    case global::System.Net.HttpStatusCode.InternalServerError:
+                    case global::System.Net.HttpStatusCode.Unauthorized:
+                    case global::System.Net.HttpStatusCode.Gone:
                         break;
                     default:
                         handler(StatusCode);
@@ -316,7 +316,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 }
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         #endregion
 
@@ -509,7 +509,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public void PerformIfResponseIs200(Action<InteractionDialerZoneSetAclDataContract> handler)
             {
                 if(handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.OK) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.OK) return;
                 handler(Response200);
             }
 
@@ -517,7 +517,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler(Response400);
             }
 
@@ -525,7 +525,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public void PerformIfResponseIs403(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.Forbidden) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.Forbidden) return;
                 handler(Response403);
             }
 
@@ -533,7 +533,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public void PerformIfResponseIs404(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.NotFound) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.NotFound) return;
                 handler(Response404);
             }
 
@@ -541,7 +541,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(Response500);
             }
 
@@ -550,7 +550,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler(Response401);
             }
 
@@ -558,17 +558,17 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if(handler == null) return;
-                if(StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler(Response410);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int status = (int) statusCode;
                 return status >= 200 && status < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 if(IsSuccessStatusCode(StatusCode))
@@ -577,7 +577,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 if(!IsSuccessStatusCode(StatusCode))
@@ -590,18 +590,18 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
             /// The skipped cases must match the statuses handled in the switch above, including 403
             /// and 404 that the list operation lacks.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 switch(StatusCode)
                 {
-                    case System.Net.HttpStatusCode.OK:
-                    case System.Net.HttpStatusCode.BadRequest:
-                    case System.Net.HttpStatusCode.Forbidden:
-                    case System.Net.HttpStatusCode.NotFound:
-                    case System.Net.HttpStatusCode.InternalServerError:
-                    case System.Net.HttpStatusCode.Unauthorized:
-                    case System.Net.HttpStatusCode.Gone:
+                    case global::System.Net.HttpStatusCode.OK:
+                    case global::System.Net.HttpStatusCode.BadRequest:
+                    case global::System.Net.HttpStatusCode.Forbidden:
+                    case global::System.Net.HttpStatusCode.NotFound:
+                    case global::System.Net.HttpStatusCode.InternalServerError:
+                    case global::System.Net.HttpStatusCode.Unauthorized:
+                    case global::System.Net.HttpStatusCode.Gone:
                         break;
                     default:
                         handler(StatusCode);
@@ -609,7 +609,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
                 }
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         #endregion
     }

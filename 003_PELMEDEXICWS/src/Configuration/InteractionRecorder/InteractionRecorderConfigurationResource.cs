@@ -285,7 +285,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 
                 // Dispatch checks only the status. A 200 with an empty body still calls the
                 // handler, passing null.
-                if(this.StatusCode != System.Net.HttpStatusCode.OK)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -302,7 +302,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                     return;
                 }
                 
-                if(this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -319,7 +319,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                     return;
                 }
                 
-                if(this.StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -336,7 +336,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                     return;
                 }
                 
-                if(this.StatusCode != System.Net.HttpStatusCode.NotFound)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -353,7 +353,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                     return;
                 }
                 
-                if(this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -370,7 +370,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                     return;
                 }
                 
-                if(this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -387,7 +387,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                     return;
                 }
                 
-                if(this.StatusCode != System.Net.HttpStatusCode.Gone)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -395,7 +395,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 handler(this.Response410);
             }
             
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {    
                 int num = (int)statusCode;
                 // Any 2xx counts as success. For example, 204 calls the success handler, yet no
@@ -403,7 +403,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 return (num >= 200) && (num < 300);    
             }
             
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null)
                 {
@@ -416,7 +416,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null)
                 {
@@ -431,7 +431,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 }
             }                       
             
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null)
                 {
@@ -441,13 +441,13 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 // The handler runs only for statuses with no dedicated PerformIfResponseIs method.
                 // For example, 409 reaches it but 404 does not. This list must match the switch
                 // cases.
-                if    (   this.StatusCode == System.Net.HttpStatusCode.OK
-                       || this.StatusCode == System.Net.HttpStatusCode.BadRequest
-                       || this.StatusCode == System.Net.HttpStatusCode.Forbidden
-                       || this.StatusCode == System.Net.HttpStatusCode.NotFound
-                       || this.StatusCode == System.Net.HttpStatusCode.InternalServerError
-                       || this.StatusCode == System.Net.HttpStatusCode.Unauthorized
-                       || this.StatusCode == System.Net.HttpStatusCode.Gone
+                if    (   this.StatusCode == global::System.Net.HttpStatusCode.OK
+                       || this.StatusCode == global::System.Net.HttpStatusCode.BadRequest
+                       || this.StatusCode == global::System.Net.HttpStatusCode.Forbidden
+                       || this.StatusCode == global::System.Net.HttpStatusCode.NotFound
+                       || this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError
+                       || this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized
+                       || this.StatusCode == global::System.Net.HttpStatusCode.Gone
                         )
                 {
                     return;
@@ -456,7 +456,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 handler(this.StatusCode);
             }
                                             
-            public System.Net.HttpStatusCode StatusCode { get; set; }   
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }   
         }
     
         /// <summary>
@@ -680,7 +680,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 
                 // The handler runs for any 200, even when Response200 stayed null because the body
                 // was null.
-                if(this.StatusCode != System.Net.HttpStatusCode.OK)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -697,7 +697,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                     return;
                 }
                 
-                if(this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -714,7 +714,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                     return;
                 }
                 
-                if(this.StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -731,7 +731,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                     return;
                 }
                 
-                if(this.StatusCode != System.Net.HttpStatusCode.NotFound)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -748,7 +748,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                     return;
                 }
                 
-                if(this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -765,7 +765,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                     return;
                 }
                 
-                if(this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -782,7 +782,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                     return;
                 }
                 
-                if(this.StatusCode != System.Net.HttpStatusCode.Gone)
+                if(this.StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -790,7 +790,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 handler(this.Response410);
             }
             
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {    
                 int num = (int)statusCode;
                 // Success means 200 through 299 inclusive. 300 and above, including redirects, go
@@ -798,7 +798,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 return (num >= 200) && (num < 300);    
             }
             
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null)
                 {
@@ -811,7 +811,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null)
                 {
@@ -824,7 +824,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 }
             }                       
             
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null)
                 {
@@ -834,13 +834,13 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 // Keep this list in step with the status cases handled in
                 // UpdateInteractionRecorderConfiguration. Otherwise a status is either handled
                 // twice or never.
-                if    (   this.StatusCode == System.Net.HttpStatusCode.OK
-                       || this.StatusCode == System.Net.HttpStatusCode.BadRequest
-                       || this.StatusCode == System.Net.HttpStatusCode.Forbidden
-                       || this.StatusCode == System.Net.HttpStatusCode.NotFound
-                       || this.StatusCode == System.Net.HttpStatusCode.InternalServerError
-                       || this.StatusCode == System.Net.HttpStatusCode.Unauthorized
-                       || this.StatusCode == System.Net.HttpStatusCode.Gone
+                if    (   this.StatusCode == global::System.Net.HttpStatusCode.OK
+                       || this.StatusCode == global::System.Net.HttpStatusCode.BadRequest
+                       || this.StatusCode == global::System.Net.HttpStatusCode.Forbidden
+                       || this.StatusCode == global::System.Net.HttpStatusCode.NotFound
+                       || this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError
+                       || this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized
+                       || this.StatusCode == global::System.Net.HttpStatusCode.Gone
                         )
                 {
                     return;
@@ -849,7 +849,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
                 handler(this.StatusCode);
             }
                                             
-            public System.Net.HttpStatusCode StatusCode { get; set; }   
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }   
         }
     
     }

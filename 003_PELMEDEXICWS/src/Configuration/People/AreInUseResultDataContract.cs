@@ -58,7 +58,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
-		private static readonly Dictionary <string, System.Func<IDictionary<string, object>, AreInUseResultDataContract>> _SubtypeFactories = new Dictionary<string, System.Func<IDictionary<string, object>, AreInUseResultDataContract>>();
+		private static readonly Dictionary <string, global::System.Func<IDictionary<string, object>, AreInUseResultDataContract>> _SubtypeFactories = new Dictionary<string, global::System.Func<IDictionary<string, object>, AreInUseResultDataContract>>();
         
 		/// <summary>
 		/// An unknown or missing type name yields this base class.
@@ -68,7 +68,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             var type = json.GetTypeNameOrNull();
             if (type != null)
             {
-                System.Func<IDictionary<string, object>, AreInUseResultDataContract> creator;
+                global::System.Func<IDictionary<string, object>, AreInUseResultDataContract> creator;
                 if (_SubtypeFactories.TryGetValue(type, out creator))
                 {
                     return creator(json);
@@ -77,7 +77,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             return new AreInUseResultDataContract(json);
         }
 
-        public static void RegisterSubtype(string typeName, System.Func<IDictionary<string, object>, AreInUseResultDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<IDictionary<string, object>, AreInUseResultDataContract> factory)
         {
             // A later registration for the same name replaces the earlier factory.
             _SubtypeFactories[typeName] = factory;
@@ -85,7 +85,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 
 		public override string ToString()
 		{
-			return string.Format("[AreInUseResultDataContract: AreACGsInUse='{0}']", _AreACGsInUseHasValue ? System.Convert.ToString(_AreACGsInUse) : "<not set>");
+			return string.Format("[AreInUseResultDataContract: AreACGsInUse='{0}']", _AreACGsInUseHasValue ? global::System.Convert.ToString(_AreACGsInUse) : "<not set>");
 		}
 	}
 }

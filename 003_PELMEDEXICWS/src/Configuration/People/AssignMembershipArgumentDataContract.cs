@@ -56,7 +56,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
-		private static readonly Dictionary <string, System.Func<IDictionary<string, object>, AssignMembershipArgumentDataContract>> _SubtypeFactories = new Dictionary<string, System.Func<IDictionary<string, object>, AssignMembershipArgumentDataContract>>();
+		private static readonly Dictionary <string, global::System.Func<IDictionary<string, object>, AssignMembershipArgumentDataContract>> _SubtypeFactories = new Dictionary<string, global::System.Func<IDictionary<string, object>, AssignMembershipArgumentDataContract>>();
         
 		/// <summary>
 		/// Used by CreateFromJson and by callers that already hold parsed JSON.
@@ -66,7 +66,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             var type = json.GetTypeNameOrNull();
             if (type != null)
             {
-                System.Func<IDictionary<string, object>, AssignMembershipArgumentDataContract> creator;
+                global::System.Func<IDictionary<string, object>, AssignMembershipArgumentDataContract> creator;
                 if (_SubtypeFactories.TryGetValue(type, out creator))
                 {
                     return creator(json);
@@ -75,7 +75,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             return new AssignMembershipArgumentDataContract(json);
         }
 
-        public static void RegisterSubtype(string typeName, System.Func<IDictionary<string, object>, AssignMembershipArgumentDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<IDictionary<string, object>, AssignMembershipArgumentDataContract> factory)
         {
             // Registration affects only this class's lookup, not the base type's.
             _SubtypeFactories[typeName] = factory;
@@ -83,7 +83,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 
 		public override string ToString()
 		{
-			return string.Format("[AssignMembershipArgumentDataContract: Objects='{0}']", _ObjectsHasValue ? System.Convert.ToString(_Objects) : "<not set>");
+			return string.Format("[AssignMembershipArgumentDataContract: Objects='{0}']", _ObjectsHasValue ? global::System.Convert.ToString(_Objects) : "<not set>");
 		}
 	}
 }

@@ -55,7 +55,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
-		private static readonly Dictionary <string, System.Func<IDictionary<string, object>, AssignMembershipResultDataContract>> _SubtypeFactories = new Dictionary<string, System.Func<IDictionary<string, object>, AssignMembershipResultDataContract>>();
+		private static readonly Dictionary <string, global::System.Func<IDictionary<string, object>, AssignMembershipResultDataContract>> _SubtypeFactories = new Dictionary<string, global::System.Func<IDictionary<string, object>, AssignMembershipResultDataContract>>();
         
 		/// <summary>
 		/// Falls back to this class when no subtype matches the type name.
@@ -65,7 +65,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             var type = json.GetTypeNameOrNull();
             if (type != null)
             {
-                System.Func<IDictionary<string, object>, AssignMembershipResultDataContract> creator;
+                global::System.Func<IDictionary<string, object>, AssignMembershipResultDataContract> creator;
                 if (_SubtypeFactories.TryGetValue(type, out creator))
                 {
                     return creator(json);
@@ -74,14 +74,14 @@ namespace PELMEDEX.ICWS.Configuration.People
             return new AssignMembershipResultDataContract(json);
         }
 
-        public static void RegisterSubtype(string typeName, System.Func<IDictionary<string, object>, AssignMembershipResultDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<IDictionary<string, object>, AssignMembershipResultDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
 
 		public override string ToString()
 		{
-			return string.Format("[AssignMembershipResultDataContract: Id='{0}']", _IdHasValue ? System.Convert.ToString(_Id) : "<not set>");
+			return string.Format("[AssignMembershipResultDataContract: Id='{0}']", _IdHasValue ? global::System.Convert.ToString(_Id) : "<not set>");
 		}
 	}
 }

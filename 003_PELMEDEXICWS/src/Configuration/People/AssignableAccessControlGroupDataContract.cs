@@ -85,7 +85,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
-		private static readonly Dictionary <string, System.Func<IDictionary<string, object>, AssignableAccessControlGroupDataContract>> _SubtypeFactories = new Dictionary<string, System.Func<IDictionary<string, object>, AssignableAccessControlGroupDataContract>>();
+		private static readonly Dictionary <string, global::System.Func<IDictionary<string, object>, AssignableAccessControlGroupDataContract>> _SubtypeFactories = new Dictionary<string, global::System.Func<IDictionary<string, object>, AssignableAccessControlGroupDataContract>>();
         
 		/// <summary>
 		/// Also used for each child node while decoding a tree.
@@ -95,7 +95,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             var type = json.GetTypeNameOrNull();
             if (type != null)
             {
-                System.Func<IDictionary<string, object>, AssignableAccessControlGroupDataContract> creator;
+                global::System.Func<IDictionary<string, object>, AssignableAccessControlGroupDataContract> creator;
                 if (_SubtypeFactories.TryGetValue(type, out creator))
                 {
                     return creator(json);
@@ -104,7 +104,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             return new AssignableAccessControlGroupDataContract(json);
         }
 
-        public static void RegisterSubtype(string typeName, System.Func<IDictionary<string, object>, AssignableAccessControlGroupDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<IDictionary<string, object>, AssignableAccessControlGroupDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
@@ -112,7 +112,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 		public override string ToString()
 		{
 			// Children prints as the list's type name, not the nested groups.
-			return string.Format("[AssignableAccessControlGroupDataContract: AccessControlGroupId='{0}', Children='{1}']", _AccessControlGroupIdHasValue ? System.Convert.ToString(_AccessControlGroupId) : "<not set>", _ChildrenHasValue ? System.Convert.ToString(_Children) : "<not set>");
+			return string.Format("[AssignableAccessControlGroupDataContract: AccessControlGroupId='{0}', Children='{1}']", _AccessControlGroupIdHasValue ? global::System.Convert.ToString(_AccessControlGroupId) : "<not set>", _ChildrenHasValue ? global::System.Convert.ToString(_Children) : "<not set>");
 		}
 	}
 }

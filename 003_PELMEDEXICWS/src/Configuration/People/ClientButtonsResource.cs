@@ -132,9 +132,9 @@ namespace PELMEDEX.ICWS.Configuration.People
                         // Reached for unlisted codes and for listed codes whose body was null.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
@@ -250,9 +250,9 @@ namespace PELMEDEX.ICWS.Configuration.People
                         }
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
@@ -371,9 +371,9 @@ namespace PELMEDEX.ICWS.Configuration.People
                         }
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
@@ -484,9 +484,9 @@ namespace PELMEDEX.ICWS.Configuration.People
                         }
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
@@ -611,9 +611,9 @@ namespace PELMEDEX.ICWS.Configuration.People
                         }
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
@@ -666,21 +666,21 @@ namespace PELMEDEX.ICWS.Configuration.People
 				set;
 			}
 
-			internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+			internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 			{
         		// A sessionId stored as a non-string is treated the same as a missing one, because
         		// the "as" cast yields null.
         		var sessionId = webServiceUtility.GetSessionParameter(@"sessionId") as string;
         		if (sessionId == null)
         		{
-        		    throw new System.ArgumentException(@"Value for required parameter 'sessionId' was missing or of the wrong type.", @"sessionId");
+        		    throw new global::System.ArgumentException(@"Value for required parameter 'sessionId' was missing or of the wrong type.", @"sessionId");
         		}
 
 				// The session id is escaped so that a value containing '/' or '?' stays a single
 				// path segment. For example, "a/b" becomes "a%2Fb".
 				string resourcePath = string.Format(
 					@"/icws/{0}/configuration/client-buttons",
-					System.Uri.EscapeDataString(sessionId));
+					global::System.Uri.EscapeDataString(sessionId));
 				
 				string queryString = this.GetQueryString();
 				return webServiceUtility.CreateUri(resourcePath, queryString);
@@ -692,31 +692,31 @@ namespace PELMEDEX.ICWS.Configuration.People
 			/// </summary>
 			private string GetQueryString()
 			{
-			    var queryString = new System.Text.StringBuilder();
+			    var queryString = new global::System.Text.StringBuilder();
 				var select = this.Select;
 				if (select != null)
 				{
-				    queryString.AppendFormat(@"&select={0}", System.Uri.EscapeDataString(select));
+				    queryString.AppendFormat(@"&select={0}", global::System.Uri.EscapeDataString(select));
 				}
 				var where = this.Where;
 				if (where != null)
 				{
-				    queryString.AppendFormat(@"&where={0}", System.Uri.EscapeDataString(where));
+				    queryString.AppendFormat(@"&where={0}", global::System.Uri.EscapeDataString(where));
 				}
 				var orderBy = this.OrderBy;
 				if (orderBy != null)
 				{
-				    queryString.AppendFormat(@"&orderBy={0}", System.Uri.EscapeDataString(orderBy));
+				    queryString.AppendFormat(@"&orderBy={0}", global::System.Uri.EscapeDataString(orderBy));
 				}
 				var rightsFilter = this.RightsFilter;
 				if (rightsFilter != null)
 				{
-				    queryString.AppendFormat(@"&rightsFilter={0}", System.Uri.EscapeDataString(rightsFilter));
+				    queryString.AppendFormat(@"&rightsFilter={0}", global::System.Uri.EscapeDataString(rightsFilter));
 				}
 				var multiLanguage = this.MultiLanguage;
 				if (multiLanguage != null)
 				{
-				    queryString.AppendFormat(@"&multiLanguage={0}", System.Uri.EscapeDataString(multiLanguage));
+				    queryString.AppendFormat(@"&multiLanguage={0}", global::System.Uri.EscapeDataString(multiLanguage));
 				}
 			    // For example, Select "id" and Where "x eq 1" build "&select=id&where=x%20eq%201",
 			    // which is returned as "select=id&where=x%20eq%201". With nothing set,
@@ -729,9 +729,9 @@ namespace PELMEDEX.ICWS.Configuration.People
 	        /// present as strings. Without them the request still goes out, and the server's
 	        /// response decides the outcome.
 	        /// </summary>
-	        internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+	        internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 	        {
-	            var headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+	            var headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
 	            var cSRFToken = webServiceUtility.GetSessionParameter(@"PELMEDEX-ICWS-CSRF-Token") as string;
 	            if (cSRFToken != null)
 	            {
@@ -949,17 +949,17 @@ namespace PELMEDEX.ICWS.Configuration.People
 		/// </summary>
 		public class CreateClientButtonRequestParameters
 		{
-			internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+			internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 			{
         		var sessionId = webServiceUtility.GetSessionParameter(@"sessionId") as string;
         		if (sessionId == null)
         		{
-        		    throw new System.ArgumentException(@"Value for required parameter 'sessionId' was missing or of the wrong type.", @"sessionId");
+        		    throw new global::System.ArgumentException(@"Value for required parameter 'sessionId' was missing or of the wrong type.", @"sessionId");
         		}
 
 				string resourcePath = string.Format(
 					@"/icws/{0}/configuration/client-buttons",
-					System.Uri.EscapeDataString(sessionId));
+					global::System.Uri.EscapeDataString(sessionId));
 				
 				string queryString = this.GetQueryString();
 				return webServiceUtility.CreateUri(resourcePath, queryString);
@@ -967,14 +967,14 @@ namespace PELMEDEX.ICWS.Configuration.People
 
 			private string GetQueryString()
 			{
-			    var queryString = new System.Text.StringBuilder();
+			    var queryString = new global::System.Text.StringBuilder();
 			    // The builder is never appended to here, so this always returns string.Empty.
 			    return (queryString.Length > 0) ? queryString.ToString(1, queryString.Length - 1) : string.Empty;
 			}
 			
-	        internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+	        internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 	        {
-	            var headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+	            var headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
 	            var cSRFToken = webServiceUtility.GetSessionParameter(@"PELMEDEX-ICWS-CSRF-Token") as string;
 	            if (cSRFToken != null)
 	            {
@@ -1193,12 +1193,12 @@ namespace PELMEDEX.ICWS.Configuration.People
 				set;
 			}
 
-			internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+			internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 			{
         		var sessionId = webServiceUtility.GetSessionParameter(@"sessionId") as string;
         		if (sessionId == null)
         		{
-        		    throw new System.ArgumentException(@"Value for required parameter 'sessionId' was missing or of the wrong type.", @"sessionId");
+        		    throw new global::System.ArgumentException(@"Value for required parameter 'sessionId' was missing or of the wrong type.", @"sessionId");
         		}
 
 				string id = this.Id;
@@ -1207,13 +1207,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 				// the collection path.
 				if (id == null)
 				{
-				    throw new System.ArgumentException(@"Value for required parameter 'id' was missing or of the wrong type.", @"id");
+				    throw new global::System.ArgumentException(@"Value for required parameter 'id' was missing or of the wrong type.", @"id");
 				}
 
 				string resourcePath = string.Format(
 					@"/icws/{0}/configuration/client-buttons/{1}",
-					System.Uri.EscapeDataString(sessionId),
-					System.Uri.EscapeDataString(id));
+					global::System.Uri.EscapeDataString(sessionId),
+					global::System.Uri.EscapeDataString(id));
 				
 				string queryString = this.GetQueryString();
 				return webServiceUtility.CreateUri(resourcePath, queryString);
@@ -1221,28 +1221,28 @@ namespace PELMEDEX.ICWS.Configuration.People
 
 			private string GetQueryString()
 			{
-			    var queryString = new System.Text.StringBuilder();
+			    var queryString = new global::System.Text.StringBuilder();
 				var select = this.Select;
 				if (select != null)
 				{
-				    queryString.AppendFormat(@"&select={0}", System.Uri.EscapeDataString(select));
+				    queryString.AppendFormat(@"&select={0}", global::System.Uri.EscapeDataString(select));
 				}
 				var rightsFilter = this.RightsFilter;
 				if (rightsFilter != null)
 				{
-				    queryString.AppendFormat(@"&rightsFilter={0}", System.Uri.EscapeDataString(rightsFilter));
+				    queryString.AppendFormat(@"&rightsFilter={0}", global::System.Uri.EscapeDataString(rightsFilter));
 				}
 				var multiLanguage = this.MultiLanguage;
 				if (multiLanguage != null)
 				{
-				    queryString.AppendFormat(@"&multiLanguage={0}", System.Uri.EscapeDataString(multiLanguage));
+				    queryString.AppendFormat(@"&multiLanguage={0}", global::System.Uri.EscapeDataString(multiLanguage));
 				}
 			    return (queryString.Length > 0) ? queryString.ToString(1, queryString.Length - 1) : string.Empty;
 			}
 			
-	        internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+	        internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 	        {
-	            var headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+	            var headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
 	            var cSRFToken = webServiceUtility.GetSessionParameter(@"PELMEDEX-ICWS-CSRF-Token") as string;
 	            if (cSRFToken != null)
 	            {
@@ -1461,24 +1461,24 @@ namespace PELMEDEX.ICWS.Configuration.People
 				set;
 			}
 
-			internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+			internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 			{
         		var sessionId = webServiceUtility.GetSessionParameter(@"sessionId") as string;
         		if (sessionId == null)
         		{
-        		    throw new System.ArgumentException(@"Value for required parameter 'sessionId' was missing or of the wrong type.", @"sessionId");
+        		    throw new global::System.ArgumentException(@"Value for required parameter 'sessionId' was missing or of the wrong type.", @"sessionId");
         		}
 
 				string id = this.Id;
 				if (id == null)
 				{
-				    throw new System.ArgumentException(@"Value for required parameter 'id' was missing or of the wrong type.", @"id");
+				    throw new global::System.ArgumentException(@"Value for required parameter 'id' was missing or of the wrong type.", @"id");
 				}
 
 				string resourcePath = string.Format(
 					@"/icws/{0}/configuration/client-buttons/{1}",
-					System.Uri.EscapeDataString(sessionId),
-					System.Uri.EscapeDataString(id));
+					global::System.Uri.EscapeDataString(sessionId),
+					global::System.Uri.EscapeDataString(id));
 				
 				string queryString = this.GetQueryString();
 				return webServiceUtility.CreateUri(resourcePath, queryString);
@@ -1486,13 +1486,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 
 			private string GetQueryString()
 			{
-			    var queryString = new System.Text.StringBuilder();
+			    var queryString = new global::System.Text.StringBuilder();
 			    return (queryString.Length > 0) ? queryString.ToString(1, queryString.Length - 1) : string.Empty;
 			}
 			
-	        internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+	        internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 	        {
-	            var headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+	            var headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
 	            var cSRFToken = webServiceUtility.GetSessionParameter(@"PELMEDEX-ICWS-CSRF-Token") as string;
 	            if (cSRFToken != null)
 	            {
@@ -1710,24 +1710,24 @@ namespace PELMEDEX.ICWS.Configuration.People
 				set;
 			}
 
-			internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+			internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 			{
         		var sessionId = webServiceUtility.GetSessionParameter(@"sessionId") as string;
         		if (sessionId == null)
         		{
-        		    throw new System.ArgumentException(@"Value for required parameter 'sessionId' was missing or of the wrong type.", @"sessionId");
+        		    throw new global::System.ArgumentException(@"Value for required parameter 'sessionId' was missing or of the wrong type.", @"sessionId");
         		}
 
 				string id = this.Id;
 				if (id == null)
 				{
-				    throw new System.ArgumentException(@"Value for required parameter 'id' was missing or of the wrong type.", @"id");
+				    throw new global::System.ArgumentException(@"Value for required parameter 'id' was missing or of the wrong type.", @"id");
 				}
 
 				string resourcePath = string.Format(
 					@"/icws/{0}/configuration/client-buttons/{1}",
-					System.Uri.EscapeDataString(sessionId),
-					System.Uri.EscapeDataString(id));
+					global::System.Uri.EscapeDataString(sessionId),
+					global::System.Uri.EscapeDataString(id));
 				
 				string queryString = this.GetQueryString();
 				return webServiceUtility.CreateUri(resourcePath, queryString);
@@ -1735,13 +1735,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 
 			private string GetQueryString()
 			{
-			    var queryString = new System.Text.StringBuilder();
+			    var queryString = new global::System.Text.StringBuilder();
 			    return (queryString.Length > 0) ? queryString.ToString(1, queryString.Length - 1) : string.Empty;
 			}
 			
-	        internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+	        internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 	        {
-	            var headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+	            var headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
 	            var cSRFToken = webServiceUtility.GetSessionParameter(@"PELMEDEX-ICWS-CSRF-Token") as string;
 	            if (cSRFToken != null)
 	            {

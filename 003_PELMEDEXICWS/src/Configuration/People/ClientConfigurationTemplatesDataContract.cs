@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Configuration.People
 {
-	using System;
-	using System.Collections.Generic;
+	using global::System;
+	using global::System.Collections.Generic;
 	using PELMEDEX.WebServices.Core;
 
 	/// <summary>
@@ -37,10 +37,10 @@ namespace PELMEDEX.ICWS.Configuration.People
 			// the item class are honoured inside the list.
 			json.SetValue<List<ClientConfigurationTemplateDataContract>>
 			(
-				property: _ItemsPropertyName,
+				propertyName: _ItemsPropertyName,
 				setter: v => Items = v,
 				converter: o0 => JsonConverters.ToList<ClientConfigurationTemplateDataContract>(o0, o1 => JsonConverters.ToObject<ClientConfigurationTemplateDataContract>(o1, ClientConfigurationTemplateDataContract.ConvertFromJson)),
-				source: "ClientConfigurationTemplatesDataContract"
+				contractName: "ClientConfigurationTemplatesDataContract"
 			);
 		}
 
@@ -81,7 +81,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 			base.AddMembers(builder);
 			builder.AddMember
 			(
-				property: _ItemsPropertyName,
+				propertyName: _ItemsPropertyName,
 				value: _Items,
 				hasValue: _ItemsHasValue,
 				serializer: list0 => JsonBuilder.SerializeList<ClientConfigurationTemplateDataContract>(list0, JsonBuilder.SerializeDataContract)

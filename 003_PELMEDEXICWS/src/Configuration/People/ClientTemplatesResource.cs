@@ -551,7 +551,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs200(Action<ClientTemplatesDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.OK) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.OK) { return; }
                 handler(Response200);
             }
 
@@ -561,7 +561,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
                 handler(Response400);
             }
 
@@ -571,7 +571,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
                 handler(Response500);
             }
 
@@ -581,7 +581,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
                 handler(Response401);
             }
 
@@ -591,7 +591,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
                 handler(Response410);
             }
 
@@ -600,14 +600,14 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Any code from 200 to 299 counts as success, including ones this class has no typed
             /// handler for.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int statusCodeValue = (int)statusCode;
                 return (statusCodeValue >= 200 && statusCodeValue < 300);
             }
 
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (IsSuccessStatusCode(StatusCode))
@@ -617,7 +617,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
 
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (!IsSuccessStatusCode(StatusCode))
@@ -632,11 +632,11 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// case is added to the mapping, its code must also be added to this list, or both
             /// handlers would run.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 // This list must match the switch cases in GetClientTemplates.
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
 
                     return;
@@ -650,7 +650,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Set from the reply before any body is read. It is the value every Perform method
             /// tests.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -749,7 +749,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs200(Action<ClientTemplateDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.OK) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.OK) { return; }
                 handler(Response200);
             }
 
@@ -759,7 +759,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
                 handler(Response400);
             }
 
@@ -769,7 +769,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs403(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden) { return; }
                 handler(Response403);
             }
 
@@ -779,7 +779,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs404(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound) { return; }
                 handler(Response404);
             }
 
@@ -789,7 +789,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
                 handler(Response500);
             }
 
@@ -799,7 +799,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
                 handler(Response401);
             }
 
@@ -809,19 +809,19 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
                 handler(Response410);
             }
 
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int statusCodeValue = (int)statusCode;
                 return (statusCodeValue >= 200 && statusCodeValue < 300);
             }
 
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (IsSuccessStatusCode(StatusCode))
@@ -831,7 +831,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
 
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (!IsSuccessStatusCode(StatusCode))
@@ -841,11 +841,11 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
 
 
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 // This list must match the switch cases in GetClientTemplate.
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.NotFound || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.NotFound || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
 
                     return;
@@ -855,7 +855,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
 
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -926,7 +926,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs204(Action handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.NoContent) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent) { return; }
                 handler();
             }
 
@@ -936,7 +936,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs403(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden) { return; }
                 handler(Response403);
             }
 
@@ -946,7 +946,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs404(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound) { return; }
                 handler(Response404);
             }
 
@@ -956,7 +956,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
                 handler(Response500);
             }
 
@@ -966,7 +966,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
                 handler(Response400);
             }
 
@@ -976,7 +976,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
                 handler(Response401);
             }
 
@@ -986,19 +986,19 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
                 handler(Response410);
             }
 
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int statusCodeValue = (int)statusCode;
                 return (statusCodeValue >= 200 && statusCodeValue < 300);
             }
 
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (IsSuccessStatusCode(StatusCode))
@@ -1008,7 +1008,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
 
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (!IsSuccessStatusCode(StatusCode))
@@ -1018,12 +1018,12 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
 
 
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 // This list must match the 204 handler and the error cases in
                 // DeleteClientTemplate.
-                if (StatusCode == System.Net.HttpStatusCode.NoContent || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.NotFound || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.NotFound || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
 
                     return;
@@ -1033,7 +1033,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
 
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
     }

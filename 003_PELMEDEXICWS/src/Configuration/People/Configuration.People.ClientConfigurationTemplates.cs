@@ -33,7 +33,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Lists templates with a GET. URI and header building run before the call starts, so a
         /// missing sessionId throws synchronously here rather than faulting the returned task.
         /// </summary>
-        public System.Threading.Tasks.Task<ClientConfigurationTemplatesResource.GetClientConfigurationTemplatesResponses>
+        public global::System.Threading.Tasks.Task<ClientConfigurationTemplatesResource.GetClientConfigurationTemplatesResponses>
             GetClientConfigurationTemplates(ClientConfigurationTemplatesResource.GetClientConfigurationTemplatesRequestParameters requestParameters)
         {
             // A null parameters object is rejected up front, because the URI, query and headers
@@ -461,7 +461,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Creates a template by POSTing the serialized request. Both arguments are checked before
         /// any URI or header work.
         /// </summary>
-        public System.Threading.Tasks.Task<ClientConfigurationTemplatesResource.CreateClientConfigurationTemplateResponses>
+        public global::System.Threading.Tasks.Task<ClientConfigurationTemplatesResource.CreateClientConfigurationTemplateResponses>
             CreateClientConfigurationTemplate(ClientConfigurationTemplatesResource.CreateClientConfigurationTemplateRequestParameters requestParameters, PELMEDEX.ICWS.Configuration.People.ClientConfigurationTemplateDataContract request)
         {
             if (requestParameters == null)
@@ -501,7 +501,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                                     var body = response.ReadResponseAsString();
                                     if (body != null)
                                     {
-                                        var parsedBody = PELMEDEX.ICWS.Configuration.People.UpdateOperationResultDataContract.CreateFromJson(body);
+                                        var parsedBody = PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract.CreateFromJson(body);
                                         responses.Response201 = parsedBody;
                                         return responses;
                                     }
@@ -652,9 +652,9 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Indicates that the new client configuration template has been created.
             /// </summary>
-            internal PELMEDEX.ICWS.Configuration.People.UpdateOperationResultDataContract Response201 { get; set; }
+            internal PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract Response201 { get; set; }
 
-            public void PerformIfResponseIs201(Action<PELMEDEX.ICWS.Configuration.People.UpdateOperationResultDataContract> handler)
+            public void PerformIfResponseIs201(Action<PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract> handler)
             {
                 if (handler == null)
                     return;
@@ -811,7 +811,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Reads one template by id. A missing sessionId or Id throws synchronously, before the
         /// request is sent.
         /// </summary>
-        public System.Threading.Tasks.Task<ClientConfigurationTemplatesResource.GetClientConfigurationTemplateResponses>
+        public global::System.Threading.Tasks.Task<ClientConfigurationTemplatesResource.GetClientConfigurationTemplateResponses>
             GetClientConfigurationTemplate(ClientConfigurationTemplatesResource.GetClientConfigurationTemplateRequestParameters requestParameters)
         {
             if (requestParameters == null)
@@ -1221,7 +1221,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Deletes a template by id. The switch has no 204 case, because success carries no body. A
         /// 204 leaves only StatusCode set, and PerformIfResponseIs204 relies on that.
         /// </summary>
-        public System.Threading.Tasks.Task<ClientConfigurationTemplatesResource.DeleteClientConfigurationTemplateResponses>
+        public global::System.Threading.Tasks.Task<ClientConfigurationTemplatesResource.DeleteClientConfigurationTemplateResponses>
             DeleteClientConfigurationTemplate(ClientConfigurationTemplatesResource.DeleteClientConfigurationTemplateRequestParameters requestParameters)
         {
             if (requestParameters == null)
@@ -1586,7 +1586,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Replaces a template with a PUT of the serialized request. Success is 200 with an
         /// UpdateOperationResult rather than the template itself.
         /// </summary>
-        public System.Threading.Tasks.Task<ClientConfigurationTemplatesResource.UpdateClientConfigurationTemplateResponses>
+        public global::System.Threading.Tasks.Task<ClientConfigurationTemplatesResource.UpdateClientConfigurationTemplateResponses>
             UpdateClientConfigurationTemplate(ClientConfigurationTemplatesResource.UpdateClientConfigurationTemplateRequestParameters requestParameters, PELMEDEX.ICWS.Configuration.People.ClientConfigurationTemplateDataContract request)
         {
             if (requestParameters == null)
@@ -1624,7 +1624,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                                     var body = response.ReadResponseAsString();
                                     if (body != null)
                                     {
-                                        var parsedBody = PELMEDEX.ICWS.Configuration.People.UpdateOperationResultDataContract.CreateFromJson(body);
+                                        var parsedBody = PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract.CreateFromJson(body);
                                         responses.Response200 = parsedBody;
                                         return responses;
                                     }
@@ -1795,9 +1795,9 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Indicates that the new client configuration template has been updated.
             /// </summary>
-            internal PELMEDEX.ICWS.Configuration.People.UpdateOperationResultDataContract Response200 { get; set; }
+            internal PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract Response200 { get; set; }
 
-            public void PerformIfResponseIs200(Action<PELMEDEX.ICWS.Configuration.People.UpdateOperationResultDataContract> handler)
+            public void PerformIfResponseIs200(Action<PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract> handler)
             {
                 if (handler == null)
                     return;

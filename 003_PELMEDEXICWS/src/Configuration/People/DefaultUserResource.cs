@@ -1,13 +1,13 @@
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Linq;
-    using System.Net;
-    using System.Text;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Linq;
+    using global::System.Net;
+    using global::System.Text;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
     using PELMEDEX.ICWS.Common;
     using PELMEDEX.WebServices.Core;
 
@@ -57,7 +57,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                 // get request parameters
                 var requestUri = requestParameters.GetUri(this._WebServiceUtility);
                 var headerParameters = requestParameters.GetHeaderParameters(this._WebServiceUtility);
-                var task = this._WebServiceUtility.CallAsync(requestUri: requestUri, method: "GET", content: null, headers: headerParameters);
+                var task = this._WebServiceUtility.CallAsync(uri: requestUri, method: "GET", jsonRequest: null, headers: headerParameters);
                 // The continuation runs on the default scheduler, so it does not post back to a
                 // captured UI or request context. ExecuteSynchronously lets it run on the thread
                 // that completed the call. CancellationToken.None means it is always scheduled
@@ -536,7 +536,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                 // The body is serialized before the call starts. A serialization error therefore
                 // throws directly to the caller instead of faulting the returned task.
                 var requestString = request.SerializeToJson();
-                var task = this._WebServiceUtility.CallAsync(requestUri: requestUri, method: "PUT", content: requestString, headers: headerParameters);
+                var task = this._WebServiceUtility.CallAsync(uri: requestUri, method: "PUT", jsonRequest: requestString, headers: headerParameters);
                 // The same scheduling rules as GetDefaultUser apply here: the default scheduler is
                 // used, the continuation runs synchronously when possible, and it is never skipped
                 // by cancellation.

@@ -1,9 +1,9 @@
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Net;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Net;
     using PELMEDEX.ICWS.Common;
     using PELMEDEX.WebServices.Core;
 

@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Configuration.People
 {
-	using System;
-	using System.Threading;
-	using System.Threading.Tasks;
+	using global::System;
+	using global::System.Threading;
+	using global::System.Threading.Tasks;
 	using PELMEDEX.ICWS.Common;
 	using PELMEDEX.WebServices.Core;
 

@@ -1,7 +1,7 @@
 namespace PELMEDEX.ICWS.Configuration.People {
-	using System;
-	using System.Collections.Generic;
-	using System.Runtime.CompilerServices;
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.Runtime.CompilerServices;
 	using PELMEDEX.WebServices.Core;
 
 	/// <summary>

@@ -12,13 +12,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 	#pragma warning disable 219
 
 	using PELMEDEX.ICWS.Common;
-	using System;
-	using System.Collections.Generic;
-	using System.Globalization;
-	using System.Net;
-	using System.Text;
-	using System.Threading;
-	using System.Threading.Tasks;
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.Globalization;
+	using global::System.Net;
+	using global::System.Text;
+	using global::System.Threading;
+	using global::System.Threading.Tasks;
 	using PELMEDEX.WebServices.Core;
 
 	#region ResourceClasses

@@ -25,11 +25,11 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Returns a the list of response management documents.
         /// </summary>
         /// <param name="requestParameters">Parameters for the web service request, including optional headers</param>
-        public System.Threading.Tasks.Task<GetResponseManagementDocumentsResponses> GetResponseManagementDocuments(GetResponseManagementDocumentsRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<GetResponseManagementDocumentsResponses> GetResponseManagementDocuments(GetResponseManagementDocumentsRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             
             // Set from the response inside the continuation. The switch uses this numeric form.
@@ -164,7 +164,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// here, synchronously, before any request is sent, rather than through the returned
             /// task.
             /// </summary>
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 // Get and validate parameter session-id
                 var restAPISessionIdParameterValue = webServiceUtility.GetSessionParameter("sessionId") as string;
@@ -172,12 +172,12 @@ namespace PELMEDEX.ICWS.Configuration.People
                 // as a missing one.
                 if (restAPISessionIdParameterValue == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
+                    throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
                 // The session id is escaped as a single path segment. For example, "a/b" becomes
                 // "a%2Fb" and does not split the path.
-                var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/response-management-documents", 
-                    System.Uri.EscapeDataString(restAPISessionIdParameterValue));
+                var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/response-management-documents", 
+                    global::System.Uri.EscapeDataString(restAPISessionIdParameterValue));
             
                 return webServiceUtility.CreateUri(path, GetQueryString());
             }
@@ -193,13 +193,13 @@ namespace PELMEDEX.ICWS.Configuration.People
                 // Example: Select "id" and OrderBy "name" give "&select=id&orderBy=name". Dropping
                 // the first character yields "select=id&orderBy=name". With no filters set, the
                 // result is an empty string.
-                var queryString = new System.Text.StringBuilder();
+                var queryString = new global::System.Text.StringBuilder();
                 
                 
                 if(Select != null)
                 {
                     queryString.AppendFormat("&select={0}",
-                        System.Uri.EscapeDataString(Select));
+                        global::System.Uri.EscapeDataString(Select));
             
                 }
                         
@@ -207,7 +207,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                 if(Where != null)
                 {
                     queryString.AppendFormat("&where={0}",
-                        System.Uri.EscapeDataString(Where));
+                        global::System.Uri.EscapeDataString(Where));
             
                 }
                         
@@ -215,7 +215,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                 if(OrderBy != null)
                 {
                     queryString.AppendFormat("&orderBy={0}",
-                        System.Uri.EscapeDataString(OrderBy));
+                        global::System.Uri.EscapeDataString(OrderBy));
             
                 }
                         
@@ -223,7 +223,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                 if(RightsFilter != null)
                 {
                     queryString.AppendFormat("&rightsFilter={0}",
-                        System.Uri.EscapeDataString(RightsFilter));
+                        global::System.Uri.EscapeDataString(RightsFilter));
             
                 }
                         
@@ -236,9 +236,9 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Builds the request headers from session values plus the optional Range. A header
             /// whose value is null is left out entirely rather than sent empty.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                var headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+                var headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
                 // Get and validate parameter csrf-token
                 var headerParameterTokenValue = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 if (headerParameterTokenValue != null)
@@ -276,13 +276,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Runs the handler only for 200. The argument can be null when the server sent no
             /// body. A null handler is ignored.
             /// </summary>
-            public void PerformIfResponseIs200(System.Action<PELMEDEX.ICWS.Configuration.People.ResponseManagementDocumentsDataContract> handler)
+            public void PerformIfResponseIs200(global::System.Action<PELMEDEX.ICWS.Configuration.People.ResponseManagementDocumentsDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -290,13 +290,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -304,13 +304,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -318,13 +318,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -332,13 +332,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -350,7 +350,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// </summary>
             /// <param name="statusCode">The status-code the check against.</param>
             /// <returns>True if the status-code indicates a successful response, otherwise false.</returns>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var numericCode = (int) statusCode;
                 return numericCode >= 200 && numericCode < 300;
@@ -359,7 +359,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Executes the handler if one of the success responses were received.
             /// </summary>
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -374,7 +374,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Executes the handler if one of the failure responses were received.
             /// </summary>
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -389,14 +389,14 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Executes the handler if none of the responses were received.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
             
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -407,17 +407,17 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Has a public setter, unlike the header properties, so a caller can overwrite it and
             /// change which handlers fire.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         /// <summary>
         /// Returns a single response management document.
         /// </summary>
         /// <param name="requestParameters">Parameters for the web service request, including optional headers</param>
-        public System.Threading.Tasks.Task<GetResponseManagementDocumentResponses> GetResponseManagementDocument(GetResponseManagementDocumentRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<GetResponseManagementDocumentResponses> GetResponseManagementDocument(GetResponseManagementDocumentRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             
             // Set from the response inside the continuation for the switch.
@@ -552,13 +552,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Both the session id and Id are required. Either one missing throws an
             /// ArgumentException synchronously, before any call is made.
             /// </summary>
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 // Get and validate parameter session-id
                 var restAPISessionIdParameterValue = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if (restAPISessionIdParameterValue == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
+                    throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
                 
                 // Only null is rejected. An empty Id passes and produces a path ending in a slash.
@@ -566,14 +566,14 @@ namespace PELMEDEX.ICWS.Configuration.People
                 
                 if (idPathParameterValue == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'id' was missing or of the wrong type.", "id");
+                    throw new global::System.ArgumentException("Value for required parameter 'id' was missing or of the wrong type.", "id");
                 }
                     
                         // Both values are escaped as single segments. For example, an Id of "x y"
                         // becomes "x%20y".
-                        var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/response-management-documents/{1}", 
-                    System.Uri.EscapeDataString(restAPISessionIdParameterValue), 
-                        System.Uri.EscapeDataString(idPathParameterValue));
+                        var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/response-management-documents/{1}", 
+                    global::System.Uri.EscapeDataString(restAPISessionIdParameterValue), 
+                        global::System.Uri.EscapeDataString(idPathParameterValue));
                     
                         return webServiceUtility.CreateUri(path, GetQueryString());
             }
@@ -585,13 +585,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             private string GetQueryString()
             {
                 
-                var queryString = new System.Text.StringBuilder();
+                var queryString = new global::System.Text.StringBuilder();
                 
                 
                 if(Select != null)
                 {
                     queryString.AppendFormat("&select={0}",
-                        System.Uri.EscapeDataString(Select));
+                        global::System.Uri.EscapeDataString(Select));
             
                 }
                         
@@ -599,7 +599,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                 if(RightsFilter != null)
                 {
                     queryString.AppendFormat("&rightsFilter={0}",
-                        System.Uri.EscapeDataString(RightsFilter));
+                        global::System.Uri.EscapeDataString(RightsFilter));
             
                 }
                         
@@ -612,9 +612,9 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// No Range header is sent for a single document. Only the session CSRF token and
             /// cookie are added, each only when present as a string.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                var headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+                var headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
                 // Get and validate parameter csrf-token
                 var headerParameterTokenValue = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 if (headerParameterTokenValue != null)
@@ -644,13 +644,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Runs the handler only for 200. The argument can be null when the body was empty. A
             /// null handler is ignored.
             /// </summary>
-            public void PerformIfResponseIs200(System.Action<PELMEDEX.ICWS.Configuration.People.ResponseManagementDocumentDataContract> handler)
+            public void PerformIfResponseIs200(global::System.Action<PELMEDEX.ICWS.Configuration.People.ResponseManagementDocumentDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -658,13 +658,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -672,13 +672,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response403 { get; set; }
-            public void PerformIfResponseIs403(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs403(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -686,13 +686,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response404 { get; set; }
-            public void PerformIfResponseIs404(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs404(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -700,13 +700,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -714,13 +714,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -728,13 +728,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -746,7 +746,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// </summary>
             /// <param name="statusCode">The status-code the check against.</param>
             /// <returns>True if the status-code indicates a successful response, otherwise false.</returns>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var numericCode = (int) statusCode;
                 return numericCode >= 200 && numericCode < 300;
@@ -755,7 +755,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Executes the handler if one of the success responses were received.
             /// </summary>
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -770,7 +770,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Executes the handler if one of the failure responses were received.
             /// </summary>
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -785,31 +785,31 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Executes the handler if none of the responses were received.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
             
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.NotFound || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.NotFound || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
                 handler(StatusCode);
             }
         
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         /// <summary>
         /// Deletes a response management document.
         /// </summary>
         /// <param name="requestParameters">Parameters for the web service request, including optional headers</param>
-        public System.Threading.Tasks.Task<DeleteResponseManagementDocumentResponses> DeleteResponseManagementDocument(DeleteResponseManagementDocumentRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<DeleteResponseManagementDocumentResponses> DeleteResponseManagementDocument(DeleteResponseManagementDocumentRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             
             // Set from the response inside the continuation for the switch.
@@ -935,25 +935,25 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Targets the same path as the single-document GET, with DELETE as the method. The
             /// session id and Id are both required and are escaped as single segments.
             /// </summary>
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 // Get and validate parameter session-id
                 var restAPISessionIdParameterValue = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if (restAPISessionIdParameterValue == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
+                    throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
                 
                 var idPathParameterValue = Id;
                 
                 if (idPathParameterValue == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'id' was missing or of the wrong type.", "id");
+                    throw new global::System.ArgumentException("Value for required parameter 'id' was missing or of the wrong type.", "id");
                 }
                     
-                        var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/response-management-documents/{1}", 
-                    System.Uri.EscapeDataString(restAPISessionIdParameterValue), 
-                        System.Uri.EscapeDataString(idPathParameterValue));
+                        var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/configuration/response-management-documents/{1}", 
+                    global::System.Uri.EscapeDataString(restAPISessionIdParameterValue), 
+                        global::System.Uri.EscapeDataString(idPathParameterValue));
                     
                         return webServiceUtility.CreateUri(path, GetQueryString());
             }
@@ -969,9 +969,9 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Same session headers as the other calls, and no Range.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                var headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+                var headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
                 // Get and validate parameter csrf-token
                 var headerParameterTokenValue = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 if (headerParameterTokenValue != null)
@@ -999,13 +999,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Takes a parameterless handler, since a 204 carries no content to pass.
             /// </summary>
-            public void PerformIfResponseIs204(System.Action handler)
+            public void PerformIfResponseIs204(global::System.Action handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -1013,13 +1013,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response403 { get; set; }
-            public void PerformIfResponseIs403(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs403(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -1027,13 +1027,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response404 { get; set; }
-            public void PerformIfResponseIs404(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs404(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -1041,13 +1041,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -1055,13 +1055,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -1069,13 +1069,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -1083,13 +1083,13 @@ namespace PELMEDEX.ICWS.Configuration.People
             }
                 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -1101,7 +1101,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// </summary>
             /// <param name="statusCode">The status-code the check against.</param>
             /// <returns>True if the status-code indicates a successful response, otherwise false.</returns>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var numericCode = (int) statusCode;
                 return numericCode >= 200 && numericCode < 300;
@@ -1110,7 +1110,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Executes the handler if one of the success responses were received.
             /// </summary>
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -1125,7 +1125,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Executes the handler if one of the failure responses were received.
             /// </summary>
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -1140,14 +1140,14 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Executes the handler if none of the responses were received.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
             
-                if (StatusCode == System.Net.HttpStatusCode.NoContent || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.NotFound || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.NotFound || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -1157,7 +1157,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// Settable by callers. Changing it changes which Perform methods fire.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

@@ -48,7 +48,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 		{
 			// Unlike the message contract's members, "items" is read without the IsOptional
 			// option, so its absence is handled by SetValue's default rule.
-			json.SetValue(_ItemsPropertyName, v => Items = v, o => o.ToList(j => j.ToObject(ScheduleDataContract.ConvertFromJson)), "SchedulesDataContract");
+			json.SetValue(_ItemsPropertyName, v => Items = v, o => o.ToList(j => j.ToObject(ScheduleDataContract.ConvertFromJson)), contractName: "SchedulesDataContract");
 		}
 
         /// <exclude />

@@ -284,7 +284,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs200(Action<SchedulesDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.OK) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.OK) return;
                 handler.Invoke(Response200);
             }
 
@@ -294,7 +294,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler.Invoke(Response400);
             }
 
@@ -304,7 +304,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler.Invoke(Response500);
             }
 
@@ -314,7 +314,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler.Invoke(Response401);
             }
 
@@ -324,7 +324,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler.Invoke(Response410);
             }
 
@@ -332,20 +332,20 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Any code from 200 to 299 counts as success, so 204 or 206 count even though no case
             /// parses them.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
                 {
                     int statusCodeNum = (int)statusCode;
                     bool isSuccess = (statusCodeNum >= 200) && (statusCodeNum < 300);
                     return isSuccess;
                 }
 
-                public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+                public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
                     if (IsSuccessStatusCode(StatusCode)) handler.Invoke(StatusCode);
                 }
 
-                public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+                public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
                     if (!IsSuccessStatusCode(StatusCode)) handler.Invoke(StatusCode);
@@ -355,14 +355,14 @@ namespace PELMEDEX.ICWS.Configuration.People
                 /// The handler runs only for codes that have no PerformIfResponseIs method here,
                 /// such as 403 or 404 for this call.
                 /// </summary>
-                public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+                public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
-                    if (StatusCode == System.Net.HttpStatusCode.OK ||
-                        StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                        StatusCode == System.Net.HttpStatusCode.InternalServerError ||
-                        StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                        StatusCode == System.Net.HttpStatusCode.Gone) return;
+                    if (StatusCode == global::System.Net.HttpStatusCode.OK ||
+                        StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                        StatusCode == global::System.Net.HttpStatusCode.InternalServerError ||
+                        StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                        StatusCode == global::System.Net.HttpStatusCode.Gone) return;
                     handler.Invoke(StatusCode);
                 }
 
@@ -370,7 +370,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                 /// Set from the server's response before the result is handed back, so callers
                 /// always see the real code.
                 /// </summary>
-                public System.Net.HttpStatusCode StatusCode { get; set; }
+                public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         /// <summary>
         /// Add a new schedule.
@@ -546,16 +546,16 @@ namespace PELMEDEX.ICWS.Configuration.People
 
             public string WWW_Authenticate { get; internal set; }
 
-            internal PELMEDEX.ICWS.UpdateOperationResultDataContract Response201 { get; set; }
+            internal PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract Response201 { get; set; }
 
 
             /// <summary>
             /// The handler runs only on 201 Created, with null when that body was empty.
             /// </summary>
-            public void PerformIfResponseIs201(Action<PELMEDEX.ICWS.UpdateOperationResultDataContract> handler)
+            public void PerformIfResponseIs201(Action<PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Created) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Created) return;
                 handler.Invoke(Response201);
             }
 
@@ -565,7 +565,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler.Invoke(Response400);
             }
 
@@ -575,7 +575,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs403(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden) return;
                 handler.Invoke(Response403);
             }
 
@@ -585,7 +585,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler.Invoke(Response500);
             }
 
@@ -595,7 +595,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler.Invoke(Response401);
             }
 
@@ -605,24 +605,24 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler.Invoke(Response410);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
                 {
                     int statusCodeNum = (int)statusCode;
                     bool isSuccess = (statusCodeNum >= 200) && (statusCodeNum < 300);
                     return isSuccess;
                 }
 
-                public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+                public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
                     if (IsSuccessStatusCode(StatusCode)) handler.Invoke(StatusCode);
                 }
 
-                public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+                public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
                     if (!IsSuccessStatusCode(StatusCode)) handler.Invoke(StatusCode);
@@ -631,19 +631,19 @@ namespace PELMEDEX.ICWS.Configuration.People
                 /// <summary>
                 /// The handler runs only for codes other than the six with their own methods here.
                 /// </summary>
-                public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+                public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
-                    if (StatusCode == System.Net.HttpStatusCode.Created ||
-                        StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                        StatusCode == System.Net.HttpStatusCode.Forbidden ||
-                        StatusCode == System.Net.HttpStatusCode.InternalServerError ||
-                        StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                        StatusCode == System.Net.HttpStatusCode.Gone) return;
+                    if (StatusCode == global::System.Net.HttpStatusCode.Created ||
+                        StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                        StatusCode == global::System.Net.HttpStatusCode.Forbidden ||
+                        StatusCode == global::System.Net.HttpStatusCode.InternalServerError ||
+                        StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                        StatusCode == global::System.Net.HttpStatusCode.Gone) return;
                     handler.Invoke(StatusCode);
                 }
 
-                public System.Net.HttpStatusCode StatusCode { get; set; }
+                public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         /// <summary>
         /// Get the details of a schedule.
@@ -861,7 +861,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs200(Action<ScheduleDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.OK) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.OK) return;
                 handler.Invoke(Response200);
             }
 
@@ -871,7 +871,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler.Invoke(Response400);
             }
 
@@ -881,7 +881,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs403(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden) return;
                 handler.Invoke(Response403);
             }
 
@@ -891,7 +891,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs404(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.NotFound) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound) return;
                 handler.Invoke(Response404);
             }
 
@@ -901,7 +901,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler.Invoke(Response500);
             }
 
@@ -911,7 +911,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler.Invoke(Response401);
             }
 
@@ -921,43 +921,43 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler.Invoke(Response410);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
                 {
                     int statusCodeNum = (int)statusCode;
                     bool isSuccess = (statusCodeNum >= 200) && (statusCodeNum < 300);
                     return isSuccess;
                 }
 
-                public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+                public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
                     if (IsSuccessStatusCode(StatusCode)) handler.Invoke(StatusCode);
                 }
 
-                public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+                public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
                     if (!IsSuccessStatusCode(StatusCode)) handler.Invoke(StatusCode);
                 }
 
-                public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+                public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
-                    if (StatusCode == System.Net.HttpStatusCode.OK ||
-                        StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                        StatusCode == System.Net.HttpStatusCode.Forbidden ||
-                        StatusCode == System.Net.HttpStatusCode.NotFound ||
-                        StatusCode == System.Net.HttpStatusCode.InternalServerError ||
-                        StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                        StatusCode == System.Net.HttpStatusCode.Gone) return;
+                    if (StatusCode == global::System.Net.HttpStatusCode.OK ||
+                        StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                        StatusCode == global::System.Net.HttpStatusCode.Forbidden ||
+                        StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+                        StatusCode == global::System.Net.HttpStatusCode.InternalServerError ||
+                        StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                        StatusCode == global::System.Net.HttpStatusCode.Gone) return;
                     handler.Invoke(StatusCode);
                 }
 
-                public System.Net.HttpStatusCode StatusCode { get; set; }
+                public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         /// <summary>
         /// Delete a schedule.
@@ -1137,7 +1137,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs204(Action handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.NoContent) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent) return;
                 handler.Invoke();
             }
 
@@ -1147,7 +1147,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs403(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden) return;
                 handler.Invoke(Response403);
             }
 
@@ -1157,7 +1157,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs404(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.NotFound) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound) return;
                 handler.Invoke(Response404);
             }
 
@@ -1167,7 +1167,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler.Invoke(Response500);
             }
 
@@ -1177,7 +1177,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler.Invoke(Response400);
             }
 
@@ -1187,7 +1187,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler.Invoke(Response401);
             }
 
@@ -1197,24 +1197,24 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler.Invoke(Response410);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
                 {
                     int statusCodeNum = (int)statusCode;
                     bool isSuccess = (statusCodeNum >= 200) && (statusCodeNum < 300);
                     return isSuccess;
                 }
 
-                public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+                public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
                     if (IsSuccessStatusCode(StatusCode)) handler.Invoke(StatusCode);
                 }
 
-                public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+                public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
                     if (!IsSuccessStatusCode(StatusCode)) handler.Invoke(StatusCode);
@@ -1223,20 +1223,20 @@ namespace PELMEDEX.ICWS.Configuration.People
                 /// <summary>
                 /// 204 is excluded as well, so a successful delete never reaches this handler.
                 /// </summary>
-                public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+                public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
-                    if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                        StatusCode == System.Net.HttpStatusCode.Forbidden ||
-                        StatusCode == System.Net.HttpStatusCode.NotFound ||
-                        StatusCode == System.Net.HttpStatusCode.InternalServerError ||
-                        StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                        StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                        StatusCode == System.Net.HttpStatusCode.Gone) return;
+                    if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                        StatusCode == global::System.Net.HttpStatusCode.Forbidden ||
+                        StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+                        StatusCode == global::System.Net.HttpStatusCode.InternalServerError ||
+                        StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                        StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                        StatusCode == global::System.Net.HttpStatusCode.Gone) return;
                     handler.Invoke(StatusCode);
                 }
 
-                public System.Net.HttpStatusCode StatusCode { get; set; }
+                public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         /// <summary>
         /// Update a schedule.
@@ -1425,16 +1425,16 @@ namespace PELMEDEX.ICWS.Configuration.People
 
             public string WWW_Authenticate { get; internal set; }
 
-            internal PELMEDEX.ICWS.UpdateOperationResultDataContract Response200 { get; set; }
+            internal PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract Response200 { get; set; }
 
 
             /// <summary>
             /// The handler runs only on 200, with null when that body was empty.
             /// </summary>
-            public void PerformIfResponseIs200(Action<PELMEDEX.ICWS.UpdateOperationResultDataContract> handler)
+            public void PerformIfResponseIs200(Action<PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.OK) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.OK) return;
                 handler.Invoke(Response200);
             }
 
@@ -1444,7 +1444,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler.Invoke(Response400);
             }
 
@@ -1454,7 +1454,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs403(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden) return;
                 handler.Invoke(Response403);
             }
 
@@ -1464,7 +1464,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs404(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.NotFound) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound) return;
                 handler.Invoke(Response404);
             }
 
@@ -1474,7 +1474,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler.Invoke(Response500);
             }
 
@@ -1484,7 +1484,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler.Invoke(Response401);
             }
 
@@ -1494,43 +1494,43 @@ namespace PELMEDEX.ICWS.Configuration.People
             public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler.Invoke(Response410);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
                 {
                     int statusCodeNum = (int)statusCode;
                     bool isSuccess = (statusCodeNum >= 200) && (statusCodeNum < 300);
                     return isSuccess;
                 }
 
-                public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+                public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
                     if (IsSuccessStatusCode(StatusCode)) handler.Invoke(StatusCode);
                 }
 
-                public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+                public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
                     if (!IsSuccessStatusCode(StatusCode)) handler.Invoke(StatusCode);
                 }
 
-                public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+                public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null) return;
-                    if (StatusCode == System.Net.HttpStatusCode.OK ||
-                        StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                        StatusCode == System.Net.HttpStatusCode.Forbidden ||
-                        StatusCode == System.Net.HttpStatusCode.NotFound ||
-                        StatusCode == System.Net.HttpStatusCode.InternalServerError ||
-                        StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                        StatusCode == System.Net.HttpStatusCode.Gone) return;
+                    if (StatusCode == global::System.Net.HttpStatusCode.OK ||
+                        StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                        StatusCode == global::System.Net.HttpStatusCode.Forbidden ||
+                        StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+                        StatusCode == global::System.Net.HttpStatusCode.InternalServerError ||
+                        StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                        StatusCode == global::System.Net.HttpStatusCode.Gone) return;
                     handler.Invoke(StatusCode);
                 }
 
-                public System.Net.HttpStatusCode StatusCode { get; set; }
+                public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

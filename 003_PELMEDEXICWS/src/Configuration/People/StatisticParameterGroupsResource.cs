@@ -8,9 +8,6 @@ using System.Threading.Tasks;
 using PELMEDEX.WebServices.Core;
 using PELMEDEX.ICWS.Common;
 
-using PELMEDEX.ICWS.Configuration.Enums;
-using PELMEDEX.ICWS.Configuration.Statistics;
-using PELMEDEX.ICWS.QueuesAndSkills.Skills;
 
 namespace PELMEDEX.ICWS.Configuration.People
 {

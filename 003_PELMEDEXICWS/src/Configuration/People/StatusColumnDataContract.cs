@@ -104,7 +104,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         public static StatusColumnDataContract ConvertFromJson(IDictionary<string, object> json)
         {
             var typeName = json.GetTypeNameOrNull();
-            System.Func<IDictionary<string, object>, StatusColumnDataContract> factory;
+            global::System.Func<IDictionary<string, object>, StatusColumnDataContract> factory;
             if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
                 return factory(json);
             return new StatusColumnDataContract(json);
@@ -114,7 +114,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// A later registration for the same name overwrites the earlier one. Unlike the message
         /// contract, this does not forward to any base table.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<IDictionary<string, object>, StatusColumnDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<IDictionary<string, object>, StatusColumnDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
@@ -123,7 +123,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         {
             // Each field shows "<not set>" when its flag is false. A set-but-null field appears as
             // an empty string between the quotes.
-            return string.Format("[StatusColumnDataContract: ConfigurationId='{0}', CreatedDate='{1}', CustomAttributes='{2}', LastModifiedDate='{3}', Notes='{4}']",_ConfigurationIdHasValue ? System.Convert.ToString(_ConfigurationId) : "<not set>",_CreatedDateHasValue ? System.Convert.ToString(_CreatedDate) : "<not set>",_CustomAttributesHasValue ? System.Convert.ToString(_CustomAttributes) : "<not set>",_LastModifiedDateHasValue ? System.Convert.ToString(_LastModifiedDate) : "<not set>",_NotesHasValue ? System.Convert.ToString(_Notes) : "<not set>");
+            return string.Format("[StatusColumnDataContract: ConfigurationId='{0}', CreatedDate='{1}', CustomAttributes='{2}', LastModifiedDate='{3}', Notes='{4}']",_ConfigurationIdHasValue ? global::System.Convert.ToString(_ConfigurationId) : "<not set>",_CreatedDateHasValue ? global::System.Convert.ToString(_CreatedDate) : "<not set>",_CustomAttributesHasValue ? global::System.Convert.ToString(_CustomAttributes) : "<not set>",_LastModifiedDateHasValue ? global::System.Convert.ToString(_LastModifiedDate) : "<not set>",_NotesHasValue ? global::System.Convert.ToString(_Notes) : "<not set>");
         }
         private const string _ConfigurationIdPropertyName = "configurationId";
         private ConfigurationIdDataContract _ConfigurationId;
@@ -144,7 +144,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <summary>
         /// Per-class factory table, filled only through RegisterSubtype.
         /// </summary>
-        private static readonly Dictionary<string, System.Func<IDictionary<string, object>, StatusColumnDataContract>> _SubtypeFactories =
-            new Dictionary<string, System.Func<IDictionary<string, object>, StatusColumnDataContract>>();
+        private static readonly Dictionary<string, global::System.Func<IDictionary<string, object>, StatusColumnDataContract>> _SubtypeFactories =
+            new Dictionary<string, global::System.Func<IDictionary<string, object>, StatusColumnDataContract>>();
     }
 }

@@ -52,7 +52,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         public static StatusColumnsDataContract ConvertFromJson(IDictionary<string, object> json)
         {
             var typeName = json.GetTypeNameOrNull();
-            System.Func<IDictionary<string, object>, StatusColumnsDataContract> factory;
+            global::System.Func<IDictionary<string, object>, StatusColumnsDataContract> factory;
             if (typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory))
                 return factory(json);
             return new StatusColumnsDataContract(json);
@@ -62,20 +62,20 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// Re-registering a name replaces its factory. A null name throws ArgumentNullException
         /// from the indexer.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<IDictionary<string, object>, StatusColumnsDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<IDictionary<string, object>, StatusColumnsDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
 
         public override string ToString()
         {
-            return string.Format("[StatusColumnsDataContract: Items='{0}']",_ItemsHasValue ? System.Convert.ToString(_Items) : "<not set>");
+            return string.Format("[StatusColumnsDataContract: Items='{0}']",_ItemsHasValue ? global::System.Convert.ToString(_Items) : "<not set>");
         }
         private const string _ItemsPropertyName = "items";
         private List<StatusColumnDataContract> _Items;
         private bool _ItemsHasValue;
 
-        private static readonly Dictionary<string, System.Func<IDictionary<string, object>, StatusColumnsDataContract>> _SubtypeFactories =
-            new Dictionary<string, System.Func<IDictionary<string, object>, StatusColumnsDataContract>>();
+        private static readonly Dictionary<string, global::System.Func<IDictionary<string, object>, StatusColumnsDataContract>> _SubtypeFactories =
+            new Dictionary<string, global::System.Func<IDictionary<string, object>, StatusColumnsDataContract>>();
     }
 }

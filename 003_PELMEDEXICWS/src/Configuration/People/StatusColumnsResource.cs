@@ -1,11 +1,11 @@
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Text;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Text;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
     using PELMEDEX.WebServices.Core;
     using ICWS.Common;
 
@@ -481,7 +481,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 
                 // The handler runs only for an exact 200. Other 2xx codes reach only
                 // PerformOnSuccessResponse or PerformDefault.
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -501,7 +501,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -521,7 +521,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -541,7 +541,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -561,7 +561,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -572,7 +572,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// <summary>
             /// A 2xx code counts as success, for example 200 and 204; 199 and 300 do not.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 const int MinSuccessStatusCode = 200;
                 const int MaxSuccessStatusCode = 299;
@@ -587,7 +587,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Method to handle a successful response that is not otherwise handled.
             /// </summary>
             /// <param name="handler">A method to process the response.</param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -607,7 +607,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// The PerformIfResponseIsXXX or PerformDefault will not apply to the handler.
             /// </summary>
             /// <param name="handler">A method to process the response.</param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -626,7 +626,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Method to handle a response that is not otherwise handled.
             /// </summary>
             /// <param name="handler">A method to process the response.</param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -635,11 +635,11 @@ namespace PELMEDEX.ICWS.Configuration.People
 
                 // This list must match the codes the GetStatusColumns switch handles. A code added
                 // there but not here would reach both its own handler and the default handler.
-                if (StatusCode == System.Net.HttpStatusCode.OK ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -651,7 +651,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Gets StatusCode.
             /// </summary>
             /// <value>Status code returned</value>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
 
         }
 
@@ -779,7 +779,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -799,7 +799,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -821,7 +821,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 
                 // This is matched only for 403, which the single-item call maps and the list call
                 // does not.
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -843,7 +843,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 
                 // 404 comes from an unknown Id. The handler receives the parsed error, or null for
                 // an empty body.
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -863,7 +863,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -883,7 +883,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -903,7 +903,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -911,7 +911,7 @@ namespace PELMEDEX.ICWS.Configuration.People
                 handler(Response410);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 const int MinSuccessStatusCode = 200;
                 const int MaxSuccessStatusCode = 299;
@@ -926,7 +926,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Method to handle a successful response that is not otherwise handled.
             /// </summary>
             /// <param name="handler">A method to process the response.</param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -944,7 +944,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// The PerformIfResponseIsXXX or PerformDefault will not apply to the handler.
             /// </summary>
             /// <param name="handler">A method to process the response.</param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -961,7 +961,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Method to handle a response that is not otherwise handled.
             /// </summary>
             /// <param name="handler">A method to process the response.</param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -970,13 +970,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 
                 // This list must match the GetStatusColumn switch, including 403 and 404. Any code
                 // left out here would also reach the default handler.
-                if (StatusCode == System.Net.HttpStatusCode.OK ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Forbidden ||
-                    StatusCode == System.Net.HttpStatusCode.NotFound ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Forbidden ||
+                    StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -988,7 +988,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// Gets StatusCode.
             /// </summary>
             /// <value>Status code returned</value>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
 
         }
     }

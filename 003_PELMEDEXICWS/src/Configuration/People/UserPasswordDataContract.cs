@@ -1,10 +1,10 @@
 namespace PELMEDEX.ICWS.Configuration.People {
     
     
-    using System;
-    using System.Collections;
-    using System.Collections.Generic;
-    using System.Diagnostics.CodeAnalysis;
+    using global::System;
+    using global::System.Collections;
+    using global::System.Collections.Generic;
+    using global::System.Diagnostics.CodeAnalysis;
     using PELMEDEX.WebServices.Core;
     
     

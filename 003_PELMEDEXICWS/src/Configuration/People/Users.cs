@@ -1,12 +1,12 @@
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Text;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Threading;
-    using System.Threading.Tasks;
-	using System.Net;
+    using global::System;
+    using global::System.Text;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
+	using global::System.Net;
     using PELMEDEX.WebServices.Core;
 	
 
@@ -122,13 +122,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 }
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Text;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Threading;
-    using System.Threading.Tasks;
-	using System.Net;
+    using global::System;
+    using global::System.Text;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
+	using global::System.Net;
     using PELMEDEX.WebServices.Core;
 	
 
@@ -387,13 +387,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 }
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Text;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Threading;
-    using System.Threading.Tasks;
-	using System.Net;
+    using global::System;
+    using global::System.Text;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
+	using global::System.Net;
     using PELMEDEX.WebServices.Core;
 	
 
@@ -463,13 +463,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 }
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Text;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Threading;
-    using System.Threading.Tasks;
-	using System.Net;
+    using global::System;
+    using global::System.Text;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
+	using global::System.Net;
     using PELMEDEX.WebServices.Core;
 	
 
@@ -709,13 +709,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 }
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Text;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Threading;
-    using System.Threading.Tasks;
-	using System.Net;
+    using global::System;
+    using global::System.Text;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
+	using global::System.Net;
     using PELMEDEX.WebServices.Core;
 	
 
@@ -811,13 +811,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 }
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Text;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Threading;
-    using System.Threading.Tasks;
-	using System.Net;
+    using global::System;
+    using global::System.Text;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
+	using global::System.Net;
     using PELMEDEX.WebServices.Core;
 	
 
@@ -1071,13 +1071,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 }
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Text;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Threading;
-    using System.Threading.Tasks;
-	using System.Net;
+    using global::System;
+    using global::System.Text;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
+	using global::System.Net;
     using PELMEDEX.WebServices.Core;
 	
 
@@ -1154,13 +1154,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 }
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Text;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Threading;
-    using System.Threading.Tasks;
-	using System.Net;
+    using global::System;
+    using global::System.Text;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
+	using global::System.Net;
     using PELMEDEX.WebServices.Core;
 	
 
@@ -1407,13 +1407,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 }
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Text;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Threading;
-    using System.Threading.Tasks;
-	using System.Net;
+    using global::System;
+    using global::System.Text;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
+	using global::System.Net;
     using PELMEDEX.WebServices.Core;
 	
 
@@ -1490,13 +1490,13 @@ namespace PELMEDEX.ICWS.Configuration.People
 }
 namespace PELMEDEX.ICWS.Configuration.People
 {
-    using System;
-    using System.Text;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Threading;
-    using System.Threading.Tasks;
-	using System.Net;
+    using global::System;
+    using global::System.Text;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
+	using global::System.Net;
     using PELMEDEX.WebServices.Core;
 	
 

@@ -681,7 +681,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// </summary>
             private string GetQueryString()
             {
-                var queryString = new System.Text.StringBuilder();
+                var queryString = new global::System.Text.StringBuilder();
 
                 var select = Select;
                 // Only null skips an option. An empty string is still sent, as "select=" with no
@@ -1146,7 +1146,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             /// </summary>
             private string GetQueryString()
             {
-                var queryString = new System.Text.StringBuilder();
+                var queryString = new global::System.Text.StringBuilder();
 
                 var select = Select;
                 if (select != null)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PELMEDEX.WebServices.Core;
 using System.Runtime.Serialization;
-using Utilities = PELMEDEX.WebServices.Core.Utilities;
 
 namespace PELMEDEX.ICWS.Configuration.System
 {

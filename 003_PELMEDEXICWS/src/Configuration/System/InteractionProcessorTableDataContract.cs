@@ -8,7 +8,7 @@ namespace PELMEDEX.ICWS.Configuration.System {
     /// written to JSON and what ToString shows.
     /// </summary>
     public class InteractionProcessorTableDataContract : PELMEDEX.WebServices.Core.DataContractBase, IStandardProperties {
-        private PELMEDEX.ICWS.Configuration.System.ConfigurationIdDataContract _ConfigurationId;
+        private PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract _ConfigurationId;
 
         /// <summary>
         /// Set only by the ConfigurationId setter and never cleared. Assigning null still counts as
@@ -20,7 +20,7 @@ namespace PELMEDEX.ICWS.Configuration.System {
 
         private bool _CreatedDateHasValue;
 
-        private global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract> _CustomAttributes;
+        private global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract> _CustomAttributes;
 
         private bool _CustomAttributesHasValue;
 
@@ -61,21 +61,21 @@ namespace PELMEDEX.ICWS.Configuration.System {
                 base(json) {
             // Every member here uses Strict options, and the class name is passed so the helper
             // can name this contract when it reports a problem.
-            PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<PELMEDEX.ICWS.Configuration.System.ConfigurationIdDataContract>(json, _ConfigurationIdPropertyName, ((global::System.Action<PELMEDEX.ICWS.Configuration.System.ConfigurationIdDataContract>)(v => {
+            PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(json, _ConfigurationIdPropertyName, ((global::System.Action<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>)(v => {
                     this.ConfigurationId = v;
-                })), ((PELMEDEX.WebServices.Core.Converter<PELMEDEX.ICWS.Configuration.System.ConfigurationIdDataContract>)(o => {
-                    return PELMEDEX.WebServices.Core.JsonConverters.ToObject<PELMEDEX.ICWS.Configuration.System.ConfigurationIdDataContract>(o, PELMEDEX.ICWS.Configuration.System.ConfigurationIdDataContract.ConvertFromJson);
+                })), ((PELMEDEX.WebServices.Core.Converter<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>)(o => {
+                    return PELMEDEX.WebServices.Core.JsonConverters.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(o, PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson);
                 })), PELMEDEX.WebServices.Core.JsonBuilderOptions.Strict, "InteractionProcessorTableDataContract");
             PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Nullable<global::System.DateTime>>(json, _CreatedDatePropertyName, ((global::System.Action<global::System.Nullable<global::System.DateTime>>)(v => {
                     this.CreatedDate = v;
                 })), ((PELMEDEX.WebServices.Core.Converter<global::System.Nullable<global::System.DateTime>>)(PELMEDEX.WebServices.Core.JsonConverters.ToNullableDateTime)), PELMEDEX.WebServices.Core.JsonBuilderOptions.Strict, "InteractionProcessorTableDataContract");
             // Each list element goes through CustomAttributeDataContract.ConvertFromJson, so
             // registered subtypes of that contract are used per element.
-            PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract>>(json, _CustomAttributesPropertyName, ((global::System.Action<global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract>>)(v => {
+            PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>>(json, _CustomAttributesPropertyName, ((global::System.Action<global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>>)(v => {
                     this.CustomAttributes = v;
-                })), ((PELMEDEX.WebServices.Core.Converter<global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract>>)(o => {
-                    return PELMEDEX.WebServices.Core.JsonConverters.ToList<PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract>(o, ((PELMEDEX.WebServices.Core.Converter<PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract>)(o_0 => {
-                        return PELMEDEX.WebServices.Core.JsonConverters.ToObject<PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract>(o_0, PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract.ConvertFromJson);
+                })), ((PELMEDEX.WebServices.Core.Converter<global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>>)(o => {
+                    return PELMEDEX.WebServices.Core.JsonConverters.ToList<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>(o, ((PELMEDEX.WebServices.Core.Converter<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>)(o_0 => {
+                        return PELMEDEX.WebServices.Core.JsonConverters.ToObject<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>(o_0, PELMEDEX.ICWS.Configuration.CustomAttributeDataContract.ConvertFromJson);
                     })));
                 })), PELMEDEX.WebServices.Core.JsonBuilderOptions.Strict, "InteractionProcessorTableDataContract");
             PELMEDEX.WebServices.Core.DictionaryExtensions.SetValue<global::System.Nullable<global::System.DateTime>>(json, _LastModifiedDatePropertyName, ((global::System.Action<global::System.Nullable<global::System.DateTime>>)(v => {
@@ -89,7 +89,7 @@ namespace PELMEDEX.ICWS.Configuration.System {
         /// <summary>
         /// Setting this property, even to null, marks it set, and AddMembers will then emit it.
         /// </summary>
-        public PELMEDEX.ICWS.Configuration.System.ConfigurationIdDataContract ConfigurationId {
+        public PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract ConfigurationId {
             get {
                 return this._ConfigurationId;
             }
@@ -126,7 +126,7 @@ namespace PELMEDEX.ICWS.Configuration.System {
         /// which only the setter changes. Mutating the list of a freshly constructed object
         /// therefore needs a prior assignment, or the items will not be serialized.
         /// </summary>
-        public global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract> CustomAttributes {
+        public global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract> CustomAttributes {
             get {
                 return this._CustomAttributes;
             }
@@ -181,12 +181,12 @@ namespace PELMEDEX.ICWS.Configuration.System {
         /// </summary>
         protected override void AddMembers(PELMEDEX.WebServices.Core.JsonBuilder builder) {
             base.AddMembers(builder);
-            builder.AddMember<PELMEDEX.ICWS.Configuration.System.ConfigurationIdDataContract>(_ConfigurationIdPropertyName, this._ConfigurationId, this._ConfigurationIdHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Strict, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract<PELMEDEX.ICWS.Configuration.System.ConfigurationIdDataContract>);
+            builder.AddMember<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(_ConfigurationIdPropertyName, this._ConfigurationId, this._ConfigurationIdHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Strict, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>);
             builder.AddMember<global::System.Nullable<global::System.DateTime>>(_CreatedDatePropertyName, this._CreatedDate, this._CreatedDateHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Strict, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDateTime);
             // The list serializer is wrapped in a lambda because SerializeList needs an element
             // serializer bound to CustomAttributeDataContract.
-            builder.AddMember<global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract>>(_CustomAttributesPropertyName, this._CustomAttributes, this._CustomAttributesHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Strict, ((global::System.Func<global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract>, string>)(list0 => {
-                        return PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract<PELMEDEX.ICWS.Configuration.System.CustomAttributeDataContract>);
+            builder.AddMember<global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>>(_CustomAttributesPropertyName, this._CustomAttributes, this._CustomAttributesHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Strict, ((global::System.Func<global::System.Collections.Generic.List<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>, string>)(list0 => {
+                        return PELMEDEX.WebServices.Core.JsonBuilder.SerializeList<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>(list0, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDataContract<PELMEDEX.ICWS.Configuration.CustomAttributeDataContract>);
                     })));
             builder.AddMember<global::System.Nullable<global::System.DateTime>>(_LastModifiedDatePropertyName, this._LastModifiedDate, this._LastModifiedDateHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Strict, PELMEDEX.WebServices.Core.JsonBuilder.SerializeDateTime);
             builder.AddMember<string>(_NotesPropertyName, this._Notes, this._NotesHasValue, PELMEDEX.WebServices.Core.JsonBuilderOptions.Strict, PELMEDEX.WebServices.Core.JsonBuilder.SerializeString);

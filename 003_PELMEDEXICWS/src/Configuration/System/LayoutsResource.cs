@@ -264,12 +264,12 @@ namespace PELMEDEX.ICWS.Configuration.System
 							// to default.
 							case 201:
 						        		{
-    									PELMEDEX.ICWS.Configuration.System.UpdateOperationResultDataContract responseEntity;
+    									PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract responseEntity;
                                         var content = webResponse.ReadResponseAsString();
                                         
                                         if (content != null)
                                         {
-                                            responseEntity = PELMEDEX.ICWS.Configuration.System.UpdateOperationResultDataContract.CreateFromJson(content);
+                                            responseEntity = PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract.CreateFromJson(content);
 						                	responses.Response201 = responseEntity;
 										} else 
                                         {
@@ -777,12 +777,12 @@ namespace PELMEDEX.ICWS.Configuration.System
 							// through PerformDefault and PerformOnSuccessResponse.
 							case 200:
 						        		{
-    									PELMEDEX.ICWS.Configuration.System.UpdateOperationResultDataContract responseEntity;
+    									PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract responseEntity;
                                         var content = webResponse.ReadResponseAsString();
                                         
                                         if (content != null)
                                         {
-                                            responseEntity = PELMEDEX.ICWS.Configuration.System.UpdateOperationResultDataContract.CreateFromJson(content);
+                                            responseEntity = PELMEDEX.ICWS.Configuration.UpdateOperationResultDataContract.CreateFromJson(content);
 						                	responses.Response200 = responseEntity;
 										} else 
                                         {

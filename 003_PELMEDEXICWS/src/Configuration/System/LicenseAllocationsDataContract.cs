@@ -37,7 +37,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         {
             // Each list element goes through LicenseAllocationDataContract.ConvertFromJson, so
             // elements whose type name is registered as a subtype are built as that subtype.
-            json.SetValue(_ItemsPropertyName, v => Items = v, o => JsonConverters.ToList(o, o2 => JsonConverters.ToObject(o2, LicenseAllocationDataContract.ConvertFromJson)), debugTypeName: "LicenseAllocationsDataContract");
+            json.SetValue(_ItemsPropertyName, v => Items = v, o => JsonConverters.ToList(o, o2 => JsonConverters.ToObject(o2, LicenseAllocationDataContract.ConvertFromJson)), contractName: "LicenseAllocationsDataContract");
         }
         //--------------PROPERTIES--------------
 
@@ -75,7 +75,7 @@ namespace PELMEDEX.ICWS.Configuration.System
             // No IgnoreWhenNull option is passed, so an Items value that was set to null is still
             // passed to the builder with its has-value flag. If Items was never set, the has-value
             // flag is false when it is passed.
-            builder.AddMember(_ItemsPropertyName, _Items, _ItemsHasValue, formatter: list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
+            builder.AddMember(_ItemsPropertyName, _Items, _ItemsHasValue, serializer: list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
         }
 
         //--------------STATIC------------------

@@ -48,16 +48,16 @@ namespace PELMEDEX.ICWS.Configuration.System
             // Every member here is read with IgnoreWhenNull, the same option used when writing in
             // AddMembers. A ConfigurationId object that names a registered subtype is built as
             // that subtype.
-            json.SetValue(_ConfigurationIdPropertyName, v => ConfigurationId = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), debugTypeName: "LinesAuthorityCertificateDataContract", jsonOptions: JsonBuilderOptions.IgnoreWhenNull);
+            json.SetValue(_ConfigurationIdPropertyName, v => ConfigurationId = v, o => JsonConverters.ToObject(o, ConfigurationIdDataContract.ConvertFromJson), contractName: "LinesAuthorityCertificateDataContract", optionsMask: JsonBuilderOptions.IgnoreWhenNull);
             // Dates are converted to DateTime? so that a JSON null can be held as a value.
-            json.SetValue(_CreatedDatePropertyName, v => CreatedDate = v, JsonConverters.ToNullableDateTime, debugTypeName: "LinesAuthorityCertificateDataContract", jsonOptions: JsonBuilderOptions.IgnoreWhenNull);
+            json.SetValue(_CreatedDatePropertyName, v => CreatedDate = v, JsonConverters.ToNullableDateTime, contractName: "LinesAuthorityCertificateDataContract", optionsMask: JsonBuilderOptions.IgnoreWhenNull);
             // Each custom attribute goes through CustomAttributeDataContract.ConvertFromJson, so
             // registered subtypes are honoured for every element.
-            json.SetValue(_CustomAttributesPropertyName, v => CustomAttributes = v, o => JsonConverters.ToList(o, o2 => JsonConverters.ToObject(o2, CustomAttributeDataContract.ConvertFromJson)), debugTypeName: "LinesAuthorityCertificateDataContract", jsonOptions: JsonBuilderOptions.IgnoreWhenNull);
-            json.SetValue(_LastModifiedDatePropertyName, v => LastModifiedDate = v, JsonConverters.ToNullableDateTime, debugTypeName: "LinesAuthorityCertificateDataContract", jsonOptions: JsonBuilderOptions.IgnoreWhenNull);
+            json.SetValue(_CustomAttributesPropertyName, v => CustomAttributes = v, o => JsonConverters.ToList(o, o2 => JsonConverters.ToObject(o2, CustomAttributeDataContract.ConvertFromJson)), contractName: "LinesAuthorityCertificateDataContract", optionsMask: JsonBuilderOptions.IgnoreWhenNull);
+            json.SetValue(_LastModifiedDatePropertyName, v => LastModifiedDate = v, JsonConverters.ToNullableDateTime, contractName: "LinesAuthorityCertificateDataContract", optionsMask: JsonBuilderOptions.IgnoreWhenNull);
             // Notes is read as a string. The matching write in AddMembers uses the same
             // IgnoreWhenNull option.
-            json.SetValue(_NotesPropertyName, v => Notes = v, JsonConverters.ToString, debugTypeName: "LinesAuthorityCertificateDataContract", jsonOptions: JsonBuilderOptions.IgnoreWhenNull);
+            json.SetValue(_NotesPropertyName, v => Notes = v, JsonConverters.ToString, contractName: "LinesAuthorityCertificateDataContract", optionsMask: JsonBuilderOptions.IgnoreWhenNull);
         }
         //--------------PROPERTIES--------------
 
@@ -199,13 +199,13 @@ namespace PELMEDEX.ICWS.Configuration.System
             // The has-value flag and IgnoreWhenNull are both passed to the builder for each
             // member, so a field that was set to null is handled by that option rather than left
             // out because it was never set.
-            builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, jsonOptions: JsonBuilderOptions.IgnoreWhenNull, formatter: JsonBuilder.SerializeDataContract);
+            builder.AddMember(_ConfigurationIdPropertyName, _ConfigurationId, _ConfigurationIdHasValue, options: JsonBuilderOptions.IgnoreWhenNull, serializer: JsonBuilder.SerializeDataContract);
             // Dates are written with SerializeDateTime, the counterpart of ToNullableDateTime used
             // when reading.
-            builder.AddMember(_CreatedDatePropertyName, _CreatedDate, _CreatedDateHasValue, jsonOptions: JsonBuilderOptions.IgnoreWhenNull, formatter: JsonBuilder.SerializeDateTime);
-            builder.AddMember(_CustomAttributesPropertyName, _CustomAttributes, _CustomAttributesHasValue, jsonOptions: JsonBuilderOptions.IgnoreWhenNull, formatter: list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
-            builder.AddMember(_LastModifiedDatePropertyName, _LastModifiedDate, _LastModifiedDateHasValue, jsonOptions: JsonBuilderOptions.IgnoreWhenNull, formatter: JsonBuilder.SerializeDateTime);
-            builder.AddMember(_NotesPropertyName, _Notes, _NotesHasValue, jsonOptions: JsonBuilderOptions.IgnoreWhenNull, formatter: JsonBuilder.SerializeString);
+            builder.AddMember(_CreatedDatePropertyName, _CreatedDate, _CreatedDateHasValue, options: JsonBuilderOptions.IgnoreWhenNull, serializer: JsonBuilder.SerializeDateTime);
+            builder.AddMember(_CustomAttributesPropertyName, _CustomAttributes, _CustomAttributesHasValue, options: JsonBuilderOptions.IgnoreWhenNull, serializer: list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
+            builder.AddMember(_LastModifiedDatePropertyName, _LastModifiedDate, _LastModifiedDateHasValue, options: JsonBuilderOptions.IgnoreWhenNull, serializer: JsonBuilder.SerializeDateTime);
+            builder.AddMember(_NotesPropertyName, _Notes, _NotesHasValue, options: JsonBuilderOptions.IgnoreWhenNull, serializer: JsonBuilder.SerializeString);
         }
 
         //--------------STATIC------------------

@@ -36,7 +36,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         {
             // Each element goes through LinesAuthorityCertificateDataContract.ConvertFromJson, so
             // a registered certificate subtype is kept for each item.
-            json.SetValue(_ItemsPropertyName, v => Items = v, o => JsonConverters.ToList(o, o2 => JsonConverters.ToObject(o2, LinesAuthorityCertificateDataContract.ConvertFromJson)), debugTypeName: "LinesAuthorityCertificatesDataContract");
+            json.SetValue(_ItemsPropertyName, v => Items = v, o => JsonConverters.ToList(o, o2 => JsonConverters.ToObject(o2, LinesAuthorityCertificateDataContract.ConvertFromJson)), contractName: "LinesAuthorityCertificatesDataContract");
         }
         //--------------PROPERTIES--------------
 
@@ -73,7 +73,7 @@ namespace PELMEDEX.ICWS.Configuration.System
             base.AddMembers(builder);
             // No IgnoreWhenNull option is passed, so an Items value that was set to null is still
             // passed to the builder with its has-value flag.
-            builder.AddMember(_ItemsPropertyName, _Items, _ItemsHasValue, formatter: list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
+            builder.AddMember(_ItemsPropertyName, _Items, _ItemsHasValue, serializer: list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
         }
 
         //--------------STATIC------------------

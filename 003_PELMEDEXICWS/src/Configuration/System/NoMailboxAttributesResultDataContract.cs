@@ -18,11 +18,11 @@ namespace PELMEDEX.ICWS.Configuration.System
 			// SetValue calls the setter only for keys present in the dictionary, so absent members
 			// leave their HasValue flag false. These members use JsonBuilderOptions.None, unlike
 			// the case-sensitive members of PositionDataContract.
-			json.SetValue(_DisplayNamePropertyName, v => DisplayName = v, JsonConverters.ToString, context: "NoMailboxAttributesResultDataContract");
-			json.SetValue(_EmailAddressPropertyName, v => EmailAddress = v, JsonConverters.ToString, context: "NoMailboxAttributesResultDataContract");
-			json.SetValue(_DirectoryEntryPropertyName, v => DirectoryEntry = v, JsonConverters.ToString, context: "NoMailboxAttributesResultDataContract");
-			json.SetValue(_MailboxPropertyName, v => Mailbox = v, JsonConverters.ToString, context: "NoMailboxAttributesResultDataContract");
-			json.SetValue(_MailboxOptionPropertyName, v => MailboxOption = v, JsonConverters.ToString, context: "NoMailboxAttributesResultDataContract");
+			json.SetValue(_DisplayNamePropertyName, v => DisplayName = v, JsonConverters.ToString, contractName: "NoMailboxAttributesResultDataContract");
+			json.SetValue(_EmailAddressPropertyName, v => EmailAddress = v, JsonConverters.ToString, contractName: "NoMailboxAttributesResultDataContract");
+			json.SetValue(_DirectoryEntryPropertyName, v => DirectoryEntry = v, JsonConverters.ToString, contractName: "NoMailboxAttributesResultDataContract");
+			json.SetValue(_MailboxPropertyName, v => Mailbox = v, JsonConverters.ToString, contractName: "NoMailboxAttributesResultDataContract");
+			json.SetValue(_MailboxOptionPropertyName, v => MailboxOption = v, JsonConverters.ToString, contractName: "NoMailboxAttributesResultDataContract");
 		}
 		
 		/// <summary>

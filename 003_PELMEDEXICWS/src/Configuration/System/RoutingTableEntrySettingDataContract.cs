@@ -19,19 +19,19 @@ namespace PELMEDEX.ICWS.Configuration.System
                 _DnisPropertyName,
                 delegate(string v) { Dnis = v; },
                 JsonConverters.ToString,
-                context: "RoutingTableEntrySettingDataContract"
+                contractName: "RoutingTableEntrySettingDataContract"
             );
             json.SetValue(
                 _IdPropertyName,
                 delegate(ConfigurationIdDataContract v) { Id = v; },
                 o0 => JsonConverters.ToObject<ConfigurationIdDataContract>(o0, ConfigurationIdDataContract.ConvertFromJson),
-                context: "RoutingTableEntrySettingDataContract"
+                contractName: "RoutingTableEntrySettingDataContract"
             );
             json.SetValue(
                 _DestinationTypePropertyName,
                 delegate(DestinationTypeDataContract v) { DestinationType = v; },
                 JsonSerializedEnumConverters.ToDestinationTypeDataContract,
-                context: "RoutingTableEntrySettingDataContract"
+                contractName: "RoutingTableEntrySettingDataContract"
             );
             // Description, substitution type and extension accept an explicit JSON null. Dnis, id
             // and destination type are read without that option.
@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Configuration.System
                 delegate(string v) { Description = v; },
                 JsonConverters.ToString,
                 JsonBuilderOptions.NullsAllowed,
-                context: "RoutingTableEntrySettingDataContract"
+                contractName: "RoutingTableEntrySettingDataContract"
             );
             // The enum is wrapped in Nullable so that a JSON null can be held. A null value is
             // still distinct from the field being unset.
@@ -49,14 +49,14 @@ namespace PELMEDEX.ICWS.Configuration.System
                 delegate(global::System.Nullable<SubstitutionTypeDataContract> v) { SubstitutionType = v; },
                 o0 => JsonConverters.ToNullable<SubstitutionTypeDataContract>(o0, JsonSerializedEnumConverters.ToSubstitutionTypeDataContract),
                 JsonBuilderOptions.NullsAllowed,
-                context: "RoutingTableEntrySettingDataContract"
+                contractName: "RoutingTableEntrySettingDataContract"
             );
             json.SetValue(
                 _ExtensionPropertyName,
                 delegate(string v) { Extension = v; },
                 JsonConverters.ToString,
                 JsonBuilderOptions.NullsAllowed,
-                context: "RoutingTableEntrySettingDataContract"
+                contractName: "RoutingTableEntrySettingDataContract"
             );
         }
         /// <summary>
@@ -210,11 +210,11 @@ namespace PELMEDEX.ICWS.Configuration.System
         protected override void AddMembers(JsonBuilder builder)
         {
             base.AddMembers(builder);
-            builder.AddMember(_DnisPropertyName, _Dnis, _DnisHasValue, valueToJson: JsonBuilder.SerializeString);
-            builder.AddMember(_IdPropertyName, _Id, _IdHasValue, valueToJson: JsonBuilder.SerializeDataContract);
+            builder.AddMember(_DnisPropertyName, _Dnis, _DnisHasValue, serializer: JsonBuilder.SerializeString);
+            builder.AddMember(_IdPropertyName, _Id, _IdHasValue, serializer: JsonBuilder.SerializeDataContract);
             // Enums use the same serialized-enum converters as the constructor, so a value
             // survives a round trip.
-            builder.AddMember(_DestinationTypePropertyName, _DestinationType, _DestinationTypeHasValue, valueToJson: JsonSerializedEnumConverters.Serialize);
+            builder.AddMember(_DestinationTypePropertyName, _DestinationType, _DestinationTypeHasValue, serializer: JsonSerializedEnumConverters.Serialize);
             builder.AddMember(_DescriptionPropertyName, _Description, _DescriptionHasValue, JsonBuilderOptions.NullsAllowed, JsonBuilder.SerializeString);
             builder.AddMember(_SubstitutionTypePropertyName, _SubstitutionType, _SubstitutionTypeHasValue, JsonBuilderOptions.NullsAllowed, JsonSerializedEnumConverters.Serialize);
             builder.AddMember(_ExtensionPropertyName, _Extension, _ExtensionHasValue, JsonBuilderOptions.NullsAllowed, JsonBuilder.SerializeString);

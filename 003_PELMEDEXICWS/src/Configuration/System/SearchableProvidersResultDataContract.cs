@@ -19,7 +19,7 @@ namespace PELMEDEX.ICWS.Configuration.System
                 _SearchableProvidersPropertyName,
                 delegate(global::System.Collections.Generic.List<string> v) { SearchableProviders = v; },
                 o0 => JsonConverters.ToList<string>(o0, JsonConverters.ToString),
-                context: "SearchableProvidersResultDataContract"
+                contractName: "SearchableProvidersResultDataContract"
             );
         }
         /// <summary>
@@ -49,7 +49,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         protected override void AddMembers(JsonBuilder builder)
         {
             base.AddMembers(builder);
-            builder.AddMember(_SearchableProvidersPropertyName, _SearchableProviders, _SearchableProvidersHasValue, valueToJson: list0 => JsonBuilder.SerializeList<string>(list0, JsonBuilder.SerializeString));
+            builder.AddMember(_SearchableProvidersPropertyName, _SearchableProviders, _SearchableProvidersHasValue, serializer: list0 => JsonBuilder.SerializeList<string>(list0, JsonBuilder.SerializeString));
         }
         /// <summary>
         /// The top level of the JSON must be an object, because the parse result is cast to a

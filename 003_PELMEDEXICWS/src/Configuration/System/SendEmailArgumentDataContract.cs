@@ -19,7 +19,7 @@ namespace PELMEDEX.ICWS.Configuration.System
                 _RecipientsPropertyName,
                 delegate(global::System.Collections.Generic.List<string> v) { Recipients = v; },
                 o0 => JsonConverters.ToList<string>(o0, JsonConverters.ToString),
-                context: "SendEmailArgumentDataContract"
+                contractName: "SendEmailArgumentDataContract"
             );
             // Subject and body accept a JSON null, which is stored as a set null string.
             json.SetValue(
@@ -27,14 +27,14 @@ namespace PELMEDEX.ICWS.Configuration.System
                 delegate(string v) { Subject = v; },
                 JsonConverters.ToString,
                 JsonBuilderOptions.NullsAllowed,
-                context: "SendEmailArgumentDataContract"
+                contractName: "SendEmailArgumentDataContract"
             );
             json.SetValue(
                 _BodyPropertyName,
                 delegate(string v) { Body = v; },
                 JsonConverters.ToString,
                 JsonBuilderOptions.NullsAllowed,
-                context: "SendEmailArgumentDataContract"
+                contractName: "SendEmailArgumentDataContract"
             );
         }
 				/// <summary>
@@ -105,7 +105,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         protected override void AddMembers(JsonBuilder builder)
         {
             base.AddMembers(builder);
-            builder.AddMember(_RecipientsPropertyName, _Recipients, _RecipientsHasValue, valueToJson: list0 => JsonBuilder.SerializeList<string>(list0, JsonBuilder.SerializeString));
+            builder.AddMember(_RecipientsPropertyName, _Recipients, _RecipientsHasValue, serializer: list0 => JsonBuilder.SerializeList<string>(list0, JsonBuilder.SerializeString));
             // NullsAllowed here matches the constructor, so a null subject or body round-trips.
             builder.AddMember(_SubjectPropertyName, _Subject, _SubjectHasValue, JsonBuilderOptions.NullsAllowed, JsonBuilder.SerializeString);
             builder.AddMember(_BodyPropertyName, _Body, _BodyHasValue, JsonBuilderOptions.NullsAllowed, JsonBuilder.SerializeString);

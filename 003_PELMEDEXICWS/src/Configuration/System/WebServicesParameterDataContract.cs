@@ -124,31 +124,31 @@ namespace PELMEDEX.ICWS.Configuration.System
                 v => ConfigurationId = v,
                 v => v.ToObject(ConfigurationIdDataContract.ConvertFromJson),
                 JsonBuilderOptions.IncludeList,
-                dataContractClassName: "WebServicesParameterDataContract");
+                contractName: "WebServicesParameterDataContract");
             // Values arrive through the setters, so every date present in the JSON raises its
             // HasValue flag as it is read.
             json.SetValue<DateTime?>(_CreatedDatePropertyName,
                 v => CreatedDate = v,
                 JsonConverters.ToNullableDateTime,
                 JsonBuilderOptions.IncludeList,
-                dataContractClassName: "WebServicesParameterDataContract");
+                contractName: "WebServicesParameterDataContract");
             // Each attribute goes through CustomAttributeDataContract.ConvertFromJson, so subtype
             // dispatch applies per element.
             json.SetValue<List<CustomAttributeDataContract>>(_CustomAttributesPropertyName,
                 v => CustomAttributes = v,
                 v => v.ToList(v1 => v1.ToObject(CustomAttributeDataContract.ConvertFromJson)),
                 JsonBuilderOptions.IncludeList,
-                dataContractClassName: "WebServicesParameterDataContract");
+                contractName: "WebServicesParameterDataContract");
             json.SetValue<DateTime?>(_LastModifiedDatePropertyName,
                 v => LastModifiedDate = v,
                 JsonConverters.ToNullableDateTime,
                 JsonBuilderOptions.IncludeList,
-                dataContractClassName: "WebServicesParameterDataContract");
+                contractName: "WebServicesParameterDataContract");
             json.SetValue<string>(_NotesPropertyName,
                 v => Notes = v,
                 JsonConverters.ToString,
                 JsonBuilderOptions.IncludeList,
-                dataContractClassName: "WebServicesParameterDataContract");
+                contractName: "WebServicesParameterDataContract");
         }
 
         ///<summary>

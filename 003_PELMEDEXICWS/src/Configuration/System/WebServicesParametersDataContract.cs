@@ -58,7 +58,7 @@ namespace PELMEDEX.ICWS.Configuration.System
                 v => Items = v,
                 v => v.ToList(v1 => v1.ToObject(WebServicesParameterDataContract.ConvertFromJson)),
                 JsonBuilderOptions.None,
-                dataContractClassName: "WebServicesParametersDataContract");
+                contractName: "WebServicesParametersDataContract");
         }
 
         ///<summary>

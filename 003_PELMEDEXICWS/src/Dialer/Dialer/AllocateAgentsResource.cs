@@ -129,7 +129,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
 
                     }
                 }
-                    , System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                    , global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
 
             }
             catch (Exception)
@@ -193,7 +193,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Accepted)
+                if (StatusCode != global::System.Net.HttpStatusCode.Accepted)
                 {
                     return;
                 }
@@ -206,7 +206,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -219,7 +219,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -232,7 +232,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -245,7 +245,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -258,19 +258,19 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
                 handler(Response500);
             }
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 // Covers the whole 2xx range, so 200 also counts as success here even though only
                 // 202 has its own handler.
                 return ((int)statusCode >= 200) && ((int)statusCode <= 299);
             }
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -281,7 +281,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                     handler(StatusCode);
                 }
             }
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -292,7 +292,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                     handler(StatusCode);
                 }
             }
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -300,18 +300,18 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 }
                 // This list must match the PerformIfResponseIsNNN methods, with 202 in place of
                 // 200. If the two disagree, a status is handled twice or never.
-                if ((StatusCode == System.Net.HttpStatusCode.Accepted) ||
-                    (StatusCode == System.Net.HttpStatusCode.BadRequest) ||
-                    (StatusCode == System.Net.HttpStatusCode.Forbidden) ||
-                    (StatusCode == System.Net.HttpStatusCode.Unauthorized) ||
-                    (StatusCode == System.Net.HttpStatusCode.Gone) ||
-                    (StatusCode == System.Net.HttpStatusCode.InternalServerError))
+                if ((StatusCode == global::System.Net.HttpStatusCode.Accepted) ||
+                    (StatusCode == global::System.Net.HttpStatusCode.BadRequest) ||
+                    (StatusCode == global::System.Net.HttpStatusCode.Forbidden) ||
+                    (StatusCode == global::System.Net.HttpStatusCode.Unauthorized) ||
+                    (StatusCode == global::System.Net.HttpStatusCode.Gone) ||
+                    (StatusCode == global::System.Net.HttpStatusCode.InternalServerError))
                 {
                     return;
                 }
                 handler(StatusCode);
             }
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

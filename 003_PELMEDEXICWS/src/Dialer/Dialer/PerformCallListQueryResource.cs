@@ -19,18 +19,18 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
         /// <param name="requestParameters"></param>
         /// <param name="request">The values to be used as perform call list query parameters.</param>
         /// <returns>PerformCallListQueryResource.PerformCallListQueryResponses</returns>
-        public System.Threading.Tasks.Task<PerformCallListQueryResponses> PerformCallListQuery(PerformCallListQueryRequestParameters requestParameters, PerformCallListQueryParametersDataContract request)
+        public global::System.Threading.Tasks.Task<PerformCallListQueryResponses> PerformCallListQuery(PerformCallListQueryRequestParameters requestParameters, PerformCallListQueryParametersDataContract request)
         {
             // Both arguments are checked here, before any task exists, so a null throws
             // synchronously to the caller instead of faulting the returned task.
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
 
             if(request == null)
             {
-               throw new System.ArgumentNullException("request"); 
+               throw new global::System.ArgumentNullException("request"); 
             }
 
             int statusCode = -1;
@@ -60,7 +60,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                     // instead.
                     if (t.IsFaulted)
                     {
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     }
 
                     var innerResponse = t.Result;
@@ -86,7 +86,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                                     var rawResp = innerResponse.ReadResponseAsString();
                                     if (rawResp != null)
                                     {
-                                        var response = PELMEDEX.ICWS.Dialer.Dialer.CallListQueryResponseDataContract.CreateFromJson(rawResp);
+                                        var response = PELMEDEX.ICWS.Dialer.CallListQueryResponseDataContract.CreateFromJson(rawResp);
                                         responses.Response200 = response;
                                         return responses;
                                     }
@@ -166,11 +166,11 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                         return responses;
                     }
                 }
-                , System.Threading.CancellationToken.None
-                , System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously
-                , System.Threading.Tasks.TaskScheduler.Default);
+                , global::System.Threading.CancellationToken.None
+                , global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously
+                , global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch(System.Exception)
+            catch(global::System.Exception)
             {
                 throw;
             }
@@ -182,19 +182,19 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
         /// </summary>
         public class PerformCallListQueryRequestParameters
         {
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 var sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if(sessionId == null) 
                 {
-                    throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type."
+                    throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type."
                         , "sessionId");
                 }
 
                 // The session id is escaped as a single path segment, so a '/' or '?' in it cannot
                 // change the route. For example, "a/b" becomes
                 // "/icws/a%2Fb/dialer/perform-call-list-query".
-                var path = System.String.Format(System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/dialer/perform-call-list-query", System.Uri.EscapeDataString(sessionId));
+                var path = global::System.String.Format(global::System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/dialer/perform-call-list-query", global::System.Uri.EscapeDataString(sessionId));
 
                 return webServiceUtility.CreateUri(path, GetQueryString());
             }
@@ -204,9 +204,9 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 return string.Empty;
             }
 
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                var headers = new System.Collections.Generic.Dictionary<string, object>();
+                var headers = new global::System.Collections.Generic.Dictionary<string, object>();
 
                 var PELMEDEX_ICWS_CSRF_Token = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 // Absent or non-string session values are skipped rather than sent empty. A
@@ -235,14 +235,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             public string WWW_Authenticate { get; internal set; }
 
             internal CallListQueryResponseDataContract Response200 { get; set; }
-            public void PerformIfResponseIs200(System.Action<CallListQueryResponseDataContract> handler)
+            public void PerformIfResponseIs200(global::System.Action<CallListQueryResponseDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -250,14 +250,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 handler.Invoke(Response200);
             }
 
-            public void PerformIfResponseIs202(System.Action handler)
+            public void PerformIfResponseIs202(global::System.Action handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Accepted)
+                if (StatusCode != global::System.Net.HttpStatusCode.Accepted)
                 {
                     return;
                 }
@@ -266,14 +266,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -282,14 +282,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response403 { get; set; }
-            public void PerformIfResponseIs403(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs403(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -298,14 +298,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -314,14 +314,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -330,14 +330,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -349,14 +349,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             /// Any 2xx counts as success, so 200 and 202 both reach PerformOnSuccessResponse, and
             /// every other code reaches PerformOnFailureResponse.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var i = (int)statusCode;
 
                 return i >= 200 && i < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -369,7 +369,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 }
             }
 
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -387,14 +387,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             /// this list whenever such a method is added, or both callbacks will fire for that
             /// status.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.Accepted || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.Accepted || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -402,7 +402,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 handler.Invoke(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

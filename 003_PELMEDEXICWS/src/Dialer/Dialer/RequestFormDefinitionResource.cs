@@ -197,7 +197,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
 
                 // The session ID is escaped as one path segment, so a slash inside it cannot
                 // change the route.
-                var uri = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/dialer/request-form-definition", Uri.EscapeDataString(sessionId));
+                var uri = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/dialer/request-form-definition", Uri.EscapeDataString(sessionId));
                 return webServiceUtility.CreateUri(uri, GetQueryString());
             }
             

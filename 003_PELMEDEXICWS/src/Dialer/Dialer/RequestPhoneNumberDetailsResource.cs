@@ -19,17 +19,17 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
         /// <param name="requestParameters"></param>
         /// <param name="request">Information on what phone number to use.</param>
         /// <returns>RequestPhoneNumberDetailsResource.RequestPhoneNumberDetailsResponses</returns>
-        public System.Threading.Tasks.Task<RequestPhoneNumberDetailsResponses> RequestPhoneNumberDetails(RequestPhoneNumberDetailsRequestParameters requestParameters, PhoneNumberDetailParametersDataContract request)
+        public global::System.Threading.Tasks.Task<RequestPhoneNumberDetailsResponses> RequestPhoneNumberDetails(RequestPhoneNumberDetailsRequestParameters requestParameters, PhoneNumberDetailParametersDataContract request)
         {
             // Null arguments throw synchronously, before the task is created.
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
 
             if(request == null)
             {
-               throw new System.ArgumentNullException("request"); 
+               throw new global::System.ArgumentNullException("request"); 
             }
 
             int statusCode = -1;
@@ -54,7 +54,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                     // they come back as a normal result.
                     if (t.IsFaulted)
                     {
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     }
 
                     var innerResponse = t.Result;
@@ -76,7 +76,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                                     // handler receives null.
                                     if (rawResp != null)
                                     {
-                                        var response = PELMEDEX.ICWS.Dialer.Dialer.PhoneNumberDetailsDataContract.CreateFromJson(rawResp);
+                                        var response = PELMEDEX.ICWS.Dialer.PhoneNumberDetailsDataContract.CreateFromJson(rawResp);
                                         responses.Response200 = response;
                                         return responses;
                                     }
@@ -154,11 +154,11 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                         return responses;
                     }
                 }
-                , System.Threading.CancellationToken.None
-                , System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously
-                , System.Threading.Tasks.TaskScheduler.Default);
+                , global::System.Threading.CancellationToken.None
+                , global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously
+                , global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch(System.Exception)
+            catch(global::System.Exception)
             {
                 throw;
             }
@@ -170,18 +170,18 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
         /// </summary>
         public class RequestPhoneNumberDetailsRequestParameters
         {
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 var sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if(sessionId == null) 
                 {
-                    throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type."
+                    throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type."
                         , "sessionId");
                 }
 
                 // The session id is escaped as a single path segment. For example, "x y" becomes
                 // "/icws/x%20y/dialer/request-phone-number-details".
-                var path = System.String.Format(System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/dialer/request-phone-number-details", System.Uri.EscapeDataString(sessionId));
+                var path = global::System.String.Format(global::System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/dialer/request-phone-number-details", global::System.Uri.EscapeDataString(sessionId));
 
                 return webServiceUtility.CreateUri(path, GetQueryString());
             }
@@ -191,9 +191,9 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 return string.Empty;
             }
 
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                var headers = new System.Collections.Generic.Dictionary<string, object>();
+                var headers = new global::System.Collections.Generic.Dictionary<string, object>();
 
                 var PELMEDEX_ICWS_CSRF_Token = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 // Missing session values leave the header out instead of sending an empty one.
@@ -220,15 +220,15 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
         {
             public string WWW_Authenticate { get; internal set; }
 
-            internal PELMEDEX.ICWS.Dialer.Dialer.PhoneNumberDetailsDataContract Response200 { get; set; }
-            public void PerformIfResponseIs200(System.Action<PELMEDEX.ICWS.Dialer.Dialer.PhoneNumberDetailsDataContract> handler)
+            internal PELMEDEX.ICWS.Dialer.PhoneNumberDetailsDataContract Response200 { get; set; }
+            public void PerformIfResponseIs200(global::System.Action<PELMEDEX.ICWS.Dialer.PhoneNumberDetailsDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -237,14 +237,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -253,14 +253,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response403 { get; set; }
-            public void PerformIfResponseIs403(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs403(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -269,14 +269,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -285,14 +285,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -301,14 +301,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -320,14 +320,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             /// Any 2xx counts as success. A 202 reaches PerformOnSuccessResponse and
             /// PerformDefault, since it has no dedicated handler.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var i = (int)statusCode;
 
                 return i >= 200 && i < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -340,7 +340,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 }
             }
 
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -357,14 +357,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             /// The list must match the dedicated handlers above. 202 is absent from it, so a 202
             /// goes to this callback.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -372,7 +372,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 handler.Invoke(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

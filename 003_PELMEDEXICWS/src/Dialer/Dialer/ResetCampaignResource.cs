@@ -167,7 +167,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 }
 
                 // Escaping keeps the session ID within one path segment.
-                var uri = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/dialer/reset-campaign", Uri.EscapeDataString(sessionId));
+                var uri = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/dialer/reset-campaign", Uri.EscapeDataString(sessionId));
                 return webServiceUtility.CreateUri(uri, GetQueryString());
             }
             

@@ -19,17 +19,17 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
         /// <param name="requestParameters"></param>
         /// <param name="request">Information on what agent type to use.</param>
         /// <returns>SetAgentTypeResource.SetAgentTypeResponses</returns>
-        public System.Threading.Tasks.Task<SetAgentTypeResponses> SetAgentType(SetAgentTypeRequestParameters requestParameters, AgentTypeParametersDataContract request)
+        public global::System.Threading.Tasks.Task<SetAgentTypeResponses> SetAgentType(SetAgentTypeRequestParameters requestParameters, AgentTypeParametersDataContract request)
         {
             // Null arguments throw synchronously rather than faulting the task.
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
 
             if(request == null)
             {
-               throw new System.ArgumentNullException("request"); 
+               throw new global::System.ArgumentNullException("request"); 
             }
 
             int statusCode = -1;
@@ -50,7 +50,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     if (t.IsFaulted)
                     {
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     }
 
                     var innerResponse = t.Result;
@@ -137,11 +137,11 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                         return responses;
                     }
                 }
-                , System.Threading.CancellationToken.None
-                , System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously
-                , System.Threading.Tasks.TaskScheduler.Default);
+                , global::System.Threading.CancellationToken.None
+                , global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously
+                , global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch(System.Exception)
+            catch(global::System.Exception)
             {
                 throw;
             }
@@ -152,18 +152,18 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
         /// </summary>
         public class SetAgentTypeRequestParameters
         {
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 var sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if(sessionId == null) 
                 {
-                    throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type."
+                    throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type."
                         , "sessionId");
                 }
 
                 // The session id is escaped as a single path segment, for example "a b" becomes
                 // "/icws/a%20b/dialer/set-agent-type".
-                var path = System.String.Format(System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/dialer/set-agent-type", System.Uri.EscapeDataString(sessionId));
+                var path = global::System.String.Format(global::System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/dialer/set-agent-type", global::System.Uri.EscapeDataString(sessionId));
 
                 return webServiceUtility.CreateUri(path, GetQueryString());
             }
@@ -173,9 +173,9 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 return string.Empty;
             }
 
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                var headers = new System.Collections.Generic.Dictionary<string, object>();
+                var headers = new global::System.Collections.Generic.Dictionary<string, object>();
 
                 var PELMEDEX_ICWS_CSRF_Token = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 // Absent session values leave the header out.
@@ -206,14 +206,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             /// Fires on 200 alone; other 2xx codes reach only PerformOnSuccessResponse and
             /// PerformDefault.
             /// </summary>
-            public void PerformIfResponseIs200(System.Action handler)
+            public void PerformIfResponseIs200(global::System.Action handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -222,14 +222,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response403 { get; set; }
-            public void PerformIfResponseIs403(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs403(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -238,14 +238,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -254,14 +254,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -270,14 +270,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -286,14 +286,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -301,14 +301,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 handler.Invoke(Response500);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var i = (int)statusCode;
 
                 return i >= 200 && i < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -321,7 +321,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 }
             }
 
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -338,14 +338,14 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             /// The list must mirror the dedicated handlers. Any status not named here goes to this
             /// callback.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -353,7 +353,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 handler.Invoke(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

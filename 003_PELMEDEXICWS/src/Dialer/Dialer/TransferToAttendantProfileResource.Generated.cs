@@ -1,10 +1,10 @@
 namespace PELMEDEX.ICWS.Dialer.Dialer
 {
-    using System;
-    using System.Collections;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Threading.Tasks;
 
     using PELMEDEX.WebServices.Core;
     using PELMEDEX.ICWS.Common;
@@ -160,7 +160,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                             return responses;
                         }
                     }, 
-                    System.Threading.CancellationToken.None,
+                    global::System.Threading.CancellationToken.None,
                     TaskContinuationOptions.ExecuteSynchronously, 
                     TaskScheduler.Default
                 );
@@ -244,7 +244,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -260,7 +260,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -277,7 +277,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -293,7 +293,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -309,7 +309,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -325,7 +325,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -335,13 +335,13 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             /// <summary>
             /// 2xx range. For example, 204 counts as success and 199 and 300 do not.
             /// </summary>
-            bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int x = (int)statusCode;
                 return x >= 200 && x < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -357,7 +357,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             /// Every non-2xx status counts as a failure, including the ones that also have a
             /// specific PerformIfResponseIsNNN handler.
             /// </summary>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -373,25 +373,25 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
             /// Called only for statuses that have no specific handler. For example, 404 reaches the
             /// handler and 410 does not.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
                 if ((
-                    StatusCode == System.Net.HttpStatusCode.OK || 
-                    StatusCode == System.Net.HttpStatusCode.BadRequest || 
-                    StatusCode == System.Net.HttpStatusCode.Forbidden || 
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized || 
-                    StatusCode == System.Net.HttpStatusCode.Gone || 
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError))
+                    StatusCode == global::System.Net.HttpStatusCode.OK || 
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest || 
+                    StatusCode == global::System.Net.HttpStatusCode.Forbidden || 
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized || 
+                    StatusCode == global::System.Net.HttpStatusCode.Gone || 
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError))
                 {
                     return;
                 }
                 handler(StatusCode);
             }
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         #endregion
     }

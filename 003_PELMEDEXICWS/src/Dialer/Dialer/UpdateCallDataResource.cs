@@ -153,7 +153,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 }
 
                 // The session ID is escaped as a single path segment.
-                var uri = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/dialer/update-call-data", Uri.EscapeDataString(sessionId));
+                var uri = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/dialer/update-call-data", Uri.EscapeDataString(sessionId));
                 return webServiceUtility.CreateUri(uri, GetQueryString());
             }
             

@@ -132,7 +132,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
 
                     }
                 }
-                    , System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                    , global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
 
             }
             catch (Exception)
@@ -196,7 +196,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -209,7 +209,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -222,7 +222,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -235,7 +235,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -248,7 +248,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -261,19 +261,19 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
                 handler(Response500);
             }
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 // Covers the whole 2xx range, so 201 or 204 count as success here even though no
                 // PerformIfResponseIs handler exists for them.
                 return ((int)statusCode >= 200) && ((int)statusCode <= 299);
             }
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -284,7 +284,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                     handler(StatusCode);
                 }
             }
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -295,7 +295,7 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                     handler(StatusCode);
                 }
             }
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -303,18 +303,18 @@ namespace PELMEDEX.ICWS.Dialer.Dialer
                 }
                 // This list must match the PerformIfResponseIsNNN methods. If a status is added to
                 // one and not the other, its handler either runs twice or never runs.
-                if ((StatusCode == System.Net.HttpStatusCode.OK) ||
-                    (StatusCode == System.Net.HttpStatusCode.BadRequest) ||
-                    (StatusCode == System.Net.HttpStatusCode.Forbidden) ||
-                    (StatusCode == System.Net.HttpStatusCode.Unauthorized) ||
-                    (StatusCode == System.Net.HttpStatusCode.Gone) ||
-                    (StatusCode == System.Net.HttpStatusCode.InternalServerError))
+                if ((StatusCode == global::System.Net.HttpStatusCode.OK) ||
+                    (StatusCode == global::System.Net.HttpStatusCode.BadRequest) ||
+                    (StatusCode == global::System.Net.HttpStatusCode.Forbidden) ||
+                    (StatusCode == global::System.Net.HttpStatusCode.Unauthorized) ||
+                    (StatusCode == global::System.Net.HttpStatusCode.Gone) ||
+                    (StatusCode == global::System.Net.HttpStatusCode.InternalServerError))
                 {
                     return;
                 }
                 handler(StatusCode);
             }
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

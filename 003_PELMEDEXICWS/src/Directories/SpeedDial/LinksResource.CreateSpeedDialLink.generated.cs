@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Directories.SpeedDial {
-    using System;
-    using System.Collections.Generic;
-    using System.Threading.Tasks;
-    using System.Net;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Threading.Tasks;
+    using global::System.Net;
     using PELMEDEX.WebServices.Core;
     
     public partial class LinksResource : IResource {
@@ -134,7 +134,7 @@ namespace PELMEDEX.ICWS.Directories.SpeedDial {
                         // set, which PerformDefault then handles.
                         return response;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch (Exception) {
                 throw;
@@ -165,7 +165,7 @@ namespace PELMEDEX.ICWS.Directories.SpeedDial {
 	            }
 	            // Each segment is escaped with EscapeDataString, so a slash in an id becomes %2F
 	            // and cannot add an extra path level; for example "a/b" becomes "a%2Fb".
-	            var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/directories/speed-dial/{1}/links", Uri.EscapeDataString(sanitizedsessionId), Uri.EscapeDataString(sanitizedspeedDialDirectoryId));
+	            var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/directories/speed-dial/{1}/links", Uri.EscapeDataString(sanitizedsessionId), Uri.EscapeDataString(sanitizedspeedDialDirectoryId));
 	            return webServiceUtility.CreateUri(path, this.GetQueryString());
 	        }
 	

@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Directories.SpeedDial {
-    using System;
-    using System.Collections.Generic;
-    using System.Threading.Tasks;
-    using System.Net;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Threading.Tasks;
+    using global::System.Net;
     using PELMEDEX.WebServices.Core;
     
     public partial class LinksResource : IResource {
@@ -97,7 +97,7 @@ namespace PELMEDEX.ICWS.Directories.SpeedDial {
                         // Unlisted status codes return a response carrying only StatusCode.
                         return response;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch (Exception) {
                 throw;
@@ -130,7 +130,7 @@ namespace PELMEDEX.ICWS.Directories.SpeedDial {
 	            }
 	            // EscapeDataString keeps reserved characters inside their own segment; for example
 	            // "a/b" becomes "a%2Fb".
-	            var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/directories/speed-dial/{1}/links/{2}", Uri.EscapeDataString(sanitizedsessionId), Uri.EscapeDataString(sanitizedspeedDialDirectoryId), Uri.EscapeDataString(sanitizedspeedDialLinkId));
+	            var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/directories/speed-dial/{1}/links/{2}", Uri.EscapeDataString(sanitizedsessionId), Uri.EscapeDataString(sanitizedspeedDialDirectoryId), Uri.EscapeDataString(sanitizedspeedDialLinkId));
 	            return webServiceUtility.CreateUri(path, this.GetQueryString());
 	        }
 	

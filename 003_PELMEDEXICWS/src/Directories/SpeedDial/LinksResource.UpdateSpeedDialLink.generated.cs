@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Directories.SpeedDial {
-    using System;
-    using System.Collections.Generic;
-    using System.Threading.Tasks;
-    using System.Net;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Threading.Tasks;
+    using global::System.Net;
     using PELMEDEX.WebServices.Core;
     
     public partial class LinksResource : IResource {
@@ -107,7 +107,7 @@ namespace PELMEDEX.ICWS.Directories.SpeedDial {
                         // PerformDefault handles.
                         return response;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch (Exception) {
                 throw;
@@ -142,7 +142,7 @@ namespace PELMEDEX.ICWS.Directories.SpeedDial {
 	            }
 	            // Escaping keeps every id within one segment; for example an id of "x y" becomes
 	            // "x%20y".
-	            var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/directories/speed-dial/{1}/links/{2}", Uri.EscapeDataString(sanitizedsessionId), Uri.EscapeDataString(sanitizedspeedDialDirectoryId), Uri.EscapeDataString(sanitizedspeedDialLinkId));
+	            var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/directories/speed-dial/{1}/links/{2}", Uri.EscapeDataString(sanitizedsessionId), Uri.EscapeDataString(sanitizedspeedDialDirectoryId), Uri.EscapeDataString(sanitizedspeedDialLinkId));
 	            return webServiceUtility.CreateUri(path, this.GetQueryString());
 	        }
 	

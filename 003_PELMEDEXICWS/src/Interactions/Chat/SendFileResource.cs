@@ -113,7 +113,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -131,7 +131,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -148,7 +148,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -165,7 +165,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -182,7 +182,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -199,7 +199,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -216,7 +216,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -228,13 +228,13 @@ namespace PELMEDEX.ICWS.Interactions.Chat
             /// Any 2xx counts as success, for example 200 or 204. A value outside 200 to 299 counts
             /// as failure.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int code = (int)statusCode;
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -247,7 +247,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -265,20 +265,20 @@ namespace PELMEDEX.ICWS.Interactions.Chat
             /// The list below must match those methods, or a code would be handled twice or not at
             /// all.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode == System.Net.HttpStatusCode.OK || 
-                    StatusCode == System.Net.HttpStatusCode.BadRequest || 
-                    StatusCode == System.Net.HttpStatusCode.NotFound || 
-                    StatusCode == System.Net.HttpStatusCode.Forbidden || 
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized || 
-                    StatusCode == System.Net.HttpStatusCode.Gone || 
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || 
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest || 
+                    StatusCode == global::System.Net.HttpStatusCode.NotFound || 
+                    StatusCode == global::System.Net.HttpStatusCode.Forbidden || 
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized || 
+                    StatusCode == global::System.Net.HttpStatusCode.Gone || 
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -286,7 +286,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                 handler(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         /// <summary>
         /// Argument errors and a missing session id or interaction id are thrown right away, before

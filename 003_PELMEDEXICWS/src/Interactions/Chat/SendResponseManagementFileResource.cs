@@ -104,7 +104,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -121,7 +121,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -138,7 +138,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -155,7 +155,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -172,7 +172,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -189,7 +189,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -206,7 +206,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -218,13 +218,13 @@ namespace PELMEDEX.ICWS.Interactions.Chat
             /// Codes 200 to 299 count as success, so a 200 here would also reach
             /// PerformOnSuccessResponse.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int code = (int)statusCode;
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -237,7 +237,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -254,20 +254,20 @@ namespace PELMEDEX.ICWS.Interactions.Chat
             /// Fires only for codes outside the list below. The list must stay in step with the
             /// PerformIfResponseIs methods.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode == System.Net.HttpStatusCode.NoContent || 
-                    StatusCode == System.Net.HttpStatusCode.BadRequest || 
-                    StatusCode == System.Net.HttpStatusCode.NotFound || 
-                    StatusCode == System.Net.HttpStatusCode.Forbidden || 
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized || 
-                    StatusCode == System.Net.HttpStatusCode.Gone || 
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent || 
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest || 
+                    StatusCode == global::System.Net.HttpStatusCode.NotFound || 
+                    StatusCode == global::System.Net.HttpStatusCode.Forbidden || 
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized || 
+                    StatusCode == global::System.Net.HttpStatusCode.Gone || 
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -275,7 +275,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
                 handler(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         /// <summary>
         /// Null arguments and missing ids throw synchronously. Network faults come back as a

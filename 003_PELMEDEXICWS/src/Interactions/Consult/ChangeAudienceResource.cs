@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Globalization;
 using PELMEDEX.ICWS.Common;
-using PELMEDEX.ICWS.Common.ComponentModel;
 using PELMEDEX.WebServices.Core;
 
 namespace PELMEDEX.ICWS.Interactions.Consult

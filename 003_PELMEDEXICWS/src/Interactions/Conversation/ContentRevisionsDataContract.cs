@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Interactions.Conversation
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Linq;
     using PELMEDEX.WebServices.Core;
 	using PELMEDEX.ICWS.Interactions.SocialMedia;
 
@@ -21,9 +21,9 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
         {
             // Each SetValue assigns through the setter, which also sets the matching HasValue
             // flag, so a parsed record writes back exactly the members it was read with.
-            json.SetValue(_TimePropertyName, v => Time = v, JsonConverters.ToDateTime, typeName: "ContentRevisionsDataContract");
-			json.SetValue(_TextPropertyName, v => Text = v, JsonConverters.ToString, typeName: "ContentRevisionsDataContract");
-			json.SetValue(_ImagesPropertyName, v => Images = v, v0 => JsonConverters.ToList(v0, JsonConverters.ToString), typeName: "ContentRevisionsDataContract");
+            json.SetValue(_TimePropertyName, v => Time = v, JsonConverters.ToDateTime, contractName: "ContentRevisionsDataContract");
+			json.SetValue(_TextPropertyName, v => Text = v, JsonConverters.ToString, contractName: "ContentRevisionsDataContract");
+			json.SetValue(_ImagesPropertyName, v => Images = v, v0 => JsonConverters.ToList(v0, JsonConverters.ToString), contractName: "ContentRevisionsDataContract");
         }
 
         public DateTime Time

@@ -1,8 +1,8 @@
 namespace PELMEDEX.ICWS.Interactions.Conversation
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Linq;
     using PELMEDEX.WebServices.Core;
 	using PELMEDEX.ICWS.Interactions.SocialMedia;
 
@@ -20,7 +20,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
         {
             // Every id is converted with JsonConverters.ToString, so the list holds strings
             // whatever the JSON carries.
-            json.SetValue(_PostsPropertyName, v => Posts = v, v0 => JsonConverters.ToList(v0, JsonConverters.ToString), typeName: "NillablePostsIdsDataContract");
+            json.SetValue(_PostsPropertyName, v => Posts = v, v0 => JsonConverters.ToList(v0, JsonConverters.ToString), contractName: "NillablePostsIdsDataContract");
         }
 
         public List<String> Posts

@@ -3,12 +3,12 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
     // Usings
     using PELMEDEX.ICWS.Interactions.SocialMedia;
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.CodeDom.Compiler;
-    using System.Collections.Generic;
-    using System.Diagnostics;
-    using System.Diagnostics.CodeAnalysis;
-    using System.Runtime.CompilerServices;
+    using global::System;
+    using global::System.CodeDom.Compiler;
+    using global::System.Collections.Generic;
+    using global::System.Diagnostics;
+    using global::System.Diagnostics.CodeAnalysis;
+    using global::System.Runtime.CompilerServices;
 
     /// <summary>
     /// Represents the content for a single post.
@@ -162,14 +162,14 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
             Action<bool> allowEdit;
             Action<bool> allowReply;
             Action<bool> allowLike;
-            json.SetValue(_FromPropertyName, from = v => this.From = v, v => JsonConverters.ToObject(v, FromDataContract.ConvertFromJson), caller: "PostContentDataContract");
-            json.SetValue(_IdPropertyName, id = v => this.Id = v, JsonConverters.ToString, caller: "PostContentDataContract");
-            json.SetValue(_HiddenPropertyName, hidden = v => this.Hidden = v, JsonConverters.ToBoolean, caller: "PostContentDataContract");
-            json.SetValue(_ContentsPropertyName, contents = v => this.Contents = v, v => JsonConverters.ToList(v, o1 => JsonConverters.ToObject(o1, ContentRevisionsDataContract.ConvertFromJson)), caller: "PostContentDataContract");
-            json.SetValue(_AllowHidePropertyName, allowHide = v => this.AllowHide = v, JsonConverters.ToBoolean, JsonBuilderOptions.Optional, caller: "PostContentDataContract");
-            json.SetValue(_AllowEditPropertyName, allowEdit = v => this.AllowEdit = v, JsonConverters.ToBoolean, JsonBuilderOptions.Optional, caller: "PostContentDataContract");
-            json.SetValue(_AllowReplyPropertyName, allowReply = v => this.AllowReply = v, JsonConverters.ToBoolean, JsonBuilderOptions.Optional, caller: "PostContentDataContract");
-            json.SetValue(_AllowLikePropertyName, allowLike = v => this.AllowLike = v, JsonConverters.ToBoolean, JsonBuilderOptions.Optional, caller: "PostContentDataContract");
+            json.SetValue(_FromPropertyName, from = v => this.From = v, v => JsonConverters.ToObject(v, FromDataContract.ConvertFromJson), contractName: "PostContentDataContract");
+            json.SetValue(_IdPropertyName, id = v => this.Id = v, JsonConverters.ToString, contractName: "PostContentDataContract");
+            json.SetValue(_HiddenPropertyName, hidden = v => this.Hidden = v, JsonConverters.ToBoolean, contractName: "PostContentDataContract");
+            json.SetValue(_ContentsPropertyName, contents = v => this.Contents = v, v => JsonConverters.ToList(v, o1 => JsonConverters.ToObject(o1, ContentRevisionsDataContract.ConvertFromJson)), contractName: "PostContentDataContract");
+            json.SetValue(_AllowHidePropertyName, allowHide = v => this.AllowHide = v, JsonConverters.ToBoolean, JsonBuilderOptions.Optional, contractName: "PostContentDataContract");
+            json.SetValue(_AllowEditPropertyName, allowEdit = v => this.AllowEdit = v, JsonConverters.ToBoolean, JsonBuilderOptions.Optional, contractName: "PostContentDataContract");
+            json.SetValue(_AllowReplyPropertyName, allowReply = v => this.AllowReply = v, JsonConverters.ToBoolean, JsonBuilderOptions.Optional, contractName: "PostContentDataContract");
+            json.SetValue(_AllowLikePropertyName, allowLike = v => this.AllowLike = v, JsonConverters.ToBoolean, JsonBuilderOptions.Optional, contractName: "PostContentDataContract");
         }
 
         #region Properties

@@ -2,12 +2,12 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 {
     // Usings
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.CodeDom.Compiler;
-    using System.Collections.Generic;
-    using System.Diagnostics;
-    using System.Diagnostics.CodeAnalysis;
-    using System.Runtime.CompilerServices;
+    using global::System;
+    using global::System.CodeDom.Compiler;
+    using global::System.Collections.Generic;
+    using global::System.Diagnostics;
+    using global::System.Diagnostics.CodeAnalysis;
+    using global::System.Runtime.CompilerServices;
 
     /// <summary>
     /// Represents the location of a post.
@@ -65,8 +65,8 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
         {
             Action<string> postId;
             Action<List<string>> location;
-            json.SetValue(_PostIdPropertyName, postId = v => this.PostId = v, JsonConverters.ToString, caller: "PostLocationDataContract");
-            json.SetValue(_LocationPropertyName, location = v => this.Location = v, v => JsonConverters.ToList(v, JsonConverters.ToString), caller: "PostLocationDataContract");
+            json.SetValue(_PostIdPropertyName, postId = v => this.PostId = v, JsonConverters.ToString, contractName: "PostLocationDataContract");
+            json.SetValue(_LocationPropertyName, location = v => this.Location = v, v => JsonConverters.ToList(v, JsonConverters.ToString), contractName: "PostLocationDataContract");
         }
 
         #region Properties

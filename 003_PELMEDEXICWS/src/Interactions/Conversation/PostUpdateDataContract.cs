@@ -2,12 +2,12 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 {
     // Usings
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.CodeDom.Compiler;
-    using System.Collections.Generic;
-    using System.Diagnostics;
-    using System.Diagnostics.CodeAnalysis;
-    using System.Runtime.CompilerServices;
+    using global::System;
+    using global::System.CodeDom.Compiler;
+    using global::System.Collections.Generic;
+    using global::System.Diagnostics;
+    using global::System.Diagnostics.CodeAnalysis;
+    using global::System.Runtime.CompilerServices;
 
     /// <summary>
     /// Represents an update to a post.
@@ -65,8 +65,8 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
         {
             Action<bool> hide;
             Action<string> text;
-            json.SetValue(_HidePropertyName, hide = v => this.Hide = v, JsonConverters.ToBoolean, JsonBuilderOptions.Optional, caller: "PostUpdateDataContract");
-            json.SetValue(_TextPropertyName, text = v => this.Text = v, JsonConverters.ToString, JsonBuilderOptions.Optional, caller: "PostUpdateDataContract");
+            json.SetValue(_HidePropertyName, hide = v => this.Hide = v, JsonConverters.ToBoolean, JsonBuilderOptions.Optional, contractName: "PostUpdateDataContract");
+            json.SetValue(_TextPropertyName, text = v => this.Text = v, JsonConverters.ToString, JsonBuilderOptions.Optional, contractName: "PostUpdateDataContract");
         }
 
         #region Properties

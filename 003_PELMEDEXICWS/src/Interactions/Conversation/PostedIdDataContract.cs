@@ -2,12 +2,12 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 {
     // Usings
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.CodeDom.Compiler;
-    using System.Collections.Generic;
-    using System.Diagnostics;
-    using System.Diagnostics.CodeAnalysis;
-    using System.Runtime.CompilerServices;
+    using global::System;
+    using global::System.CodeDom.Compiler;
+    using global::System.Collections.Generic;
+    using global::System.Diagnostics;
+    using global::System.Diagnostics.CodeAnalysis;
+    using global::System.Runtime.CompilerServices;
 
     /// <summary>
     /// Represents the ID of a post that was just written.
@@ -49,7 +49,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
             : base(json)
         {
             Action<string> postId;
-            json.SetValue(_PostIdPropertyName, postId = v => this.PostId = v, JsonConverters.ToString, caller: "PostedIdDataContract");
+            json.SetValue(_PostIdPropertyName, postId = v => this.PostId = v, JsonConverters.ToString, contractName: "PostedIdDataContract");
         }
 
         #region Properties

@@ -2,12 +2,12 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 {
     // Usings
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.CodeDom.Compiler;
-    using System.Collections.Generic;
-    using System.Diagnostics;
-    using System.Diagnostics.CodeAnalysis;
-    using System.Runtime.CompilerServices;
+    using global::System;
+    using global::System.CodeDom.Compiler;
+    using global::System.Collections.Generic;
+    using global::System.Diagnostics;
+    using global::System.Diagnostics.CodeAnalysis;
+    using global::System.Runtime.CompilerServices;
 
     /// <summary>
     /// Represents the contents of a collection of posts.
@@ -49,7 +49,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
             : base(json)
         {
             Action<List<PostContentDataContract>> posts;
-            json.SetValue(_PostsPropertyName, posts = v => this.Posts = v, v => JsonConverters.ToList(v, o1 => JsonConverters.ToObject(o1, PostContentDataContract.ConvertFromJson)), caller: "PostsContentsDataContract");
+            json.SetValue(_PostsPropertyName, posts = v => this.Posts = v, v => JsonConverters.ToList(v, o1 => JsonConverters.ToObject(o1, PostContentDataContract.ConvertFromJson)), contractName: "PostsContentsDataContract");
         }
 
         #region Properties

@@ -10,7 +10,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
     /// <summary>
     /// Update Post.
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
+    [global::System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
 	public class PostsResource : IResource
     {
 		private readonly IWebServiceUtility _WebServiceUtility;
@@ -30,7 +30,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 		/// <param name="requestParameters">A collection of parameters that specify the identity of the request.</param>
 		/// <param name="request">A collection of parameters to specify the body of the request.</param>
         /// <returns>A task whose result is contains results from the web service call.</returns>
-		public System.Threading.Tasks.Task<ConversationUpdatePostResponses> ConversationUpdatePost(ConversationUpdatePostRequestParameters requestParameters, PostUpdateDataContract request)
+		public global::System.Threading.Tasks.Task<ConversationUpdatePostResponses> ConversationUpdatePost(ConversationUpdatePostRequestParameters requestParameters, PostUpdateDataContract request)
 		{
 			if (requestParameters == null)
 			{
@@ -130,7 +130,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 							}
 							return responses;
 						}
-				}, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+				}, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 				}
 					catch (Exception)
 					{
@@ -140,7 +140,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 		/// <summary>
 		/// A collection of parameters that specifies the identity of the request.
 		/// </summary>
-        [System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
+        [global::System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
 		public class ConversationUpdatePostRequestParameters
 		{
 			/// <summary>
@@ -169,7 +169,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					throw new ArgumentException("Value for required parameter 'conversationPostId' was missing or of the wrong type.", "conversationPostId");
 				}
-				var resolvedUrl = String.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/interactions/{1}/conversation/posts/{2}", Uri.EscapeDataString(sessionId), Uri.EscapeDataString(interactionId), Uri.EscapeDataString(conversationPostId));
+				var resolvedUrl = String.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/interactions/{1}/conversation/posts/{2}", Uri.EscapeDataString(sessionId), Uri.EscapeDataString(interactionId), Uri.EscapeDataString(conversationPostId));
 				var queryString = GetQueryString();
 				return webServiceUtility.CreateUri(resolvedUrl, queryString);
 			}
@@ -203,7 +203,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 		/// Use the PerformOnSuccessResponse, PerformOnFailureResponse, and PerformDefault methods 
 		/// to encapsulate logic for dealing with success and failure responses.
 		/// </remarks>
-        [System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
+        [global::System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
 		public class ConversationUpdatePostResponses
 		{
 			/// <summary>
@@ -215,7 +215,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.OK)
+				if (StatusCode != global::System.Net.HttpStatusCode.OK)
 				{
 					return;
 				}
@@ -234,7 +234,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.NotFound)
+				if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
 				{
 					return;
 				}
@@ -255,7 +255,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+				if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
 				{
 					return;
 				}
@@ -276,7 +276,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+				if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
 				{
 					return;
 				}
@@ -298,7 +298,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+				if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
 				{
 					return;
 				}
@@ -321,7 +321,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.Gone)
+				if (StatusCode != global::System.Net.HttpStatusCode.Gone)
 				{
 					return;
 				}
@@ -345,14 +345,14 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+				if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
 				handler(Response500);
 			}
 				
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				var statusCodeNumber = (int)statusCode;
 				return (statusCodeNumber >= 200) && (statusCodeNumber < 300);
@@ -361,7 +361,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 			/// <summary>
 			/// Handle a successful response (a status code between 200 and 299).
 			/// </summary>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -376,7 +376,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 			/// <summary>
 			/// Handle a failure response (a status code not between 200 and 299).
 			/// </summary>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -392,19 +392,19 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 			/// <summary>
 			/// Call a handler on all response codes not otherwise mapped to a handler.
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
 					return;
 				}
-				if (StatusCode == System.Net.HttpStatusCode.OK ||
-					StatusCode == System.Net.HttpStatusCode.NotFound ||
-					StatusCode == System.Net.HttpStatusCode.Forbidden ||
-					StatusCode == System.Net.HttpStatusCode.BadRequest ||
-					StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-					StatusCode == System.Net.HttpStatusCode.Gone ||
-					StatusCode == System.Net.HttpStatusCode.InternalServerError)
+				if (StatusCode == global::System.Net.HttpStatusCode.OK ||
+					StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+					StatusCode == global::System.Net.HttpStatusCode.Forbidden ||
+					StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+					StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+					StatusCode == global::System.Net.HttpStatusCode.Gone ||
+					StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
@@ -414,8 +414,8 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 			/// <summary>
 			/// The HTTP status code.
 			/// </summary>
-            [System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+            [global::System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
     }
 }

@@ -10,7 +10,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
     /// <summary>
     /// Query Posts.
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
+    [global::System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
 	public class QueryPostsResource : IResource
     {
 		private readonly IWebServiceUtility _WebServiceUtility;
@@ -30,7 +30,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 		/// <param name="requestParameters">A collection of parameters that specify the identity of the request.</param>
 		/// <param name="request">A collection of parameters to specify the body of the request.</param>
         /// <returns>A task whose result is contains results from the web service call.</returns>
-		public System.Threading.Tasks.Task<ConversationQueryPostsResponses> ConversationQueryPosts(ConversationQueryPostsRequestParameters requestParameters, PostsIdsDataContract request)
+		public global::System.Threading.Tasks.Task<ConversationQueryPostsResponses> ConversationQueryPosts(ConversationQueryPostsRequestParameters requestParameters, PostsIdsDataContract request)
 		{
 			if (requestParameters == null)
 			{
@@ -141,7 +141,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 							}
 							return responses;
 						}
-				}, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+				}, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 				}
 					catch (Exception)
 					{
@@ -151,7 +151,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 		/// <summary>
 		/// A collection of parameters that specifies the identity of the request.
 		/// </summary>
-        [System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
+        [global::System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
 		public class ConversationQueryPostsRequestParameters
 		{
 			/// <summary>
@@ -171,7 +171,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					throw new ArgumentException("Value for required parameter 'interactionId' was missing or of the wrong type.", "interactionId");
 				}
-				var resolvedUrl = String.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/interactions/{1}/conversation/query-posts", Uri.EscapeDataString(sessionId), Uri.EscapeDataString(interactionId));
+				var resolvedUrl = String.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/interactions/{1}/conversation/query-posts", Uri.EscapeDataString(sessionId), Uri.EscapeDataString(interactionId));
 				var queryString = GetQueryString();
 				return webServiceUtility.CreateUri(resolvedUrl, queryString);
 			}
@@ -205,7 +205,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 		/// Use the PerformOnSuccessResponse, PerformOnFailureResponse, and PerformDefault methods 
 		/// to encapsulate logic for dealing with success and failure responses.
 		/// </remarks>
-        [System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
+        [global::System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
 		public class ConversationQueryPostsResponses
 		{
 				
@@ -221,7 +221,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.OK)
+				if (StatusCode != global::System.Net.HttpStatusCode.OK)
 				{
 					return;
 				}
@@ -238,7 +238,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.NotFound)
+				if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
 				{
 					return;
 				}
@@ -259,7 +259,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+				if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
 				{
 					return;
 				}
@@ -280,7 +280,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+				if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
 				{
 					return;
 				}
@@ -302,7 +302,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+				if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
 				{
 					return;
 				}
@@ -325,7 +325,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.Gone)
+				if (StatusCode != global::System.Net.HttpStatusCode.Gone)
 				{
 					return;
 				}
@@ -349,14 +349,14 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					return;
 				}
-				if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+				if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
 				handler(Response500);
 			}
 				
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				var statusCodeNumber = (int)statusCode;
 				return (statusCodeNumber >= 200) && (statusCodeNumber < 300);
@@ -365,7 +365,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 			/// <summary>
 			/// Handle a successful response (a status code between 200 and 299).
 			/// </summary>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -380,7 +380,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 			/// <summary>
 			/// Handle a failure response (a status code not between 200 and 299).
 			/// </summary>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -396,19 +396,19 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 			/// <summary>
 			/// Call a handler on all response codes not otherwise mapped to a handler.
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
 					return;
 				}
-				if (StatusCode == System.Net.HttpStatusCode.OK ||
-					StatusCode == System.Net.HttpStatusCode.NotFound ||
-					StatusCode == System.Net.HttpStatusCode.Forbidden ||
-					StatusCode == System.Net.HttpStatusCode.BadRequest ||
-					StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-					StatusCode == System.Net.HttpStatusCode.Gone ||
-					StatusCode == System.Net.HttpStatusCode.InternalServerError)
+				if (StatusCode == global::System.Net.HttpStatusCode.OK ||
+					StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+					StatusCode == global::System.Net.HttpStatusCode.Forbidden ||
+					StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+					StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+					StatusCode == global::System.Net.HttpStatusCode.Gone ||
+					StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
@@ -418,8 +418,8 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 			/// <summary>
 			/// The HTTP status code.
 			/// </summary>
-            [System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+            [global::System.CodeDom.Compiler.GeneratedCode("ICWS Resource Generator", "1.0.0.0")]
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
     }
 }

@@ -16,7 +16,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 		{
 			// EmailContent is rendered through its own ToString, so nested unset members appear as
 			// <not set> inside the quotes.
-			return string.Format("[CreateEmailParametersDataContract: EmailContent='{0}', Workgroup='{1}']", (this._EmailContentHasValue ? System.Convert.ToString(this._EmailContent) : "<not set>"), (this._WorkgroupHasValue ? System.Convert.ToString(this._Workgroup) : "<not set>"));
+			return string.Format("[CreateEmailParametersDataContract: EmailContent='{0}', Workgroup='{1}']", (this._EmailContentHasValue ? global::System.Convert.ToString(this._EmailContent) : "<not set>"), (this._WorkgroupHasValue ? global::System.Convert.ToString(this._Workgroup) : "<not set>"));
 		}
 	}
 }

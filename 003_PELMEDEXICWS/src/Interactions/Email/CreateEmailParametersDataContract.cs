@@ -1,6 +1,6 @@
 namespace PELMEDEX.ICWS.Interactions.Email
 {
-	using System.Collections.Generic;
+	using global::System.Collections.Generic;
 	using PELMEDEX.WebServices.Core;
 	
 	/// <summary>

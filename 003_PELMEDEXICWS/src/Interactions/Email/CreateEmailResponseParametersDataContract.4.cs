@@ -16,7 +16,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 		{
 			// ResponseType prints as its enum name through Convert.ToString, while unset members
 			// print as <not set>.
-			return string.Format("[CreateEmailResponseParametersDataContract: EmailContent='{0}', ResponseType='{1}', ParentInteractionId='{2}', Workgroup='{3}']", (this._EmailContentHasValue ? System.Convert.ToString(this._EmailContent) : "<not set>"), (this._ResponseTypeHasValue ? System.Convert.ToString(this._ResponseType) : "<not set>"), (this._ParentInteractionIdHasValue ? System.Convert.ToString(this._ParentInteractionId) : "<not set>"), (this._WorkgroupHasValue ? System.Convert.ToString(this._Workgroup) : "<not set>"));
+			return string.Format("[CreateEmailResponseParametersDataContract: EmailContent='{0}', ResponseType='{1}', ParentInteractionId='{2}', Workgroup='{3}']", (this._EmailContentHasValue ? global::System.Convert.ToString(this._EmailContent) : "<not set>"), (this._ResponseTypeHasValue ? global::System.Convert.ToString(this._ResponseType) : "<not set>"), (this._ParentInteractionIdHasValue ? global::System.Convert.ToString(this._ParentInteractionId) : "<not set>"), (this._WorkgroupHasValue ? global::System.Convert.ToString(this._Workgroup) : "<not set>"));
 		}
 	}
 }

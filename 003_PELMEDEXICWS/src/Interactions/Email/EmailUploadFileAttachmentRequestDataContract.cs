@@ -193,7 +193,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
         public override string ToString()
         {
             // "<not set>" marks an unassigned field, separate from an assigned false or null.
-            return string.Format(System.Globalization.CultureInfo.CurrentCulture, @"[EmailUploadFileAttachmentRequestDataContract: UploadFileName='{0}', IsInlineAttachment='{1}']", (_UploadFileNameHasValue ? Convert.ToString(_UploadFileName) : @"<not set>"), (_IsInlineAttachmentHasValue ? Convert.ToString(_IsInlineAttachment) : @"<not set>"));
+            return string.Format(global::System.Globalization.CultureInfo.CurrentCulture, @"[EmailUploadFileAttachmentRequestDataContract: UploadFileName='{0}', IsInlineAttachment='{1}']", (_UploadFileNameHasValue ? Convert.ToString(_UploadFileName) : @"<not set>"), (_IsInlineAttachmentHasValue ? Convert.ToString(_IsInlineAttachment) : @"<not set>"));
         }
     }
 }

@@ -76,7 +76,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 						{
 							// Unlike Save and Send, a 200 here carries the resolved addresses, so
 							// its body is parsed into Response200.
-							case (int) System.Net.HttpStatusCode.OK :
+							case (int) global::System.Net.HttpStatusCode.OK :
 								{
 									string on200ResponseBody = webServiceResponse.ReadResponseAsString();
 									// With a null 200 body the case breaks and Response200 stays
@@ -91,7 +91,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 								
-							case (int) System.Net.HttpStatusCode.BadRequest :
+							case (int) global::System.Net.HttpStatusCode.BadRequest :
 								{
 									string on400ResponseBody = webServiceResponse.ReadResponseAsString();
 									if (on400ResponseBody != null)
@@ -105,7 +105,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 							
 							// This endpoint reports a 504 with an error body, which Save and Send
 							// leave to their default handler.
-							case (int) System.Net.HttpStatusCode.GatewayTimeout :
+							case (int) global::System.Net.HttpStatusCode.GatewayTimeout :
 								{
 									string on504ResponseBody = webServiceResponse.ReadResponseAsString();
 									if (on504ResponseBody != null)
@@ -117,7 +117,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.Unauthorized :
+							case (int) global::System.Net.HttpStatusCode.Unauthorized :
 								{
 									// The header is captured before the body so WWW_Authenticate
 									// is kept even when the 401 body is null.
@@ -133,7 +133,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.Gone :
+							case (int) global::System.Net.HttpStatusCode.Gone :
 								{
 									string on410ResponseBody = webServiceResponse.ReadResponseAsString();
 									if (on410ResponseBody != null)
@@ -145,7 +145,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.InternalServerError :
+							case (int) global::System.Net.HttpStatusCode.InternalServerError :
 								{
 									string on500ResponseBody = webServiceResponse.ReadResponseAsString();
 									if (on500ResponseBody != null)
@@ -164,7 +164,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 						return responses;
 					}
 				},
-				System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+				global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
 			}
 			catch (Exception)
 			{
@@ -257,7 +257,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.OK)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.OK)
 				{
 					return;
 				}
@@ -276,7 +276,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
 				{
 					return;
 				}
@@ -295,7 +295,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.GatewayTimeout)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.GatewayTimeout)
 				{
 					return;
 				}
@@ -314,7 +314,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
 				{
 					return;
 				}
@@ -333,7 +333,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
 				{
 					return;
 				}
@@ -352,7 +352,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
@@ -361,7 +361,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			
 			
 			/// <summary>Determines if the HttpStatusCode represents success or not.</summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				int code = (int)statusCode;
 				// The range is 200 to 299 inclusive, so 204 is success and 0 (never assigned) is
@@ -373,7 +373,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			/// <summary>Conditionally invokes code if the HTTP status code of the ResolveAddress method returns a success value.</summary>
 			/// <remarks>This allows you to conditionally provide code that only executes when the ResolveAddress method returns an HTTP status code of 200-299.</remarks>
 			/// <param name="handler">The delegate to call if the specified HTTP status code is returned.</param>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -389,7 +389,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			/// <summary>Conditionally invokes code if the HTTP status code of the ResolveAddress method does not return a success value.</summary>
 			/// <remarks>This allows you to conditionally provide code that only executes when the ResolveAddress method does not return an HTTP status code of 200-299.</remarks>
 			/// <param name="handler">The delegate to call if the specified HTTP status code is returned.</param>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -405,7 +405,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			/// <summary>Performs the default behavior of the ResolveAddress method.</summary>
 			/// <remarks>For ResolveAddress, this means that a 200, 400, 504, 401, 410, 500 HTTP status code was not returned.</remarks>
 			/// <param name="handler">The delegate to call if the method response does not match the provided HTTP status codes.</param>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -415,12 +415,12 @@ namespace PELMEDEX.ICWS.Interactions.Email
 				// This list must match the codes that have their own PerformIfResponseIs method.
 				// Here 403 and 404 are absent, so they reach the default handler, unlike in Save
 				// and Send.
-				if (this.StatusCode == System.Net.HttpStatusCode.OK ||
-					this.StatusCode == System.Net.HttpStatusCode.BadRequest ||
-					this.StatusCode == System.Net.HttpStatusCode.GatewayTimeout ||
-					this.StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-					this.StatusCode == System.Net.HttpStatusCode.Gone ||
-					this.StatusCode == System.Net.HttpStatusCode.InternalServerError)
+				if (this.StatusCode == global::System.Net.HttpStatusCode.OK ||
+					this.StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+					this.StatusCode == global::System.Net.HttpStatusCode.GatewayTimeout ||
+					this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+					this.StatusCode == global::System.Net.HttpStatusCode.Gone ||
+					this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
@@ -434,7 +434,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			/// <para>Example:</para>
 			/// <para>200</para>
 			///</remarks>
-			public System.Net.HttpStatusCode StatusCode {get; set;}
+			public global::System.Net.HttpStatusCode StatusCode {get; set;}
 		}
 	}
 }

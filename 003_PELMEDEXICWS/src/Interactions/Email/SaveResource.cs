@@ -82,7 +82,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 						switch (statusCode)
 						{
 							
-							case (int) System.Net.HttpStatusCode.BadRequest :
+							case (int) global::System.Net.HttpStatusCode.BadRequest :
 								{
 									string on400ResponseBody = webServiceResponse.ReadResponseAsString();
 									// With a null body the case breaks and Response400 stays null,
@@ -97,7 +97,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.NotFound :
+							case (int) global::System.Net.HttpStatusCode.NotFound :
 								{
 									string on404ResponseBody = webServiceResponse.ReadResponseAsString();
 									if (on404ResponseBody != null)
@@ -109,7 +109,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.Forbidden :
+							case (int) global::System.Net.HttpStatusCode.Forbidden :
 								{
 									string on403ResponseBody = webServiceResponse.ReadResponseAsString();
 									if (on403ResponseBody != null)
@@ -121,7 +121,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.Unauthorized :
+							case (int) global::System.Net.HttpStatusCode.Unauthorized :
 								{
 									// The header is captured before the body is read, so
 									// WWW_Authenticate is kept even when the 401 body is null.
@@ -137,7 +137,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.Gone :
+							case (int) global::System.Net.HttpStatusCode.Gone :
 								{
 									string on410ResponseBody = webServiceResponse.ReadResponseAsString();
 									if (on410ResponseBody != null)
@@ -149,7 +149,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.InternalServerError :
+							case (int) global::System.Net.HttpStatusCode.InternalServerError :
 								{
 									string on500ResponseBody = webServiceResponse.ReadResponseAsString();
 									if (on500ResponseBody != null)
@@ -168,7 +168,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 						return responses;
 					}
 				},
-				System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+				global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
 			}
 			catch (Exception)
 			{
@@ -268,7 +268,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.OK)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.OK)
 				{
 					return;
 				}
@@ -288,7 +288,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
 				{
 					return;
 				}
@@ -307,7 +307,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.NotFound)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.NotFound)
 				{
 					return;
 				}
@@ -326,7 +326,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.Forbidden)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Forbidden)
 				{
 					return;
 				}
@@ -345,7 +345,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
 				{
 					return;
 				}
@@ -364,7 +364,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
 				{
 					return;
 				}
@@ -383,7 +383,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
@@ -392,7 +392,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			
 			
 			/// <summary>Determines if the HttpStatusCode represents success or not.</summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				int code = (int)statusCode;
 				// Upper bound is exclusive: 204 counts as success, while 300 and above count as
@@ -404,7 +404,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			/// <summary>Conditionally invokes code if the HTTP status code of the Save method returns a success value.</summary>
 			/// <remarks>This allows you to conditionally provide code that only executes when the Save method returns an HTTP status code of 200-299.</remarks>
 			/// <param name="handler">The delegate to call if the specified HTTP status code is returned.</param>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -420,7 +420,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			/// <summary>Conditionally invokes code if the HTTP status code of the Save method does not return a success value.</summary>
 			/// <remarks>This allows you to conditionally provide code that only executes when the Save method does not return an HTTP status code of 200-299.</remarks>
 			/// <param name="handler">The delegate to call if the specified HTTP status code is returned.</param>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -436,7 +436,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			/// <summary>Performs the default behavior of the Save method.</summary>
 			/// <remarks>For Save, this means that a 200, 400, 404, 403, 401, 410, 500 HTTP status code was not returned.</remarks>
 			/// <param name="handler">The delegate to call if the method response does not match the provided HTTP status codes.</param>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -445,13 +445,13 @@ namespace PELMEDEX.ICWS.Interactions.Email
 				
 				// This list must match the codes given their own PerformIfResponseIs method. A 504
 				// from Save is not in it, so it reaches the default handler.
-				if (this.StatusCode == System.Net.HttpStatusCode.OK ||
-					this.StatusCode == System.Net.HttpStatusCode.BadRequest ||
-					this.StatusCode == System.Net.HttpStatusCode.NotFound ||
-					this.StatusCode == System.Net.HttpStatusCode.Forbidden ||
-					this.StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-					this.StatusCode == System.Net.HttpStatusCode.Gone ||
-					this.StatusCode == System.Net.HttpStatusCode.InternalServerError)
+				if (this.StatusCode == global::System.Net.HttpStatusCode.OK ||
+					this.StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+					this.StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+					this.StatusCode == global::System.Net.HttpStatusCode.Forbidden ||
+					this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+					this.StatusCode == global::System.Net.HttpStatusCode.Gone ||
+					this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
@@ -465,7 +465,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			/// <para>Example:</para>
 			/// <para>200</para>
 			///</remarks>
-			public System.Net.HttpStatusCode StatusCode {get; set;}
+			public global::System.Net.HttpStatusCode StatusCode {get; set;}
 		}
 	}
 }

@@ -71,7 +71,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 						switch (statusCode)
 						{
 							
-							case (int) System.Net.HttpStatusCode.BadRequest :
+							case (int) global::System.Net.HttpStatusCode.BadRequest :
 								{
 									string on400ResponseBody = webServiceResponse.ReadResponseAsString();
 									// With a null body the case breaks and Response400 stays null,
@@ -85,7 +85,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.NotFound :
+							case (int) global::System.Net.HttpStatusCode.NotFound :
 								{
 									string on404ResponseBody = webServiceResponse.ReadResponseAsString();
 									if (on404ResponseBody != null)
@@ -97,7 +97,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.Forbidden :
+							case (int) global::System.Net.HttpStatusCode.Forbidden :
 								{
 									string on403ResponseBody = webServiceResponse.ReadResponseAsString();
 									if (on403ResponseBody != null)
@@ -109,7 +109,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.Unauthorized :
+							case (int) global::System.Net.HttpStatusCode.Unauthorized :
 								{
 									// The header is read first so WWW_Authenticate is kept even
 									// when the 401 body is null.
@@ -125,7 +125,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.Gone :
+							case (int) global::System.Net.HttpStatusCode.Gone :
 								{
 									string on410ResponseBody = webServiceResponse.ReadResponseAsString();
 									if (on410ResponseBody != null)
@@ -137,7 +137,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 									break;
 								}
 							
-							case (int) System.Net.HttpStatusCode.InternalServerError :
+							case (int) global::System.Net.HttpStatusCode.InternalServerError :
 								{
 									string on500ResponseBody = webServiceResponse.ReadResponseAsString();
 									if (on500ResponseBody != null)
@@ -156,7 +156,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 						return responses;
 					}
 				},
-				System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+				global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
 			}
 			catch (Exception)
 			{
@@ -250,7 +250,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.OK)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.OK)
 				{
 					return;
 				}
@@ -270,7 +270,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
 				{
 					return;
 				}
@@ -289,7 +289,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.NotFound)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.NotFound)
 				{
 					return;
 				}
@@ -308,7 +308,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.Forbidden)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Forbidden)
 				{
 					return;
 				}
@@ -327,7 +327,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
 				{
 					return;
 				}
@@ -346,7 +346,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
 				{
 					return;
 				}
@@ -365,7 +365,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 					return;
 				}
 				
-				if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+				if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
@@ -374,7 +374,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			
 			
 			/// <summary>Determines if the HttpStatusCode represents success or not.</summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				int code = (int)statusCode;
 				// The range is 200 to 299 inclusive, so 204 is success and 0 (never assigned) or
@@ -386,7 +386,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			/// <summary>Conditionally invokes code if the HTTP status code of the Send method returns a success value.</summary>
 			/// <remarks>This allows you to conditionally provide code that only executes when the Send method returns an HTTP status code of 200-299.</remarks>
 			/// <param name="handler">The delegate to call if the specified HTTP status code is returned.</param>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -402,7 +402,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			/// <summary>Conditionally invokes code if the HTTP status code of the Send method does not return a success value.</summary>
 			/// <remarks>This allows you to conditionally provide code that only executes when the Send method does not return an HTTP status code of 200-299.</remarks>
 			/// <param name="handler">The delegate to call if the specified HTTP status code is returned.</param>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -418,7 +418,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			/// <summary>Performs the default behavior of the Send method.</summary>
 			/// <remarks>For Send, this means that a 200, 400, 404, 403, 401, 410, 500 HTTP status code was not returned.</remarks>
 			/// <param name="handler">The delegate to call if the method response does not match the provided HTTP status codes.</param>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -428,13 +428,13 @@ namespace PELMEDEX.ICWS.Interactions.Email
 				// This list must match the codes that have their own PerformIfResponseIs method.
 				// Adding a case to the switch without adding it here would route that code to both
 				// handlers.
-				if (this.StatusCode == System.Net.HttpStatusCode.OK ||
-					this.StatusCode == System.Net.HttpStatusCode.BadRequest ||
-					this.StatusCode == System.Net.HttpStatusCode.NotFound ||
-					this.StatusCode == System.Net.HttpStatusCode.Forbidden ||
-					this.StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-					this.StatusCode == System.Net.HttpStatusCode.Gone ||
-					this.StatusCode == System.Net.HttpStatusCode.InternalServerError)
+				if (this.StatusCode == global::System.Net.HttpStatusCode.OK ||
+					this.StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+					this.StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+					this.StatusCode == global::System.Net.HttpStatusCode.Forbidden ||
+					this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+					this.StatusCode == global::System.Net.HttpStatusCode.Gone ||
+					this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
@@ -448,7 +448,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 			/// <para>Example:</para>
 			/// <para>200</para>
 			///</remarks>
-			public System.Net.HttpStatusCode StatusCode {get; set;}
+			public global::System.Net.HttpStatusCode StatusCode {get; set;}
 		}
 	}
 }

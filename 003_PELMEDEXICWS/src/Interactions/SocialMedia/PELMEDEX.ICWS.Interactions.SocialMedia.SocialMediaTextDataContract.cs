@@ -12,7 +12,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
         private string _Text;
         private bool _TextHasValue;
 
-        private static readonly System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, SocialMediaTextDataContract>> _SubtypeFactories = new System.Collections.Generic.Dictionary<string, System.Func<System.Collections.Generic.IDictionary<string, object>, SocialMediaTextDataContract>>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SocialMediaTextDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SocialMediaTextDataContract>>();
 
         public SocialMediaTextDataContract()
         {
@@ -21,7 +21,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
         /// <summary>
         /// Text is read with option None, which matches the option used when it is written.
         /// </summary>
-        protected SocialMediaTextDataContract(System.Collections.Generic.IDictionary<string, object> json)
+        protected SocialMediaTextDataContract(global::System.Collections.Generic.IDictionary<string, object> json)
             : base(json)
         {
             json.SetValue<string>(_TextPropertyName, v => this.Text = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, PELMEDEX.WebServices.Core.JsonBuilderOptions.None, "SocialMediaTextDataContract");
@@ -47,17 +47,17 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
 
         public static SocialMediaTextDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>
         /// Uses a registered subtype factory when the type name matches one, and otherwise builds
         /// the base type.
         /// </summary>
-        public static SocialMediaTextDataContract ConvertFromJson(System.Collections.Generic.IDictionary<string, object> json)
+        public static SocialMediaTextDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
         {
             string typeName = json.GetTypeNameOrNull();
-            System.Func<System.Collections.Generic.IDictionary<string, object>, SocialMediaTextDataContract> factory;
+            global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SocialMediaTextDataContract> factory;
 
             if ((typeName != null && _SubtypeFactories.TryGetValue(typeName, out factory)))
                 return factory(json);
@@ -68,14 +68,14 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
         /// <summary>
         /// A later registration under the same name replaces the earlier one.
         /// </summary>
-        public static void RegisterSubtype(string typeName, System.Func<System.Collections.Generic.IDictionary<string, object>, SocialMediaTextDataContract> factory)
+        public static void RegisterSubtype(string typeName, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, SocialMediaTextDataContract> factory)
         {
             _SubtypeFactories[typeName] = factory;
         }
 
         public override string ToString()
         {
-            return string.Format("[SocialMediaTextDataContract: Text='{0}']", _TextHasValue ? System.Convert.ToString(_Text) : "<not set>");
+            return string.Format("[SocialMediaTextDataContract: Text='{0}']", _TextHasValue ? global::System.Convert.ToString(_Text) : "<not set>");
         }
     }
 }

@@ -185,9 +185,9 @@ namespace PELMEDEX.ICWS.Ipa.WorkitemInstances
             /// <summary>
             /// Absent tokens are left out. The request is still sent, and the server answers 401.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                var headers = new System.Collections.Generic.Dictionary<string, object>();
+                var headers = new global::System.Collections.Generic.Dictionary<string, object>();
 				
 				var csrfHeader = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 if (csrfHeader != null)

@@ -486,7 +486,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 // The sessionId is escaped as a single path segment, so a value such as "a/b"
                 // becomes "a%2Fb" and cannot add segments to the path. InvariantCulture keeps the
                 // format independent of the thread culture.
-                var relativepath = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/messaging/subscriptions/directories", Uri.EscapeDataString(_sessionId));
+                var relativepath = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/messaging/subscriptions/directories", Uri.EscapeDataString(_sessionId));
                 return webServiceUtility.CreateUri(relativepath, GetQueryString());
             }
 
@@ -540,7 +540,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -558,7 +558,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -573,7 +573,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -588,7 +588,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -603,7 +603,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -614,13 +614,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Treats any 2xx status as success. For example, 204 counts as a success and 302
             /// counts as a failure.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var code = (int) statusCode;
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -637,7 +637,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// PerformIfResponseIs handler. A 410 therefore triggers both that handler and this
             /// one.
             /// </summary>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -654,17 +654,17 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// to the switch in the resource should also be added to this exclusion list, or it
             /// will be handled twice.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -675,7 +675,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// The setter is public, unlike the error properties. A caller that changes it changes
             /// which handlers fire, but not which ResponseNNN property is filled.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         public class DeleteDirectoriesSubscriptionRequestParameters
@@ -687,7 +687,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
-                var relativepath = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/messaging/subscriptions/directories", Uri.EscapeDataString(_sessionId));
+                var relativepath = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/messaging/subscriptions/directories", Uri.EscapeDataString(_sessionId));
                 return webServiceUtility.CreateUri(relativepath, GetQueryString());
             }
 
@@ -724,7 +724,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -739,7 +739,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -754,7 +754,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -769,7 +769,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -784,20 +784,20 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
                 handler(Response500);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var code = (int) statusCode;
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -809,7 +809,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -821,24 +821,24 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 }
             }
 
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
                 handler(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -868,7 +868,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 }
                 // Both segments are escaped separately. For example, session "s1" and subscription
                 // "x y" produce /icws/s1/messaging/subscriptions/directories/x%20y.
-                var relativepath = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/messaging/subscriptions/directories/{1}", Uri.EscapeDataString(_sessionId), Uri.EscapeDataString(_subscriptionId));
+                var relativepath = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/messaging/subscriptions/directories/{1}", Uri.EscapeDataString(_sessionId), Uri.EscapeDataString(_subscriptionId));
                 return webServiceUtility.CreateUri(relativepath, GetQueryString());
             }
 
@@ -909,7 +909,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -924,7 +924,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -939,7 +939,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -954,7 +954,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.MethodNotAllowed)
+                if (StatusCode != global::System.Net.HttpStatusCode.MethodNotAllowed)
                 {
                     return;
                 }
@@ -969,7 +969,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -984,7 +984,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -999,7 +999,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -1014,20 +1014,20 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
                 handler(Response500);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var code = (int) statusCode;
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -1039,7 +1039,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -1055,27 +1055,27 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// This exclusion list mirrors the eight statuses that have their own handlers on this
             /// type. It must stay in step with the switch in CreateDirectorySubscription.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                    StatusCode == System.Net.HttpStatusCode.Forbidden ||
-                    StatusCode == System.Net.HttpStatusCode.NotFound ||
-                    StatusCode == System.Net.HttpStatusCode.MethodNotAllowed ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                    StatusCode == global::System.Net.HttpStatusCode.Forbidden ||
+                    StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+                    StatusCode == global::System.Net.HttpStatusCode.MethodNotAllowed ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
                 handler(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -1101,7 +1101,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     throw new ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId");
                 }
-                var relativepath = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/messaging/subscriptions/directories/{1}", Uri.EscapeDataString(_sessionId), Uri.EscapeDataString(_subscriptionId));
+                var relativepath = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/messaging/subscriptions/directories/{1}", Uri.EscapeDataString(_sessionId), Uri.EscapeDataString(_subscriptionId));
                 return webServiceUtility.CreateUri(relativepath, GetQueryString());
             }
 
@@ -1142,7 +1142,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -1157,7 +1157,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -1172,7 +1172,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -1187,7 +1187,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -1202,20 +1202,20 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
                 handler(Response500);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var code = (int) statusCode;
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -1227,7 +1227,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -1243,24 +1243,24 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Only statuses other than 204, 400, 401, 410 and 500 reach the handler, for example
             /// 403 or 404.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
                 handler(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         #endregion
 

@@ -45,7 +45,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
 			{
 				CreateInteractionHistorySubscriptionResponses responses = new CreateInteractionHistorySubscriptionResponses();
 				Uri uri = requestParameters.GetUri(this._WebServiceUtility);
-				System.Collections.Generic.IDictionary<string, object> headers = requestParameters.GetHeaderParameters(this._WebServiceUtility);
+				global::System.Collections.Generic.IDictionary<string, object> headers = requestParameters.GetHeaderParameters(this._WebServiceUtility);
 				// The request body is serialized before the call starts, so a serialization error
 				// is thrown synchronously, not through the task.
 				Task<PELMEDEX.WebServices.Core.IWebServiceResponse> responseTask = this._WebServiceUtility.CallAsync(uri, "PUT", request.SerializeToJson(), headers);
@@ -162,7 +162,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
 			{
 				DeleteInteractionHistorySubscriptionResponses responses = new DeleteInteractionHistorySubscriptionResponses();
 				Uri uri = requestParameters.GetUri(this._WebServiceUtility);
-				System.Collections.Generic.IDictionary<string, object> headers = requestParameters.GetHeaderParameters(this._WebServiceUtility);
+				global::System.Collections.Generic.IDictionary<string, object> headers = requestParameters.GetHeaderParameters(this._WebServiceUtility);
 				// DELETE sends no body. The subscription is identified only by the session segment
 				// in the URI.
 				Task<PELMEDEX.WebServices.Core.IWebServiceResponse> responseTask = this._WebServiceUtility.CallAsync(uri, "DELETE", null, headers);
@@ -270,9 +270,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
 				return string.Empty;
 			}
 
-			internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+			internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 			{
-				var headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+				var headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
 				// A token or cookie that is missing, or is not a string, is left out of the
 				// headers rather than sent empty.
 				string csrf = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
@@ -437,7 +437,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
 			/// This setter is public, so changing StatusCode after the call changes which handlers
 			/// fire.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 
 		/// <summary>
@@ -463,9 +463,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
 				return string.Empty;
 			}
 
-			internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+			internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
 			{
-				var headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+				var headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
 				string csrf = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
 				if (csrf != null)
 				{
@@ -613,7 +613,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
 				handler(StatusCode);
 			}
 
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 
 	}

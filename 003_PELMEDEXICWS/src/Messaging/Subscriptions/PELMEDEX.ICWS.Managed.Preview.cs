@@ -33,7 +33,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
         /// <param name="request">LicensesDataContract to be serialized in the body of the request.</param>
         /// <returns>The same subscriptions that were successfully created and those that were invalid.</returns>
         
-        public System.Threading.Tasks.Task<ReplaceSubscriptionsResponses> ReplaceSubscriptions(ReplaceSubscriptionsRequestParameters requestParameters, PELMEDEX.ICWS.Licenses.LicensesDataContract request)
+        public global::System.Threading.Tasks.Task<ReplaceSubscriptionsResponses> ReplaceSubscriptions(ReplaceSubscriptionsRequestParameters requestParameters, PELMEDEX.ICWS.Licenses.LicensesDataContract request)
         {
             if (requestParameters == null)
             {
@@ -142,7 +142,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
         /// <param name="requestParameters">Query parameters to be included in the request.</param>
         /// <returns>Operation was successful. No content returned.</returns>
         
-        public System.Threading.Tasks.Task<RemoveSubscriptionsResponses> RemoveSubscriptions(RemoveSubscriptionsRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<RemoveSubscriptionsResponses> RemoveSubscriptions(RemoveSubscriptionsRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
@@ -235,7 +235,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Throws ArgumentException when the session has no string value for sessionId, so this
             /// request cannot be built before a session exists.
             /// </summary>
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 var sessionIdValue = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if (sessionIdValue == null)
@@ -293,13 +293,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Does nothing if the status code of the call did not match 200. 
             /// </summary>
             /// <param name="handler">Action to perform if status was 200.</param>
-            public void PerformIfResponseIs200(System.Action handler)
+            public void PerformIfResponseIs200(global::System.Action handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }                
@@ -316,13 +316,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Does nothing if the status code of the call did not match 400. 
             /// </summary>
             /// <param name="handler">Action to perform if status was 400.</param>
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }                
@@ -336,13 +336,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Does nothing if the status code of the call did not match 401. 
             /// </summary>
             /// <param name="handler">Action to perform if status was 401.</param>
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }                
@@ -355,13 +355,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Does nothing if the status code of the call did not match 410. 
             /// </summary>
             /// <param name="handler">Action to perform if status was 410.</param>
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }                
@@ -374,13 +374,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Does nothing if the status code of the call did not match 500. 
             /// </summary>
             /// <param name="handler">Action to perform if status was 500.</param>
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }                
@@ -405,7 +405,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Will not do anything if handler is null.
             /// </summary>
             /// <param name="handler">Handler to be invoked if response is successful.</param>
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -423,7 +423,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Will not do anything if handler is null.
             /// </summary>
             /// <param name="handler">Handler to be invoked if response NOT successful.</param>
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -441,7 +441,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Will not do anything if handler is null.
             /// </summary>
             /// <param name="handler">Default Action to perform if no other status code matched.</param>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -450,11 +450,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 // Each status with its own PerformIfResponseIs method is excluded here, so exactly
                 // one of those handlers or this default runs for a given response. Adding a new
                 // typed handler requires adding its status to this list.
-                if (StatusCode == System.Net.HttpStatusCode.OK ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -464,7 +464,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// <summary>
             /// Status code returned for the response.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         
         
@@ -478,7 +478,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Identical to the replace request: throws ArgumentException when the session lacks a
             /// string sessionId.
             /// </summary>
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 var sessionIdValue = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if (sessionIdValue == null)
@@ -533,13 +533,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Does nothing if the status code of the call did not match 204. 
             /// </summary>
             /// <param name="handler">Action to perform if status was 204.</param>
-            public void PerformIfResponseIs204(System.Action handler)
+            public void PerformIfResponseIs204(global::System.Action handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }                
@@ -555,13 +555,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Does nothing if the status code of the call did not match 400. 
             /// </summary>
             /// <param name="handler">Action to perform if status was 400.</param>
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }                
@@ -574,13 +574,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Does nothing if the status code of the call did not match 401. 
             /// </summary>
             /// <param name="handler">Action to perform if status was 401.</param>
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }                
@@ -593,13 +593,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Does nothing if the status code of the call did not match 410. 
             /// </summary>
             /// <param name="handler">Action to perform if status was 410.</param>
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }                
@@ -612,13 +612,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Does nothing if the status code of the call did not match 500. 
             /// </summary>
             /// <param name="handler">Action to perform if status was 500.</param>
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }                
@@ -642,7 +642,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Will not do anything if handler is null.
             /// </summary>
             /// <param name="handler">Handler to be invoked if response is successful.</param>
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -660,7 +660,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Will not do anything if handler is null.
             /// </summary>
             /// <param name="handler">Handler to be invoked if response NOT successful.</param>
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -678,7 +678,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Will not do anything if handler is null.
             /// </summary>
             /// <param name="handler">Default Action to perform if no other status code matched.</param>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -687,11 +687,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 // 204 replaces 200 here because it is the success status this DELETE handles by
                 // name; any status absent from this list, including 200, reaches the default
                 // handler.
-                if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -701,7 +701,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// <summary>
             /// Status code returned for the response.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

@@ -26,11 +26,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             // task.
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             if (request == null)
             {
-                throw new System.ArgumentNullException("request");
+                throw new global::System.ArgumentNullException("request");
             }
             var statusCode = -1;
             try
@@ -55,7 +55,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                             // Throwing here faults the returned task. A caller awaiting it sees
                             // the call's exception, which may be wrapped again in an
                             // AggregateException.
-                            throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                            throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                         }
 
                         // The call is disposed as soon as its body has been read. The returned
@@ -135,7 +135,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                     global::System.Threading.Tasks.TaskScheduler.Default
                 );
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
@@ -150,7 +150,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
         {
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             var statusCode = -1;
             try
@@ -167,7 +167,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                     {
                         if (t.IsFaulted)
                         {
-                            throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                            throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                         }
 
                         using (var call = t.Result)
@@ -229,7 +229,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                     global::System.Threading.Tasks.TaskScheduler.Default
                 );
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
@@ -249,7 +249,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Builds the subscription URI from the session id held by the utility and from
             /// InteractionId. Both values are required.
             /// </summary>
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 global::System.String sessionIdOut;
                 // A missing session id, or one that isn't a string, throws ArgumentException from
@@ -398,7 +398,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// <summary>
             /// Counts only 2xx as success. For example, 204 gives true, while 304 and 0 give false.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int statusCodeValue = (int)statusCode;
                 return 200 <= statusCodeValue && statusCodeValue < 300;
@@ -406,7 +406,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// <summary>
             /// Invokes the handler for success response codes that were returned by the operation.
             /// </summary>
-            public void PerformOnSuccessResponse(global::System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 // A new instance that was never filled in has StatusCode 0. That value counts as
@@ -420,7 +420,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// <summary>
             /// Invokes the handler for error response codes that were returned by the operation.
             /// </summary>
-            public void PerformOnFailureResponse(global::System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 // Every non-2xx code counts as failure here, including codes that also have their
@@ -440,13 +440,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 // This list has to match the PerformIf methods of this class. If a handled code is
                 // added or removed, this list must change with it, or PerformDefault will skip or
                 // repeat that code.
-                if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                    StatusCode == System.Net.HttpStatusCode.NotFound ||
-                    StatusCode == System.Net.HttpStatusCode.Forbidden ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError ){ return; }
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                    StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+                    StatusCode == global::System.Net.HttpStatusCode.Forbidden ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError ){ return; }
                 handler(StatusCode);
             }
 
@@ -454,7 +454,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// The setter is public, so code outside the operation can change the value that every
             /// Perform method checks.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -471,7 +471,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// Builds the same URI as the update operation, so both operations address one
             /// subscription for each session and interaction.
             /// </summary>
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 global::System.String sessionIdOut;
                 if ((sessionIdOut = webServiceUtility.GetSessionParameter("sessionId") as global::System.String) == null)
@@ -586,7 +586,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 handler(Response500);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int statusCodeValue = (int)statusCode;
                 return 200 <= statusCodeValue && statusCodeValue < 300;
@@ -594,7 +594,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// <summary>
             /// Invokes the handler for success response codes that were returned by the operation.
             /// </summary>
-            public void PerformOnSuccessResponse(global::System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (IsSuccessStatusCode(StatusCode)) 
@@ -606,7 +606,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// <summary>
             /// Invokes the handler for error response codes that were returned by the operation.
             /// </summary>
-            public void PerformOnFailureResponse(global::System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (!IsSuccessStatusCode(StatusCode)) 
@@ -623,12 +623,12 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 if (handler == null) { return; }
                 // This list leaves out 404 because this operation has no 404 handler. For this
                 // operation a 404 therefore reaches PerformDefault.
-                if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                    StatusCode == System.Net.HttpStatusCode.Forbidden ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError ){ return; }
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                    StatusCode == global::System.Net.HttpStatusCode.Forbidden ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError ){ return; }
                 handler(StatusCode);
             }
 
@@ -636,7 +636,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
             /// The setter is public, so code outside the operation can change the value that every
             /// Perform method checks.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

@@ -1,9 +1,9 @@
 namespace PELMEDEX.ICWS.Messaging.Subscriptions {
     
-    using System;
-    using System.Collections.Generic;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
     
 #pragma warning disable 108    // new keyword hides inherited member
 #pragma warning disable 114    // new keyword hides inherited member
@@ -30,10 +30,10 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
         /// </summary>
         public Task<UpdateQueueSubscriptionResponses> UpdateQueueSubscription(UpdateQueueSubscriptionRequestParameters requestParameters, PELMEDEX.ICWS.Queues.QueueSubscriptionParametersDataContract request) {
             if ((requestParameters == null)) {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             if ((request == null)) {
-                throw new System.ArgumentNullException("request");
+                throw new global::System.ArgumentNullException("request");
             }
             int statusCode = -1;
             Uri uri;
@@ -52,7 +52,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
                         // A faulted call rethrows the AggregateException itself, so awaiting
                         // callers see it wrapped once more; the fallback message applies only if
                         // Exception were null.
-                        throw (t.Exception ?? new System.Exception("Unable to execute web service call"));
+                        throw (t.Exception ?? new global::System.Exception("Unable to execute web service call"));
                     }
                     // Grab the result
                     PELMEDEX.WebServices.Core.IWebServiceResponse r = t.Result;
@@ -131,7 +131,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
         /// </summary>
         public Task<DeleteQueueSubscriptionResponses> DeleteQueueSubscription(DeleteQueueSubscriptionRequestParameters requestParameters) {
             if ((requestParameters == null)) {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             int statusCode = -1;
             Uri uri;
@@ -147,7 +147,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
                 // adding codes.
                 return response.ContinueWith<DeleteQueueSubscriptionResponses>((t) => {
                     if (t.IsFaulted) {
-                        throw (t.Exception ?? new System.Exception("Unable to execute web service call"));
+                        throw (t.Exception ?? new global::System.Exception("Unable to execute web service call"));
                     }
                     // Grab the result
                     PELMEDEX.WebServices.Core.IWebServiceResponse r = t.Result;
@@ -239,7 +239,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
                     throw new ArgumentException("Value for required parameter \'subscriptionId\' was missing or of the wrong type.", "subscriptionId");
                 }
                 // InvariantCulture keeps the formatted path the same under any thread culture.
-                string path = String.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/queues/{1}", Uri.EscapeDataString(sessionIdValue), Uri.EscapeDataString(subscriptionIdValue));
+                string path = String.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/queues/{1}", Uri.EscapeDataString(sessionIdValue), Uri.EscapeDataString(subscriptionIdValue));
                 return webServiceUtility.CreateUri(path, GetQueryString());
             }
             /// <summary>
@@ -374,7 +374,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
             /// <summary>
             /// Any code from 200 to 299 is success: 200 and 204 pass, 199 and 300 do not.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode) {
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode) {
                 int code = ((int)(statusCode));
                 return ((code >= 200) 
                             && (code < 300));
@@ -384,7 +384,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
             /// Perform the specified action callback on a successful response from the server.
             /// </summary>
             /// <param name="handler">Callback to execute when an operation response is successful. The raw HTTP status code will be passed as a parameter to the handler when called.</param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler) {
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler) {
                 if ((handler == null)) {
                     return;
                 }
@@ -397,7 +397,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
             /// Perform the specified action callback on a failure response from the server.
             /// </summary>
             /// <param name="handler">Callback to execute when an operation response is a failure. The raw HTTP status code will be passed as a parameter to the handler when called.</param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler) {
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler) {
                 if ((handler == null)) {
                     return;
                 }
@@ -412,17 +412,17 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
             /// Perform the specified action callback if there is no pre-defined handler for a given status code defined for this operation. This can be used to perform a default behavior when the status code doesn't match any of the defined response codes for a given response, especially for status codes in the 1xx range.
             /// </summary>
             /// <param name="handler">Callback to execute for a status code that doesn't have a defined handler for the response. The raw HTTP status code will be passed as a parameter to the handler when called.</param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler) {
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler) {
                 if ((handler == null)) {
                     return;
                 }
                 // The excluded codes must match the PerformIf methods above; adding a handler for
                 // another status means adding it here too, or both would fire.
-                if (((this.StatusCode != System.Net.HttpStatusCode.OK) 
-                            && ((this.StatusCode != System.Net.HttpStatusCode.BadRequest) 
-                            && ((this.StatusCode != System.Net.HttpStatusCode.Unauthorized) 
-                            && ((this.StatusCode != System.Net.HttpStatusCode.Gone) 
-                            && (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)))))) {
+                if (((this.StatusCode != global::System.Net.HttpStatusCode.OK) 
+                            && ((this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) 
+                            && ((this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) 
+                            && ((this.StatusCode != global::System.Net.HttpStatusCode.Gone) 
+                            && (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)))))) {
                     handler(this.StatusCode);
                 }
             }
@@ -430,7 +430,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
             /// Public setter, so StatusCode can be changed after the call; all handlers read its
             /// current value.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode {
+            public global::System.Net.HttpStatusCode StatusCode {
                 get;
                 set;
             }
@@ -464,7 +464,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
                 if ((subscriptionIdValue == null)) {
                     throw new ArgumentException("Value for required parameter \'subscriptionId\' was missing or of the wrong type.", "subscriptionId");
                 }
-                string path = String.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/queues/{1}", Uri.EscapeDataString(sessionIdValue), Uri.EscapeDataString(subscriptionIdValue));
+                string path = String.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/queues/{1}", Uri.EscapeDataString(sessionIdValue), Uri.EscapeDataString(subscriptionIdValue));
                 return webServiceUtility.CreateUri(path, GetQueryString());
             }
             private string GetQueryString() {
@@ -591,7 +591,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
             /// <summary>
             /// Codes 200-299 count as success.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode) {
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode) {
                 int code = ((int)(statusCode));
                 return ((code >= 200) 
                             && (code < 300));
@@ -601,7 +601,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
             /// Perform the specified action callback on a successful response from the server.
             /// </summary>
             /// <param name="handler">Callback to execute when an operation response is successful. The raw HTTP status code will be passed as a parameter to the handler when called.</param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler) {
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler) {
                 if ((handler == null)) {
                     return;
                 }
@@ -614,7 +614,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
             /// Perform the specified action callback on a failure response from the server.
             /// </summary>
             /// <param name="handler">Callback to execute when an operation response is a failure. The raw HTTP status code will be passed as a parameter to the handler when called.</param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler) {
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler) {
                 if ((handler == null)) {
                     return;
                 }
@@ -628,21 +628,21 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions {
             /// Perform the specified action callback if there is no pre-defined handler for a given status code defined for this operation. This can be used to perform a default behavior when the status code doesn't match any of the defined response codes for a given response, especially for status codes in the 1xx range.
             /// </summary>
             /// <param name="handler">Callback to execute for a status code that doesn't have a defined handler for the response. The raw HTTP status code will be passed as a parameter to the handler when called.</param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler) {
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler) {
                 if ((handler == null)) {
                     return;
                 }
                 // The list must mirror the PerformIf methods; NoContent stands in for OK here
                 // because delete reports success as 204.
-                if (((this.StatusCode != System.Net.HttpStatusCode.NoContent) 
-                            && ((this.StatusCode != System.Net.HttpStatusCode.BadRequest) 
-                            && ((this.StatusCode != System.Net.HttpStatusCode.Unauthorized) 
-                            && ((this.StatusCode != System.Net.HttpStatusCode.Gone) 
-                            && (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)))))) {
+                if (((this.StatusCode != global::System.Net.HttpStatusCode.NoContent) 
+                            && ((this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) 
+                            && ((this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) 
+                            && ((this.StatusCode != global::System.Net.HttpStatusCode.Gone) 
+                            && (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)))))) {
                     handler(this.StatusCode);
                 }
             }
-            public System.Net.HttpStatusCode StatusCode {
+            public global::System.Net.HttpStatusCode StatusCode {
                 get;
                 set;
             }

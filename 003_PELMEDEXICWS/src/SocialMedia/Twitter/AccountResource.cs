@@ -609,7 +609,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 
                 // The handler runs only on an exact 201. It receives Response201, which is null
                 // when the 201 body read as null.
-                if (StatusCode != System.Net.HttpStatusCode.Created)
+                if (StatusCode != global::System.Net.HttpStatusCode.Created)
                 {
                     return;
                 }
@@ -634,7 +634,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 
                 // The handler runs only on an exact 403 and receives null when that body read as
                 // null.
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -657,7 +657,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -680,7 +680,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -707,7 +707,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -730,7 +730,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -743,7 +743,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <summary>
             /// Treats 200 through 299 as success. 201 and 204 count, while 199 and 300 do not.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int code = (int)statusCode;
                 return code >= 200 && code < 300;
@@ -753,7 +753,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <para>Response handler for 2xx http status code</para></summary>
             /// <param name="handler">
             /// <para>handler for all other responses not handled by following</para></param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -770,7 +770,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <para>Response handler for all other status codes not defined in operation</para></summary>
             /// <param name="handler">
             /// <para>handler for all other responses not handled by following</para></param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -787,7 +787,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <para>Response handler for all other status codes not defined in operation</para></summary>
             /// <param name="handler">
             /// <para>handler for all other responses not handled by following</para></param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -798,12 +798,12 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 // method. A status added to one side but not the other is either handled twice or
                 // missed by both.
                 if (
-                    StatusCode == System.Net.HttpStatusCode.Created||
-                    StatusCode == System.Net.HttpStatusCode.Forbidden||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized||
-                    StatusCode == System.Net.HttpStatusCode.Gone||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                    StatusCode == global::System.Net.HttpStatusCode.Created||
+                    StatusCode == global::System.Net.HttpStatusCode.Forbidden||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -816,7 +816,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// which counts as a failure, matches no PerformIfResponseIs method and so reaches
             /// PerformDefault.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode
+            public global::System.Net.HttpStatusCode StatusCode
             {
                 get;
                 set;
@@ -910,7 +910,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 
                 // The handler runs only on an exact 200. It receives Response200, which is null
                 // when the body read as null.
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -933,7 +933,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -958,7 +958,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 
                 // The handler runs only on an exact 404 and receives null when that body read as
                 // null.
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -981,7 +981,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -1004,7 +1004,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -1031,7 +1031,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -1054,7 +1054,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -1064,7 +1064,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             
             internal ErrorDataContract Response500 { get; set; }
             
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int code = (int)statusCode;
                 return code >= 200 && code < 300;
@@ -1074,7 +1074,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <para>Response handler for 2xx http status code</para></summary>
             /// <param name="handler">
             /// <para>handler for all other responses not handled by following</para></param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 // Fires for any 2xx, including the 200 that PerformIfResponseIs200 also handles.
                 if (handler == null)
@@ -1092,7 +1092,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <para>Response handler for all other status codes not defined in operation</para></summary>
             /// <param name="handler">
             /// <para>handler for all other responses not handled by following</para></param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 // Fires for every non-2xx status, including those that have their own
                 // PerformIfResponseIs method.
@@ -1111,7 +1111,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <para>Response handler for all other status codes not defined in operation</para></summary>
             /// <param name="handler">
             /// <para>handler for all other responses not handled by following</para></param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -1121,13 +1121,13 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 // Keep this list in step with the PerformIfResponseIs methods above: OK, 403, 404,
                 // 400, 401, 410 and 500. A mismatch makes a status reach two handlers or none.
                 if (
-                    StatusCode == System.Net.HttpStatusCode.OK||
-                    StatusCode == System.Net.HttpStatusCode.Forbidden||
-                    StatusCode == System.Net.HttpStatusCode.NotFound||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized||
-                    StatusCode == System.Net.HttpStatusCode.Gone||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                    StatusCode == global::System.Net.HttpStatusCode.OK||
+                    StatusCode == global::System.Net.HttpStatusCode.Forbidden||
+                    StatusCode == global::System.Net.HttpStatusCode.NotFound||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -1135,7 +1135,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 handler.Invoke(StatusCode);
             }
             
-            public System.Net.HttpStatusCode StatusCode
+            public global::System.Net.HttpStatusCode StatusCode
             {
                 get;
                 set;
@@ -1225,7 +1225,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 
                 // The handler runs only on an exact 200. It receives Response200, which is null
                 // when the body read as null.
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -1248,7 +1248,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -1271,7 +1271,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -1294,7 +1294,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -1317,7 +1317,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -1344,7 +1344,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -1367,7 +1367,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -1377,7 +1377,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             
             internal ErrorDataContract Response500 { get; set; }
             
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int code = (int)statusCode;
                 return code >= 200 && code < 300;
@@ -1387,7 +1387,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <para>Response handler for 2xx http status code</para></summary>
             /// <param name="handler">
             /// <para>handler for all other responses not handled by following</para></param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 // Fires for any 2xx, including the 200 handled by PerformIfResponseIs200.
                 if (handler == null)
@@ -1405,7 +1405,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <para>Response handler for all other status codes not defined in operation</para></summary>
             /// <param name="handler">
             /// <para>handler for all other responses not handled by following</para></param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 // Fires for every non-2xx status, including those that have their own
                 // PerformIfResponseIs method.
@@ -1424,7 +1424,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <para>Response handler for all other status codes not defined in operation</para></summary>
             /// <param name="handler">
             /// <para>handler for all other responses not handled by following</para></param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -1434,13 +1434,13 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 // Keep this list in step with the PerformIfResponseIs methods above. A mismatch
                 // makes a status reach two handlers or none.
                 if (
-                    StatusCode == System.Net.HttpStatusCode.OK||
-                    StatusCode == System.Net.HttpStatusCode.Forbidden||
-                    StatusCode == System.Net.HttpStatusCode.NotFound||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized||
-                    StatusCode == System.Net.HttpStatusCode.Gone||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                    StatusCode == global::System.Net.HttpStatusCode.OK||
+                    StatusCode == global::System.Net.HttpStatusCode.Forbidden||
+                    StatusCode == global::System.Net.HttpStatusCode.NotFound||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -1448,7 +1448,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 handler.Invoke(StatusCode);
             }
             
-            public System.Net.HttpStatusCode StatusCode
+            public global::System.Net.HttpStatusCode StatusCode
             {
                 get;
                 set;
@@ -1538,7 +1538,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 
                 // 204 carries no body, so this handler takes no argument and there is no
                 // Response204 property to read.
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -1560,7 +1560,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -1583,7 +1583,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -1606,7 +1606,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -1629,7 +1629,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -1656,7 +1656,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -1679,7 +1679,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                     return;
                 }
                 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -1689,7 +1689,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             
             internal ErrorDataContract Response500 { get; set; }
             
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int code = (int)statusCode;
                 return code >= 200 && code < 300;
@@ -1699,7 +1699,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <para>Response handler for 2xx http status code</para></summary>
             /// <param name="handler">
             /// <para>handler for all other responses not handled by following</para></param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 // Fires for any 2xx, including the 204 handled by PerformIfResponseIs204.
                 if (handler == null)
@@ -1717,7 +1717,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <para>Response handler for all other status codes not defined in operation</para></summary>
             /// <param name="handler">
             /// <para>handler for all other responses not handled by following</para></param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 // Fires for every non-2xx status, including those that have their own
                 // PerformIfResponseIs method.
@@ -1736,7 +1736,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
             /// <para>Response handler for all other status codes not defined in operation</para></summary>
             /// <param name="handler">
             /// <para>handler for all other responses not handled by following</para></param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -1746,13 +1746,13 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 // NoContent is listed here although the resource has no 204 case, because
                 // PerformIfResponseIs204 decides by status alone and needs no parsed body.
                 if (
-                    StatusCode == System.Net.HttpStatusCode.NoContent||
-                    StatusCode == System.Net.HttpStatusCode.Forbidden||
-                    StatusCode == System.Net.HttpStatusCode.NotFound||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized||
-                    StatusCode == System.Net.HttpStatusCode.Gone||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                    StatusCode == global::System.Net.HttpStatusCode.NoContent||
+                    StatusCode == global::System.Net.HttpStatusCode.Forbidden||
+                    StatusCode == global::System.Net.HttpStatusCode.NotFound||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -1760,7 +1760,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter
                 handler.Invoke(StatusCode);
             }
             
-            public System.Net.HttpStatusCode StatusCode
+            public global::System.Net.HttpStatusCode StatusCode
             {
                 get;
                 set;

@@ -126,7 +126,7 @@ public class CancelResource :
             { throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"); }
 
         // The session id is escaped into one path segment. For example, "x?y" becomes "x%3Fy".
-        var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/voice-prompts/all/cancel"
+        var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/voice-prompts/all/cancel"
             , Uri.EscapeDataString(sessionIDSessionParam)
           );
 

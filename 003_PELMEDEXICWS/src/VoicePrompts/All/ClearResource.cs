@@ -127,7 +127,7 @@ public class ClearResource :
             { throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"); }
 
         // Escaping keeps the session id to a single segment. For example, "a b" becomes "a%20b".
-        var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/voice-prompts/all/clear"
+        var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/voice-prompts/all/clear"
             , Uri.EscapeDataString(sessionIDSessionParam)
           );
 

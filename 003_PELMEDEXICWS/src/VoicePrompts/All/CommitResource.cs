@@ -129,7 +129,7 @@ public class CommitResource :
 
         // The session id is escaped so reserved characters stay inside one path segment. For
         // example, "a/b" becomes "a%2Fb".
-        var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/voice-prompts/all/commit"
+        var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/voice-prompts/all/commit"
             , Uri.EscapeDataString(sessionIDSessionParam)
           );
 

@@ -2,12 +2,12 @@ namespace PELMEDEX.ICWS.VoicePrompts.Followme
 {
     using PELMEDEX.ICWS.Common;
     using PELMEDEX.WebServices.Core;
-    using System;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Net;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Net;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
 
     /// <summary>
     /// Wraps the session's follow-me "record" endpoint; one instance can serve many calls since it

@@ -224,7 +224,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Forward
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -246,7 +246,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Forward
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -265,7 +265,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Forward
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -284,7 +284,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Forward
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -303,7 +303,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Forward
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -314,13 +314,13 @@ namespace PELMEDEX.ICWS.VoicePrompts.Forward
             /// The range is 200 to 299 inclusive. For example, 204 counts as success, while 304 and
             /// 0 do not.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var intStatusCode = (int) statusCode;
                 return intStatusCode >= 200 && intStatusCode < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -332,7 +332,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Forward
                 }
             }
 
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -348,13 +348,13 @@ namespace PELMEDEX.ICWS.VoicePrompts.Forward
             /// This runs only for statuses without a dedicated handler, such as 200 or 404. It must
             /// list the same codes as the PerformIfResponseIs methods.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode == System.Net.HttpStatusCode.NoContent || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -364,7 +364,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Forward
             /// <summary>
             /// The default is 0 until the response sets it, and 0 counts as failure.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

@@ -1,13 +1,13 @@
 namespace PELMEDEX.ICWS.VoicePrompts.Forward
 {
 
-	using System;
-	using System.Net; // HTTPStatusCode
-	using System.Globalization;
-	using System.Collections.Generic;
+	using global::System;
+	using global::System.Net; // HTTPStatusCode
+	using global::System.Globalization;
+	using global::System.Collections.Generic;
 
-	using System.Threading;
-	using System.Threading.Tasks;
+	using global::System.Threading;
+	using global::System.Threading.Tasks;
 	using PELMEDEX.WebServices.Core;
 
     /// <summary>
@@ -43,7 +43,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Forward
                 var requestHeaders = requestParameters.GetHeaderParameters(this._WebServiceUtility);
 
                 // The request has no body; the record action is carried entirely by the path.
-                var responseTask = this._WebServiceUtility.CallAsync(url: requestUrl, method: "POST", body: null, headers: requestHeaders);
+                var responseTask = this._WebServiceUtility.CallAsync(uri: requestUrl, method: "POST", jsonRequest: null, headers: requestHeaders);
 
                 // The continuation runs synchronously on the default scheduler with no
                 // cancellation, and does the body parsing on the completing thread.

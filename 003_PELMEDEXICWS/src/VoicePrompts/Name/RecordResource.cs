@@ -209,7 +209,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Name
 
                     // Any other 2xx status does not reach this handler; use
                     // PerformOnSuccessResponse for those.
-                    if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                    if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                     {
                         return;
                     }
@@ -240,7 +240,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Name
                         return;
                     }
 
-                    if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                    if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                     {
                         return;
                     }
@@ -272,7 +272,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Name
                         return;
                     }
 
-                    if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                    if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                     {
                         return;
                     }
@@ -303,7 +303,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Name
                         return;
                     }
 
-                    if (StatusCode != System.Net.HttpStatusCode.Gone)
+                    if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                     {
                         return;
                     }
@@ -334,7 +334,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Name
                         return;
                     }
 
-                    if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                    if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                     {
                         return;
                     }
@@ -346,7 +346,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Name
                 /// Treats 200 through 299 as success; for example 204 is success and 304 is
                 /// failure.
                 /// </summary>
-                private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+                private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
                 {
 					var statusCodeInt = (int)statusCode;
 					return statusCodeInt >= 200 && statusCodeInt < 300;
@@ -356,7 +356,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Name
                 /// If any success status code response was received this method will invoke the assigned method and return the success status code response.
                 /// </summary>
                 /// <param name="handler">The handler to invoke for the response.</param>
-                public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+                public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null)
                     {
@@ -375,7 +375,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Name
                 /// If any failure status code response was received this method will invoke the assigned method and return the failure status code response.
                 /// </summary>
                 /// <param name="handler">The handler to invoke for the response.</param>
-                public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+                public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null)
                     {
@@ -394,7 +394,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Name
                 /// Performs the assigned method if a status code is returned that is not explicitly defined by the contract.
                 /// </summary>
                 /// <param name="handler">The handler to invoke for the response.</param>
-                public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+                public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
                 {
                     if (handler == null)
                     {
@@ -403,11 +403,11 @@ namespace PELMEDEX.ICWS.VoicePrompts.Name
 
                     // These five codes have dedicated handlers; PerformDefault runs only for codes
                     // outside them, such as 200 or 403.
-                    if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                        StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                        StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                        StatusCode == System.Net.HttpStatusCode.Gone ||
-                        StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                    if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                        StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                        StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                        StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                        StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                     {
                         return;
                     }
@@ -418,7 +418,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Name
                 /// <summary>
                 /// The HTTP response status code.
                 /// </summary>
-                public System.Net.HttpStatusCode StatusCode
+                public global::System.Net.HttpStatusCode StatusCode
                 {
                     get;
                     set;

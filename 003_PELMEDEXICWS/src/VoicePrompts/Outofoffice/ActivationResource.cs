@@ -95,7 +95,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.NoContent) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.NoContent) return;
                 handler();
             }
             
@@ -108,7 +108,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 // The handler can receive null if the 400 response had no body.
                 handler(Response400);
             }
@@ -119,7 +119,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler(Response401);
             }
             
@@ -129,7 +129,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler(Response410);
             }
             
@@ -139,7 +139,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(Response500);
             }
             
@@ -147,19 +147,19 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// <summary>
             /// Inclusive 2xx range: 204 counts as success, while 199 and 300 count as failure.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int code = (int)statusCode;
                 return (200 <= code && code <= 299);
             }
             
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 if(IsSuccessStatusCode(StatusCode)) handler(StatusCode);
             }
             
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 if(!IsSuccessStatusCode(StatusCode)) handler(StatusCode);
@@ -169,21 +169,21 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// Runs only for codes without their own PerformIfResponseIs method. For example, 403
             /// or 201 reach the handler, while 204 and the four error codes listed never do.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 
-                if(StatusCode == System.Net.HttpStatusCode.NoContent) return;
-                if(StatusCode == System.Net.HttpStatusCode.BadRequest) return;
-                if(StatusCode == System.Net.HttpStatusCode.Unauthorized) return;
-                if(StatusCode == System.Net.HttpStatusCode.Gone) return;
-                if(StatusCode == System.Net.HttpStatusCode.InternalServerError) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.NoContent) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.BadRequest) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.Unauthorized) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.Gone) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.InternalServerError) return;
                 
                 handler(StatusCode);
             }
             
             
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         
         /// <summary>
@@ -343,7 +343,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.OK) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.OK) return;
                 // This can pass null when the 200 response had no body.
                 handler(Response200);
             }
@@ -354,7 +354,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler(Response400);
             }
             
@@ -364,7 +364,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler(Response401);
             }
             
@@ -374,7 +374,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler(Response410);
             }
             
@@ -384,24 +384,24 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(Response500);
             }
             
             
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int code = (int)statusCode;
                 return (200 <= code && code <= 299);
             }
             
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 if(IsSuccessStatusCode(StatusCode)) handler(StatusCode);
             }
             
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 if(!IsSuccessStatusCode(StatusCode)) handler(StatusCode);
@@ -411,21 +411,21 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// Codes 200, 400, 401, 410 and 500 are excluded because they have their own handlers.
             /// Any other code, including other 2xx codes, reaches this handler.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 
-                if(StatusCode == System.Net.HttpStatusCode.OK) return;
-                if(StatusCode == System.Net.HttpStatusCode.BadRequest) return;
-                if(StatusCode == System.Net.HttpStatusCode.Unauthorized) return;
-                if(StatusCode == System.Net.HttpStatusCode.Gone) return;
-                if(StatusCode == System.Net.HttpStatusCode.InternalServerError) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.OK) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.BadRequest) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.Unauthorized) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.Gone) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.InternalServerError) return;
                 
                 handler(StatusCode);
             }
             
             
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         
         /// <summary>

@@ -18,11 +18,11 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
         /// Throws synchronously for a null argument or a missing sessionId; network failures appear
         /// as a faulted task.
         /// </summary>
-        public System.Threading.Tasks.Task<ClearResource.ClearOutOfOfficeResponses> ClearOutOfOffice(ClearResource.ClearOutOfOfficeRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<ClearResource.ClearOutOfOfficeResponses> ClearOutOfOffice(ClearResource.ClearOutOfOfficeRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
 
             var statusCode = -1; // INVALID_STATUS_CODE if it was not set
@@ -30,8 +30,8 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 var responses = new ClearResource.ClearOutOfOfficeResponses();
 
-                System.Uri uri = requestParameters.GetUri(_WebServiceUtility);
-                System.Collections.Generic.IDictionary<string, object> headers = requestParameters.GetHeaderParameters(_WebServiceUtility);
+                global::System.Uri uri = requestParameters.GetUri(_WebServiceUtility);
+                global::System.Collections.Generic.IDictionary<string, object> headers = requestParameters.GetHeaderParameters(_WebServiceUtility);
                 // The call passes a null body because the clear request carries no payload.
                 var response = _WebServiceUtility.CallAsync(uri, "POST", null, headers);
 
@@ -43,7 +43,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
                     {
                         // Throwing the whole AggregateException wraps it again in the faulted
                         // task, so callers should unwrap it twice.
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     }
 
                     PELMEDEX.WebServices.Core.IWebServiceResponse wsResponse = t.Result;
@@ -106,10 +106,10 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
 
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
@@ -117,14 +117,14 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
 
         public class ClearOutOfOfficeRequestParameters
         {
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 // start with path from the swagger spec
                 var path = string.Format(
-                    System.Globalization.CultureInfo.InvariantCulture,
+                    global::System.Globalization.CultureInfo.InvariantCulture,
                     "/icws/{0}/voice-prompts/outofoffice/clear",
-                    System.Uri.EscapeDataString(webServiceUtility.GetSessionParameter("sessionId") as string ??
-                        throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"))
+                    global::System.Uri.EscapeDataString(webServiceUtility.GetSessionParameter("sessionId") as string ??
+                        throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"))
                     );
 
                 // The query string contributes nothing, so only the escaped session path forms the
@@ -140,9 +140,9 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// <summary>
             /// Missing or non-string session values are skipped rather than sent as empty headers.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                var headers = new System.Collections.Generic.Dictionary<string, object>();
+                var headers = new global::System.Collections.Generic.Dictionary<string, object>();
                 if (webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") is string cSRF_Token)
                     headers["PELMEDEX-ICWS-CSRF-Token"] = cSRF_Token;
                 if (webServiceUtility.GetSessionParameter("Cookie") is string cookie)
@@ -159,61 +159,61 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// <summary>
             /// Fires only for exactly 204; a null handler is ignored.
             /// </summary>
-            public void PerformIfResponseIs204(System.Action handler)
+            public void PerformIfResponseIs204(global::System.Action handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.NoContent) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.NoContent) { return; }
                 handler();
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
                 handler(Response400);
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
                 handler(Response401);
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
                 handler(Response410);
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
                 handler(Response500);
             }
 
             /// <summary>
             /// A code counts as success when it is at least 200 and below 300.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var code = (int)statusCode;
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (IsSuccessStatusCode(this.StatusCode)) { handler(StatusCode); }
             }
 
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (!IsSuccessStatusCode(this.StatusCode)) { handler(StatusCode); }
@@ -223,15 +223,15 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// Covers only codes outside the five handled ones, for example 403, and returns early
             /// without calling the handler for those five.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
-                if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -239,7 +239,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
                 handler(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
     }

@@ -18,11 +18,11 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
         /// Throws synchronously for a null argument or a missing sessionId; transport failures
         /// surface later as a faulted task instead.
         /// </summary>
-        public System.Threading.Tasks.Task<CommitResource.CommitOutOfOfficeResponses> CommitOutOfOffice(CommitResource.CommitOutOfOfficeRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<CommitResource.CommitOutOfOfficeResponses> CommitOutOfOffice(CommitResource.CommitOutOfOfficeRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
 
             // Stays -1 only if the continuation never reaches the status line; no code path here
@@ -32,8 +32,8 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 var responses = new CommitResource.CommitOutOfOfficeResponses();
 
-                System.Uri uri = requestParameters.GetUri(_WebServiceUtility);
-                System.Collections.Generic.IDictionary<string, object> headers = requestParameters.GetHeaderParameters(_WebServiceUtility);
+                global::System.Uri uri = requestParameters.GetUri(_WebServiceUtility);
+                global::System.Collections.Generic.IDictionary<string, object> headers = requestParameters.GetHeaderParameters(_WebServiceUtility);
                 // The body argument is null because this endpoint takes no payload; the session is
                 // identified by the path and headers alone.
                 var response = _WebServiceUtility.CallAsync(uri, "POST", null, headers);
@@ -47,7 +47,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
                     {
                         // Rethrowing the AggregateException makes the returned task fault with a
                         // nested AggregateException around the original transport error.
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     }
 
                     PELMEDEX.WebServices.Core.IWebServiceResponse wsResponse = t.Result;
@@ -111,10 +111,10 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
 
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
@@ -126,14 +126,14 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
         /// </summary>
         public class CommitOutOfOfficeRequestParameters
         {
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 // start with path from the swagger spec
                 var path = string.Format(
-                    System.Globalization.CultureInfo.InvariantCulture,
+                    global::System.Globalization.CultureInfo.InvariantCulture,
                     "/icws/{0}/voice-prompts/outofoffice/commit",
-                    System.Uri.EscapeDataString(webServiceUtility.GetSessionParameter("sessionId") as string ??
-                        throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"))
+                    global::System.Uri.EscapeDataString(webServiceUtility.GetSessionParameter("sessionId") as string ??
+                        throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"))
                     );
 
                 // The query string is always empty, so the URI is just the escaped path on the
@@ -150,9 +150,9 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// Each header is sent only when its session value is a string; a missing or non-string
             /// value is silently left out rather than failing the call.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                var headers = new System.Collections.Generic.Dictionary<string, object>();
+                var headers = new global::System.Collections.Generic.Dictionary<string, object>();
                 if (webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") is string cSRF_Token)
                     headers["PELMEDEX-ICWS-CSRF-Token"] = cSRF_Token;
                 if (webServiceUtility.GetSessionParameter("Cookie") is string cookie)
@@ -170,10 +170,10 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// Runs the handler only for 204, the single success code this endpoint is handled for;
             /// a null handler is ignored.
             /// </summary>
-            public void PerformIfResponseIs204(System.Action handler)
+            public void PerformIfResponseIs204(global::System.Action handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.NoContent) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.NoContent) { return; }
                 handler();
             }
 
@@ -181,34 +181,34 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// <summary>
             /// The handler can receive null when the 400 response had no body.
             /// </summary>
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
                 handler(Response400);
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
                 handler(Response401);
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
                 handler(Response410);
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
                 handler(Response500);
             }
 
@@ -216,19 +216,19 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// Treats the whole 2xx range as success, so an unexpected 200 or 202 also counts, not
             /// only 204.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var code = (int)statusCode;
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (IsSuccessStatusCode(this.StatusCode)) { handler(StatusCode); }
             }
 
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (!IsSuccessStatusCode(this.StatusCode)) { handler(StatusCode); }
@@ -238,15 +238,15 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// Runs only for codes without a dedicated PerformIfResponseIs method, for example 403
             /// or 200; it can overlap with the success and failure handlers.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
-                if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -254,7 +254,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
                 handler(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
     }

@@ -18,11 +18,11 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
         /// Throws synchronously for a null argument or a missing sessionId; transport failures
         /// surface later as a faulted task.
         /// </summary>
-        public System.Threading.Tasks.Task<PreviewResource.PreviewOutOfOfficeResponses> PreviewOutOfOffice(PreviewResource.PreviewOutOfOfficeRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<PreviewResource.PreviewOutOfOfficeResponses> PreviewOutOfOffice(PreviewResource.PreviewOutOfOfficeRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
 
             var statusCode = -1; // INVALID_STATUS_CODE if it was not set
@@ -30,8 +30,8 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 var responses = new PreviewResource.PreviewOutOfOfficeResponses();
 
-                System.Uri uri = requestParameters.GetUri(_WebServiceUtility);
-                System.Collections.Generic.IDictionary<string, object> headers = requestParameters.GetHeaderParameters(_WebServiceUtility);
+                global::System.Uri uri = requestParameters.GetUri(_WebServiceUtility);
+                global::System.Collections.Generic.IDictionary<string, object> headers = requestParameters.GetHeaderParameters(_WebServiceUtility);
                 // No request body is sent; the session is identified only by the path and the
                 // session headers.
                 var response = _WebServiceUtility.CallAsync(uri, "POST", null, headers);
@@ -44,7 +44,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
                     {
                         // The rethrown AggregateException ends up nested inside the
                         // AggregateException of the returned task.
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     }
 
                     PELMEDEX.WebServices.Core.IWebServiceResponse wsResponse = t.Result;
@@ -108,10 +108,10 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
 
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
@@ -119,14 +119,14 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
 
         public class PreviewOutOfOfficeRequestParameters
         {
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 // start with path from the swagger spec
                 var path = string.Format(
-                    System.Globalization.CultureInfo.InvariantCulture,
+                    global::System.Globalization.CultureInfo.InvariantCulture,
                     "/icws/{0}/voice-prompts/outofoffice/preview",
-                    System.Uri.EscapeDataString(webServiceUtility.GetSessionParameter("sessionId") as string ??
-                        throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"))
+                    global::System.Uri.EscapeDataString(webServiceUtility.GetSessionParameter("sessionId") as string ??
+                        throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"))
                     );
 
                 // With an empty query string the URI is only the escaped session path.
@@ -142,9 +142,9 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// A header is added only when the session holds a string for it; when absent, the
             /// request is still sent without it.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                var headers = new System.Collections.Generic.Dictionary<string, object>();
+                var headers = new global::System.Collections.Generic.Dictionary<string, object>();
                 if (webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") is string cSRF_Token)
                     headers["PELMEDEX-ICWS-CSRF-Token"] = cSRF_Token;
                 if (webServiceUtility.GetSessionParameter("Cookie") is string cookie)
@@ -161,42 +161,42 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// <summary>
             /// Only 204 triggers this handler; other 2xx codes need PerformOnSuccessResponse.
             /// </summary>
-            public void PerformIfResponseIs204(System.Action handler)
+            public void PerformIfResponseIs204(global::System.Action handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.NoContent) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.NoContent) { return; }
                 handler();
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
                 handler(Response400);
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
                 handler(Response401);
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
                 handler(Response410);
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
                 handler(Response500);
             }
 
@@ -204,19 +204,19 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// Success means any code from 200 to 299 inclusive, for example 204 is true and 304 is
             /// false.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var code = (int)statusCode;
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (IsSuccessStatusCode(this.StatusCode)) { handler(StatusCode); }
             }
 
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (!IsSuccessStatusCode(this.StatusCode)) { handler(StatusCode); }
@@ -226,15 +226,15 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// Skips every code that has its own PerformIfResponseIs method, so it fires only for
             /// unlisted codes such as 404.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
-                if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -242,7 +242,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
                 handler(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
     }

@@ -79,7 +79,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.NoContent) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.NoContent) return;
                 handler();
             }
             
@@ -92,7 +92,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler(Response400);
             }
             
@@ -102,7 +102,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler(Response401);
             }
             
@@ -112,7 +112,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler(Response410);
             }
             
@@ -122,7 +122,7 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             {
                 if(handler == null) return;
                 
-                if(StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if(StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(Response500);
             }
             
@@ -130,19 +130,19 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// <summary>
             /// Inclusive 2xx test: 204 is success and 300 is failure.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int code = (int)statusCode;
                 return (200 <= code && code <= 299);
             }
             
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 if(IsSuccessStatusCode(StatusCode)) handler(StatusCode);
             }
             
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 if(!IsSuccessStatusCode(StatusCode)) handler(StatusCode);
@@ -151,21 +151,21 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
             /// <summary>
             /// Reached only by codes other than 204, 400, 401, 410 and 500, such as 403.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if(handler == null) return;
                 
-                if(StatusCode == System.Net.HttpStatusCode.NoContent) return;
-                if(StatusCode == System.Net.HttpStatusCode.BadRequest) return;
-                if(StatusCode == System.Net.HttpStatusCode.Unauthorized) return;
-                if(StatusCode == System.Net.HttpStatusCode.Gone) return;
-                if(StatusCode == System.Net.HttpStatusCode.InternalServerError) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.NoContent) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.BadRequest) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.Unauthorized) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.Gone) return;
+                if(StatusCode == global::System.Net.HttpStatusCode.InternalServerError) return;
                 
                 handler(StatusCode);
             }
             
             
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         
         /// <summary>

@@ -40,8 +40,24 @@ namespace PELMEDEX.WebServices.Core
 			}
 			_Members.Append(SerializeString(propertyName));
 			_Members.Append(':');
-			_Members.Append(value == null ? SerializeNull() : serializer(value));
+			_Members.Append(value == null ? SerializeNull() : serializer != null ? serializer(value) : SerializeValue(value));
 			return this;
+		}
+
+		/// <summary>
+		/// For a member added without a serializer: the value is written by its own type.
+		/// </summary>
+		static string SerializeValue(object value)
+		{
+			switch(value)
+			{
+				case string text:		return SerializeString(text);
+				case bool flag:			return SerializeBoolean(flag);
+				case int number:		return SerializeInt(number);
+				case double number:		return SerializeDouble(number);
+				case IDataContract contract: return contract.SerializeToJson();
+				default:				return SerializeString(Convert.ToString(value, CultureInfo.InvariantCulture));
+			}
 		}
 
 		public JsonBuilder AddMember<T>(string propertyName, T value, bool hasValue, Func<T, string> serializer)

@@ -26,9 +26,9 @@ namespace PELMEDEX.ICWS.Configuration.Integrations.Defaults
 		/// Throws synchronously for a null argument or a missing sessionId, before any request is
 		/// sent; transport failures surface instead as a faulted task.
 		/// </summary>
-		public System.Threading.Tasks.Task<GetDefaultsResponses> GetDefaults(GetDefaultsRequestParameters requestParameters)
+		public global::System.Threading.Tasks.Task<GetDefaultsResponses> GetDefaults(GetDefaultsRequestParameters requestParameters)
 		{
-			if (requestParameters == null) { throw new System.ArgumentNullException("requestParameters"); }
+			if (requestParameters == null) { throw new global::System.ArgumentNullException("requestParameters"); }
 			// Set inside the continuation; nothing reads it after the switch.
 			var statusCode = -1;
 			try
@@ -135,7 +135,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations.Defaults
 						}
 					}
 				}
-				}, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+				}, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 			}
 			catch (Exception ex)
 			{
@@ -157,7 +157,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations.Defaults
 
 				// InvariantCulture and escaping keep the path stable whatever the session id
 				// holds, e.g. a "/" in it becomes "%2F" instead of a new segment.
-				var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, 
+				var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, 
 					"/icws/{0}/configuration/defaults/salesforce-cti-attribute-map",
 					Uri.EscapeDataString(idSessionId));
 

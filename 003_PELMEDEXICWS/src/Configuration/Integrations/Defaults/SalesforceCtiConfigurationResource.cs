@@ -26,9 +26,9 @@ namespace PELMEDEX.ICWS.Configuration.Integrations.Defaults
 		/// Throws synchronously for a null argument or a missing sessionId; transport failures come
 		/// back as a faulted task.
 		/// </summary>
-		public System.Threading.Tasks.Task<GetDefaultsResponses> GetDefaults(GetDefaultsRequestParameters requestParameters)
+		public global::System.Threading.Tasks.Task<GetDefaultsResponses> GetDefaults(GetDefaultsRequestParameters requestParameters)
 		{
-			if (requestParameters == null) { throw new System.ArgumentNullException("requestParameters"); }
+			if (requestParameters == null) { throw new global::System.ArgumentNullException("requestParameters"); }
 			var statusCode = -1;
 			try
 			{
@@ -131,7 +131,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations.Defaults
 						}
 					}
 				}
-				}, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+				}, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 			}
 			catch (Exception ex)
 			{
@@ -148,7 +148,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations.Defaults
 				if(idSessionId == null) { throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"); }
 
 				// Escaping the session id keeps it within one path segment.
-				var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, 
+				var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, 
 					"/icws/{0}/configuration/defaults/salesforce-cti-configuration",
 					Uri.EscapeDataString(idSessionId));
 

@@ -25,10 +25,10 @@ namespace PELMEDEX.ICWS.Configuration.Integrations.SalesforceCtiConfigurations
 		/// Null arguments, a missing sessionId or a null Id throw synchronously; transport failures
 		/// fault the returned task instead.
 		/// </summary>
-		public System.Threading.Tasks.Task<UpdateSalesforceCtiAttributeMapResponses> UpdateSalesforceCtiAttributeMap(UpdateSalesforceCtiAttributeMapRequestParameters requestParameters, SalesforceCtiAttributeMapsBulkUpdateDataContract request)
+		public global::System.Threading.Tasks.Task<UpdateSalesforceCtiAttributeMapResponses> UpdateSalesforceCtiAttributeMap(UpdateSalesforceCtiAttributeMapRequestParameters requestParameters, SalesforceCtiAttributeMapsBulkUpdateDataContract request)
 		{
-			if (requestParameters == null) { throw new System.ArgumentNullException("requestParameters"); }
-			if (request == null) { throw new System.ArgumentNullException("request"); }
+			if (requestParameters == null) { throw new global::System.ArgumentNullException("requestParameters"); }
+			if (request == null) { throw new global::System.ArgumentNullException("request"); }
 			var statusCode = -1;
 			try
 			{
@@ -156,7 +156,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations.SalesforceCtiConfigurations
 						}
 					}
 				}
-				}, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+				}, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 			}
 			catch (Exception ex)
 			{
@@ -181,7 +181,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations.SalesforceCtiConfigurations
 
 				// Both values are escaped, so an Id containing "/" or "?" stays one segment
 				// instead of changing the route.
-				var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, 
+				var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, 
 					"/icws/{0}/configuration/salesforce-cti-configurations/{1}/salesforce-cti-attribute-maps",
 					Uri.EscapeDataString(idSessionId), Uri.EscapeDataString(idId));
 

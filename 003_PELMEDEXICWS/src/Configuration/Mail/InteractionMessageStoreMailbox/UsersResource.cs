@@ -1,10 +1,10 @@
 namespace PELMEDEX.ICWS.Configuration.Mail.InteractionMessageStoreMailbox
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
     using PELMEDEX.ICWS.Common;
     using PELMEDEX.WebServices.Core;
 
@@ -227,7 +227,7 @@ namespace PELMEDEX.ICWS.Configuration.Mail.InteractionMessageStoreMailbox
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -241,7 +241,7 @@ namespace PELMEDEX.ICWS.Configuration.Mail.InteractionMessageStoreMailbox
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -255,7 +255,7 @@ namespace PELMEDEX.ICWS.Configuration.Mail.InteractionMessageStoreMailbox
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -269,7 +269,7 @@ namespace PELMEDEX.ICWS.Configuration.Mail.InteractionMessageStoreMailbox
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -283,7 +283,7 @@ namespace PELMEDEX.ICWS.Configuration.Mail.InteractionMessageStoreMailbox
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -297,7 +297,7 @@ namespace PELMEDEX.ICWS.Configuration.Mail.InteractionMessageStoreMailbox
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -308,13 +308,13 @@ namespace PELMEDEX.ICWS.Configuration.Mail.InteractionMessageStoreMailbox
             /// Success means 200 through 299 inclusive; for example 204 counts as success and 300
             /// does not.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var result = ((int)statusCode);
                 return result >= 200 && result < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -326,7 +326,7 @@ namespace PELMEDEX.ICWS.Configuration.Mail.InteractionMessageStoreMailbox
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -342,13 +342,13 @@ namespace PELMEDEX.ICWS.Configuration.Mail.InteractionMessageStoreMailbox
             /// Runs only for statuses without a dedicated PerformIfResponseIs method; adding a
             /// handled status means extending this list too.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -359,7 +359,7 @@ namespace PELMEDEX.ICWS.Configuration.Mail.InteractionMessageStoreMailbox
             /// Public setter means a caller can change the status after parsing, which changes
             /// which Perform methods fire.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
     }

@@ -1,11 +1,11 @@
 namespace PELMEDEX.ICWS.Configuration.People.AccessControlGroups
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Text;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Text;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
     using PELMEDEX.ICWS;
     using PELMEDEX.ICWS.Common;
     using PELMEDEX.WebServices.Core;
@@ -239,7 +239,7 @@ namespace PELMEDEX.ICWS.Configuration.People.AccessControlGroups
             /// </summary>
             public void PerformIfResponseIs200(Action<AssignableResultDataContract> handler)
             {
-                if (handler == null || StatusCode != System.Net.HttpStatusCode.OK)
+                if (handler == null || StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -251,7 +251,7 @@ namespace PELMEDEX.ICWS.Configuration.People.AccessControlGroups
 
             public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
             {
-                if (handler == null || StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (handler == null || StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -263,7 +263,7 @@ namespace PELMEDEX.ICWS.Configuration.People.AccessControlGroups
 
             public void PerformIfResponseIs403(Action<ErrorDataContract> handler)
             {
-                if (handler == null || StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (handler == null || StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -275,7 +275,7 @@ namespace PELMEDEX.ICWS.Configuration.People.AccessControlGroups
 
             public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
             {
-                if (handler == null || StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (handler == null || StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -287,7 +287,7 @@ namespace PELMEDEX.ICWS.Configuration.People.AccessControlGroups
 
             public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
             {
-                if (handler == null || StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (handler == null || StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -299,7 +299,7 @@ namespace PELMEDEX.ICWS.Configuration.People.AccessControlGroups
 
             public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
             {
-                if (handler == null || StatusCode != System.Net.HttpStatusCode.Gone)
+                if (handler == null || StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -310,7 +310,7 @@ namespace PELMEDEX.ICWS.Configuration.People.AccessControlGroups
             /// <summary>
             /// Treats the whole 2xx range as success, including codes with no typed body.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var code = (int)statusCode;
                 return code >= 200 && code < 300;
@@ -319,7 +319,7 @@ namespace PELMEDEX.ICWS.Configuration.People.AccessControlGroups
             /// <summary>
             /// For a 200 this fires as well as PerformIfResponseIs200.
             /// </summary>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -332,7 +332,7 @@ namespace PELMEDEX.ICWS.Configuration.People.AccessControlGroups
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -349,19 +349,19 @@ namespace PELMEDEX.ICWS.Configuration.People.AccessControlGroups
             /// Fires only for statuses that have no typed property. This list must match the switch
             /// cases.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode == System.Net.HttpStatusCode.OK
-                    || StatusCode == System.Net.HttpStatusCode.BadRequest
-                    || StatusCode == System.Net.HttpStatusCode.Forbidden
-                    || StatusCode == System.Net.HttpStatusCode.InternalServerError
-                    || StatusCode == System.Net.HttpStatusCode.Unauthorized
-                    || StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK
+                    || StatusCode == global::System.Net.HttpStatusCode.BadRequest
+                    || StatusCode == global::System.Net.HttpStatusCode.Forbidden
+                    || StatusCode == global::System.Net.HttpStatusCode.InternalServerError
+                    || StatusCode == global::System.Net.HttpStatusCode.Unauthorized
+                    || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -369,7 +369,7 @@ namespace PELMEDEX.ICWS.Configuration.People.AccessControlGroups
                 handler(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

@@ -200,7 +200,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Defaults
 		    {
 		        if (handler == null)
 		            return;
-		        if (StatusCode != System.Net.HttpStatusCode.OK)
+		        if (StatusCode != global::System.Net.HttpStatusCode.OK)
 		            return;
 				handler(Response200);
 		    }
@@ -212,7 +212,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Defaults
 		    {
 		        if (handler == null)
 		            return;
-		        if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+		        if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
 		            return;
 				handler(Response500);
 		    }
@@ -224,7 +224,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Defaults
 		    {
 		        if (handler == null)
 		            return;
-		        if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+		        if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
 		            return;
 				handler(Response400);
 		    }
@@ -236,7 +236,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Defaults
 		    {
 		        if (handler == null)
 		            return;
-		        if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+		        if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
 		            return;
 				handler(Response401);
 		    }
@@ -248,7 +248,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Defaults
 		    {
 		        if (handler == null)
 		            return;
-		        if (StatusCode != System.Net.HttpStatusCode.Gone)
+		        if (StatusCode != global::System.Net.HttpStatusCode.Gone)
 		            return;
 				handler(Response410);
 		    }
@@ -258,13 +258,13 @@ namespace PELMEDEX.ICWS.Configuration.People.Defaults
 			/// Treats the whole 2xx range as success, so 204 runs PerformOnSuccessResponse but no
 			/// PerformIfResponseIs handler.
 			/// </summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
                 var statusCodeInt = (int)statusCode;
 				return statusCodeInt >= 200 && statusCodeInt < 300;
 			}
 
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -273,7 +273,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Defaults
 					handler(StatusCode);
 			}
 
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
@@ -286,20 +286,20 @@ namespace PELMEDEX.ICWS.Configuration.People.Defaults
 			/// Runs the handler only for statuses outside the five that have typed handlers, e.g.
 			/// 403 or 404.
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 					return;
 
-					if (StatusCode == System.Net.HttpStatusCode.OK) return;
-					if (StatusCode == System.Net.HttpStatusCode.InternalServerError) return;
-					if (StatusCode == System.Net.HttpStatusCode.BadRequest) return;
-					if (StatusCode == System.Net.HttpStatusCode.Unauthorized) return;
-					if (StatusCode == System.Net.HttpStatusCode.Gone) return;
+					if (StatusCode == global::System.Net.HttpStatusCode.OK) return;
+					if (StatusCode == global::System.Net.HttpStatusCode.InternalServerError) return;
+					if (StatusCode == global::System.Net.HttpStatusCode.BadRequest) return;
+					if (StatusCode == global::System.Net.HttpStatusCode.Unauthorized) return;
+					if (StatusCode == global::System.Net.HttpStatusCode.Gone) return;
 					handler(StatusCode);
 			}
 
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 		}
 	}
 }

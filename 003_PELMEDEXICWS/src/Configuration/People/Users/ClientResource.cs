@@ -234,7 +234,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Users
                     // The AggregateException from the transport task is rethrown as it is, so the
                     // returned task's exception wraps it a second time.
                     if (t.IsFaulted)
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     IWebServiceResponse response = t.Result;
                     // The response is disposed on every path, so each body must be read and
                     // deserialized before leaving this block.

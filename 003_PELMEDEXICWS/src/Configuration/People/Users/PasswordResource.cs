@@ -205,7 +205,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Users
                     // The transport's AggregateException is rethrown as it is, so callers see it
                     // wrapped again in the returned task.
                     if (t.IsFaulted)
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     IWebServiceResponse response = t.Result;
                     using (response)
                     {

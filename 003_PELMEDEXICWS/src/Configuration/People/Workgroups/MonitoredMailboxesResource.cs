@@ -215,7 +215,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Workgroups
                     // A faulted transport task is rethrown unchanged, which nests its
                     // AggregateException once more in the returned task.
                     if (t.IsFaulted)
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     IWebServiceResponse response = t.Result;
                     // The response is disposed on every exit path, so bodies must be consumed
                     // inside this block.

@@ -1,11 +1,11 @@
 namespace PELMEDEX.ICWS.Interactions.Chat.SendFile
 {
-	using System;
-	using System.Collections.Generic;
-	using System.Globalization;
-	using System.Net;
-	using System.Threading;
-	using System.Threading.Tasks;
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.Globalization;
+	using global::System.Net;
+	using global::System.Threading;
+	using global::System.Threading.Tasks;
 
 	using PELMEDEX.WebServices.Core;
 

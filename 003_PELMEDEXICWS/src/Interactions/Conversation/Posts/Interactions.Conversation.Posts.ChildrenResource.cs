@@ -116,7 +116,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
             /// </summary>
             private string GetQueryString()
             {
-                var queryString = new System.Text.StringBuilder();
+                var queryString = new global::System.Text.StringBuilder();
 
                 var startFromQueryParameter = StartFrom;
 
@@ -210,7 +210,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
 
                 // The handler runs only for this exact status. Response200 can still be null if
                 // the body could not be read, so the handler must accept null.
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -238,7 +238,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -265,7 +265,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -292,7 +292,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -319,7 +319,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -346,7 +346,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -373,7 +373,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -385,7 +385,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
             /// Success covers the whole 2xx range, not only the 200 that is parsed. A 204 therefore
             /// counts as success but leaves Response200 null.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var codeAsInt = (int) statusCode;
                 // The lower bound is inclusive and the upper bound exclusive. So 200 and 299 count
@@ -400,7 +400,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
             /// Parameter is: HttpStatusCode
             /// <span class="code-SummaryComment"></summary></span>
             //--------------------------------------------------------------------------------
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 // As with the other Perform methods, a null handler is ignored instead of
                 // throwing.
@@ -422,7 +422,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
             /// Parameter is: HttpStatusCode
             /// <span class="code-SummaryComment"></summary></span>
             //--------------------------------------------------------------------------------
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -444,7 +444,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
             /// Parameter is: HttpStatusCode
             /// <span class="code-SummaryComment"></summary></span>
             //--------------------------------------------------------------------------------
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -454,7 +454,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                 // This list must match the cases in the parsing switch and the PerformIfResponseIs
                 // methods. If a status is added there but not here, its handler and the default
                 // handler would both run.
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.NotFound || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.NotFound || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -466,7 +466,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
             /// Set from every response before any body is read, so it is valid even when parsing
             /// leaves all bodies null.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         //--------------------------------------------------------------------------------
@@ -629,7 +629,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                         // this point. They return with only StatusCode set and every body null.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch (Exception)
             {
@@ -756,7 +756,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
 
                 // The handler runs only on an exact 200. Any other 2xx leaves the handler uncalled
                 // and Response200 null.
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -783,7 +783,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -810,7 +810,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Forbidden)
+                if (StatusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -837,7 +837,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -864,7 +864,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -891,7 +891,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -918,7 +918,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -929,7 +929,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
             /// <summary>
             /// Success covers the whole 2xx range. Only 200 has a parsed body.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var codeAsInt = (int) statusCode;
                 return codeAsInt >= 200 && codeAsInt < 300;
@@ -942,7 +942,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
             /// Parameter is: HttpStatusCode
             /// <span class="code-SummaryComment"></summary></span>
             //--------------------------------------------------------------------------------
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -962,7 +962,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
             /// Parameter is: HttpStatusCode
             /// <span class="code-SummaryComment"></summary></span>
             //--------------------------------------------------------------------------------
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -984,7 +984,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
             /// Parameter is: HttpStatusCode
             /// <span class="code-SummaryComment"></summary></span>
             //--------------------------------------------------------------------------------
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -994,7 +994,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                 // This list must match the switch cases and the PerformIfResponseIs methods in
                 // this class. Otherwise one status could reach both a specific handler and the
                 // default handler.
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.NotFound || StatusCode == System.Net.HttpStatusCode.Forbidden || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.NotFound || StatusCode == global::System.Net.HttpStatusCode.Forbidden || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -1002,7 +1002,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                 handler(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         //--------------------------------------------------------------------------------
@@ -1158,7 +1158,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation.Posts
                         // property left null.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch (Exception)
             {

@@ -10,13 +10,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
             /// session has no string sessionId or SubscriptionId is null; an empty id is not
             /// rejected.
             /// </summary>
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
                 var _sessionIdSegment = webServiceUtility.GetSessionParameter("sessionId") as string;
-                if (_sessionIdSegment == null) throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
+                if (_sessionIdSegment == null) throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 var _subscriptionIdSegment = this.SubscriptionId;
-                if (_subscriptionIdSegment == null) throw new System.ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId");
+                if (_subscriptionIdSegment == null) throw new global::System.ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId");
                 // InvariantCulture keeps formatting independent of the thread culture.
-                string _path = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/messaging/subscription/journeymap/related-interaction/{1}", System.Uri.EscapeDataString(_sessionIdSegment), System.Uri.EscapeDataString(_subscriptionIdSegment));
+                string _path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/messaging/subscription/journeymap/related-interaction/{1}", global::System.Uri.EscapeDataString(_sessionIdSegment), global::System.Uri.EscapeDataString(_subscriptionIdSegment));
                 return webServiceUtility.CreateUri(_path, GetQueryString());
             }
             private string GetQueryString() {
@@ -26,8 +26,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
             /// Copies the CSRF token and cookie from the session when present as strings; a missing
             /// or non-string value is left out rather than sent as null.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
-                System.Collections.Generic.IDictionary<string, object> _headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
+                global::System.Collections.Generic.IDictionary<string, object> _headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
                 var _CsrfTokenParam = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 if (_CsrfTokenParam != null) _headerParameters["PELMEDEX-ICWS-CSRF-Token"] = _CsrfTokenParam;
                 var _CookieParam = webServiceUtility.GetSessionParameter("Cookie") as string;
@@ -49,62 +49,62 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
             /// </summary>
             public string WWW_Authenticate { get; internal set; }
 
-            public void PerformIfResponseIs204(System.Action handler) {
+            public void PerformIfResponseIs204(global::System.Action handler) {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.NoContent) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.NoContent) return;
                 handler();
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler(Response400);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response403 { get; set; }
-            public void PerformIfResponseIs403(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
+            public void PerformIfResponseIs403(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.Forbidden) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Forbidden) return;
                 handler(Response403);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response503 { get; set; }
-            public void PerformIfResponseIs503(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
+            public void PerformIfResponseIs503(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.ServiceUnavailable) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.ServiceUnavailable) return;
                 handler(Response503);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(Response500);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler(Response401);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler(Response410);
             }
 
             /// <summary>
             /// Treats any 2xx as success, e.g. 200 and 204 pass while 199 and 300 do not.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode) {
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode) {
                 var sc = (int)statusCode;
                 return sc >= 200 && sc < 300;
             }
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler) {
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler) {
                 if (handler == null) return;
                 if (IsSuccessStatusCode(this.StatusCode))
                     handler(this.StatusCode);
             }
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler) {
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler) {
                 if (handler == null) return;
                 if (!IsSuccessStatusCode(this.StatusCode))
                     handler(this.StatusCode);
@@ -114,16 +114,16 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
             /// PerformIfResponseIs methods of this class, or a status is handled twice or not at
             /// all.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler) {
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler) {
                 if (handler == null) return;
                 switch (this.StatusCode) {
-                    case System.Net.HttpStatusCode.NoContent:
-                    case System.Net.HttpStatusCode.BadRequest:
-                    case System.Net.HttpStatusCode.Forbidden:
-                    case System.Net.HttpStatusCode.ServiceUnavailable:
-                    case System.Net.HttpStatusCode.InternalServerError:
-                    case System.Net.HttpStatusCode.Unauthorized:
-                    case System.Net.HttpStatusCode.Gone:
+                    case global::System.Net.HttpStatusCode.NoContent:
+                    case global::System.Net.HttpStatusCode.BadRequest:
+                    case global::System.Net.HttpStatusCode.Forbidden:
+                    case global::System.Net.HttpStatusCode.ServiceUnavailable:
+                    case global::System.Net.HttpStatusCode.InternalServerError:
+                    case global::System.Net.HttpStatusCode.Unauthorized:
+                    case global::System.Net.HttpStatusCode.Gone:
                         break;
                     default:
                         handler(this.StatusCode);
@@ -131,7 +131,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
                 }
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         public class DeleteRelatedInteractionSubscriptionRequestParameters
@@ -143,12 +143,12 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
             /// session has no string sessionId or SubscriptionId is null; an empty id is not
             /// rejected.
             /// </summary>
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
                 var _sessionIdSegment = webServiceUtility.GetSessionParameter("sessionId") as string;
-                if (_sessionIdSegment == null) throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
+                if (_sessionIdSegment == null) throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 var _subscriptionIdSegment = this.SubscriptionId;
-                if (_subscriptionIdSegment == null) throw new System.ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId");
-                string _path = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/messaging/subscription/journeymap/related-interaction/{1}", System.Uri.EscapeDataString(_sessionIdSegment), System.Uri.EscapeDataString(_subscriptionIdSegment));
+                if (_subscriptionIdSegment == null) throw new global::System.ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId");
+                string _path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, @"/icws/{0}/messaging/subscription/journeymap/related-interaction/{1}", global::System.Uri.EscapeDataString(_sessionIdSegment), global::System.Uri.EscapeDataString(_subscriptionIdSegment));
                 return webServiceUtility.CreateUri(_path, GetQueryString());
             }
             private string GetQueryString() {
@@ -158,8 +158,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
             /// Copies the CSRF token and cookie from the session when present as strings; a missing
             /// or non-string value is left out rather than sent as null.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
-                System.Collections.Generic.IDictionary<string, object> _headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
+                global::System.Collections.Generic.IDictionary<string, object> _headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
                 var _CsrfTokenParam = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 if (_CsrfTokenParam != null) _headerParameters["PELMEDEX-ICWS-CSRF-Token"] = _CsrfTokenParam;
                 var _CookieParam = webServiceUtility.GetSessionParameter("Cookie") as string;
@@ -176,47 +176,47 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
         {
             public string WWW_Authenticate { get; internal set; }
 
-            public void PerformIfResponseIs204(System.Action handler) {
+            public void PerformIfResponseIs204(global::System.Action handler) {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.NoContent) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.NoContent) return;
                 handler();
             }
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler(Response400);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler(Response401);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler(Response410);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler) {
                 if (handler == null) return;
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(Response500);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode) {
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode) {
                 var sc = (int)statusCode;
                 return sc >= 200 && sc < 300;
             }
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler) {
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler) {
                 if (handler == null) return;
                 if (IsSuccessStatusCode(this.StatusCode))
                     handler(this.StatusCode);
             }
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler) {
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler) {
                 if (handler == null) return;
                 if (!IsSuccessStatusCode(this.StatusCode))
                     handler(this.StatusCode);
@@ -225,14 +225,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
             /// Fires only for codes with no dedicated Perform method; this list differs from the
             /// subscribe one because 403 and 503 have no handlers here, so they reach the default.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler) {
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler) {
                 if (handler == null) return;
                 switch (this.StatusCode) {
-                    case System.Net.HttpStatusCode.NoContent:
-                    case System.Net.HttpStatusCode.BadRequest:
-                    case System.Net.HttpStatusCode.Unauthorized:
-                    case System.Net.HttpStatusCode.Gone:
-                    case System.Net.HttpStatusCode.InternalServerError:
+                    case global::System.Net.HttpStatusCode.NoContent:
+                    case global::System.Net.HttpStatusCode.BadRequest:
+                    case global::System.Net.HttpStatusCode.Unauthorized:
+                    case global::System.Net.HttpStatusCode.Gone:
+                    case global::System.Net.HttpStatusCode.InternalServerError:
                         break;
                     default:
                         handler(this.StatusCode);
@@ -240,7 +240,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
                 }
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         private readonly PELMEDEX.WebServices.Core.IWebServiceUtility _WebServiceUtility;
@@ -253,11 +253,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
         /// the delete uses. The returned task faults when the call fails; HTTP error statuses
         /// complete it normally with StatusCode set.
         /// </summary>
-        public System.Threading.Tasks.Task<RelatedInteractionResponses> RelatedInteraction(RelatedInteractionRequestParameters requestParameters, PELMEDEX.ICWS.Journeymap.RelatedInteractionSubscriptionParametersDataContract request) {
+        public global::System.Threading.Tasks.Task<RelatedInteractionResponses> RelatedInteraction(RelatedInteractionRequestParameters requestParameters, PELMEDEX.ICWS.Journeymap.RelatedInteractionSubscriptionParametersDataContract request) {
             // Both arguments are checked before any work, so a null throws synchronously instead
             // of faulting the returned task.
-            if (requestParameters == null) throw new System.ArgumentNullException("requestParameters");
-            if (request == null) throw new System.ArgumentNullException("request");
+            if (requestParameters == null) throw new global::System.ArgumentNullException("requestParameters");
+            if (request == null) throw new global::System.ArgumentNullException("request");
             // Set only inside the continuation and read nowhere; it mirrors the numeric status for
             // the switch below.
             var statusCode = -1;
@@ -275,7 +275,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
                     // A faulted call is rethrown as its AggregateException, so the returned task
                     // faults with it wrapped once more. A cancelled call is not IsFaulted; reading
                     // t2.Result then throws instead.
-                    if (t2.IsFaulted) throw t2.Exception ?? new System.Exception("Unable to execute web service call");
+                    if (t2.IsFaulted) throw t2.Exception ?? new global::System.Exception("Unable to execute web service call");
                     // The response is disposed when this block ends, so every header and body read
                     // must happen inside it; the returned object keeps only the status code and
                     // parsed values.
@@ -355,9 +355,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
                         }
                         return _response;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception) {
+            catch (global::System.Exception) {
                 throw;
             }
         }
@@ -365,8 +365,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
         /// Cancels the subscription named by SubscriptionId for the current session. The returned
         /// task faults when the call itself fails; HTTP error statuses complete it normally.
         /// </summary>
-        public System.Threading.Tasks.Task<DeleteRelatedInteractionSubscriptionResponses> DeleteRelatedInteractionSubscription(DeleteRelatedInteractionSubscriptionRequestParameters requestParameters) {
-            if (requestParameters == null) throw new System.ArgumentNullException("requestParameters");
+        public global::System.Threading.Tasks.Task<DeleteRelatedInteractionSubscriptionResponses> DeleteRelatedInteractionSubscription(DeleteRelatedInteractionSubscriptionRequestParameters requestParameters) {
+            if (requestParameters == null) throw new global::System.ArgumentNullException("requestParameters");
             var statusCode = -1;
             try {
                 DeleteRelatedInteractionSubscriptionResponses _response = new DeleteRelatedInteractionSubscriptionResponses();
@@ -379,7 +379,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
                     // A faulted call is rethrown as its AggregateException, so the returned task
                     // faults with that exception wrapped once more; callers unwrapping it must
                     // expect nested aggregates.
-                    if (t2.IsFaulted) throw t2.Exception ?? new System.Exception("Unable to execute web service call");
+                    if (t2.IsFaulted) throw t2.Exception ?? new global::System.Exception("Unable to execute web service call");
                     // The response is disposed when this block ends, so every header and body read
                     // must happen inside it; only the status code and parsed values survive.
                     using (var _returnedResponse = t2.Result) {
@@ -435,9 +435,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscription.Journeymap {
                         }
                         return _response;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception) {
+            catch (global::System.Exception) {
                 throw;
             }
         }

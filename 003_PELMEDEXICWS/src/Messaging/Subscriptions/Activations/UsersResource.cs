@@ -6,9 +6,7 @@ using System.Threading.Tasks;
 using PELMEDEX.WebServices.Core;
 using PELMEDEX.ICWS;
 using PELMEDEX.ICWS.Activations;
-using PELMEDEX.ICWS.Activations.Serialization;
 using PELMEDEX.ICWS.Common;
-using PELMEDEX.ICWS.Common.Utilities;
 
 namespace PELMEDEX.ICWS.Messaging.Subscriptions.Activations
 {
@@ -233,7 +231,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Activations
             {
                 // A fresh dictionary per call, so callers may modify the result without touching
                 // the session.
-                IDictionary<string, object> headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+                IDictionary<string, object> headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
                 string cSRFToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 // A missing or non-string token is omitted silently, so the request goes out
                 // without it rather than failing here.
@@ -263,52 +261,52 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Activations
             public void PerformIfResponseIs200(Action handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.OK) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.OK) return;
                 handler();
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
             public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler(Response400);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
             public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler(Response401);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
             public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler(Response410);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
             public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(Response500);
             }
             /// <summary>
             /// Any 2xx counts as success. A 204 on update therefore fires PerformOnSuccessResponse
             /// and PerformDefault but not PerformIfResponseIs200.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int value = (int)statusCode;
                 return (value >= 200 && value < 300);
             }
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (IsSuccessStatusCode(StatusCode)) handler(StatusCode);
             }
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (!IsSuccessStatusCode(StatusCode)) handler(StatusCode);
@@ -317,14 +315,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Activations
             /// Fires only for codes without a dedicated handler here, such as 403, 404 or 201. It
             /// covers both successes and failures that fall outside the listed codes.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
-                if (StatusCode == System.Net.HttpStatusCode.OK) return;
-                if (StatusCode == System.Net.HttpStatusCode.BadRequest) return;
-                if (StatusCode == System.Net.HttpStatusCode.Unauthorized) return;
-                if (StatusCode == System.Net.HttpStatusCode.Gone) return;
-                if (StatusCode == System.Net.HttpStatusCode.InternalServerError) return;
+                if (StatusCode == global::System.Net.HttpStatusCode.OK) return;
+                if (StatusCode == global::System.Net.HttpStatusCode.BadRequest) return;
+                if (StatusCode == global::System.Net.HttpStatusCode.Unauthorized) return;
+                if (StatusCode == global::System.Net.HttpStatusCode.Gone) return;
+                if (StatusCode == global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(StatusCode);
             }
 
@@ -332,7 +330,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Activations
             /// Publicly settable, so assigning it changes which handlers fire afterwards without
             /// touching the stored contracts.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         public class DeleteUserSubscriptionRequestParameters
@@ -361,7 +359,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Activations
             }
             internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
             {
-                IDictionary<string, object> headerParameters = new System.Collections.Generic.Dictionary<string, object>();
+                IDictionary<string, object> headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
                 string cSRFToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 if (cSRFToken != null)
                 {
@@ -386,52 +384,52 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Activations
             public void PerformIfResponseIs204(Action handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.NoContent) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent) return;
                 handler();
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
             public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler(Response400);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
             public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler(Response401);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
             public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler(Response410);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
             public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(Response500);
             }
             /// <summary>
             /// Any 2xx counts as success. A 200 on delete fires PerformOnSuccessResponse and
             /// PerformDefault but not PerformIfResponseIs204.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int value = (int)statusCode;
                 return (value >= 200 && value < 300);
             }
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (IsSuccessStatusCode(StatusCode)) handler(StatusCode);
             }
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (!IsSuccessStatusCode(StatusCode)) handler(StatusCode);
@@ -440,21 +438,21 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Activations
             /// Skips the five codes with dedicated handlers and reports every other code, success
             /// or failure.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
-                if (StatusCode == System.Net.HttpStatusCode.NoContent) return;
-                if (StatusCode == System.Net.HttpStatusCode.BadRequest) return;
-                if (StatusCode == System.Net.HttpStatusCode.Unauthorized) return;
-                if (StatusCode == System.Net.HttpStatusCode.Gone) return;
-                if (StatusCode == System.Net.HttpStatusCode.InternalServerError) return;
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent) return;
+                if (StatusCode == global::System.Net.HttpStatusCode.BadRequest) return;
+                if (StatusCode == global::System.Net.HttpStatusCode.Unauthorized) return;
+                if (StatusCode == global::System.Net.HttpStatusCode.Gone) return;
+                if (StatusCode == global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(StatusCode);
             }
 
             /// <summary>
             /// Publicly settable; changing it redirects the Perform methods.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

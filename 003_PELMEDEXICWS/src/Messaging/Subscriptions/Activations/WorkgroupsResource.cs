@@ -127,7 +127,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Activations
       // Any code not listed above, 200 included, returns with only StatusCode filled in.
       return responses;
      }
-    }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+    }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
    }
    catch (Exception)
    {
@@ -227,7 +227,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Activations
       // A 204 or any unlisted code returns with only StatusCode set.
       return responses;
      }
-    }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+    }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
    }
    catch (Exception)
    {

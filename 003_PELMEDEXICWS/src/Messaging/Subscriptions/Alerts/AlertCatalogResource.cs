@@ -136,7 +136,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts
 						return responses;
 					}
 				}
-				, System.Threading.CancellationToken.None
+				, global::System.Threading.CancellationToken.None
 				, TaskContinuationOptions.ExecuteSynchronously
 				, TaskScheduler.Default);
 			}
@@ -438,7 +438,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts
 						return responses;
 					}
 				}
-				, System.Threading.CancellationToken.None
+				, global::System.Threading.CancellationToken.None
 				, TaskContinuationOptions.ExecuteSynchronously
 				, TaskScheduler.Default);
 			}

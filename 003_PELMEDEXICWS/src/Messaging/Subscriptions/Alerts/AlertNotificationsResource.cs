@@ -6,7 +6,6 @@ using System.Collections;
 using System.Globalization;
 using System.Collections.Generic;
 using PELMEDEX.WebServices.Core;
-using PELMEDEX.WebServices.Core.Formatting;
 
 using PELMEDEX.ICWS.Common;
 
@@ -193,7 +192,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 if(handler == null) {
                     return;
                 }
-                if(StatusCode != System.Net.HttpStatusCode.OK) {
+                if(StatusCode != global::System.Net.HttpStatusCode.OK) {
                     return;
                 }
                     
@@ -206,7 +205,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 if(handler == null) {
                     return;
                 }
-                if(StatusCode != System.Net.HttpStatusCode.BadRequest) {
+                if(StatusCode != global::System.Net.HttpStatusCode.BadRequest) {
                     return;
                 }
                     
@@ -219,7 +218,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 if(handler == null) {
                     return;
                 }
-                if(StatusCode != System.Net.HttpStatusCode.Unauthorized) {
+                if(StatusCode != global::System.Net.HttpStatusCode.Unauthorized) {
                     return;
                 }
                     
@@ -232,7 +231,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 if(handler == null) {
                     return;
                 }
-                if(StatusCode != System.Net.HttpStatusCode.Gone) {
+                if(StatusCode != global::System.Net.HttpStatusCode.Gone) {
                     return;
                 }
                     
@@ -245,7 +244,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 if(handler == null) {
                     return;
                 }
-                if(StatusCode != System.Net.HttpStatusCode.InternalServerError) {
+                if(StatusCode != global::System.Net.HttpStatusCode.InternalServerError) {
                     return;
                 }
                     
@@ -255,7 +254,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
             /// Success is the half-open range 200 to 299. For example, 204 counts as success and
             /// 300 does not. A StatusCode never set stays 0 and counts as failure.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode) {
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode) {
                 int statusCodeAsInt = (int)statusCode;
                 return (statusCodeAsInt >= 200) && (statusCodeAsInt < 300);
             }
@@ -263,7 +262,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
             /// Can run together with a code-specific handler, so a 200 reply fires both this and
             /// PerformIfResponseIs200.
             /// </summary>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler) {
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler) {
                 if(handler == null) {
                     return;
                 }
@@ -273,7 +272,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler) {
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler) {
                 if(handler == null) {
                     return;
                 }
@@ -288,17 +287,17 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
             /// must match the PerformIfResponseIs methods, or a status will reach both handlers or
             /// neither.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler) {
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler) {
                 if(handler == null) {
                     return;
                 }
                 
                 // If any of the explicitly defined responses has handled the response, don't call the default handler
-                if(StatusCode == System.Net.HttpStatusCode.OK ||
-                   StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                   StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                   StatusCode == System.Net.HttpStatusCode.Gone ||
-                   StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if(StatusCode == global::System.Net.HttpStatusCode.OK ||
+                   StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                   StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                   StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                   StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -310,7 +309,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
             /// Always assigned from the HTTP reply before the task completes. The public setter
             /// lets callers build a reply without a call.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         /// <summary>
         /// Removes the alert-notifications subscription on the current session
@@ -454,7 +453,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 if(handler == null) {
                     return;
                 }
-                if(StatusCode != System.Net.HttpStatusCode.NoContent) {
+                if(StatusCode != global::System.Net.HttpStatusCode.NoContent) {
                     return;
                 }
                     
@@ -467,7 +466,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 if(handler == null) {
                     return;
                 }
-                if(StatusCode != System.Net.HttpStatusCode.BadRequest) {
+                if(StatusCode != global::System.Net.HttpStatusCode.BadRequest) {
                     return;
                 }
                     
@@ -480,7 +479,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 if(handler == null) {
                     return;
                 }
-                if(StatusCode != System.Net.HttpStatusCode.Unauthorized) {
+                if(StatusCode != global::System.Net.HttpStatusCode.Unauthorized) {
                     return;
                 }
                     
@@ -493,7 +492,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 if(handler == null) {
                     return;
                 }
-                if(StatusCode != System.Net.HttpStatusCode.Gone) {
+                if(StatusCode != global::System.Net.HttpStatusCode.Gone) {
                     return;
                 }
                     
@@ -506,7 +505,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 if(handler == null) {
                     return;
                 }
-                if(StatusCode != System.Net.HttpStatusCode.InternalServerError) {
+                if(StatusCode != global::System.Net.HttpStatusCode.InternalServerError) {
                     return;
                 }
                     
@@ -516,11 +515,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
             /// Success is the range 200 to 299, so 204 passes and 300 does not. An unset StatusCode
             /// of 0 counts as failure.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode) {
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode) {
                 int statusCodeAsInt = (int)statusCode;
                 return (statusCodeAsInt >= 200) && (statusCodeAsInt < 300);
             }
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler) {
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler) {
                 if(handler == null) {
                     return;
                 }
@@ -530,7 +529,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler) {
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler) {
                 if(handler == null) {
                     return;
                 }
@@ -544,17 +543,17 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
             /// The exclusion list uses 204, not 200, so it matches this class's own dedicated
             /// handlers. A 200 reply to the delete therefore reaches the default handler.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler) {
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler) {
                 if(handler == null) {
                     return;
                 }
                 
                 // If any of the explicitly defined responses has handled the response, don't call the default handler
-                if(StatusCode == System.Net.HttpStatusCode.NoContent ||
-                   StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                   StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                   StatusCode == System.Net.HttpStatusCode.Gone ||
-                   StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if(StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                   StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                   StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                   StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                   StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -562,7 +561,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts {
                 handler(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

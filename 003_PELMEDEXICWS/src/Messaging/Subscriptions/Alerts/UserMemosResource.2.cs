@@ -31,7 +31,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts
             {
                 // The "as" cast makes a non-string value count as missing, and both cases raise
                 // the same ArgumentException.
-                var _sessionId = webServiceUtility.GetSessionParameter("sessionId") as System.String;
+                var _sessionId = webServiceUtility.GetSessionParameter("sessionId") as global::System.String;
                 if (_sessionId == null) { throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"); }
                 
                 
@@ -54,12 +54,12 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts
 
                 // Optional header: it is left out of the dictionary when the session holds no
                 // string value.
-                var _iNINICWSCSRFToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as System.String;
+                var _iNINICWSCSRFToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as global::System.String;
                 if (_iNINICWSCSRFToken != null) { result[@"PELMEDEX-ICWS-CSRF-Token"] = _iNINICWSCSRFToken; }
 
                 // The cookie is forwarded only when the session holds one as a string; otherwise
                 // the header is left out.
-                var _cookie = webServiceUtility.GetSessionParameter("Cookie") as System.String;
+                var _cookie = webServiceUtility.GetSessionParameter("Cookie") as global::System.String;
                 if (_cookie != null) { result[@"Cookie"] = _cookie; }
 
                 return result;
@@ -179,7 +179,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts
             {
                 // Any value that is missing or not a string raises the same ArgumentException
                 // before a request is made.
-                var _sessionId = webServiceUtility.GetSessionParameter("sessionId") as System.String;
+                var _sessionId = webServiceUtility.GetSessionParameter("sessionId") as global::System.String;
                 if (_sessionId == null) { throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"); }
                 
                 
@@ -200,10 +200,10 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Alerts
                 var result = new Dictionary<string, object>();
 
                 // Optional header, added only when the session holds a string value for it.
-                var _iNINICWSCSRFToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as System.String;
+                var _iNINICWSCSRFToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as global::System.String;
                 if (_iNINICWSCSRFToken != null) { result[@"PELMEDEX-ICWS-CSRF-Token"] = _iNINICWSCSRFToken; }
 
-                var _cookie = webServiceUtility.GetSessionParameter("Cookie") as System.String;
+                var _cookie = webServiceUtility.GetSessionParameter("Cookie") as global::System.String;
                 if (_cookie != null) { result[@"Cookie"] = _cookie; }
 
                 return result;

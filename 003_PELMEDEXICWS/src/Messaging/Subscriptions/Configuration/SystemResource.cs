@@ -102,7 +102,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 		/// </summary>
 		public class CreateSubscriptionResponses
 		{
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 
 			/// <summary>
 			/// This is filled only for 401 replies and carries the server's WWW-Authenticate
@@ -120,7 +120,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 				// can be chained without checks. The same rule applies to every Perform method
 				// below.
 				if (handler == null) return;
-				if (this.StatusCode != System.Net.HttpStatusCode.OK) return;
+				if (this.StatusCode != global::System.Net.HttpStatusCode.OK) return;
 				handler();
 			}
 
@@ -132,7 +132,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+				if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
 				handler(Response500);
 			}
 
@@ -144,7 +144,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+				if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
 				handler(Response400);
 			}
 
@@ -156,7 +156,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
 				handler(Response401);
 			}
 
@@ -168,11 +168,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (this.StatusCode != System.Net.HttpStatusCode.Gone) return;
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) return;
 				handler(Response410);
 			}
 
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				int statusCodeInt = (int)statusCode;
 				// Any code from 200 through 299 counts as success, so this also fires for 200,
@@ -183,7 +183,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			/// <summary>
 			/// Will be run if no other handler handled the response code and the status code was 200-299
 			/// </summary>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) return;
 				// Unlike PerformDefault, this does not skip codes that already have specific
@@ -197,7 +197,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			/// <summary>
 			/// Will be run if no other handler handled the response code and the status code was not 200-299
 			/// </summary>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) return;
 				// 400, 401, 410 and 500 also trigger this alongside their specific handlers,
@@ -211,17 +211,17 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			/// <summary>
 			/// Will be run if no other handler handled the response code. Outcome is same whether response code was success or not
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) return;
 				// These exclusions must list exactly the codes that have their own
 				// PerformIfResponseIs method. Adding a new handler without also excluding its code
 				// here would make PerformDefault run too.
-				if (this.StatusCode == System.Net.HttpStatusCode.OK) return;
-				if (this.StatusCode == System.Net.HttpStatusCode.InternalServerError) return;
-				if (this.StatusCode == System.Net.HttpStatusCode.BadRequest) return;
-				if (this.StatusCode == System.Net.HttpStatusCode.Unauthorized) return;
-				if (this.StatusCode == System.Net.HttpStatusCode.Gone) return;
+				if (this.StatusCode == global::System.Net.HttpStatusCode.OK) return;
+				if (this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError) return;
+				if (this.StatusCode == global::System.Net.HttpStatusCode.BadRequest) return;
+				if (this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized) return;
+				if (this.StatusCode == global::System.Net.HttpStatusCode.Gone) return;
 
 				handler(this.StatusCode);
 			}
@@ -422,7 +422,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 		/// </summary>
 		public class DeleteSubscriptionResponses
 		{
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 
 			public string WWW_Authenticate { get; internal set; }
 
@@ -433,7 +433,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			public void PerformIfResponseIs204(Action handler)
 			{
 				if (handler == null) return;
-				if (this.StatusCode != System.Net.HttpStatusCode.NoContent) return;
+				if (this.StatusCode != global::System.Net.HttpStatusCode.NoContent) return;
 				handler();
 			}
 
@@ -445,7 +445,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			public void PerformIfResponseIs404(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (this.StatusCode != System.Net.HttpStatusCode.NotFound) return;
+				if (this.StatusCode != global::System.Net.HttpStatusCode.NotFound) return;
 				handler(Response404);
 			}
 
@@ -457,7 +457,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+				if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
 				handler(Response500);
 			}
 
@@ -469,7 +469,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+				if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
 				handler(Response400);
 			}
 
@@ -481,7 +481,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
 				handler(Response401);
 			}
 
@@ -493,11 +493,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (this.StatusCode != System.Net.HttpStatusCode.Gone) return;
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) return;
 				handler(Response410);
 			}
 
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				int statusCodeInt = (int)statusCode;
 				return statusCodeInt >= 200 && statusCodeInt < 300;
@@ -506,7 +506,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			/// <summary>
 			/// Will be run if no other handler handled the response code and the status code was 200-299
 			/// </summary>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) return;
 				if (IsSuccessStatusCode(this.StatusCode))
@@ -518,7 +518,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			/// <summary>
 			/// Will be run if no other handler handled the response code and the status code was not 200-299
 			/// </summary>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) return;
 				if (!IsSuccessStatusCode(this.StatusCode))
@@ -530,17 +530,17 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 			/// <summary>
 			/// Will be run if no other handler handled the response code. Outcome is same whether response code was success or not
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) return;
 				// NoContent and NotFound are excluded here because this operation has handlers for
 				// 204 and 404, unlike CreateSubscription.
-				if (this.StatusCode == System.Net.HttpStatusCode.NoContent) return;
-				if (this.StatusCode == System.Net.HttpStatusCode.NotFound) return;
-				if (this.StatusCode == System.Net.HttpStatusCode.InternalServerError) return;
-				if (this.StatusCode == System.Net.HttpStatusCode.BadRequest) return;
-				if (this.StatusCode == System.Net.HttpStatusCode.Unauthorized) return;
-				if (this.StatusCode == System.Net.HttpStatusCode.Gone) return;
+				if (this.StatusCode == global::System.Net.HttpStatusCode.NoContent) return;
+				if (this.StatusCode == global::System.Net.HttpStatusCode.NotFound) return;
+				if (this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError) return;
+				if (this.StatusCode == global::System.Net.HttpStatusCode.BadRequest) return;
+				if (this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized) return;
+				if (this.StatusCode == global::System.Net.HttpStatusCode.Gone) return;
 
 				handler(this.StatusCode);
 			}
@@ -567,7 +567,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration
 
 				// DELETE sends no body, and the headers and URI are built the same way as for
 				// CreateSubscription.
-				Task<IWebServiceResponse> webServiceResponseTask = _WebServiceUtility.CallAsync(uri, "DELETE", body: null, headerParameters: headerParameters);
+				Task<IWebServiceResponse> webServiceResponseTask = _WebServiceUtility.CallAsync(uri, "DELETE", jsonRequest: null, headers: headerParameters);
 
 				return webServiceResponseTask.ContinueWith(t =>
 				{

@@ -125,7 +125,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Connection
                             }
                             return responses;
                         }
-                    }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                    }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch (Exception)
             {
@@ -213,7 +213,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Connection
                             }
                             return responses;
                         }
-                    }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                    }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch (Exception)
             {

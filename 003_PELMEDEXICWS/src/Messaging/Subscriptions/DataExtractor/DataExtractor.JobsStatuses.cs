@@ -92,7 +92,7 @@ public string WWW_Authenticate
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.OK)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -110,7 +110,7 @@ public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract
     {
         return;
     }
-    if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+    if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
     {
         return;
     }
@@ -128,7 +128,7 @@ public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract
     {
         return;
     }
-    if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+    if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
     {
         return;
     }
@@ -146,7 +146,7 @@ public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract
     {
         return;
     }
-    if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+    if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
     {
         return;
     }
@@ -164,7 +164,7 @@ public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract
     {
         return;
     }
-    if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+    if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
     {
         return;
     }
@@ -175,13 +175,13 @@ public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract
             /// Treats the whole 2xx range as success, so 201 or 204 count as success here even
             /// though only 200 has its own handler.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int code = (int)statusCode;
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -193,7 +193,7 @@ public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -209,20 +209,20 @@ public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract
             /// Runs only for statuses that have no dedicated handler. For example, 404 or 503 reach
             /// this handler, while 200, 400, 401, 410 and 500 never do.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (this.StatusCode == System.Net.HttpStatusCode.OK || this.StatusCode == System.Net.HttpStatusCode.BadRequest || this.StatusCode == System.Net.HttpStatusCode.Unauthorized || this.StatusCode == System.Net.HttpStatusCode.Gone || this.StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (this.StatusCode == global::System.Net.HttpStatusCode.OK || this.StatusCode == global::System.Net.HttpStatusCode.BadRequest || this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized || this.StatusCode == global::System.Net.HttpStatusCode.Gone || this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
                 handler(this.StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract
         /// <param name="requestParameters">Parameters used to construct the request for the UpdateJobStatusSubscription method.</param>
 		/// <param name="request">Updated job status subscriptions data</param>
         /// <returns></returns>
-        public System.Threading.Tasks.Task<JobsStatusesResource.UpdateJobStatusSubscriptionResponses> UpdateJobStatusSubscription(JobsStatusesResource.UpdateJobStatusSubscriptionRequestParameters requestParameters, PELMEDEX.ICWS.DataExtractor.JobStatusSubscriptionDataContract request)
+        public global::System.Threading.Tasks.Task<JobsStatusesResource.UpdateJobStatusSubscriptionResponses> UpdateJobStatusSubscription(JobsStatusesResource.UpdateJobStatusSubscriptionRequestParameters requestParameters, PELMEDEX.ICWS.DataExtractor.JobStatusSubscriptionDataContract request)
         {
 			// Arguments are checked before any session lookup or network call, so a null argument
 			// throws immediately instead of faulting the returned task.
@@ -391,7 +391,7 @@ public string WWW_Authenticate
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -409,7 +409,7 @@ public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract
     {
         return;
     }
-    if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+    if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
     {
         return;
     }
@@ -427,7 +427,7 @@ public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract
     {
         return;
     }
-    if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+    if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
     {
         return;
     }
@@ -445,7 +445,7 @@ public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract
     {
         return;
     }
-    if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+    if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
     {
         return;
     }
@@ -463,20 +463,20 @@ public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract
     {
         return;
     }
-    if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+    if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
     {
         return;
     }
     handler(Response500);
 }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int code = (int)statusCode;
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -488,7 +488,7 @@ public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -504,20 +504,20 @@ public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract
             /// Runs only for statuses other than 204, 400, 401, 410 and 500; a 200 therefore
             /// reaches this handler for a delete.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (this.StatusCode == System.Net.HttpStatusCode.NoContent || this.StatusCode == System.Net.HttpStatusCode.BadRequest || this.StatusCode == System.Net.HttpStatusCode.Unauthorized || this.StatusCode == System.Net.HttpStatusCode.Gone || this.StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (this.StatusCode == global::System.Net.HttpStatusCode.NoContent || this.StatusCode == global::System.Net.HttpStatusCode.BadRequest || this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized || this.StatusCode == global::System.Net.HttpStatusCode.Gone || this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
                 handler(this.StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -525,7 +525,7 @@ public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract
         /// </summary>
         /// <param name="requestParameters">Parameters used to construct the request for the DeleteJobStatusSubscription method.</param>
         /// <returns></returns>
-        public System.Threading.Tasks.Task<JobsStatusesResource.DeleteJobStatusSubscriptionResponses> DeleteJobStatusSubscription(JobsStatusesResource.DeleteJobStatusSubscriptionRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<JobsStatusesResource.DeleteJobStatusSubscriptionResponses> DeleteJobStatusSubscription(JobsStatusesResource.DeleteJobStatusSubscriptionRequestParameters requestParameters)
         {
 			if (requestParameters == null)
             {

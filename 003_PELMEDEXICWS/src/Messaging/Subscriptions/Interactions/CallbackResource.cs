@@ -3,12 +3,12 @@
 namespace PELMEDEX.ICWS.Messaging.Subscriptions.Interactions
 {
 	using PELMEDEX.ICWS.Common;
-	using System;
-	using System.Collections.Generic;
-	using System.Globalization;
-	using System.Net;
-	using System.Threading;
-	using System.Threading.Tasks;
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.Globalization;
+	using global::System.Net;
+	using global::System.Threading;
+	using global::System.Threading.Tasks;
 	using PELMEDEX.WebServices.Core;
 
 	/// <summary>
@@ -317,7 +317,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Interactions
 				}
 				// Each segment is escaped on its own, so an interaction id of "a/b" becomes
 				// "a%2Fb" and stays a single path segment.
-				var __path = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/interactions/{1}/callback", System.Uri.EscapeDataString(__targetSessionId), System.Uri.EscapeDataString(__targetInteractionId));
+				var __path = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/interactions/{1}/callback", global::System.Uri.EscapeDataString(__targetSessionId), global::System.Uri.EscapeDataString(__targetInteractionId));
 				return webServiceUtility.CreateUri(__path, GetQueryString());
 			}
 
@@ -598,7 +598,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Interactions
 				}
 				// Each segment is escaped on its own, so reserved characters in either id cannot
 				// change the path structure.
-				var __path = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/interactions/{1}/callback", System.Uri.EscapeDataString(__targetSessionId), System.Uri.EscapeDataString(__targetInteractionId));
+				var __path = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/interactions/{1}/callback", global::System.Uri.EscapeDataString(__targetSessionId), global::System.Uri.EscapeDataString(__targetInteractionId));
 				return webServiceUtility.CreateUri(__path, GetQueryString());
 			}
 

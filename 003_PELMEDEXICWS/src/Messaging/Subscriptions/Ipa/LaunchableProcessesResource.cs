@@ -28,7 +28,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
         /// Argument and session-id errors are thrown straight from this method before any request
         /// is sent. Transport faults and status codes come back later through the returned task.
         /// </summary>
-        public System.Threading.Tasks.Task<CreateLaunchableProcessesSubscriptionResponses> CreateLaunchableProcessesSubscription(CreateLaunchableProcessesSubscriptionRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<CreateLaunchableProcessesSubscriptionResponses> CreateLaunchableProcessesSubscription(CreateLaunchableProcessesSubscriptionRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
@@ -48,7 +48,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
 
                 // A null body is passed because the subscription is fully described by the URI
                 // path.
-                System.Threading.Tasks.Task<IWebServiceResponse> responseTask = _WebServiceUtility.CallAsync(uri, "PUT", null, headers);
+                global::System.Threading.Tasks.Task<IWebServiceResponse> responseTask = _WebServiceUtility.CallAsync(uri, "PUT", null, headers);
                 // ExecuteSynchronously may run this continuation on the thread that completed the
                 // call, so the body is read and parsed on that thread.
                 return responseTask.ContinueWith<CreateLaunchableProcessesSubscriptionResponses>((t) =>
@@ -125,7 +125,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
                         return deserializedResponse;
                     }
 
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch (Exception)
             {
@@ -199,14 +199,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
                 // Every Perform* method ignores a null handler rather than throwing, so callers
                 // can pass only the handlers they need.
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.OK) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.OK) return;
                 handler();
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
             public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 // Response401 can be null if the server sent no body with the 401.
                 handler(Response401);
             }
@@ -214,28 +214,28 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
             public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler(Response400);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
             public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler(Response410);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
             public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(Response500);
             }
             /// <summary>
             /// Covers the whole 2xx range. For example, 204 counts as success, while 199 and 300 do
             /// not.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var sci = Convert.ToInt32(statusCode);
                 return sci >= 200 && sci < 300;
@@ -245,7 +245,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
             /// Runs for any 2xx status, including ones with no dedicated PerformIfResponseIs
             /// method.
             /// </summary>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (IsSuccessStatusCode(StatusCode))
@@ -256,7 +256,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
             /// Runs for everything outside 2xx, so it overlaps with the specific error handlers.
             /// For a 400, both this handler and PerformIfResponseIs400 fire.
             /// </summary>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (!IsSuccessStatusCode(StatusCode))
@@ -267,10 +267,10 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
             /// Runs only for statuses that lack a dedicated handler, for example 403 or 201. Adding
             /// a new PerformIfResponseIs method requires adding its code to this list.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
-                if ((StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError))
+                if ((StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError))
                 {
                     return;
                 }
@@ -281,7 +281,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
             /// Set once by the continuation before the result reaches the caller, and every
             /// Perform* check compares against it.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         public class DeleteLaunchableProcessesSubscriptionRequestParameters
@@ -328,7 +328,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
         /// Mirrors CreateLaunchableProcessesSubscription, except that it also handles 404 and reads
         /// the authentication header on 401.
         /// </summary>
-        public System.Threading.Tasks.Task<DeleteLaunchableProcessesSubscriptionResponses> DeleteLaunchableProcessesSubscription(DeleteLaunchableProcessesSubscriptionRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<DeleteLaunchableProcessesSubscriptionResponses> DeleteLaunchableProcessesSubscription(DeleteLaunchableProcessesSubscriptionRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
@@ -344,7 +344,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
 
                 // DELETE also sends no body, and the session id in the path identifies which
                 // subscription to remove.
-                System.Threading.Tasks.Task<IWebServiceResponse> responseTask = _WebServiceUtility.CallAsync(uri, "DELETE", null, headers);
+                global::System.Threading.Tasks.Task<IWebServiceResponse> responseTask = _WebServiceUtility.CallAsync(uri, "DELETE", null, headers);
                 return responseTask.ContinueWith<DeleteLaunchableProcessesSubscriptionResponses>((t) =>
                 {
                     if (t.IsFaulted)
@@ -423,7 +423,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
                         return deserializedResponse;
                     }
 
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch (Exception)
             {
@@ -445,14 +445,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
             public void PerformIfResponseIs204(Action handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.NoContent) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent) return;
                 handler();
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response404 { get; set; }
             public void PerformIfResponseIs404(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.NotFound) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound) return;
                 // Response404 is null when the 404 arrived without a body.
                 handler(Response404);
             }
@@ -460,44 +460,44 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
             public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
                 handler(Response400);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
             public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
                 handler(Response401);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
             public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
                 handler(Response410);
             }
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
             public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) return;
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
                 handler(Response500);
             }
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var sci = Convert.ToInt32(statusCode);
                 return sci >= 200 && sci < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (IsSuccessStatusCode(StatusCode))
                     handler(StatusCode);
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
                 if (!IsSuccessStatusCode(StatusCode))
@@ -508,17 +508,17 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
             /// The list here differs from the create variant: it includes 204 and 404 and leaves
             /// out 200. A 200 reply to DELETE therefore reaches this handler.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) return;
-                if ((StatusCode == System.Net.HttpStatusCode.NoContent || StatusCode == System.Net.HttpStatusCode.NotFound || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone || StatusCode == System.Net.HttpStatusCode.InternalServerError))
+                if ((StatusCode == global::System.Net.HttpStatusCode.NoContent || StatusCode == global::System.Net.HttpStatusCode.NotFound || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone || StatusCode == global::System.Net.HttpStatusCode.InternalServerError))
                 {
                     return;
                 }
                 handler(StatusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
     }

@@ -1,11 +1,11 @@
 namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Net;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Globalization;
+    using global::System.Net;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
     using PELMEDEX.ICWS.Common;
     using PELMEDEX.WebServices.Core;
 

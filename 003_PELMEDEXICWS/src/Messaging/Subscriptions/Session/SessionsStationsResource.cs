@@ -364,7 +364,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
 
                 // Only an exact 200 runs this handler. Other 2xx codes reach
                 // PerformOnSuccessResponse and PerformDefault instead.
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -387,7 +387,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -411,7 +411,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -434,7 +434,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -457,7 +457,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -469,7 +469,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
             /// Success means the range 200 to 299. For example, 204 counts as success and 300 does
             /// not.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var statusCodeNum = (int) statusCode;
 
@@ -480,7 +480,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
             ///     Handler for codes that indicate success.
             /// </summary>
             /// <param name="handler">A handler that takes an one of the HttpStatusCode parameter.</param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -501,7 +501,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
             ///     Handler for codes that do not indicate success.
             /// </summary>
             /// <param name="handler">A handler that takes an one of the HttpStatusCode parameter.</param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -520,7 +520,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
             ///     Handler for any code that is not specified.
             /// </summary>
             /// <param name="handler">A handler that takes an one of the HttpStatusCode parameter.</param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -530,11 +530,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
                 // The codes listed here match those with dedicated handlers. A reply such as 404
                 // or 204 runs the default handler, and adding a handler requires adding its code
                 // here.
-                if (StatusCode == System.Net.HttpStatusCode.OK ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -543,7 +543,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
             }
 
             // This is a handy reference to the HTTP status code, this is set no matter what code we received.
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -625,7 +625,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
                 }
 
                 // Only an exact 204 runs this handler. A 200 reply is treated as an unlisted code.
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -648,7 +648,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -672,7 +672,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -697,7 +697,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -720,7 +720,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -731,7 +731,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
             /// <summary>
             /// The success range is 200 to 299. For example, 200 and 204 are both successes.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var statusCodeNum = (int) statusCode;
 
@@ -742,7 +742,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
             ///     Handler for codes that indicate success.
             /// </summary>
             /// <param name="handler">A handler that takes an one of the HttpStatusCode parameter.</param>
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -761,7 +761,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
             ///     Handler for codes that do not indicate success.
             /// </summary>
             /// <param name="handler">A handler that takes an one of the HttpStatusCode parameter.</param>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -780,7 +780,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
             ///     Handler for any code that is not specified.
             /// </summary>
             /// <param name="handler">A handler that takes an one of the HttpStatusCode parameter.</param>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -789,11 +789,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
 
                 // The codes listed here must stay in step with the dedicated handlers above. Any
                 // other code, such as 200 or 404, runs the default handler.
-                if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -802,7 +802,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Session
             }
 
             // This is a handy reference to the HTTP status code, this is set no matter what code we received.
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

@@ -132,7 +132,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                         }
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch
             {
@@ -230,7 +230,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                         }
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch
             {
@@ -316,7 +316,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 }
                 // Only an exact 200 counts here. Another 2xx code reaches PerformOnSuccessResponse
                 // and PerformDefault, but not this handler.
-                if (this.StatusCode != System.Net.HttpStatusCode.OK)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -331,7 +331,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -347,7 +347,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -362,7 +362,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -377,7 +377,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -388,13 +388,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
             /// <summary>
             /// Any 2xx code counts as success. For example, 204 passes and 304 does not.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var iStatus = (int)statusCode;
                 return iStatus >= 200 && iStatus <= 299;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -407,7 +407,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -424,7 +424,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
             /// Runs only for codes without a dedicated handler. For example, 404 or 503 reach it,
             /// but 200, 400, 401, 410 and 500 do not.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -432,7 +432,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 }
                 // This list must stay in step with the PerformIfResponseIs methods, or a code
                 // could reach both handlers or neither.
-                if (this.StatusCode == System.Net.HttpStatusCode.OK || this.StatusCode == System.Net.HttpStatusCode.BadRequest || this.StatusCode == System.Net.HttpStatusCode.Unauthorized || this.StatusCode == System.Net.HttpStatusCode.Gone || this.StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (this.StatusCode == global::System.Net.HttpStatusCode.OK || this.StatusCode == global::System.Net.HttpStatusCode.BadRequest || this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized || this.StatusCode == global::System.Net.HttpStatusCode.Gone || this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -443,7 +443,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
             /// <summary>
             /// Gets the HTTP status code.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -512,7 +512,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 }
                 // Only an exact 204 counts here. A 200 from the server would reach
                 // PerformOnSuccessResponse and PerformDefault instead.
-                if (this.StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -527,7 +527,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -542,7 +542,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -557,7 +557,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.Gone)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -572,7 +572,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 {
                     return;
                 }
-                if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -580,13 +580,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 handler(Response500);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 var iStatus = (int)statusCode;
                 return iStatus >= 200 && iStatus <= 299;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -599,7 +599,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -612,7 +612,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 }
             }
 
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -620,7 +620,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
                 }
                 // Unlike the update response, 204 rather than 200 is the handled success code.
                 // Keep this list in step with the PerformIfResponseIs methods.
-                if (this.StatusCode == System.Net.HttpStatusCode.NoContent || this.StatusCode == System.Net.HttpStatusCode.BadRequest || this.StatusCode == System.Net.HttpStatusCode.Unauthorized || this.StatusCode == System.Net.HttpStatusCode.Gone || this.StatusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (this.StatusCode == global::System.Net.HttpStatusCode.NoContent || this.StatusCode == global::System.Net.HttpStatusCode.BadRequest || this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized || this.StatusCode == global::System.Net.HttpStatusCode.Gone || this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -631,7 +631,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
             /// <summary>
             /// Gets the HTTP status code.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
     }

@@ -152,9 +152,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
               return responsesToReturn;
             }
           },
-          System.Threading.CancellationToken.None,
-          System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously,
-          System.Threading.Tasks.TaskScheduler.Default
+          global::System.Threading.CancellationToken.None,
+          global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously,
+          global::System.Threading.Tasks.TaskScheduler.Default
         );
       }
       catch (Exception e)
@@ -289,7 +289,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
         if (handler == null) { return; }
         // This matches 200 exactly. Other 2xx codes, such as 204, do not trigger this handler but
         // do trigger PerformOnSuccessResponse.
-        if (!StatusCode.Equals(System.Net.HttpStatusCode.OK)) { return; }
+        if (!StatusCode.Equals(global::System.Net.HttpStatusCode.OK)) { return; }
 
         handler();
       }
@@ -317,7 +317,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       )
       {
         if (handler == null) { return; }
-        if (!StatusCode.Equals(System.Net.HttpStatusCode.BadRequest)) { return; }
+        if (!StatusCode.Equals(global::System.Net.HttpStatusCode.BadRequest)) { return; }
 
         // Response400 may be null if the body was empty or unreadable, so handlers must allow for
         // that.
@@ -346,7 +346,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       )
       {
         if (handler == null) { return; }
-        if (!StatusCode.Equals(System.Net.HttpStatusCode.Unauthorized)) { return; }
+        if (!StatusCode.Equals(global::System.Net.HttpStatusCode.Unauthorized)) { return; }
 
         // The WWW_Authenticate property can be read alongside this handler; it is set even when
         // Response401 is null.
@@ -375,7 +375,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       )
       {
         if (handler == null) { return; }
-        if (!StatusCode.Equals(System.Net.HttpStatusCode.Gone)) { return; }
+        if (!StatusCode.Equals(global::System.Net.HttpStatusCode.Gone)) { return; }
 
         handler(Response410);
       }
@@ -402,7 +402,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       )
       {
         if (handler == null) { return; }
-        if (!StatusCode.Equals(System.Net.HttpStatusCode.InternalServerError)) { return; }
+        if (!StatusCode.Equals(global::System.Net.HttpStatusCode.InternalServerError)) { return; }
 
         handler(Response500);
       }
@@ -415,7 +415,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       ///</param>
       private
       bool
-      IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+      IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
       {
         int statusCodeAsInt = (int)statusCode;
         // The success range is 200 to 299 inclusive. For example, 204 counts as success and 300 as
@@ -431,7 +431,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       ///</param>
       public
       void
-      PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+      PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
       {
         if (handler == null) { return; }
         if (!IsSuccessStatusCode(StatusCode)) { return; }
@@ -447,7 +447,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       ///</param>
       public
       void
-      PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+      PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
       {
         if (handler == null) { return; }
         // Every non-2xx code reaches this handler, including the ones with their own
@@ -466,7 +466,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       ///</param>
       public
       void
-      PerformDefault(Action<System.Net.HttpStatusCode> handler)
+      PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
       {
         if (handler == null) { return; }
 
@@ -475,11 +475,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
         // failure handlers.
         if
         (
-          StatusCode.Equals(System.Net.HttpStatusCode.OK) ||
-          StatusCode.Equals(System.Net.HttpStatusCode.BadRequest) ||
-          StatusCode.Equals(System.Net.HttpStatusCode.Unauthorized) ||
-          StatusCode.Equals(System.Net.HttpStatusCode.Gone) ||
-          StatusCode.Equals(System.Net.HttpStatusCode.InternalServerError)
+          StatusCode.Equals(global::System.Net.HttpStatusCode.OK) ||
+          StatusCode.Equals(global::System.Net.HttpStatusCode.BadRequest) ||
+          StatusCode.Equals(global::System.Net.HttpStatusCode.Unauthorized) ||
+          StatusCode.Equals(global::System.Net.HttpStatusCode.Gone) ||
+          StatusCode.Equals(global::System.Net.HttpStatusCode.InternalServerError)
           )
         {
           return;
@@ -492,7 +492,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       /// This is set from the HTTP response in the continuation. Because it is publicly settable,
       /// callers may change which handlers fire.
       /// </summary>
-      public System.Net.HttpStatusCode StatusCode { get; set; }
+      public global::System.Net.HttpStatusCode StatusCode { get; set; }
     }
 
     /// <summary>
@@ -609,9 +609,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
               return responsesToReturn;
             }
           },
-          System.Threading.CancellationToken.None,
-          System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously,
-          System.Threading.Tasks.TaskScheduler.Default
+          global::System.Threading.CancellationToken.None,
+          global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously,
+          global::System.Threading.Tasks.TaskScheduler.Default
         );
       }
       catch (Exception e)
@@ -740,7 +740,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
         if (handler == null) { return; }
         // This matches 204 exactly. A 200 reply to the delete would skip this handler but still
         // count as success.
-        if (!StatusCode.Equals(System.Net.HttpStatusCode.NoContent)) { return; }
+        if (!StatusCode.Equals(global::System.Net.HttpStatusCode.NoContent)) { return; }
 
         handler();
       }
@@ -767,7 +767,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       )
       {
         if (handler == null) { return; }
-        if (!StatusCode.Equals(System.Net.HttpStatusCode.BadRequest)) { return; }
+        if (!StatusCode.Equals(global::System.Net.HttpStatusCode.BadRequest)) { return; }
 
         handler(Response400);
       }
@@ -794,7 +794,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       )
       {
         if (handler == null) { return; }
-        if (!StatusCode.Equals(System.Net.HttpStatusCode.Unauthorized)) { return; }
+        if (!StatusCode.Equals(global::System.Net.HttpStatusCode.Unauthorized)) { return; }
 
         handler(Response401);
       }
@@ -821,7 +821,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       )
       {
         if (handler == null) { return; }
-        if (!StatusCode.Equals(System.Net.HttpStatusCode.Gone)) { return; }
+        if (!StatusCode.Equals(global::System.Net.HttpStatusCode.Gone)) { return; }
 
         handler(Response410);
       }
@@ -848,7 +848,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       )
       {
         if (handler == null) { return; }
-        if (!StatusCode.Equals(System.Net.HttpStatusCode.InternalServerError)) { return; }
+        if (!StatusCode.Equals(global::System.Net.HttpStatusCode.InternalServerError)) { return; }
 
         handler(Response500);
       }
@@ -861,7 +861,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       ///</param>
       private
       bool
-      IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+      IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
       {
         int statusCodeAsInt = (int)statusCode;
         // The success range is 200 to 299 inclusive. An unset StatusCode of 0 falls outside it and
@@ -877,7 +877,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       ///</param>
       public
       void
-      PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+      PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
       {
         if (handler == null) { return; }
         if (!IsSuccessStatusCode(StatusCode)) { return; }
@@ -893,7 +893,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       ///</param>
       public
       void
-      PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+      PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
       {
         if (handler == null) { return; }
         // All non-2xx codes reach this handler, even those with a dedicated PerformIfResponseIs
@@ -911,7 +911,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       ///</param>
       public
       void
-      PerformDefault(Action<System.Net.HttpStatusCode> handler)
+      PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
       {
         if (handler == null) { return; }
 
@@ -919,11 +919,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
         // therefore goes to the default handler.
         if
         (
-          StatusCode.Equals(System.Net.HttpStatusCode.NoContent) ||
-          StatusCode.Equals(System.Net.HttpStatusCode.BadRequest) ||
-          StatusCode.Equals(System.Net.HttpStatusCode.Unauthorized) ||
-          StatusCode.Equals(System.Net.HttpStatusCode.Gone) ||
-          StatusCode.Equals(System.Net.HttpStatusCode.InternalServerError)
+          StatusCode.Equals(global::System.Net.HttpStatusCode.NoContent) ||
+          StatusCode.Equals(global::System.Net.HttpStatusCode.BadRequest) ||
+          StatusCode.Equals(global::System.Net.HttpStatusCode.Unauthorized) ||
+          StatusCode.Equals(global::System.Net.HttpStatusCode.Gone) ||
+          StatusCode.Equals(global::System.Net.HttpStatusCode.InternalServerError)
           )
         {
           return;
@@ -936,7 +936,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
       /// This is filled from the response. Because the setter is public, callers can alter which
       /// Perform handlers run.
       /// </summary>
-      public System.Net.HttpStatusCode StatusCode { get; set; }
+      public global::System.Net.HttpStatusCode StatusCode { get; set; }
     }
   }
 }

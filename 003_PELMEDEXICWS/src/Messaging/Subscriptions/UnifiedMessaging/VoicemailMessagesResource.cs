@@ -15,7 +15,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging {
         /// session with no string sessionId, throws at once from this call rather than faulting the
         /// returned task. Both GetUri and GetHeaderParameters run before the request is sent.
         /// </summary>
-        public System.Threading.Tasks.Task<VoicemailMessagesResource.UpdateVoicemailMessageSubscriptionResponses> UpdateVoicemailMessageSubscription(VoicemailMessagesResource.UpdateVoicemailMessageSubscriptionRequestParameters requestParameters) {
+        public global::System.Threading.Tasks.Task<VoicemailMessagesResource.UpdateVoicemailMessageSubscriptionResponses> UpdateVoicemailMessageSubscription(VoicemailMessagesResource.UpdateVoicemailMessageSubscriptionRequestParameters requestParameters) {
             if (requestParameters == null) {
                 throw new global::System.ArgumentNullException("requestParameters");
             }
@@ -31,7 +31,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging {
 
                 // PUT with no content type and no body. The enable request carries only the
                 // session address and headers.
-                System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> t = _WebServiceUtility.CallAsync(uri, "PUT", null /* content type */, headers);
+                global::System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> t = _WebServiceUtility.CallAsync(uri, "PUT", null /* content type */, headers);
                 // ExecuteSynchronously with TaskScheduler.Default keeps the continuation off any
                 // captured UI context. Handlers on the returned object still run wherever the
                 // caller awaits.
@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging {
                     // AggregateException nested inside another one. Callers that unwrap once will
                     // still see an AggregateException.
                     if (innerTask.IsFaulted) {
-                        throw innerTask.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw innerTask.Exception ?? new global::System.Exception("Unable to execute web service call");
                     }
 
                     // If the call was canceled rather than faulted, reading Result throws, and the
@@ -114,9 +114,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging {
 
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
-            catch (System.Exception) {
+            catch (global::System.Exception) {
                 throw;
             }
         }
@@ -125,7 +125,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging {
         /// flow as UpdateVoicemailMessageSubscription but sends DELETE, and the expected success
         /// status is 204 rather than 200.
         /// </summary>
-        public System.Threading.Tasks.Task<VoicemailMessagesResource.DeleteVoicemailMessageSubscriptionResponses> DeleteVoicemailMessageSubscription(VoicemailMessagesResource.DeleteVoicemailMessageSubscriptionRequestParameters requestParameters) {
+        public global::System.Threading.Tasks.Task<VoicemailMessagesResource.DeleteVoicemailMessageSubscriptionResponses> DeleteVoicemailMessageSubscription(VoicemailMessagesResource.DeleteVoicemailMessageSubscriptionRequestParameters requestParameters) {
             if (requestParameters == null) {
                 throw new global::System.ArgumentNullException("requestParameters");
             }
@@ -139,12 +139,12 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging {
 
                 // DELETE with no body or content type. The session address alone identifies the
                 // subscription.
-                System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> t = _WebServiceUtility.CallAsync(uri, "DELETE", null /* content type */, headers);
+                global::System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> t = _WebServiceUtility.CallAsync(uri, "DELETE", null /* content type */, headers);
                 return t.ContinueWith(innerTask => {
                     // Faults are rethrown wrapped, so the returned task holds a nested
                     // AggregateException.
                     if (innerTask.IsFaulted) {
-                        throw innerTask.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw innerTask.Exception ?? new global::System.Exception("Unable to execute web service call");
                     }
 
                     PELMEDEX.WebServices.Core.IWebServiceResponse response = innerTask.Result;
@@ -211,9 +211,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging {
 
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
-            catch (System.Exception) {
+            catch (global::System.Exception) {
                 throw;
             }
         }
@@ -222,12 +222,12 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging {
         /// from the session stored in the web service utility, not from this object.
         /// </summary>
         public class UpdateVoicemailMessageSubscriptionRequestParameters {
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
                 // A missing sessionId, or one stored as a non-string, fails the same way, because
                 // the "as" cast yields null for both.
-                string sessionId = webServiceUtility.GetSessionParameter("sessionId") as System.String;
+                string sessionId = webServiceUtility.GetSessionParameter("sessionId") as global::System.String;
                 if (sessionId == null) {
-                    throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
+                    throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
                 // EscapeDataString keeps any '/', '?' or '#' in the session id from changing the
                 // path. For example, "a/b" becomes "a%2Fb" and stays a single segment.
@@ -249,11 +249,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging {
             /// </summary>
             internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
                 var headers = new global::System.Collections.Generic.Dictionary<string, object>();
-                string csrfToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as System.String;
+                string csrfToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as global::System.String;
                 if (csrfToken != null) {
                     headers["PELMEDEX-ICWS-CSRF-Token"] = csrfToken;
                 }
-                string cookie = webServiceUtility.GetSessionParameter("Cookie") as System.String;
+                string cookie = webServiceUtility.GetSessionParameter("Cookie") as global::System.String;
                 if (cookie != null) {
                     headers["Cookie"] = cookie;
                 }
@@ -432,11 +432,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging {
         /// caller differs.
         /// </summary>
         public class DeleteVoicemailMessageSubscriptionRequestParameters {
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
                 // A non-string value is rejected exactly like an absent one.
-                string sessionId = webServiceUtility.GetSessionParameter("sessionId") as System.String;
+                string sessionId = webServiceUtility.GetSessionParameter("sessionId") as global::System.String;
                 if (sessionId == null) {
-                    throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
+                    throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
                 // The session id is escaped so it stays a single path segment.
                 string path = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/unified-messaging/voicemail-messages", Uri.EscapeDataString(sessionId));
@@ -452,11 +452,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging {
             /// </summary>
             internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) {
                 var headers = new global::System.Collections.Generic.Dictionary<string, object>();
-                string csrfToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as System.String;
+                string csrfToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as global::System.String;
                 if (csrfToken != null) {
                     headers["PELMEDEX-ICWS-CSRF-Token"] = csrfToken;
                 }
-                string cookie = webServiceUtility.GetSessionParameter("Cookie") as System.String;
+                string cookie = webServiceUtility.GetSessionParameter("Cookie") as global::System.String;
                 if (cookie != null) {
                     headers["Cookie"] = cookie;
                 }

@@ -222,7 +222,7 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
             public void PerformIfResponseIs204(Action handler)
             {
                 var statusCode = this.StatusCode;
-                if (handler == null || statusCode != System.Net.HttpStatusCode.NoContent)
+                if (handler == null || statusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -235,7 +235,7 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
             public void PerformIfResponseIs403(Action<Common.ErrorDataContract> handler)
             {
                 var statusCode = this.StatusCode;
-                if (handler == null || statusCode != System.Net.HttpStatusCode.Forbidden)
+                if (handler == null || statusCode != global::System.Net.HttpStatusCode.Forbidden)
                 {
                     return;
                 }
@@ -249,7 +249,7 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
             public void PerformIfResponseIs400(Action<Common.ErrorDataContract> handler)
             {
                 var statusCode = this.StatusCode;
-                if (handler == null || statusCode != System.Net.HttpStatusCode.BadRequest)
+                if (handler == null || statusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -262,7 +262,7 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
             public void PerformIfResponseIs401(Action<Common.ErrorDataContract> handler)
             {
                 var statusCode = this.StatusCode;
-                if (handler == null || statusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (handler == null || statusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -275,7 +275,7 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
             public void PerformIfResponseIs410(Action<Common.ErrorDataContract> handler)
             {
                 var statusCode = this.StatusCode;
-                if (handler == null || statusCode != System.Net.HttpStatusCode.Gone)
+                if (handler == null || statusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -288,7 +288,7 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
             public void PerformIfResponseIs500(Action<Common.ErrorDataContract> handler)
             {
                 var statusCode = this.StatusCode;
-                if (handler == null || statusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (handler == null || statusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -299,14 +299,14 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
             /// <summary>
             /// Success means 200 through 299 inclusive; for example 204 counts, 300 does not.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 // 200-299
                 var value = (int)statusCode;
                 return value >= 200 && value < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 var statusCode = this.StatusCode;
                 if (handler == null || IsSuccessStatusCode(statusCode) == false)
@@ -317,7 +317,7 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
                 handler(statusCode);
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 var statusCode = this.StatusCode;
                 if (handler == null || IsSuccessStatusCode(statusCode))
@@ -332,10 +332,10 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
             /// Runs only for statuses that have no dedicated PerformIf method, e.g. 404 or 200, so
             /// handlers do not fire twice.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 var statusCode = this.StatusCode;
-                if (handler == null || statusCode == System.Net.HttpStatusCode.NoContent || statusCode == System.Net.HttpStatusCode.Forbidden || statusCode == System.Net.HttpStatusCode.BadRequest || statusCode == System.Net.HttpStatusCode.Unauthorized || statusCode == System.Net.HttpStatusCode.Gone || statusCode == System.Net.HttpStatusCode.InternalServerError)
+                if (handler == null || statusCode == global::System.Net.HttpStatusCode.NoContent || statusCode == global::System.Net.HttpStatusCode.Forbidden || statusCode == global::System.Net.HttpStatusCode.BadRequest || statusCode == global::System.Net.HttpStatusCode.Unauthorized || statusCode == global::System.Net.HttpStatusCode.Gone || statusCode == global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -346,7 +346,7 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
             /// <summary>
             /// The status code for this response.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

@@ -154,7 +154,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Twitter.Account
                             }
                             return responses;
                         }
-                    }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                    }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch (Exception)
             {

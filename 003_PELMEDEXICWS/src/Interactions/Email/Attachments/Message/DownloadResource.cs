@@ -48,7 +48,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
          // the task.
          try {
             EmailDownloadMessageAttachmentResponses responses = new EmailDownloadMessageAttachmentResponses();
-            System.Uri uri = requestParameters.GetUri(this._WebServiceUtility);
+            global::System.Uri uri = requestParameters.GetUri(this._WebServiceUtility);
             IDictionary<string, object> headerParameters = requestParameters.GetHeaderParameters(this._WebServiceUtility);
             Task<IWebServiceResponse> task = this._WebServiceUtility.CallAsync(uri, "POST", request.SerializeToJson(), headerParameters);
             // Runs inline on whichever thread completes the call, without the caller's
@@ -58,7 +58,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
                if (t.IsFaulted) {
                   // Rethrowing the AggregateException makes the returned task fault with the
                   // original errors nested inside, so callers must unwrap InnerExceptions.
-                  throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                  throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                }
             // If the call was cancelled rather than faulted, reading Result throws here and the
             // returned task faults as well.
@@ -141,7 +141,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
                      }
                   }
                   return responses;
-            }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+            }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
          }
          catch (Exception) {
             throw;
@@ -155,7 +155,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
       public class EmailDownloadMessageAttachmentRequestParameters
       {
          public string InteractionId { get; set; }
-         internal System.Uri GetUri(IWebServiceUtility webServiceUtility)
+         internal global::System.Uri GetUri(IWebServiceUtility webServiceUtility)
          {
             // The session id comes from the shared utility, not from this object, so a request
             // issued before a session exists fails here with ArgumentException.
@@ -214,7 +214,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.Accepted) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.Accepted) {
                return;
             }
             else {
@@ -228,7 +228,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) {
                return;
             }
             else {
@@ -242,7 +242,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.NotFound) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.NotFound) {
                return;
             }
             else {
@@ -256,7 +256,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.Forbidden) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.Forbidden) {
                return;
             }
             else {
@@ -270,7 +270,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) {
                return;
             }
             else {
@@ -284,7 +284,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.Gone) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) {
                return;
             }
             else {
@@ -298,7 +298,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) {
                return;
             }
             else {
@@ -309,12 +309,12 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
          /// Treats 200 through 299 as success; for example 202 counts as success here while its
          /// typed handler also fires.
          /// </summary>
-         private Boolean IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+         private Boolean IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
          {
             var numericStatusCode = (int)statusCode;
             return numericStatusCode >= 200 && numericStatusCode < 300;
          }
-         public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+         public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
          {
             if (handler == null) {
                return;
@@ -324,7 +324,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
             }
          }
 
-         public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+         public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
          {
             if (handler == null) {
                return;
@@ -334,7 +334,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
             }
          }
 
-         public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+         public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
          {
             if (handler == null){
                return;
@@ -342,14 +342,14 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.Message
 
             // Lists exactly the codes handled in the switch; keep both in step when adding a
             // status, or PerformDefault will also fire for it.
-            if (this.StatusCode == System.Net.HttpStatusCode.Accepted || this.StatusCode == System.Net.HttpStatusCode.BadRequest || this.StatusCode == System.Net.HttpStatusCode.NotFound || this.StatusCode == System.Net.HttpStatusCode.Forbidden || this.StatusCode == System.Net.HttpStatusCode.Unauthorized || this.StatusCode == System.Net.HttpStatusCode.Gone || this.StatusCode == System.Net.HttpStatusCode.InternalServerError) {
+            if (this.StatusCode == global::System.Net.HttpStatusCode.Accepted || this.StatusCode == global::System.Net.HttpStatusCode.BadRequest || this.StatusCode == global::System.Net.HttpStatusCode.NotFound || this.StatusCode == global::System.Net.HttpStatusCode.Forbidden || this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized || this.StatusCode == global::System.Net.HttpStatusCode.Gone || this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError) {
                return;
             }
 
             handler.Invoke(this.StatusCode);
          }
 
-         public System.Net.HttpStatusCode StatusCode { get; set; }
+         public global::System.Net.HttpStatusCode StatusCode { get; set; }
       }
    }
 }

@@ -46,7 +46,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
          // InteractionId throws ArgumentException to the caller, not through the task.
          try {
             EmailInsertResponseManagementResponses responses = new EmailInsertResponseManagementResponses();
-            System.Uri uri = requestParameters.GetUri(this._WebServiceUtility);
+            global::System.Uri uri = requestParameters.GetUri(this._WebServiceUtility);
             IDictionary<string, object> headerParameters = requestParameters.GetHeaderParameters(this._WebServiceUtility);
             Task<IWebServiceResponse> task = this._WebServiceUtility.CallAsync(uri, "POST", request.SerializeToJson(), headerParameters);
             // ExecuteSynchronously on the default scheduler runs this inline on the completing
@@ -55,7 +55,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
                if (t.IsFaulted) {
                   // The returned task faults with the original AggregateException, so callers see
                   // the call's errors as InnerExceptions.
-                  throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                  throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                }
             IWebServiceResponse response = t.Result;
                   // Disposal follows the switch, so each body is read before the response is
@@ -134,7 +134,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
                      }
                   }
                   return responses;
-            }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+            }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
          }
          catch (Exception) {
             throw;
@@ -148,7 +148,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
       public class EmailInsertResponseManagementRequestParameters
       {
          public string InteractionId { get; set; }
-         internal System.Uri GetUri(IWebServiceUtility webServiceUtility)
+         internal global::System.Uri GetUri(IWebServiceUtility webServiceUtility)
          {
             string sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
             if (sessionId == null) {
@@ -201,7 +201,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.OK) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.OK) {
                return;
             }
             else {
@@ -215,7 +215,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) {
                return;
             }
             else {
@@ -229,7 +229,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.Forbidden) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.Forbidden) {
                return;
             }
             else {
@@ -243,7 +243,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.NotFound) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.NotFound) {
                return;
             }
             else {
@@ -257,7 +257,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) {
                return;
             }
             else {
@@ -271,7 +271,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.Gone) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) {
                return;
             }
             else {
@@ -285,7 +285,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
             if (handler == null) {
                return;
             }
-            else if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) {
+            else if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) {
                return;
             }
             else {
@@ -296,12 +296,12 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
          /// Success means 200 to 299 inclusive; 300 and above, including the 4xx and 5xx cases,
          /// count as failure.
          /// </summary>
-         private Boolean IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+         private Boolean IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
          {
             var numericStatusCode = (int)statusCode;
             return numericStatusCode >= 200 && numericStatusCode < 300;
          }
-         public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+         public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
          {
             if (handler == null) {
                return;
@@ -311,7 +311,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
             }
          }
 
-         public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+         public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
          {
             if (handler == null) {
                return;
@@ -321,7 +321,7 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
             }
          }
 
-         public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+         public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
          {
             if (handler == null){
                return;
@@ -329,14 +329,14 @@ namespace PELMEDEX.ICWS.Interactions.Email.Attachments.ResponseManagement
 
             // Must list the same codes as the switch above; a code added in one place only would
             // make PerformDefault fire alongside its typed handler.
-            if (this.StatusCode == System.Net.HttpStatusCode.OK || this.StatusCode == System.Net.HttpStatusCode.BadRequest || this.StatusCode == System.Net.HttpStatusCode.Forbidden || this.StatusCode == System.Net.HttpStatusCode.NotFound || this.StatusCode == System.Net.HttpStatusCode.Unauthorized || this.StatusCode == System.Net.HttpStatusCode.Gone || this.StatusCode == System.Net.HttpStatusCode.InternalServerError) {
+            if (this.StatusCode == global::System.Net.HttpStatusCode.OK || this.StatusCode == global::System.Net.HttpStatusCode.BadRequest || this.StatusCode == global::System.Net.HttpStatusCode.Forbidden || this.StatusCode == global::System.Net.HttpStatusCode.NotFound || this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized || this.StatusCode == global::System.Net.HttpStatusCode.Gone || this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError) {
                return;
             }
 
             handler.Invoke(this.StatusCode);
          }
 
-         public System.Net.HttpStatusCode StatusCode { get; set; }
+         public global::System.Net.HttpStatusCode StatusCode { get; set; }
       }
    }
 }

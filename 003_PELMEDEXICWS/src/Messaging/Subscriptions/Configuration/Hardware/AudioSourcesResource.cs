@@ -434,12 +434,12 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
 
                 // Only the six codes with their own PerformIf method are excluded. Any other
                 // success code, such as 201, still reaches the default handler, as does 403.
-                if (StatusCode == System.Net.HttpStatusCode.OK ||
-                    StatusCode == System.Net.HttpStatusCode.NotFound ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK ||
+                    StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -692,12 +692,12 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
 
                 // Here 204 replaces 200 in the excluded set, so for delete a 200 reaches the
                 // default handler while a 204 does not.
-                if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-                    StatusCode == System.Net.HttpStatusCode.NotFound ||
-                    StatusCode == System.Net.HttpStatusCode.InternalServerError ||
-                    StatusCode == System.Net.HttpStatusCode.BadRequest ||
-                    StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-                    StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+                    StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+                    StatusCode == global::System.Net.HttpStatusCode.InternalServerError ||
+                    StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+                    StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+                    StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }

@@ -322,7 +322,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -336,7 +336,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -351,7 +351,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -365,7 +365,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -379,7 +379,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -393,7 +393,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -403,13 +403,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
             /// Any code from 200 through 299 counts as success. For example, 204 counts as success
             /// here even though CreateSubscription has no case for it.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int statusCodeValue = (int) statusCode;
                 return statusCodeValue >= 200 && statusCodeValue < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -426,7 +426,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
             /// Fires for every non-2xx code, including those that also have their own PerformIf
             /// method, so a 404 would reach both this handler and PerformIfResponseIs404.
             /// </summary>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -444,14 +444,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
             /// cases in CreateSubscription's switch, or a code could reach both handlers or
             /// neither.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if ( StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.NotFound || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone)
+                if ( StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.NotFound || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -462,7 +462,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
             /// The setter is public, so a caller can change StatusCode after the call, and that
             /// changes which handlers fire.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
         /// <summary>
         /// Parameters for the DELETE that ends the subscription; it builds the same URI and headers
@@ -541,7 +541,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -555,7 +555,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -570,7 +570,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -584,7 +584,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -598,7 +598,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -612,19 +612,19 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
                 handler(Response410);
             }
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int statusCodeValue = (int) statusCode;
                 return statusCodeValue >= 200 && statusCodeValue < 300;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -640,7 +640,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
             /// <summary>
             /// Fires for every non-2xx code, alongside any matching PerformIf handler.
             /// </summary>
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -657,21 +657,21 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
             /// This list must stay aligned with the cases in DeleteSubscription's switch; 200 is
             /// not on it, so a 200 reply reaches this handler.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if ( StatusCode == System.Net.HttpStatusCode.NoContent || StatusCode == System.Net.HttpStatusCode.NotFound || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone)
+                if ( StatusCode == global::System.Net.HttpStatusCode.NoContent || StatusCode == global::System.Net.HttpStatusCode.NotFound || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
 
                 handler(StatusCode);
             }
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

@@ -9,16 +9,16 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
             _WebServiceUtility = webServiceUtility;
         }
 
-        public System.Threading.Tasks.Task<CreateSubscriptionResponses> CreateSubscription(CreateSubscriptionRequestParameters requestParameters, PELMEDEX.ICWS.Configuration.ConfigObjectSubscriptionDataContract request)
+        public global::System.Threading.Tasks.Task<CreateSubscriptionResponses> CreateSubscription(CreateSubscriptionRequestParameters requestParameters, PELMEDEX.ICWS.Configuration.ConfigObjectSubscriptionDataContract request)
         {
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             
             if (request == null)
             {
-                throw new System.ArgumentNullException("request");
+                throw new global::System.ArgumentNullException("request");
             }
             
             int statusCode = -1;
@@ -26,13 +26,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
             {
                 CreateSubscriptionResponses responses = new CreateSubscriptionResponses();
                 
-                System.Uri uri = requestParameters.GetUri(_WebServiceUtility);
-                System.Collections.Generic.IDictionary<string, object> headerParameters = requestParameters.GetHeaderParameters(_WebServiceUtility);
+                global::System.Uri uri = requestParameters.GetUri(_WebServiceUtility);
+                global::System.Collections.Generic.IDictionary<string, object> headerParameters = requestParameters.GetHeaderParameters(_WebServiceUtility);
 
                 // The PUT body is the subscription contract serialized to JSON. The session id and
                 // subscription id travel only in the path built by GetUri, so the same
                 // SubscriptionId names the watch that DeleteSubscription later removes.
-                System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> wsResponse = _WebServiceUtility.CallAsync(uri, "PUT", request.SerializeToJson(), headerParameters);
+                global::System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> wsResponse = _WebServiceUtility.CallAsync(uri, "PUT", request.SerializeToJson(), headerParameters);
 
                 // ExecuteSynchronously lets the continuation run on the thread that completed the
                 // call. TaskScheduler.Default keeps it off any ambient scheduler, such as a UI
@@ -45,7 +45,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
                     // to unwrap twice to reach the transport error.
                     if (t.IsFaulted)
                     {
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     }
                     
                     // The response is disposed when this block exits. Every body and header read
@@ -147,20 +147,20 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
                                 return responses;
                         }
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
 
         }
 
-        public System.Threading.Tasks.Task<DeleteSubscriptionResponses> DeleteSubscription(DeleteSubscriptionRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<DeleteSubscriptionResponses> DeleteSubscription(DeleteSubscriptionRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             
             int statusCode = -1;
@@ -168,12 +168,12 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
             {
                 DeleteSubscriptionResponses responses = new DeleteSubscriptionResponses();
                 
-                System.Uri uri = requestParameters.GetUri(_WebServiceUtility);
-                System.Collections.Generic.IDictionary<string, object> headerParameters = requestParameters.GetHeaderParameters(_WebServiceUtility);
+                global::System.Uri uri = requestParameters.GetUri(_WebServiceUtility);
+                global::System.Collections.Generic.IDictionary<string, object> headerParameters = requestParameters.GetHeaderParameters(_WebServiceUtility);
 
                 // DELETE sends no body. The subscription is identified only by the session and
                 // subscription ids in the path.
-                System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> wsResponse = _WebServiceUtility.CallAsync(uri, "DELETE", null, headerParameters);
+                global::System.Threading.Tasks.Task<PELMEDEX.WebServices.Core.IWebServiceResponse> wsResponse = _WebServiceUtility.CallAsync(uri, "DELETE", null, headerParameters);
 
                 // This continuation follows the same rules as the one in CreateSubscription: it
                 // runs synchronously, a fault is rethrown wrapped, and the response is disposed
@@ -182,7 +182,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
                 {
                     if (t.IsFaulted)
                     {
-                        throw t.Exception ?? new System.Exception("Unable to execute web service call");
+                        throw t.Exception ?? new global::System.Exception("Unable to execute web service call");
                     }
                     
                     using (PELMEDEX.WebServices.Core.IWebServiceResponse response = t.Result)
@@ -277,9 +277,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
                                 return responses;
                         }
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 throw;
             }
@@ -296,25 +296,25 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
         {
             public string SubscriptionId { get; set; }
 
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 // The session id comes from the utility's session state, not from this object. A
                 // value that is present but not a string counts as missing.
                 string sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if (sessionId == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
+                    throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
                 string subscriptionId = SubscriptionId;
                 if (subscriptionId == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId");
+                    throw new global::System.ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId");
                 }
 
                 // Both ids are percent-escaped, so each stays a single path segment. For example,
                 // a subscription id "a/b" becomes "a%2Fb" instead of adding a path level. The
                 // invariant culture keeps the formatting independent of the thread's locale.
-                string uri = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/salesforce-cti-configurations/{1}", System.Uri.EscapeDataString(sessionId), System.Uri.EscapeDataString(subscriptionId));
+                string uri = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/salesforce-cti-configurations/{1}", global::System.Uri.EscapeDataString(sessionId), global::System.Uri.EscapeDataString(subscriptionId));
 
                 return webServiceUtility.CreateUri(uri, GetQueryString());
             }
@@ -324,9 +324,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
                 return string.Empty;
             }
 
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                System.Collections.Generic.IDictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+                global::System.Collections.Generic.IDictionary<string, object> parameters = new global::System.Collections.Generic.Dictionary<string, object>();
                 
                 // Used for automatic Cross-Site Request Forgery (XSRF) protection
                 string token = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
@@ -362,14 +362,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
             /// A null handler is ignored rather than rejected. This rule holds for every Perform
             /// method here.
             /// </summary>
-            public void PerformIfResponseIs200(System.Action handler)
+            public void PerformIfResponseIs200(global::System.Action handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -379,14 +379,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response404 { get; set; }
 
-            public void PerformIfResponseIs404(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs404(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -397,14 +397,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
 
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -414,14 +414,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
 
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -431,14 +431,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
 
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -448,14 +448,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
 
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -467,14 +467,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
             /// Success means any code from 200 to 299 inclusive. For example, 204 counts as success
             /// and 300 does not.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int value = (int)statusCode;
 
                 return value >= 200 && value < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -491,7 +491,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
             /// Any code outside 200 to 299 counts as failure. That includes codes the switch did
             /// not parse and 0, the value StatusCode holds before a response is assigned.
             /// </summary>
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -509,19 +509,19 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
             /// must match the cases in the CreateSubscription switch; otherwise a status could
             /// reach both a dedicated handler and this one, or neither.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.OK &&
-                    StatusCode != System.Net.HttpStatusCode.NotFound &&
-                    StatusCode != System.Net.HttpStatusCode.InternalServerError &&
-                    StatusCode != System.Net.HttpStatusCode.BadRequest &&
-                    StatusCode != System.Net.HttpStatusCode.Unauthorized &&
-                    StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK &&
+                    StatusCode != global::System.Net.HttpStatusCode.NotFound &&
+                    StatusCode != global::System.Net.HttpStatusCode.InternalServerError &&
+                    StatusCode != global::System.Net.HttpStatusCode.BadRequest &&
+                    StatusCode != global::System.Net.HttpStatusCode.Unauthorized &&
+                    StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     handler(StatusCode);
                 }
@@ -531,7 +531,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
             /// The setter is public, so a caller can change StatusCode after the fact. Every
             /// Perform method reads the current value rather than the one received from the server.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -542,22 +542,22 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
         {
             public string SubscriptionId { get; set; }
 
-            internal System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Uri GetUri(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
                 string sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
                 if (sessionId == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
+                    throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
                 string subscriptionId = SubscriptionId;
                 if (subscriptionId == null)
                 {
-                    throw new System.ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId");
+                    throw new global::System.ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId");
                 }
 
                 // The path is identical to the one used for creation, so deleting with the same
                 // ids targets the same subscription.
-                string uri = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/salesforce-cti-configurations/{1}", System.Uri.EscapeDataString(sessionId), System.Uri.EscapeDataString(subscriptionId));
+                string uri = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/salesforce-cti-configurations/{1}", global::System.Uri.EscapeDataString(sessionId), global::System.Uri.EscapeDataString(subscriptionId));
 
                 return webServiceUtility.CreateUri(uri, GetQueryString());
             }
@@ -567,9 +567,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
                 return string.Empty;
             }
 
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility)
             {
-                System.Collections.Generic.IDictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+                global::System.Collections.Generic.IDictionary<string, object> parameters = new global::System.Collections.Generic.Dictionary<string, object>();
                 
                 // Used for automatic Cross-Site Request Forgery (XSRF) protection
                 string token = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
@@ -597,14 +597,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
         {
             public string WWW_Authenticate { get; internal set; }
             
-            public void PerformIfResponseIs204(System.Action handler)
+            public void PerformIfResponseIs204(global::System.Action handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -614,14 +614,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response404 { get; set; }
 
-            public void PerformIfResponseIs404(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs404(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -632,14 +632,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
 
-            public void PerformIfResponseIs500(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -649,14 +649,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
 
-            public void PerformIfResponseIs400(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -666,14 +666,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
 
-            public void PerformIfResponseIs401(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -683,14 +683,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
 
             internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
 
-            public void PerformIfResponseIs410(System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -698,14 +698,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
                 handler(Response410);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int value = (int)statusCode;
 
                 return value >= 200 && value < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -718,7 +718,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
                 }
             }
 
-            public void PerformOnFailureResponse(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -735,25 +735,25 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Integrations
             /// The excluded codes must stay in step with the DeleteSubscription switch. NoContent,
             /// not OK, is the handled success here, so a 200 reply reaches this handler.
             /// </summary>
-            public void PerformDefault(System.Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
 
-                if (StatusCode != System.Net.HttpStatusCode.NoContent &&
-                    StatusCode != System.Net.HttpStatusCode.NotFound &&
-                    StatusCode != System.Net.HttpStatusCode.InternalServerError &&
-                    StatusCode != System.Net.HttpStatusCode.BadRequest &&
-                    StatusCode != System.Net.HttpStatusCode.Unauthorized &&
-                    StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent &&
+                    StatusCode != global::System.Net.HttpStatusCode.NotFound &&
+                    StatusCode != global::System.Net.HttpStatusCode.InternalServerError &&
+                    StatusCode != global::System.Net.HttpStatusCode.BadRequest &&
+                    StatusCode != global::System.Net.HttpStatusCode.Unauthorized &&
+                    StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     handler(StatusCode);
                 }
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

@@ -35,7 +35,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 		/// Successful response.
 		/// </summary>
 		/// <returns>Responses that the web service can return.</returns>
-		public System.Threading.Tasks.Task<CreateSubscriptionResponses> CreateSubscription(CreateSubscriptionRequestParameters requestParameters, PELMEDEX.ICWS.Configuration.ConfigObjectSubscriptionDataContract request)
+		public global::System.Threading.Tasks.Task<CreateSubscriptionResponses> CreateSubscription(CreateSubscriptionRequestParameters requestParameters, PELMEDEX.ICWS.Configuration.ConfigObjectSubscriptionDataContract request)
 		{
 			// Both arguments are checked before any work starts, so a missing argument throws
 			// synchronously instead of coming back as a faulted task.
@@ -144,7 +144,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 
 						return responses;
 					}
-				}, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+				}, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 			}
 			catch (Exception)
 			{
@@ -160,7 +160,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 		/// Successful response.
 		/// </summary>
 		/// <returns>Responses that the web service can return.</returns>
-		public System.Threading.Tasks.Task<DeleteSubscriptionResponses> DeleteSubscription(DeleteSubscriptionRequestParameters requestParameters)
+		public global::System.Threading.Tasks.Task<DeleteSubscriptionResponses> DeleteSubscription(DeleteSubscriptionRequestParameters requestParameters)
 		{
 			if (requestParameters == null) throw new ArgumentNullException("requestParameters");
 
@@ -249,7 +249,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 
 						return responses;
 					}
-				}, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+				}, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
 			}
 			catch (Exception)
 			{
@@ -333,7 +333,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// <summary>
 			/// Gets the HTTP status code.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 			/// <summary>
 			/// Gets WWW_Authenticate.
 			/// </summary>
@@ -346,7 +346,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs200(Action handler)
 			{
 				if (handler == null) return;
-				if (StatusCode != System.Net.HttpStatusCode.OK) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.OK) return;
 
 				handler();
 			}
@@ -360,7 +360,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs404(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (StatusCode != System.Net.HttpStatusCode.NotFound) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.NotFound) return;
 
 				handler(Response404);
 			}
@@ -374,7 +374,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
 
 				handler(Response500);
 			}
@@ -388,7 +388,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
 
 				handler(Response400);
 			}
@@ -402,7 +402,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
 
 				handler(Response401);
 			}
@@ -416,7 +416,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
 
 				handler(Response410);
 			}
@@ -424,7 +424,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// Success means any 2xx code. For example, 204 counts as success here even though only
 			/// 200 has a dedicated handler.
 			/// </summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				int code = (int)statusCode;
 				return code >= 200 && code < 300;
@@ -434,7 +434,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// Executes the specified handler if the response status code indicates success.
 			/// </summary>
 			/// <param name="handler">A delegate to execute upon success.</param>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) return;
 
@@ -446,7 +446,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// Executes the specified handler if the response status code indicates failure.
 			/// </summary>
 			/// <param name="handler">A delegate to execute upon failure.</param>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				// Every code outside 200–299 reaches this handler, including codes that also have
 				// a PerformIfResponseIs method, so both may run for one response.
@@ -460,7 +460,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// Executes the specified handler if the response status code matches none of the defined status codes.
 			/// </summary>
 			/// <param name="handler">A delegate to execute if no other defined status codes match the response status code.</param>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) return;
 
@@ -468,12 +468,12 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 				// without adding its code here would make PerformDefault fire for that code as
 				// well.
 				if (false
-					|| StatusCode == System.Net.HttpStatusCode.OK
-					|| StatusCode == System.Net.HttpStatusCode.NotFound
-					|| StatusCode == System.Net.HttpStatusCode.InternalServerError
-					|| StatusCode == System.Net.HttpStatusCode.BadRequest
-					|| StatusCode == System.Net.HttpStatusCode.Unauthorized
-					|| StatusCode == System.Net.HttpStatusCode.Gone
+					|| StatusCode == global::System.Net.HttpStatusCode.OK
+					|| StatusCode == global::System.Net.HttpStatusCode.NotFound
+					|| StatusCode == global::System.Net.HttpStatusCode.InternalServerError
+					|| StatusCode == global::System.Net.HttpStatusCode.BadRequest
+					|| StatusCode == global::System.Net.HttpStatusCode.Unauthorized
+					|| StatusCode == global::System.Net.HttpStatusCode.Gone
 				) return;
 
 				handler(StatusCode);
@@ -541,7 +541,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// <summary>
 			/// Gets the HTTP status code.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 			/// <summary>
 			/// Gets WWW_Authenticate.
 			/// </summary>
@@ -554,7 +554,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs204(Action handler)
 			{
 				if (handler == null) return;
-				if (StatusCode != System.Net.HttpStatusCode.NoContent) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.NoContent) return;
 
 				handler();
 			}
@@ -568,7 +568,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs404(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (StatusCode != System.Net.HttpStatusCode.NotFound) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.NotFound) return;
 
 				handler(Response404);
 			}
@@ -582,7 +582,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs500(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (StatusCode != System.Net.HttpStatusCode.InternalServerError) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) return;
 
 				handler(Response500);
 			}
@@ -596,7 +596,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs400(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (StatusCode != System.Net.HttpStatusCode.BadRequest) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) return;
 
 				handler(Response400);
 			}
@@ -610,7 +610,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs401(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (StatusCode != System.Net.HttpStatusCode.Unauthorized) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) return;
 
 				handler(Response401);
 			}
@@ -624,14 +624,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs410(Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
 			{
 				if (handler == null) return;
-				if (StatusCode != System.Net.HttpStatusCode.Gone) return;
+				if (StatusCode != global::System.Net.HttpStatusCode.Gone) return;
 
 				handler(Response410);
 			}
 			/// <summary>
 			/// Any 2xx code counts as success, so 204 passes.
 			/// </summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				int code = (int)statusCode;
 				return code >= 200 && code < 300;
@@ -641,7 +641,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// Executes the specified handler if the response status code indicates success.
 			/// </summary>
 			/// <param name="handler">A delegate to execute upon success.</param>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) return;
 
@@ -653,7 +653,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// Executes the specified handler if the response status code indicates failure.
 			/// </summary>
 			/// <param name="handler">A delegate to execute upon failure.</param>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) return;
 
@@ -665,19 +665,19 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// Executes the specified handler if the response status code matches none of the defined status codes.
 			/// </summary>
 			/// <param name="handler">A delegate to execute if no other defined status codes match the response status code.</param>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) return;
 
 				// This list must stay in step with the PerformIfResponseIs methods, with 204 as
 				// the success code for delete.
 				if (false
-					|| StatusCode == System.Net.HttpStatusCode.NoContent
-					|| StatusCode == System.Net.HttpStatusCode.NotFound
-					|| StatusCode == System.Net.HttpStatusCode.InternalServerError
-					|| StatusCode == System.Net.HttpStatusCode.BadRequest
-					|| StatusCode == System.Net.HttpStatusCode.Unauthorized
-					|| StatusCode == System.Net.HttpStatusCode.Gone
+					|| StatusCode == global::System.Net.HttpStatusCode.NoContent
+					|| StatusCode == global::System.Net.HttpStatusCode.NotFound
+					|| StatusCode == global::System.Net.HttpStatusCode.InternalServerError
+					|| StatusCode == global::System.Net.HttpStatusCode.BadRequest
+					|| StatusCode == global::System.Net.HttpStatusCode.Unauthorized
+					|| StatusCode == global::System.Net.HttpStatusCode.Gone
 				) return;
 
 				handler(StatusCode);

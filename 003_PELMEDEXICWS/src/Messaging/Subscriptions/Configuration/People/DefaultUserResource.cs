@@ -1,9 +1,9 @@
 namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 {
-	using System;
-	using System.Collections.Generic;
-	using System.Threading;
-	using System.Threading.Tasks;
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.Threading;
+	using global::System.Threading.Tasks;
 	using PELMEDEX.WebServices.Core;
 	using PELMEDEX.ICWS.Common;
 	using PELMEDEX.ICWS.Configuration;
@@ -255,7 +255,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 				// Only null is rejected; an empty SubscriptionId passes and yields a path ending
 				// in "default-user/".
 				if (subscriptionId == null) { throw new ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId"); }
-				var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/default-user/{1}", Uri.EscapeDataString(sessionId), Uri.EscapeDataString(subscriptionId));
+				var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/default-user/{1}", Uri.EscapeDataString(sessionId), Uri.EscapeDataString(subscriptionId));
 				return webServiceUtility.CreateUri(path, this.GetQueryString());
 			}
 
@@ -295,7 +295,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 				if (handler == null) { return; }
 				// Only 200 counts here; another 2xx reaches PerformOnSuccessResponse and
 				// PerformDefault but not this handler.
-				if (this.StatusCode != System.Net.HttpStatusCode.OK) { return; }
+				if (this.StatusCode != global::System.Net.HttpStatusCode.OK) { return; }
 				handler();
 			}
 
@@ -304,7 +304,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) { return; }
-				if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+				if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
 				handler(this.Response500);
 			}
 
@@ -313,7 +313,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) { return; }
-				if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+				if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
 				handler(this.Response400);
 			}
 
@@ -322,7 +322,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) { return; }
-				if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
 				handler(this.Response401);
 			}
 
@@ -331,20 +331,20 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) { return; }
-				if (this.StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
 				handler(this.Response410);
 			}
 
 			/// <summary>
 			/// Success means the 2xx range; for example 204 counts as success and 301 as failure.
 			/// </summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				var statusCodeValue = (int)statusCode;
 				return (200 <= statusCodeValue && statusCodeValue <= 299);
 			}
 
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) { return; }
 				if (this.IsSuccessStatusCode(this.StatusCode))
@@ -353,7 +353,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 				}
 			}
 
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) { return; }
 				if (!this.IsSuccessStatusCode(this.StatusCode))
@@ -366,10 +366,10 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// Runs only for codes no PerformIf method covers, so the listed codes must stay in
 			/// step with those methods.
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) { return; }
-				if (this.StatusCode == System.Net.HttpStatusCode.OK || this.StatusCode == System.Net.HttpStatusCode.InternalServerError || this.StatusCode == System.Net.HttpStatusCode.BadRequest || this.StatusCode == System.Net.HttpStatusCode.Unauthorized || this.StatusCode == System.Net.HttpStatusCode.Gone) { return; }
+				if (this.StatusCode == global::System.Net.HttpStatusCode.OK || this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError || this.StatusCode == global::System.Net.HttpStatusCode.BadRequest || this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized || this.StatusCode == global::System.Net.HttpStatusCode.Gone) { return; }
 				handler(this.StatusCode);
 			}
 
@@ -377,7 +377,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// Left at its default of 0 until the continuation sets it; 0 is outside 2xx, so a
 			/// fresh instance reports failure.
 			/// </summary>
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 
 		}
 
@@ -392,7 +392,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 				if (sessionId == null) { throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"); }
 				var subscriptionId = this.SubscriptionId;
 				if (subscriptionId == null) { throw new ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId"); }
-				var path = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/default-user/{1}", Uri.EscapeDataString(sessionId), Uri.EscapeDataString(subscriptionId));
+				var path = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/default-user/{1}", Uri.EscapeDataString(sessionId), Uri.EscapeDataString(subscriptionId));
 				return webServiceUtility.CreateUri(path, this.GetQueryString());
 			}
 
@@ -425,7 +425,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs204(Action handler)
 			{
 				if (handler == null) { return; }
-				if (this.StatusCode != System.Net.HttpStatusCode.NoContent) { return; }
+				if (this.StatusCode != global::System.Net.HttpStatusCode.NoContent) { return; }
 				handler();
 			}
 
@@ -434,7 +434,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs404(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) { return; }
-				if (this.StatusCode != System.Net.HttpStatusCode.NotFound) { return; }
+				if (this.StatusCode != global::System.Net.HttpStatusCode.NotFound) { return; }
 				handler(this.Response404);
 			}
 
@@ -443,7 +443,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) { return; }
-				if (this.StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+				if (this.StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
 				handler(this.Response500);
 			}
 
@@ -452,7 +452,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) { return; }
-				if (this.StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+				if (this.StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
 				handler(this.Response400);
 			}
 
@@ -461,7 +461,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) { return; }
-				if (this.StatusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
 				handler(this.Response401);
 			}
 
@@ -470,17 +470,17 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
 			{
 				if (handler == null) { return; }
-				if (this.StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+				if (this.StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
 				handler(this.Response410);
 			}
 
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				var statusCodeValue = (int)statusCode;
 				return (200 <= statusCodeValue && statusCodeValue <= 299);
 			}
 
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) { return; }
 				if (this.IsSuccessStatusCode(this.StatusCode))
@@ -489,7 +489,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 				}
 			}
 
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) { return; }
 				if (!this.IsSuccessStatusCode(this.StatusCode))
@@ -498,16 +498,16 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 				}
 			}
 
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null) { return; }
 				// This list must match the PerformIf methods above, including 204 and 404, or a
 				// code would reach both its own handler and this one.
-				if (this.StatusCode == System.Net.HttpStatusCode.NoContent || this.StatusCode == System.Net.HttpStatusCode.NotFound || this.StatusCode == System.Net.HttpStatusCode.InternalServerError || this.StatusCode == System.Net.HttpStatusCode.BadRequest || this.StatusCode == System.Net.HttpStatusCode.Unauthorized || this.StatusCode == System.Net.HttpStatusCode.Gone) { return; }
+				if (this.StatusCode == global::System.Net.HttpStatusCode.NoContent || this.StatusCode == global::System.Net.HttpStatusCode.NotFound || this.StatusCode == global::System.Net.HttpStatusCode.InternalServerError || this.StatusCode == global::System.Net.HttpStatusCode.BadRequest || this.StatusCode == global::System.Net.HttpStatusCode.Unauthorized || this.StatusCode == global::System.Net.HttpStatusCode.Gone) { return; }
 				handler(this.StatusCode);
 			}
 
-			public System.Net.HttpStatusCode StatusCode { get; set; }
+			public global::System.Net.HttpStatusCode StatusCode { get; set; }
 
 		}
 	}

@@ -243,7 +243,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             internal global::System.Uri GetUri(global::PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility){
                 // The 'as' cast turns a session value of any type other than string into null.
                 // That case is reported the same way as a missing value.
-                var __sessionId = webServiceUtility.GetSessionParameter("sessionId") as System.String;
+                var __sessionId = webServiceUtility.GetSessionParameter("sessionId") as global::System.String;
                 if(__sessionId == null)
                 {
                     throw (new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"));
@@ -259,7 +259,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 // Both IDs pass through Uri.EscapeDataString, so a slash or '?' in a subscription
                 // ID stays inside its path segment and cannot change the route. The invariant
                 // culture keeps the path independent of the thread culture.
-                var uriPath = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/users/{1}", System.Uri.EscapeDataString(__sessionId), System.Uri.EscapeDataString(__subscriptionId));
+                var uriPath = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/users/{1}", global::System.Uri.EscapeDataString(__sessionId), global::System.Uri.EscapeDataString(__subscriptionId));
                 var uriQueryString = GetQueryString();
                 return webServiceUtility.CreateUri(uriPath, uriQueryString);
             }
@@ -274,15 +274,15 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// strings. A header that is absent is simply left out, and the request is still sent
             /// without it.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(global::PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) { 
-                var headerParameters = new System.Collections.Generic.Dictionary<string, object>();
-                var __ININCSRFToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as System.String;
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(global::PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) { 
+                var headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
+                var __ININCSRFToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as global::System.String;
                 if(__ININCSRFToken != null)
                 {
                     headerParameters["PELMEDEX-ICWS-CSRF-Token"] = __ININCSRFToken;
                 }
                 
-                var __Cookie = webServiceUtility.GetSessionParameter("Cookie") as System.String;
+                var __Cookie = webServiceUtility.GetSessionParameter("Cookie") as global::System.String;
                 if(__Cookie != null)
                 {
                     headerParameters["Cookie"] = __Cookie;
@@ -496,7 +496,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             internal global::System.Uri GetUri(global::PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility){
                 // The 'as' cast turns a session value of any type other than string into null.
                 // That case is reported the same way as a missing value.
-                var __sessionId = webServiceUtility.GetSessionParameter("sessionId") as System.String;
+                var __sessionId = webServiceUtility.GetSessionParameter("sessionId") as global::System.String;
                 if(__sessionId == null)
                 {
                     throw (new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"));
@@ -512,7 +512,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 // Both IDs pass through Uri.EscapeDataString, so a slash or '?' in a subscription
                 // ID stays inside its path segment and cannot change the route. The invariant
                 // culture keeps the path independent of the thread culture.
-                var uriPath = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/users/{1}", System.Uri.EscapeDataString(__sessionId), System.Uri.EscapeDataString(__subscriptionId));
+                var uriPath = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/users/{1}", global::System.Uri.EscapeDataString(__sessionId), global::System.Uri.EscapeDataString(__subscriptionId));
                 var uriQueryString = GetQueryString();
                 return webServiceUtility.CreateUri(uriPath, uriQueryString);
             }
@@ -527,15 +527,15 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// strings. A header that is absent is simply left out, and the request is still sent
             /// without it.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(global::PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) { 
-                var headerParameters = new System.Collections.Generic.Dictionary<string, object>();
-                var __ININCSRFToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as System.String;
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(global::PELMEDEX.WebServices.Core.IWebServiceUtility webServiceUtility) { 
+                var headerParameters = new global::System.Collections.Generic.Dictionary<string, object>();
+                var __ININCSRFToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as global::System.String;
                 if(__ININCSRFToken != null)
                 {
                     headerParameters["PELMEDEX-ICWS-CSRF-Token"] = __ININCSRFToken;
                 }
                 
-                var __Cookie = webServiceUtility.GetSessionParameter("Cookie") as System.String;
+                var __Cookie = webServiceUtility.GetSessionParameter("Cookie") as global::System.String;
                 if(__Cookie != null)
                 {
                     headerParameters["Cookie"] = __Cookie;

@@ -227,7 +227,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// Each header is added only when its session value is a string, so a session without
             /// the CSRF token or cookie sends the request without those headers.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
             {
                 var headerParameters = new global::System.Collections.Generic.Dictionary<string,object>();
                 var icwsCsrfTokenHeaderParameter = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
@@ -386,7 +386,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 return string.Empty;
             }
 
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
             {
                 var headerParameters = new global::System.Collections.Generic.Dictionary<string,object>();
                 var icwsCsrfTokenHeaderParameter = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;

@@ -19,7 +19,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
         /// subscription address and maps the reply onto a CreateSubscriptionResponses. Both
         /// arguments are checked before any request is built, so a null never reaches the web call.
         /// </summary>
-        public System.Threading.Tasks.Task<CreateSubscriptionResponses> CreateSubscription(CreateSubscriptionRequestParameters requestParameters, ConfigObjectSubscriptionDataContract request)
+        public global::System.Threading.Tasks.Task<CreateSubscriptionResponses> CreateSubscription(CreateSubscriptionRequestParameters requestParameters, ConfigObjectSubscriptionDataContract request)
         {
             if (requestParameters == null)
             {
@@ -135,7 +135,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                     // Reached for every status without a case, including 200, and for the listed
                     // error codes with a null body; only StatusCode is set then.
                     return responses;
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch (Exception)
             {
@@ -146,7 +146,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
         /// Ends the subscription with a DELETE that has no body; the reply is mapped the same way
         /// as for CreateSubscription, except that success is reported as 204 rather than 200.
         /// </summary>
-        public System.Threading.Tasks.Task<DeleteSubscriptionResponses> DeleteSubscription(DeleteSubscriptionRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<DeleteSubscriptionResponses> DeleteSubscription(DeleteSubscriptionRequestParameters requestParameters)
         {
             if (requestParameters == null)
             {
@@ -241,7 +241,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                     // Covers 204 and any unlisted status, as well as listed error codes whose body
                     // was null.
                     return responses;
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch (Exception)
             {
@@ -325,7 +325,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -344,7 +344,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -359,7 +359,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -374,7 +374,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -389,7 +389,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -404,7 +404,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -415,13 +415,13 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// Treats the whole 2xx range as success. For example, 204 counts as success here even
             /// though only 200 has its own callback.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int num = (int)statusCode;
                 return 200 <= num && 300 > num;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -433,7 +433,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -449,23 +449,23 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// Fires only for statuses with no dedicated callback. Any status added to the switch
             /// in CreateSubscription also has to be excluded here, or both handlers would run.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
-                    if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                    if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                     {
-                        if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                        if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                         {
-                            if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                            if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                             {
-                                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                                 {
-                                    if (StatusCode != System.Net.HttpStatusCode.Gone)
+                                    if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                                     {
                                         handler(StatusCode);
                                     }
@@ -480,7 +480,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// Left at its default value until the continuation sets it, so the helpers are only
             /// meaningful after the returned task has completed.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -547,7 +547,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -562,7 +562,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -577,7 +577,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -592,7 +592,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -607,7 +607,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -622,20 +622,20 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
                 handler(Response410);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int num = (int)statusCode;
                 return 200 <= num && 300 > num;
             }
 
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -647,7 +647,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 }
             }
 
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
@@ -663,23 +663,23 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// Must exclude exactly the statuses that have a dedicated callback; 204 is left out
             /// here because it is the expected success status for this call.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null)
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
-                    if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                    if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                     {
-                        if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                        if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                         {
-                            if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                            if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                             {
-                                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                                 {
-                                    if (StatusCode != System.Net.HttpStatusCode.Gone)
+                                    if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                                     {
                                         handler(StatusCode);
                                     }
@@ -690,7 +690,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 }
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

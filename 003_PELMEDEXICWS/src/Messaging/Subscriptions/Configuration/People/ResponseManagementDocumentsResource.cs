@@ -2,12 +2,12 @@
 
 namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 {
-	using System;
-	using System.Collections.Generic;
-	using System.Globalization;
-	using System.Net;
-	using System.Threading;
-	using System.Threading.Tasks;
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.Globalization;
+	using global::System.Net;
+	using global::System.Threading;
+	using global::System.Threading.Tasks;
 	
 	using PELMEDEX.ICWS.Common;
 	using PELMEDEX.ICWS.Configuration;

@@ -28,66 +28,66 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
         {
             public global::System.String WWW_Authenticate { get; internal set; }
 
-            public void PerformIfResponseIs200(System.Action handler)
+            public void PerformIfResponseIs200(global::System.Action handler)
             {
                 if (handler == null) { return; }
                 var statusCode = StatusCode;
-                if (statusCode != System.Net.HttpStatusCode.OK) { return; }
+                if (statusCode != global::System.Net.HttpStatusCode.OK) { return; }
 
                 handler();
             }
 
             internal global::PELMEDEX.ICWS.Common.ErrorDataContract Response404 { get; set; }
 
-            public void PerformIfResponseIs404(System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs404(global::System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
                 var statusCode = StatusCode;
-                if (statusCode != System.Net.HttpStatusCode.NotFound) { return; }
+                if (statusCode != global::System.Net.HttpStatusCode.NotFound) { return; }
 
                 handler(Response404);
             }
 
             internal global::PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
 
-            public void PerformIfResponseIs500(System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
                 var statusCode = StatusCode;
-                if (statusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+                if (statusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
 
                 handler(Response500);
             }
 
             internal global::PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
 
-            public void PerformIfResponseIs400(System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
                 var statusCode = StatusCode;
-                if (statusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+                if (statusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
 
                 handler(Response400);
             }
 
             internal global::PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
 
-            public void PerformIfResponseIs401(System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
                 var statusCode = StatusCode;
-                if (statusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+                if (statusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
 
                 handler(Response401);
             }
 
             internal global::PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
 
-            public void PerformIfResponseIs410(System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
                 var statusCode = StatusCode;
-                if (statusCode != System.Net.HttpStatusCode.Gone) { return; }
+                if (statusCode != global::System.Net.HttpStatusCode.Gone) { return; }
 
                 handler(Response410);
             }
@@ -101,7 +101,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
@@ -111,7 +111,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 }
             }
 
-            public void PerformOnFailureResponse(System.Action<HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
@@ -121,7 +121,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 }
             }
 
-            public void PerformDefault(System.Action<HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
@@ -129,12 +129,12 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 // Must list exactly the statuses that have a PerformIfResponseIs method, so each
                 // status triggers either a specific handler or this one but never both; adding a
                 // status case requires adding it here too.
-                if (statusCode == System.Net.HttpStatusCode.OK ||statusCode == System.Net.HttpStatusCode.NotFound ||statusCode == System.Net.HttpStatusCode.InternalServerError ||statusCode == System.Net.HttpStatusCode.BadRequest ||statusCode == System.Net.HttpStatusCode.Unauthorized ||statusCode == System.Net.HttpStatusCode.Gone) { return; }
+                if (statusCode == global::System.Net.HttpStatusCode.OK ||statusCode == global::System.Net.HttpStatusCode.NotFound ||statusCode == global::System.Net.HttpStatusCode.InternalServerError ||statusCode == global::System.Net.HttpStatusCode.BadRequest ||statusCode == global::System.Net.HttpStatusCode.Unauthorized ||statusCode == global::System.Net.HttpStatusCode.Gone) { return; }
 
                 handler(statusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -268,7 +268,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                         // of the switch.
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch(Exception)
             {
@@ -344,66 +344,66 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
         {
             public global::System.String WWW_Authenticate { get; internal set; }
 
-            public void PerformIfResponseIs204(System.Action handler)
+            public void PerformIfResponseIs204(global::System.Action handler)
             {
                 if (handler == null) { return; }
                 var statusCode = StatusCode;
-                if (statusCode != System.Net.HttpStatusCode.NoContent) { return; }
+                if (statusCode != global::System.Net.HttpStatusCode.NoContent) { return; }
 
                 handler();
             }
 
             internal global::PELMEDEX.ICWS.Common.ErrorDataContract Response404 { get; set; }
 
-            public void PerformIfResponseIs404(System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs404(global::System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
                 var statusCode = StatusCode;
-                if (statusCode != System.Net.HttpStatusCode.NotFound) { return; }
+                if (statusCode != global::System.Net.HttpStatusCode.NotFound) { return; }
 
                 handler(Response404);
             }
 
             internal global::PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
 
-            public void PerformIfResponseIs500(System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs500(global::System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
                 var statusCode = StatusCode;
-                if (statusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+                if (statusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
 
                 handler(Response500);
             }
 
             internal global::PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
 
-            public void PerformIfResponseIs400(System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs400(global::System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
                 var statusCode = StatusCode;
-                if (statusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+                if (statusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
 
                 handler(Response400);
             }
 
             internal global::PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
 
-            public void PerformIfResponseIs401(System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs401(global::System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
                 var statusCode = StatusCode;
-                if (statusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+                if (statusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
 
                 handler(Response401);
             }
 
             internal global::PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
 
-            public void PerformIfResponseIs410(System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
+            public void PerformIfResponseIs410(global::System.Action<global::PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
                 var statusCode = StatusCode;
-                if (statusCode != System.Net.HttpStatusCode.Gone) { return; }
+                if (statusCode != global::System.Net.HttpStatusCode.Gone) { return; }
 
                 handler(Response410);
             }
@@ -414,7 +414,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 return code >= 200 && code < 300;
             }
 
-            public void PerformOnSuccessResponse(System.Action<HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(global::System.Action<HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
@@ -424,7 +424,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 }
             }
 
-            public void PerformOnFailureResponse(System.Action<HttpStatusCode> handler)
+            public void PerformOnFailureResponse(global::System.Action<HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
@@ -434,19 +434,19 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 }
             }
 
-            public void PerformDefault(System.Action<HttpStatusCode> handler)
+            public void PerformDefault(global::System.Action<HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
 
                 var statusCode = StatusCode;
                 // Must stay in step with the PerformIfResponseIs methods above; here 204 replaces
                 // the 200 used by the create result.
-                if (statusCode == System.Net.HttpStatusCode.NoContent ||statusCode == System.Net.HttpStatusCode.NotFound ||statusCode == System.Net.HttpStatusCode.InternalServerError ||statusCode == System.Net.HttpStatusCode.BadRequest ||statusCode == System.Net.HttpStatusCode.Unauthorized ||statusCode == System.Net.HttpStatusCode.Gone) { return; }
+                if (statusCode == global::System.Net.HttpStatusCode.NoContent ||statusCode == global::System.Net.HttpStatusCode.NotFound ||statusCode == global::System.Net.HttpStatusCode.InternalServerError ||statusCode == global::System.Net.HttpStatusCode.BadRequest ||statusCode == global::System.Net.HttpStatusCode.Unauthorized ||statusCode == global::System.Net.HttpStatusCode.Gone) { return; }
 
                 handler(statusCode);
             }
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -557,7 +557,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default);
             }
             catch(Exception)
             {

@@ -1,10 +1,10 @@
 namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 {
-    using System;
-    using System.Globalization;
-    using System.Collections.Generic;
-    using System.Threading;
-    using System.Threading.Tasks;
+    using global::System;
+    using global::System.Globalization;
+    using global::System.Collections.Generic;
+    using global::System.Threading;
+    using global::System.Threading.Tasks;
     using PELMEDEX.ICWS.Common;
     using PELMEDEX.ICWS.Configuration;
     using PELMEDEX.WebServices.Core;
@@ -361,7 +361,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 }
                 // Only an exact 200 runs the handler. Another 2xx, such as 201, does not, but it
                 // still reaches PerformOnSuccessResponse and PerformDefault.
-                if (StatusCode != System.Net.HttpStatusCode.OK)
+                if (StatusCode != global::System.Net.HttpStatusCode.OK)
                 {
                     return;
                 }
@@ -383,7 +383,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -405,7 +405,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -427,7 +427,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -450,7 +450,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -472,7 +472,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -482,7 +482,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// <summary>
             /// Treats the 2xx range as success: 204 gives true, and 199 or 300 give false.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int value = (int)statusCode;
                 return value >= 200 && value < 300;
@@ -537,12 +537,12 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 }
                 // Runs only for codes without a dedicated PerformIf method, for example 403 or
                 // 201. It does not depend on which PerformIf methods the caller actually invoked.
-                if (StatusCode == System.Net.HttpStatusCode.OK
-                    || StatusCode == System.Net.HttpStatusCode.NotFound
-                    || StatusCode == System.Net.HttpStatusCode.InternalServerError
-                    || StatusCode == System.Net.HttpStatusCode.BadRequest
-                    || StatusCode == System.Net.HttpStatusCode.Unauthorized
-                    || StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.OK
+                    || StatusCode == global::System.Net.HttpStatusCode.NotFound
+                    || StatusCode == global::System.Net.HttpStatusCode.InternalServerError
+                    || StatusCode == global::System.Net.HttpStatusCode.BadRequest
+                    || StatusCode == global::System.Net.HttpStatusCode.Unauthorized
+                    || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -553,7 +553,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// The setter is public, so a caller can change which handlers fire after the response
             /// has been parsed.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
 
         /// <summary>
@@ -629,7 +629,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 }
                 // Only an exact 204 runs the handler. A 200 on delete falls through to
                 // PerformDefault.
-                if (StatusCode != System.Net.HttpStatusCode.NoContent)
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
                 {
                     return;
                 }
@@ -651,7 +651,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound)
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
                 {
                     return;
                 }
@@ -673,7 +673,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
                 {
                     return;
                 }
@@ -695,7 +695,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
                 {
                     return;
                 }
@@ -718,7 +718,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
                 {
                     return;
                 }
@@ -740,14 +740,14 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 {
                     return;
                 }
-                if (StatusCode != System.Net.HttpStatusCode.Gone)
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
                 handler(Response410);
             }
 
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int value = (int)statusCode;
                 return value >= 200 && value < 300;
@@ -800,12 +800,12 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 }
                 // NoContent takes the place of OK in the known set, so a 200 reply on delete still
                 // reaches the default handler.
-                if (StatusCode == System.Net.HttpStatusCode.NoContent
-                    || StatusCode == System.Net.HttpStatusCode.NotFound
-                    || StatusCode == System.Net.HttpStatusCode.InternalServerError
-                    || StatusCode == System.Net.HttpStatusCode.BadRequest
-                    || StatusCode == System.Net.HttpStatusCode.Unauthorized
-                    || StatusCode == System.Net.HttpStatusCode.Gone)
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent
+                    || StatusCode == global::System.Net.HttpStatusCode.NotFound
+                    || StatusCode == global::System.Net.HttpStatusCode.InternalServerError
+                    || StatusCode == global::System.Net.HttpStatusCode.BadRequest
+                    || StatusCode == global::System.Net.HttpStatusCode.Unauthorized
+                    || StatusCode == global::System.Net.HttpStatusCode.Gone)
                 {
                     return;
                 }
@@ -816,7 +816,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// Compared by exact value in each PerformIf method and by range in the success and
             /// failure helpers.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
         }
     }
 }

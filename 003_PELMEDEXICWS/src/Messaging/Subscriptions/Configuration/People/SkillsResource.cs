@@ -30,18 +30,18 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
         /// <param name="requestParameters">Parameter values for the request.</param>
         /// <param name="request">ConfigObjectSubscriptionDataContract</param>
         /// <returns>A task that will perform the call to the web service.</returns>
-        public System.Threading.Tasks.Task<CreateSubscriptionResponses> CreateSubscription(CreateSubscriptionRequestParameters requestParameters, PELMEDEX.ICWS.Configuration.ConfigObjectSubscriptionDataContract request)
+        public global::System.Threading.Tasks.Task<CreateSubscriptionResponses> CreateSubscription(CreateSubscriptionRequestParameters requestParameters, PELMEDEX.ICWS.Configuration.ConfigObjectSubscriptionDataContract request)
         {
             // Argument checks, URI building and header collection all run before any task exists.
             // Their exceptions are thrown directly from this call and do not surface through the
             // returned task.
             if(requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             if(request == null)
             {
-                throw new System.ArgumentNullException("request");
+                throw new global::System.ArgumentNullException("request");
             }
             // statusCode is written from inside the continuation after this method has already
             // returned the task.
@@ -140,7 +140,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch(Exception e)
             {
@@ -183,7 +183,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 // Each segment is escaped with EscapeDataString, so reserved characters cannot
                 // split or extend the path. For example, sessionId "a b" and subscriptionId "x/y"
                 // give "/icws/a%20b/messaging/subscriptions/configuration/skills/x%2Fy".
-                var resourcePath = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/skills/{1}",
+                var resourcePath = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/skills/{1}",
                     Uri.EscapeDataString(sessionId),
                     Uri.EscapeDataString(subscriptionId));
                 return webServiceUtility.CreateUri(resourcePath, GetQueryString());
@@ -202,9 +202,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// Each header is added only when its session parameter exists and is a string. Absent
             /// values are omitted rather than sent empty. A new dictionary is built on every call.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
             {
-                var dictionary = new System.Collections.Generic.Dictionary<string, object>();
+                var dictionary = new global::System.Collections.Generic.Dictionary<string, object>();
                 var csrfToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 if (csrfToken != null)
                 {
@@ -370,11 +370,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
         /// </summary>
         /// <param name="requestParameters">Parameter values for the request.</param>
         /// <returns>A task that will perform the call to the web service.</returns>
-        public System.Threading.Tasks.Task<DeleteSubscriptionResponses> DeleteSubscription(DeleteSubscriptionRequestParameters requestParameters)
+        public global::System.Threading.Tasks.Task<DeleteSubscriptionResponses> DeleteSubscription(DeleteSubscriptionRequestParameters requestParameters)
         {
             if(requestParameters == null)
             {
-                throw new System.ArgumentNullException("requestParameters");
+                throw new global::System.ArgumentNullException("requestParameters");
             }
             int statusCode = -1;
             try
@@ -459,7 +459,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 
                         return responses;
                     }
-                }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch(Exception e)
             {
@@ -498,7 +498,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 
                 // Formatting with InvariantCulture keeps the path independent of the current
                 // thread culture.
-                var resourcePath = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/skills/{1}",
+                var resourcePath = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/skills/{1}",
                     Uri.EscapeDataString(sessionId),
                     Uri.EscapeDataString(subscriptionId));
                 return webServiceUtility.CreateUri(resourcePath, GetQueryString());
@@ -514,9 +514,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// A session parameter that is missing or not a string leaves its header out of the
             /// request.
             /// </summary>
-            internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+            internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
             {
-                var dictionary = new System.Collections.Generic.Dictionary<string, object>();
+                var dictionary = new global::System.Collections.Generic.Dictionary<string, object>();
                 var csrfToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 if (csrfToken != null)
                 {

@@ -315,7 +315,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 					return;
 				}
 
-				if (StatusCode != System.Net.HttpStatusCode.OK)
+				if (StatusCode != global::System.Net.HttpStatusCode.OK)
 				{
 					return;
 				}
@@ -332,7 +332,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 					return;
 				}
 
-				if (StatusCode != System.Net.HttpStatusCode.NotFound)
+				if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
 				{
 					return;
 				}
@@ -349,7 +349,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 					return;
 				}
 
-				if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+				if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
@@ -366,7 +366,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 					return;
 				}
 
-				if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+				if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
 				{
 					return;
 				}
@@ -383,7 +383,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 					return;
 				}
 
-				if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+				if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
 				{
 					return;
 				}
@@ -400,7 +400,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 					return;
 				}
 
-				if (StatusCode != System.Net.HttpStatusCode.Gone)
+				if (StatusCode != global::System.Net.HttpStatusCode.Gone)
 				{
 					return;
 				}
@@ -412,7 +412,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// Treats 200 through 299 as success, so a 201 or 204 from the server counts as success
 			/// here even though only 200 has its own handler.
 			/// </summary>
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				var value = (int)statusCode;
 				return value >= 200 && value < 300;
@@ -421,7 +421,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// <summary>
 			/// Will handle any success response (i.e. HTTP status code between 200 and 299).
 			/// </summary>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -437,7 +437,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// <summary>
 			/// Will handle any failure response (i.e. HTTP status code below 200 or above 299).
 			/// </summary>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -453,19 +453,19 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// <summary>
 			/// Will handle response if no other response handler was executed.
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
 					return;
 				}
 
-				if (StatusCode == System.Net.HttpStatusCode.OK ||
-					StatusCode == System.Net.HttpStatusCode.NotFound ||
-					StatusCode == System.Net.HttpStatusCode.InternalServerError ||
-					StatusCode == System.Net.HttpStatusCode.BadRequest ||
-					StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-					StatusCode == System.Net.HttpStatusCode.Gone)
+				if (StatusCode == global::System.Net.HttpStatusCode.OK ||
+					StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+					StatusCode == global::System.Net.HttpStatusCode.InternalServerError ||
+					StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+					StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+					StatusCode == global::System.Net.HttpStatusCode.Gone)
 				{
 					return;
 				}
@@ -477,7 +477,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
             /// The public setter lets any caller overwrite the status, which changes which handlers
             /// fire afterwards.
             /// </summary>
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
 
 		}
 
@@ -552,7 +552,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 					return;
 				}
 
-				if (StatusCode != System.Net.HttpStatusCode.NoContent)
+				if (StatusCode != global::System.Net.HttpStatusCode.NoContent)
 				{
 					return;
 				}
@@ -569,7 +569,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 					return;
 				}
 
-				if (StatusCode != System.Net.HttpStatusCode.NotFound)
+				if (StatusCode != global::System.Net.HttpStatusCode.NotFound)
 				{
 					return;
 				}
@@ -586,7 +586,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 					return;
 				}
 
-				if (StatusCode != System.Net.HttpStatusCode.InternalServerError)
+				if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError)
 				{
 					return;
 				}
@@ -603,7 +603,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 					return;
 				}
 
-				if (StatusCode != System.Net.HttpStatusCode.BadRequest)
+				if (StatusCode != global::System.Net.HttpStatusCode.BadRequest)
 				{
 					return;
 				}
@@ -620,7 +620,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 					return;
 				}
 
-				if (StatusCode != System.Net.HttpStatusCode.Unauthorized)
+				if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized)
 				{
 					return;
 				}
@@ -637,7 +637,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 					return;
 				}
 
-				if (StatusCode != System.Net.HttpStatusCode.Gone)
+				if (StatusCode != global::System.Net.HttpStatusCode.Gone)
 				{
 					return;
 				}
@@ -645,7 +645,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 				handler(Response410);
 			}
 
-			private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+			private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
 			{
 				var value = (int)statusCode;
 				return value >= 200 && value < 300;
@@ -654,7 +654,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// <summary>
 			/// Will handle any success response (i.e. HTTP status code between 200 and 299).
 			/// </summary>
-			public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -670,7 +670,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// <summary>
 			/// Will handle any failure response (i.e. HTTP status code below 200 or above 299).
 			/// </summary>
-			public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+			public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
@@ -686,19 +686,19 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 			/// <summary>
 			/// Will handle response if no other response handler was executed.
 			/// </summary>
-			public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+			public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
 			{
 				if (handler == null)
 				{
 					return;
 				}
 
-				if (StatusCode == System.Net.HttpStatusCode.NoContent ||
-					StatusCode == System.Net.HttpStatusCode.NotFound ||
-					StatusCode == System.Net.HttpStatusCode.InternalServerError ||
-					StatusCode == System.Net.HttpStatusCode.BadRequest ||
-					StatusCode == System.Net.HttpStatusCode.Unauthorized ||
-					StatusCode == System.Net.HttpStatusCode.Gone)
+				if (StatusCode == global::System.Net.HttpStatusCode.NoContent ||
+					StatusCode == global::System.Net.HttpStatusCode.NotFound ||
+					StatusCode == global::System.Net.HttpStatusCode.InternalServerError ||
+					StatusCode == global::System.Net.HttpStatusCode.BadRequest ||
+					StatusCode == global::System.Net.HttpStatusCode.Unauthorized ||
+					StatusCode == global::System.Net.HttpStatusCode.Gone)
 				{
 					return;
 				}
@@ -706,7 +706,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 				handler(StatusCode);
 			}
 
-            public System.Net.HttpStatusCode StatusCode { get; set; }
+            public global::System.Net.HttpStatusCode StatusCode { get; set; }
 
 		}
 

@@ -26,7 +26,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
         /// once for null arguments; a missing session id or subscription id throws
         /// ArgumentException synchronously, before any request is sent.
         /// </summary>
-        public System.Threading.Tasks.Task<  CreateSubscriptionResponses   > CreateSubscription
+        public global::System.Threading.Tasks.Task<  CreateSubscriptionResponses   > CreateSubscription
                 (  CreateSubscriptionRequestParameters      requestParameters, ConfigObjectSubscriptionDataContract request)
         {
             if(requestParameters == null)
@@ -140,7 +140,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                             // or PerformOnFailureResponse.
                             return response;
                         }
-                    }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                    }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch(Exception)
             {
@@ -155,7 +155,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
         /// Removes a wrap-up category subscription. Argument and session checks throw
         /// synchronously, exactly as in CreateSubscription.
         /// </summary>
-        public System.Threading.Tasks.Task<  DeleteSubscriptionResponses   > DeleteSubscription
+        public global::System.Threading.Tasks.Task<  DeleteSubscriptionResponses   > DeleteSubscription
                 (  DeleteSubscriptionRequestParameters      requestParameters)
         {
             if(requestParameters == null)
@@ -256,7 +256,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                             // only StatusCode set and no error contract.
                             return response;
                         }
-                    }, System.Threading.CancellationToken.None, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, System.Threading.Tasks.TaskScheduler.Default);
+                    }, global::System.Threading.CancellationToken.None, global::System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously, global::System.Threading.Tasks.TaskScheduler.Default);
             }
             catch(Exception)
             {
@@ -307,9 +307,9 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
     /// Headers are added only when the session holds a string for them, so a session without a CSRF
     /// token or cookie sends the request without those headers rather than failing here.
     /// </summary>
-    internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+    internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
     {
-        System.Collections.Generic.IDictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+        global::System.Collections.Generic.IDictionary<string, object> parameters = new global::System.Collections.Generic.Dictionary<string, object>();
 
         var thing0 = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
         if(thing0 != null)
@@ -522,9 +522,9 @@ public class  CreateSubscriptionResponses
         return string.Empty;
     }
 
-    internal System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
+    internal global::System.Collections.Generic.IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
     {
-        System.Collections.Generic.IDictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+        global::System.Collections.Generic.IDictionary<string, object> parameters = new global::System.Collections.Generic.Dictionary<string, object>();
 
         var thing0 = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
         if(thing0 != null)

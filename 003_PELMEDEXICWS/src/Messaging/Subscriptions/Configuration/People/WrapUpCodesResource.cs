@@ -33,8 +33,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 if (SubscriptionId_match == null) { throw new ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId"); }
                 // InvariantCulture keeps the path identical regardless of the thread's culture.
                 string pathFormat = string.Format(CultureInfo.InvariantCulture,"/icws/{0}/messaging/subscriptions/configuration/wrap-up-codes/{1}", 
-System.Uri.EscapeDataString(SessionId)
-,System.Uri.EscapeDataString(SubscriptionId_match)
+global::System.Uri.EscapeDataString(SessionId)
+,global::System.Uri.EscapeDataString(SubscriptionId_match)
 );
                 return webServiceUtility.CreateUri(pathFormat, GetQueryString());
             }
@@ -83,8 +83,8 @@ System.Uri.EscapeDataString(SessionId)
                 string SubscriptionId_match = SubscriptionId;
                 if (SubscriptionId_match == null) { throw new ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId"); }
                 string pathFormat = string.Format(CultureInfo.InvariantCulture,"/icws/{0}/messaging/subscriptions/configuration/wrap-up-codes/{1}", 
-System.Uri.EscapeDataString(SessionId)
-,System.Uri.EscapeDataString(SubscriptionId_match)
+global::System.Uri.EscapeDataString(SessionId)
+,global::System.Uri.EscapeDataString(SubscriptionId_match)
 );
                 return webServiceUtility.CreateUri(pathFormat, GetQueryString());
             }
@@ -121,7 +121,7 @@ System.Uri.EscapeDataString(SessionId)
             public void PerformIfResponseIs200(Action handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.OK) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.OK) { return; }
                 handler();
             }
             // 404
@@ -133,7 +133,7 @@ System.Uri.EscapeDataString(SessionId)
             public void PerformIfResponseIs404(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound) { return; }
                 handler(((ErrorDataContract)Response404));
             }
             // 500
@@ -145,7 +145,7 @@ System.Uri.EscapeDataString(SessionId)
             public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
                 handler(((ErrorDataContract)Response500));
             }
             // 400
@@ -157,7 +157,7 @@ System.Uri.EscapeDataString(SessionId)
             public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
                 handler(((ErrorDataContract)Response400));
             }
             // 401
@@ -169,7 +169,7 @@ System.Uri.EscapeDataString(SessionId)
             public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
                 handler(((ErrorDataContract)Response401));
             }
             // 410
@@ -181,18 +181,18 @@ System.Uri.EscapeDataString(SessionId)
             public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
                 handler(((ErrorDataContract)Response410));
             }
             /// <summary>
             /// Any 2xx counts as success, e.g. 201 or 204, not only the 200 the endpoint documents.
             /// </summary>
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int intStatusCode = (int)statusCode;
                 return intStatusCode >= 200 && intStatusCode < 300;
             }
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (IsSuccessStatusCode(StatusCode))
@@ -200,7 +200,7 @@ System.Uri.EscapeDataString(SessionId)
                     handler(StatusCode);
                 }
             }
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (!IsSuccessStatusCode(StatusCode))
@@ -212,15 +212,15 @@ System.Uri.EscapeDataString(SessionId)
             /// Runs only for status codes with no dedicated PerformIfResponseIs method, so it can
             /// be used as a catch-all alongside them without double handling.
             /// </summary>
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 // This list must match the PerformIfResponseIs methods above; adding a handled
                 // code requires adding it here too.
-                if (StatusCode == System.Net.HttpStatusCode.OK || StatusCode == System.Net.HttpStatusCode.NotFound || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone) { return; }
+                if (StatusCode == global::System.Net.HttpStatusCode.OK || StatusCode == global::System.Net.HttpStatusCode.NotFound || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone) { return; }
                 handler(StatusCode);
             }
-            public System.Net.HttpStatusCode StatusCode
+            public global::System.Net.HttpStatusCode StatusCode
             {
                 get;
                 set;
@@ -238,7 +238,7 @@ System.Uri.EscapeDataString(SessionId)
             public void PerformIfResponseIs204(Action handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.NoContent) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.NoContent) { return; }
                 handler();
             }
             // 404
@@ -250,7 +250,7 @@ System.Uri.EscapeDataString(SessionId)
             public void PerformIfResponseIs404(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.NotFound) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.NotFound) { return; }
                 handler(((ErrorDataContract)Response404));
             }
             // 500
@@ -262,7 +262,7 @@ System.Uri.EscapeDataString(SessionId)
             public void PerformIfResponseIs500(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.InternalServerError) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
                 handler(((ErrorDataContract)Response500));
             }
             // 400
@@ -274,7 +274,7 @@ System.Uri.EscapeDataString(SessionId)
             public void PerformIfResponseIs400(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.BadRequest) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
                 handler(((ErrorDataContract)Response400));
             }
             // 401
@@ -286,7 +286,7 @@ System.Uri.EscapeDataString(SessionId)
             public void PerformIfResponseIs401(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.Unauthorized) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
                 handler(((ErrorDataContract)Response401));
             }
             // 410
@@ -298,15 +298,15 @@ System.Uri.EscapeDataString(SessionId)
             public void PerformIfResponseIs410(Action<ErrorDataContract> handler)
             {
                 if (handler == null) { return; }
-                if (StatusCode != System.Net.HttpStatusCode.Gone) { return; }
+                if (StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
                 handler(((ErrorDataContract)Response410));
             }
-            private bool IsSuccessStatusCode(System.Net.HttpStatusCode statusCode)
+            private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {
                 int intStatusCode = (int)statusCode;
                 return intStatusCode >= 200 && intStatusCode < 300;
             }
-            public void PerformOnSuccessResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnSuccessResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (IsSuccessStatusCode(StatusCode))
@@ -314,7 +314,7 @@ System.Uri.EscapeDataString(SessionId)
                     handler(StatusCode);
                 }
             }
-            public void PerformOnFailureResponse(Action<System.Net.HttpStatusCode> handler)
+            public void PerformOnFailureResponse(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 if (!IsSuccessStatusCode(StatusCode))
@@ -322,15 +322,15 @@ System.Uri.EscapeDataString(SessionId)
                     handler(StatusCode);
                 }
             }
-            public void PerformDefault(Action<System.Net.HttpStatusCode> handler)
+            public void PerformDefault(Action<global::System.Net.HttpStatusCode> handler)
             {
                 if (handler == null) { return; }
                 // Must stay in step with the dedicated handlers for this response, where 204
                 // replaces 200.
-                if (StatusCode == System.Net.HttpStatusCode.NoContent || StatusCode == System.Net.HttpStatusCode.NotFound || StatusCode == System.Net.HttpStatusCode.InternalServerError || StatusCode == System.Net.HttpStatusCode.BadRequest || StatusCode == System.Net.HttpStatusCode.Unauthorized || StatusCode == System.Net.HttpStatusCode.Gone) { return; }
+                if (StatusCode == global::System.Net.HttpStatusCode.NoContent || StatusCode == global::System.Net.HttpStatusCode.NotFound || StatusCode == global::System.Net.HttpStatusCode.InternalServerError || StatusCode == global::System.Net.HttpStatusCode.BadRequest || StatusCode == global::System.Net.HttpStatusCode.Unauthorized || StatusCode == global::System.Net.HttpStatusCode.Gone) { return; }
                 handler(StatusCode);
             }
-            public System.Net.HttpStatusCode StatusCode
+            public global::System.Net.HttpStatusCode StatusCode
             {
                 get;
                 set;

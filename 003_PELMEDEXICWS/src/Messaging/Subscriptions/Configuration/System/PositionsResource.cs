@@ -53,7 +53,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.System
                 var al = this._WebServiceUtility.CallAsync(
                  uri: uri,
                  method: "PUT",
-                 body: request.SerializeToJson(),
+                 jsonRequest: request.SerializeToJson(),
                  headers: headers
                 );
 
@@ -217,7 +217,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.System
                 var al = this._WebServiceUtility.CallAsync(
                  uri: uri,
                  method: "DELETE",
-                 body: null,
+                 jsonRequest: null,
                  headers: headers
                 );
 

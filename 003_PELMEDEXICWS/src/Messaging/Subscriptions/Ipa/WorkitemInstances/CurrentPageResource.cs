@@ -185,7 +185,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa.WorkitemInstances
                 // Both path segments are escaped, so an id such as "a/b" becomes "a%2Fb" and stays
                 // one segment. Invariant culture keeps the formatting independent of the thread's
                 // culture.
-                var relativePath = string.Format(System.Globalization.CultureInfo.InvariantCulture, 
+                var relativePath = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, 
 				                                 "/icws/{0}/messaging/subscriptions/ipa/workitem-instances/{1}/current-page", 
 												 Uri.EscapeDataString(sessionId), 
 				                                 Uri.EscapeDataString(workItemInstanceId));
@@ -569,7 +569,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa.WorkitemInstances
                 }
 
                 // Escaping keeps each id a single path segment, e.g. "a/b" becomes "a%2Fb".
-                var relativePath = string.Format(System.Globalization.CultureInfo.InvariantCulture, 
+                var relativePath = string.Format(global::System.Globalization.CultureInfo.InvariantCulture, 
 				                                 "/icws/{0}/messaging/subscriptions/ipa/workitem-instances/{1}/current-page", 
 												 Uri.EscapeDataString(sessionId), 
 				                                 Uri.EscapeDataString(workItemInstanceId));

@@ -1,3 +1,5 @@
+using PELMEDEX.ICWS.Configuration.System;
+
 namespace PELMEDEX.TALRATEC.Configuration.System
 {
     /// <summary>
@@ -113,7 +115,7 @@ namespace PELMEDEX.TALRATEC.Configuration.System
                                         var body = response.ReadResponseAsString();
                                         if (body != null)
                                         {
-                                            var responseTypeReference = PELMEDEX.TALRATEC.Common.ErrorDataContract.CreateFromJson(body);
+                                            var responseTypeReference = PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(body);
                                             responses.Response400 = responseTypeReference;
                                             return responses;
                                         }
@@ -125,7 +127,7 @@ namespace PELMEDEX.TALRATEC.Configuration.System
                                         var body = response.ReadResponseAsString();
                                         if (body != null)
                                         {
-                                            var responseTypeReference = PELMEDEX.TALRATEC.Common.ErrorDataContract.CreateFromJson(body);
+                                            var responseTypeReference = PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(body);
                                             responses.Response500 = responseTypeReference;
                                             return responses;
                                         }
@@ -145,7 +147,7 @@ namespace PELMEDEX.TALRATEC.Configuration.System
                                         var body = response.ReadResponseAsString();
                                         if (body != null)
                                         {
-                                            var responseTypeReference = PELMEDEX.TALRATEC.Common.ErrorDataContract.CreateFromJson(body);
+                                            var responseTypeReference = PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(body);
                                             responses.Response401 = responseTypeReference;
                                             return responses;
                                         }
@@ -157,7 +159,7 @@ namespace PELMEDEX.TALRATEC.Configuration.System
                                         var body = response.ReadResponseAsString();
                                         if (body != null)
                                         {
-                                            var responseTypeReference = PELMEDEX.TALRATEC.Common.ErrorDataContract.CreateFromJson(body);
+                                            var responseTypeReference = PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(body);
                                             responses.Response410 = responseTypeReference;
                                             return responses;
                                         }
@@ -316,8 +318,8 @@ namespace PELMEDEX.TALRATEC.Configuration.System
 
                 handler(Response200);
             }
-            internal PELMEDEX.TALRATEC.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.TALRATEC.Common.ErrorDataContract> handler)
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
@@ -331,8 +333,8 @@ namespace PELMEDEX.TALRATEC.Configuration.System
 
                 handler(Response400);
             }
-            internal PELMEDEX.TALRATEC.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.TALRATEC.Common.ErrorDataContract> handler)
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
@@ -346,8 +348,8 @@ namespace PELMEDEX.TALRATEC.Configuration.System
 
                 handler(Response500);
             }
-            internal PELMEDEX.TALRATEC.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.TALRATEC.Common.ErrorDataContract> handler)
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
@@ -361,8 +363,8 @@ namespace PELMEDEX.TALRATEC.Configuration.System
 
                 handler(Response401);
             }
-            internal PELMEDEX.TALRATEC.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.TALRATEC.Common.ErrorDataContract> handler)
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
@@ -511,7 +513,7 @@ namespace PELMEDEX.TALRATEC.Configuration.System
                                         var body = response.ReadResponseAsString();
                                         if (body != null)
                                         {
-                                            var responseTypeReference = PELMEDEX.TALRATEC.Common.ErrorDataContract.CreateFromJson(body);
+                                            var responseTypeReference = PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(body);
                                             responses.Response400 = responseTypeReference;
                                             return responses;
                                         }
@@ -523,7 +525,7 @@ namespace PELMEDEX.TALRATEC.Configuration.System
                                         var body = response.ReadResponseAsString();
                                         if (body != null)
                                         {
-                                            var responseTypeReference = PELMEDEX.TALRATEC.Common.ErrorDataContract.CreateFromJson(body);
+                                            var responseTypeReference = PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(body);
                                             responses.Response403 = responseTypeReference;
                                             return responses;
                                         }
@@ -535,7 +537,7 @@ namespace PELMEDEX.TALRATEC.Configuration.System
                                         var body = response.ReadResponseAsString();
                                         if (body != null)
                                         {
-                                            var responseTypeReference = PELMEDEX.TALRATEC.Common.ErrorDataContract.CreateFromJson(body);
+                                            var responseTypeReference = PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(body);
                                             responses.Response404 = responseTypeReference;
                                             return responses;
                                         }
@@ -547,7 +549,7 @@ namespace PELMEDEX.TALRATEC.Configuration.System
                                         var body = response.ReadResponseAsString();
                                         if (body != null)
                                         {
-                                            var responseTypeReference = PELMEDEX.TALRATEC.Common.ErrorDataContract.CreateFromJson(body);
+                                            var responseTypeReference = PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(body);
                                             responses.Response500 = responseTypeReference;
                                             return responses;
                                         }
@@ -568,7 +570,7 @@ namespace PELMEDEX.TALRATEC.Configuration.System
                                         var body = response.ReadResponseAsString();
                                         if (body != null)
                                         {
-                                            var responseTypeReference = PELMEDEX.TALRATEC.Common.ErrorDataContract.CreateFromJson(body);
+                                            var responseTypeReference = PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(body);
                                             responses.Response401 = responseTypeReference;
                                             return responses;
                                         }
@@ -580,7 +582,7 @@ namespace PELMEDEX.TALRATEC.Configuration.System
                                         var body = response.ReadResponseAsString();
                                         if (body != null)
                                         {
-                                            var responseTypeReference = PELMEDEX.TALRATEC.Common.ErrorDataContract.CreateFromJson(body);
+                                            var responseTypeReference = PELMEDEX.ICWS.Common.ErrorDataContract.CreateFromJson(body);
                                             responses.Response410 = responseTypeReference;
                                             return responses;
                                         }
@@ -701,8 +703,8 @@ namespace PELMEDEX.TALRATEC.Configuration.System
 
                 handler(Response200);
             }
-            internal PELMEDEX.TALRATEC.Common.ErrorDataContract Response400 { get; set; }
-            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.TALRATEC.Common.ErrorDataContract> handler)
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response400 { get; set; }
+            public void PerformIfResponseIs400(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
@@ -716,8 +718,8 @@ namespace PELMEDEX.TALRATEC.Configuration.System
 
                 handler(Response400);
             }
-            internal PELMEDEX.TALRATEC.Common.ErrorDataContract Response403 { get; set; }
-            public void PerformIfResponseIs403(global::System.Action<PELMEDEX.TALRATEC.Common.ErrorDataContract> handler)
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response403 { get; set; }
+            public void PerformIfResponseIs403(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
@@ -731,8 +733,8 @@ namespace PELMEDEX.TALRATEC.Configuration.System
 
                 handler(Response403);
             }
-            internal PELMEDEX.TALRATEC.Common.ErrorDataContract Response404 { get; set; }
-            public void PerformIfResponseIs404(global::System.Action<PELMEDEX.TALRATEC.Common.ErrorDataContract> handler)
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response404 { get; set; }
+            public void PerformIfResponseIs404(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
@@ -746,8 +748,8 @@ namespace PELMEDEX.TALRATEC.Configuration.System
 
                 handler(Response404);
             }
-            internal PELMEDEX.TALRATEC.Common.ErrorDataContract Response500 { get; set; }
-            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.TALRATEC.Common.ErrorDataContract> handler)
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response500 { get; set; }
+            public void PerformIfResponseIs500(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
@@ -761,8 +763,8 @@ namespace PELMEDEX.TALRATEC.Configuration.System
 
                 handler(Response500);
             }
-            internal PELMEDEX.TALRATEC.Common.ErrorDataContract Response401 { get; set; }
-            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.TALRATEC.Common.ErrorDataContract> handler)
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response401 { get; set; }
+            public void PerformIfResponseIs401(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {
@@ -776,8 +778,8 @@ namespace PELMEDEX.TALRATEC.Configuration.System
 
                 handler(Response401);
             }
-            internal PELMEDEX.TALRATEC.Common.ErrorDataContract Response410 { get; set; }
-            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.TALRATEC.Common.ErrorDataContract> handler)
+            internal PELMEDEX.ICWS.Common.ErrorDataContract Response410 { get; set; }
+            public void PerformIfResponseIs410(global::System.Action<PELMEDEX.ICWS.Common.ErrorDataContract> handler)
             {
                 if (handler == null)
                 {

@@ -6,8 +6,8 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 
-using PELMEDEX.TALRATEC.Common;
-using PELMEDEX.TALRATEC.Configuration.Station;
+using PELMEDEX.ICWS.Common;
+using PELMEDEX.ICWS.Configuration.System;
 using PELMEDEX.WebServices.Core;
 
 namespace PELMEDEX.TALRATEC.Configuration.System

@@ -1,0 +1,279 @@
+// Stand-in part for recordings, quality, alerts, statistics, status, licenses, phone numbers,
+// response management, client buttons and system handler notifications. Plain and small, every
+// reply computed from what the calls sent; everything else is the generic store's.
+// - POST alerts/alert-catalog/alert-sets, alerts/memos, agent-quality/questionnaire-directories and
+//   agent-quality/questionnaires are the store's, answered with the new id under the name the
+//   response reads. GET agent-quality/questionnaire-directories lists the directories created, each
+//   with the questionnaires created in it; GET agent-quality/questionnaires/{id} is the one created.
+// - POST agent-quality/search keeps the search (202, its id); GET agent-quality/search/{id} gives one
+//   result per recording the store knows (one that was tagged or given attributes) and questionnaire
+//   the search's filter names: a scorecard "{recordingId}-{questionnaireId}" not scored yet.
+// - GET and PUT of activations/users/{id} and status/user-statuses/{id} are the store's, with the
+//   user's id; a status PUT for a user the stand-in was never given (no session of that user,
+//   nothing stored under configuration/users/{userId}) is a 400.
+// - GET recordings/{id}/export-uri: an address under the recording, for a recording the store knows.
+// - POST screenrecordings/record/{start|stop}/{userId}: 202 with a new request id.
+// - POST statistics/statistic-parameter-values keeps the parameter values sent and answers each
+//   type's kept values; POST .../queries answers the kept values of a type that contain the filter.
+// - GET status/status-messages lists the status ids users were set to.
+// - POST licenses: the stand-in holds no licence, so every licence asked for is unavailable.
+// - POST phone-numbers/query-details: the number sent and its digits.
+// - POST response-management/file: an address for the file name sent.
+// - POST client-buttons/handler-action answers 204, system/handler-notification 202.
+// - Widgets, without a session: GET widgets/registration/{id} answers 200, POST widgets/handler-notification 202.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Http;
+
+namespace IcwsServer
+{
+	public static partial class StandIn
+	{
+		static readonly Dictionary<string, string>	_CreatedIdNames				= new Dictionary<string, string>
+		{
+			["alerts/alert-catalog/alert-sets"]								= "alertSetId",
+			["alerts/memos"]												= "memoId",
+			["agent-quality/questionnaire-directories"]						= "questionnaireDirId",
+			["agent-quality/questionnaires"]								= "questionnaireId"
+		};
+		// LicenseStatus "LicenseUnavailable" as the client's enum numbers it.
+		const int					_LicenseUnavailable					= 4;
+
+		partial class ServerState
+		{
+			public readonly Dictionary<string, SortedSet<string>>		ParameterValues	= new Dictionary<string, SortedSet<string>>();
+		}
+
+		static bool HandleRestAreas(HttpContext context, ServerState state, string path, string body, out int status, out JsonNode reply)
+		{
+			string method							= context.Request.Method;
+			string[] parts							= path.Split('/');
+			string idName;
+			status									= 200;
+			reply									= null;
+
+			if(HttpMethods.IsPost(method) && _CreatedIdNames.TryGetValue(path, out idName))
+			{
+				HandleStore(context, state, path, body, out status, out reply);
+				reply[idName]						= (string)reply["id"];
+				return true;
+			}
+			if(HttpMethods.IsGet(method) && path == "agent-quality/questionnaire-directories")
+			{
+				var questionnaires					= RestChildren(state, "agent-quality/questionnaires").ToList();
+				var directories						= new JsonArray();
+				foreach(var item in RestChildren(state, path))
+				{
+					var directory					= (JsonObject)(item.Value["directory"] ?? new JsonObject()).DeepClone();
+					directory["id"]					= item.Key;
+					directory["writable"]			= true;
+					directory["questionnaires"]		= new JsonArray(questionnaires.Where(q => (string)q.Value["questionnaire"]?["directoryId"] == item.Key)
+						.Select(q => (JsonNode)new JsonObject { ["id"] = q.Key, ["name"] = q.Value["questionnaire"]["name"]?.DeepClone() }).ToArray());
+					directories.Add(directory);
+				}
+				reply								= new JsonObject { ["directories"] = directories };
+				return true;
+			}
+			if(HttpMethods.IsGet(method) && parts.Length == 3 && parts[0] == "agent-quality" && parts[1] == "questionnaires" && state.Store.ContainsKey(path))
+			{
+				var questionnaire					= (JsonObject)(state.Store[path]["questionnaire"] ?? new JsonObject()).DeepClone();
+				questionnaire["id"]					= parts[2];
+				reply								= questionnaire;
+				return true;
+			}
+			if(HttpMethods.IsPost(method) && (path == "agent-quality/search" || parts.Length == 4 && parts[0] == "screenrecordings" && parts[1] == "record"))
+			{
+				string requestId					= (++state.NextId).ToString();
+				state.Store[path + "/" + requestId]	= ParseObject(body) ?? new JsonObject();
+				status								= 202;
+				reply								= new JsonObject { ["requestId"] = requestId };
+				return true;
+			}
+			if(HttpMethods.IsGet(method) && parts.Length == 3 && parts[0] == "agent-quality" && parts[1] == "search" && state.Store.ContainsKey(path))
+			{
+				var questionnaireIds				= (state.Store[path]["filters"]?["questionnaireIds"] as JsonArray ?? new JsonArray()).Select(q => (string)q).ToList();
+				var results							= new JsonArray();
+				string searched						= DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss'Z'");
+				foreach(string recordingId in RestRecordings(state))
+				{
+					foreach(string questionnaireId in questionnaireIds)
+					{
+						// A scorecard not scored yet; the stand-in knows no interaction or time of a recording.
+						results.Add(new JsonObject
+						{
+							["recordingId"]			= recordingId,
+							["interactionId"]		= recordingId,
+							["recordingTime"]		= searched,
+							["recordingVersion"]	= 1,
+							["scorecard"]			= new JsonObject
+							{
+								["scorecardId"]		= recordingId + "-" + questionnaireId,
+								["questionnaireId"]	= questionnaireId,
+								["scoringTime"]		= searched,
+								["scoringState"]	= 0,
+								["scorePct"]		= 0,
+								["signoffState"]	= 0,
+								["calibration"]		= 0
+							}
+						});
+					}
+				}
+				reply								= new JsonObject { ["numRemaining"] = 0, ["results"] = results };
+				return true;
+			}
+			if((HttpMethods.IsGet(method) || HttpMethods.IsPut(method)) && parts.Length == 3 && (path.StartsWith("activations/users/") || path.StartsWith("status/user-statuses/")))
+			{
+				if(HttpMethods.IsPut(method) && parts[0] == "status" && !RestKnownUser(state, parts[2]))
+				{
+					status							= 400;
+					reply							= Error("error.request.invalidRepresentation.userId", "There is no user '" + parts[2] + "'.");
+					return true;
+				}
+				HandleStore(context, state, path, body, out status, out reply);
+				if(status == 200)
+					reply["userId"]					= parts[2];
+				return true;
+			}
+			if(HttpMethods.IsGet(method) && parts.Length == 3 && parts[0] == "recordings" && parts[2] == "export-uri" && RestRecordings(state).Contains(parts[1]))
+			{
+				reply								= new JsonObject { ["uri"] = "http://" + context.Request.Host + "/recordings/" + Uri.EscapeDataString(parts[1]) + "/export" };
+				return true;
+			}
+			if(HttpMethods.IsPost(method) && path.StartsWith("statistics/statistic-parameter-values"))
+			{
+				JsonObject request					= ParseObject(body) ?? new JsonObject();
+				if(path == "statistics/statistic-parameter-values")
+				{
+					var map							= new JsonObject();
+					foreach(JsonNode item in request["parameterValueItems"] as JsonArray ?? new JsonArray())
+					{
+						string typeId				= (string)item["parameterTypeId"];
+						RestParameterValues(state, typeId).Add((string)item["value"]);
+						map[typeId]					= new JsonObject { ["parameterValues"] = RestValueList(RestParameterValues(state, typeId)) };
+					}
+					reply							= new JsonObject { ["parameterValuesMap"] = map };
+					return true;
+				}
+				if(path == "statistics/statistic-parameter-values/queries")
+				{
+					string filter					= (string)request["filter"] ?? "";
+					var found						= RestParameterValues(state, (string)request["parameterTypeId"]).Where(v => v.Contains(filter)).ToList();
+					int max							= (int?)request["maxToReturn"] ?? found.Count;
+					reply							= new JsonObject { ["totalResultsAvailable"] = found.Count, ["parameterValues"] = RestValueList(found.Take(max)) };
+					return true;
+				}
+			}
+			if(HttpMethods.IsGet(method) && path == "status/status-messages")
+			{
+				var statusIds						= RestChildren(state, "status/user-statuses").Select(s => (string)s.Value["statusId"]).Where(s => s != null).Distinct();
+				reply								= new JsonObject { ["statusMessageList"] = new JsonArray(statusIds.Select(s => (JsonNode)new JsonObject { ["statusId"] = s, ["messageText"] = s }).ToArray()) };
+				return true;
+			}
+			if(HttpMethods.IsPost(method) && path == "licenses")
+			{
+				var results							= new JsonArray();
+				foreach(JsonNode name in ParseObject(body)?["licenseList"] as JsonArray ?? new JsonArray())
+					results.Add(new JsonObject { ["licenseName"] = (string)name, ["isAvailable"] = false, ["licenseStatus"] = _LicenseUnavailable, ["errorDetails"] = "The server holds no licence '" + (string)name + "'." });
+				reply								= new JsonObject { ["licenseOperationResultList"] = results };
+				return true;
+			}
+			if(HttpMethods.IsPost(method) && path == "phone-numbers/query-details")
+			{
+				string number						= (string)ParseObject(body)?["phoneNumber"] ?? "";
+				string digits						= new string(number.Where(char.IsDigit).ToArray());
+				// An outside number the stand-in knows nothing more of: no queue, no classification.
+				reply								= new JsonObject
+				{
+					["rawText"]						= number,
+					["displayText"]					= number,
+					["normalizedText"]				= digits,
+					["dialCapable"]					= digits.Length > 0,
+					["autoDialExtension"]			= false,
+					["internal"]					= false,
+					["voicemailCapable"]			= false,
+					["defaultClassification"]		= "",
+					["queueType"]					= 0
+				};
+				return true;
+			}
+			if(HttpMethods.IsPost(method) && path == "response-management/file")
+			{
+				string name							= (string)ParseObject(body)?["name"] ?? "";
+				reply								= new JsonObject { ["url"] = "http://" + context.Request.Host + "/response-management/files/" + Uri.EscapeDataString(name) };
+				return true;
+			}
+			if(HttpMethods.IsPost(method) && (path == "client-buttons/handler-action" || path == "system/handler-notification"))
+			{
+				status								= path == "system/handler-notification" ? 202 : 204;
+				return true;
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// The widget routes carry no session: a widget's registration answers 200, a handler
+		/// notification is accepted (202).
+		/// </summary>
+		static async Task<bool> HandleWidgets(HttpContext context, string[] segments)
+		{
+			if(segments[1] != "widgets")
+				return false;
+			string route							= string.Join("/", segments.Skip(2));
+			if(HttpMethods.IsGet(context.Request.Method) && segments.Length == 4 && segments[2] == "registration")
+			{
+				await Reply(context, 200, null);
+				return true;
+			}
+			if(HttpMethods.IsPost(context.Request.Method) && route == "handler-notification")
+			{
+				await Reply(context, 202, null);
+				return true;
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// The items stored directly below a collection, by id.
+		/// </summary>
+		static IEnumerable<KeyValuePair<string, JsonObject>> RestChildren(ServerState state, string collection)
+		{
+			return state.Store.Where(e => e.Key.StartsWith(collection + "/") && e.Key.IndexOf('/', collection.Length + 1) < 0)
+				.Select(e => new KeyValuePair<string, JsonObject>(e.Key.Substring(collection.Length + 1), e.Value)).ToList();
+		}
+
+		/// <summary>
+		/// The recordings the store knows: those something was stored under (tags, attributes ...).
+		/// </summary>
+		static List<string> RestRecordings(ServerState state)
+		{
+			return state.Store.Keys.Select(k => k.Split('/')).Where(p => p.Length > 2 && p[0] == "recordings").Select(p => p[1]).Distinct().ToList();
+		}
+
+		/// <summary>
+		/// A user the stand-in was given: one with a session, or stored under configuration/users.
+		/// </summary>
+		static bool RestKnownUser(ServerState state, string userId)
+		{
+			return state.Sessions.Values.Any(s => s.UserId == userId) || state.Store.ContainsKey("configuration/users/" + userId);
+		}
+
+		static SortedSet<string> RestParameterValues(ServerState state, string typeId)
+		{
+			SortedSet<string> values;
+			if(!state.ParameterValues.TryGetValue(typeId ?? "", out values))
+			{
+				values								= new SortedSet<string>();
+				state.ParameterValues[typeId ?? ""]	= values;
+			}
+			return values;
+		}
+
+		static JsonArray RestValueList(IEnumerable<string> values)
+		{
+			return new JsonArray(values.Select(v => (JsonNode)new JsonObject { ["value"] = v, ["displayString"] = v, ["description"] = v }).ToArray());
+		}
+	}
+}

@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using System.Net;
+using PELMEDEX.ICWS.Common;
+using PELMEDEX.ICWS.Interactions;
+using PELMEDEX.ICWS.Interactions.Email;
+using PELMEDEX.ICWS.WebCallback;
+using PELMEDEX.ICWS.WebChat;
+using PELMEDEX.WebServices.Core;
+using Xunit;
+
+namespace PELMEDEX.Tests
+{
+	/// <summary>
+	/// Interactions (a call acted on, an email with an address and a body), a visitor's web chat and
+	/// web callback without a login, and an action on an interaction that doesn't exist.
+	/// </summary>
+	public class InteractionsTests : IClassFixture<StandInFixture>
+	{
+		readonly StandInFixture _Server;
+
+		public InteractionsTests(StandInFixture server)
+		{
+			_Server									= server;
+		}
+
+		[Fact]
+		public void CallIsCreatedHeldMutedDisconnectedAndItsAttributesRead()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
+			var created								= new InteractionsResource(utility).CreateInteraction(new InteractionsResource.CreateInteractionRequestParameters(), new CreateCallParametersDataContract { Target = "5551234" }).Result;
+			string id								= null;
+			created.PerformIfResponseIs201(c => id = c.InteractionId);
+
+			var hold								= new HoldResource(utility).Hold(new HoldResource.HoldRequestParameters { InteractionId = id }, new HoldParametersDataContract { On = true }).Result;
+			var mute								= new MuteResource(utility).Mute(new MuteResource.MuteRequestParameters { InteractionId = id }, new MuteParametersDataContract { On = false }).Result;
+			var disconnect							= new DisconnectResource(utility).Disconnect(new DisconnectResource.DisconnectRequestParameters { InteractionId = id }).Result;
+			var read								= new InteractionsResource(utility).GetInteractionAttributes(new InteractionsResource.GetInteractionAttributesRequestParameters { InteractionId = id }).Result;
+
+			Assert.NotNull(id);
+			Assert.EndsWith("/interactions/" + id, created.Location);
+			Assert.Equal(HttpStatusCode.OK, hold.StatusCode);
+			Assert.Equal(HttpStatusCode.OK, mute.StatusCode);
+			Assert.Equal(HttpStatusCode.OK, disconnect.StatusCode);
+			Dictionary<string, string> attributes	= null;
+			read.PerformIfResponseIs200(a => attributes = a.Attributes);
+			Assert.Equal("5551234", attributes["target"]);
+			Assert.Equal("true", attributes["hold.on"]);
+			Assert.Equal("false", attributes["mute.on"]);
+			Assert.True(attributes.ContainsKey("disconnect"));
+		}
+
+		[Fact]
+		public void EmailIsCreatedWithAnAddressAndABody()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
+			var email								= new CreateEmailParametersDataContract
+			{
+				EmailContent						= new EmailContentDataContract
+				{
+					Sender							= new EmailAddressDataContract { Address = "agent1@example.org", DisplayName = "Agent" },
+					ToRecipients					= new List<EmailAddressDataContract> { new EmailAddressDataContract { Address = "visitor@example.org", DisplayName = "Visitor" } },
+					Bodies							= new List<EmailBodyDataContract> { new EmailBodyDataContract { Body = "Hello", BodyType = BodyTypeDataContract.Html } }
+				}
+			};
+
+			var created								= new InteractionsResource(utility).CreateInteraction(new InteractionsResource.CreateInteractionRequestParameters(), email).Result;
+			string id								= null;
+			created.PerformIfResponseIs201(c => id = c.InteractionId);
+			var read								= new InteractionsResource(utility).GetInteractionAttributes(new InteractionsResource.GetInteractionAttributesRequestParameters { InteractionId = id }).Result;
+
+			Dictionary<string, string> attributes	= null;
+			read.PerformIfResponseIs200(a => attributes = a.Attributes);
+			Assert.Equal("visitor@example.org", attributes["emailContent.toRecipients.0.address"]);
+			Assert.Equal("Hello", attributes["emailContent.bodies.0.body"]);
+			Assert.Equal("1", attributes["emailContent.bodies.0.bodyType"]);
+		}
+
+		[Fact]
+		public void ActionOnAnInteractionThatDoesNotExistIsA404WithTheErrorParsed()
+		{
+			var hold								= new HoldResource(_Server.LogIn()).Hold(new HoldResource.HoldRequestParameters { InteractionId = "999999" }, new HoldParametersDataContract { On = true }).Result;
+
+			ErrorDataContract error					= null;
+			hold.PerformIfResponseIs404(e => error = e);
+			Assert.Equal("error.request.notFound", error.ErrorId);
+			Assert.Contains("999999", error.Message);
+		}
+
+		[Fact]
+		public void VisitorStartsAChatSendsReadsAndExits()
+		{
+			WebServiceUtility visitor				= _Server.CreateUtility();
+			var start								= new StartResource(visitor).ChatStart(new StartResource.ChatStartRequestParameters(), new StartChatRequestDataContract { ParticipantName = "Visitor" }).Result;
+			string participant						= null;
+			start.PerformIfResponseIs200(s => participant = s.ParticipantId);
+
+			var sent								= new SendMessageResource(visitor).ChatSendMessage(new SendMessageResource.ChatSendMessageRequestParameters { ParticipantId = participant }, new ChatSendMessageRequestDataContract { Message = "Is anyone there?" }).Result;
+			var messages							= new MessagesResource(visitor).ChatGetMessages(new MessagesResource.ChatGetMessagesRequestParameters { ParticipantId = participant }).Result;
+			var exit								= new PELMEDEX.ICWS.WebChat.ExitResource(visitor).ChatExit(new PELMEDEX.ICWS.WebChat.ExitResource.ChatExitRequestParameters { ParticipantId = participant }).Result;
+			var afterExit							= new MessagesResource(visitor).ChatGetMessages(new MessagesResource.ChatGetMessagesRequestParameters { ParticipantId = participant }).Result;
+
+			Assert.NotNull(participant);
+			Assert.Equal(HttpStatusCode.NoContent, sent.StatusCode);
+			ChatGetMessagesResponseDataContract read = null;
+			messages.PerformIfResponseIs200(m => read = m);
+			var text								= Assert.IsType<ChatTextMessageDataContract>(Assert.Single(read.Messages));
+			Assert.Equal("Is anyone there?", text.Value);
+			Assert.Equal(participant, text.ParticipantId);
+			Assert.Equal(HttpStatusCode.NoContent, exit.StatusCode);
+			ErrorDataContract gone					= null;
+			afterExit.PerformIfResponseIs410(e => gone = e);
+			Assert.NotNull(gone.ErrorId);
+		}
+
+		[Fact]
+		public void VisitorCreatesACallbackReadsItsStatusAndExits()
+		{
+			WebServiceUtility visitor				= _Server.CreateUtility();
+			var created								= new CreateResource(visitor).CallbackCreate(new CreateResource.CallbackCreateRequestParameters(), new CallbackCreateRequestDataContract { TargetQueue = "Support", TargetQueueType = "Workgroup", Telephone = "5551234", Name = "Visitor" }).Result;
+			CallbackCreateResponseDataContract callback = null;
+			created.PerformIfResponseIs200(c => callback = c);
+			var participant							= new StatusResource.CallbackGetStatusRequestParameters { ParticipantId = callback.ParticipantID.ToString() };
+
+			var status								= new StatusResource(visitor).CallbackGetStatus(participant).Result;
+			var exit								= new PELMEDEX.ICWS.WebCallback.ExitResource(visitor).CallbackExit(new PELMEDEX.ICWS.WebCallback.ExitResource.CallbackExitRequestParameters { ParticipantId = participant.ParticipantId }).Result;
+			var afterExit							= new StatusResource(visitor).CallbackGetStatus(participant).Result;
+
+			Assert.NotNull(callback.CallbackID);
+			CallbackStatusResponseDataContract read	= null;
+			status.PerformIfResponseIs202(s => read = s);
+			Assert.True(read.StateHasValue);
+			Assert.Equal(1, read.AcdStatus.QueuePosition);
+			Assert.Equal(HttpStatusCode.NoContent, exit.StatusCode);
+			Assert.Equal(HttpStatusCode.Gone, afterExit.StatusCode);
+		}
+	}
+}

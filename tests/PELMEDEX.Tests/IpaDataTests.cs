@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PELMEDEX.ICWS.Common;
+using PELMEDEX.ICWS.DataDictionary;
+using PELMEDEX.ICWS.DataExtractor;
+using PELMEDEX.ICWS.Ipa;
+using PELMEDEX.ICWS.Messaging;
+using PELMEDEX.WebServices.Core;
+using Xunit;
+using CurrentPageResource = PELMEDEX.ICWS.Ipa.WorkitemInstances.CurrentPageResource;
+using CurrentPageSubscriptions = PELMEDEX.ICWS.Messaging.Subscriptions.Ipa.WorkitemInstances.CurrentPageResource;
+using ExtractorTables = PELMEDEX.ICWS.DataExtractor.TablesDataContract;
+using ExtractorTable = PELMEDEX.ICWS.DataExtractor.TableDataContract;
+using ExtractorViews = PELMEDEX.ICWS.DataExtractor.ViewsDataContract;
+
+namespace PELMEDEX.Tests
+{
+	/// <summary>
+	/// Process automation (launch, query, a work item's current page and page command), the data
+	/// dictionary (what the server was given, listed and filtered) and the data extractor (a job made,
+	/// read and deleted).
+	/// </summary>
+	public class IpaDataTests : IClassFixture<StandInFixture>
+	{
+		readonly StandInFixture _Server;
+
+		public IpaDataTests(StandInFixture server)
+		{
+			_Server									= server;
+		}
+
+		static string Launch(IWebServiceUtility utility, string definitionId)
+		{
+			LaunchProcessResultsDataContract launched = null;
+			new ProcessInstancesResource(utility).LaunchProcess(new ProcessInstancesResource.LaunchProcessRequestParameters(), new LaunchProcessParametersDataContract { ProcessDefinitionId = definitionId }).Result.PerformIfResponseIs200(r => launched = r);
+			Assert.Equal(FlowStatusDataContract.Running, launched.ProcessState);
+			return launched.ProcessInstanceId;
+		}
+
+		[Fact]
+		public void LaunchedProcessIsFoundByItsId()
+		{
+			var utility								= _Server.LogIn("planner");
+			string other							= Launch(utility, "hiring");
+			string id								= Launch(utility, "onboarding");
+
+			QueryProcessInstancesResultsDataContract found = null;
+			new ProcessInstancesResource(utility).QueryProcessInstances(new ProcessInstancesResource.QueryProcessInstancesRequestParameters { Where = "instanceId eq " + id }).Result.PerformIfResponseIs200(r => found = r);
+
+			Assert.NotEqual(other, id);
+			var instance							= Assert.Single(found.Items);
+			Assert.Equal(id, instance.InstanceId);
+			Assert.Equal("onboarding", instance.DefinitionId);
+			Assert.Equal(FlowStatusDataContract.Running, instance.Status);
+			Assert.Equal("planner", instance.InitiatingUser.Id);
+		}
+
+		[Fact]
+		public void WorkItemShowsItsCurrentPageAndTakesACommand()
+		{
+			var utility								= _Server.LogIn();
+			string id								= Launch(utility, "expenses");
+
+			var subscribed							= new CurrentPageSubscriptions(utility).CreateCurrentPageSubscription(new CurrentPageSubscriptions.CreateCurrentPageSubscriptionRequestParameters { WorkItemInstanceId = id }).Result;
+			List<MessageDataContract> messages		= null;
+			new MessagesResource(utility).GetMessages(new MessagesResource.GetMessagesRequestParameters()).Result.PerformIfResponseIs200(m => messages = m);
+			var page								= Assert.IsType<CurrentPageSubscriptionShowPageEventArgsDataContract>(Assert.Single(messages));
+			SendPageCommandResultsDataContract sent	= null;
+			new CurrentPageResource(utility).SendPageCommand(new CurrentPageResource.SendPageCommandRequestParameters { WorkItemInstanceId = id }, new SendPageCommandParametersDataContract { PageInstanceId = page.PageInstanceId, CommandType = PageCommandTypeDataContract.Submit }).Result.PerformIfResponseIs202(r => sent = r);
+
+			Assert.Equal(200, (int)subscribed.StatusCode);
+			Assert.Equal(id, page.WorkItemInstanceId);
+			Assert.Equal("expenses", page.WorkItemDynamicDetails);
+			Assert.False(string.IsNullOrEmpty(sent.RequestId));
+		}
+
+		[Fact]
+		public void PageCommandToAProcessNeverLaunchedIs404()
+		{
+			var response							= new CurrentPageResource(_Server.LogIn()).SendPageCommand(new CurrentPageResource.SendPageCommandRequestParameters { WorkItemInstanceId = "no-such-process" }, new SendPageCommandParametersDataContract { PageInstanceId = "1", CommandType = PageCommandTypeDataContract.Save }).Result;
+
+			ErrorDataContract error					= null;
+			response.PerformIfResponseIs404(e => error = e);
+			Assert.Equal("error.request.notFound", error.ErrorId);
+			Assert.Contains("no-such-process", error.Message);
+		}
+
+		[Fact]
+		public void DataDictionaryListsWhatItWasGiven()
+		{
+			var utility								= _Server.LogIn();
+			Give(utility, "tables/Calls", "{\"name\":\"Calls\",\"dataSetName\":{\"name\":\"Telephony\"}}");
+			Give(utility, "tables/Agents", "{\"name\":\"Agents\",\"dataSetName\":{\"name\":\"People\"}}");
+			Give(utility, "views/CallsByHour", "{\"name\":\"CallsByHour\",\"schema\":\"dbo\",\"shortDescription\":\"\",\"longDescription\":\"\",\"cicProductCode\":\"\",\"column\":[],\"dataSetName\":{\"name\":\"Telephony\"}}");
+			Give(utility, "stored-procedures/PurgeCalls", "{\"name\":\"PurgeCalls\",\"schema\":\"dbo\",\"lastChangeVersion\":\"1\",\"lastChangeReason\":\"\",\"shortDescription\":\"\",\"cicProductCode\":\"\",\"containsPII\":false,\"dataSetName\":{\"name\":\"Telephony\"}}");
+
+			DataSetNamesDataContract dataSets		= null;
+			new DataSetNamesResource(utility).GetDataSetNames(new DataSetNamesResource.GetDataSetNamesRequestParameters()).Result.PerformIfResponseIs200(d => dataSets = d);
+			PELMEDEX.ICWS.DataDictionary.TablesDataContract tables = null;
+			new TablesResource(utility).GetTables(new TablesResource.GetTablesRequestParameters { DataSetNames = "Telephony" }).Result.PerformIfResponseIs200(t => tables = t);
+			PELMEDEX.ICWS.DataDictionary.ViewsDataContract views = null;
+			new ViewsResource(utility).GetViews(new ViewsResource.GetViewsRequestParameters()).Result.PerformIfResponseIs200(v => views = v);
+			StoredProceduresDataContract procedures	= null;
+			new StoredProceduresResource(utility).GetStoredProcedures(new StoredProceduresResource.GetStoredProceduresRequestParameters { Ids = "PurgeCalls" }).Result.PerformIfResponseIs200(p => procedures = p);
+
+			Assert.Equal(new[] { "People", "Telephony" }, dataSets.DataSetNameList.Select(d => d.Name).OrderBy(n => n));
+			Assert.Equal("Calls", Assert.Single(tables.TableList).Name);
+			Assert.Equal("Telephony", Assert.Single(views.ViewList).DataSetName.Name);
+			Assert.Equal("PurgeCalls", Assert.Single(procedures.StoredProcedureList).Name);
+		}
+
+		[Fact]
+		public void ExtractionJobIsCreatedReadAndDeleted()
+		{
+			var utility								= _Server.LogIn("analyst");
+			var jobs								= new JobsResource(utility);
+			var config								= new JobConfigDataContract
+			{
+				Name								= "nightly",
+				SubmittedUserId						= "analyst",
+				Id									= "",
+				Tables								= new ExtractorTables { TableList = new List<ExtractorTable> { new ExtractorTable { Name = "Calls", Column = new List<PELMEDEX.ICWS.DataExtractor.ColumnDataContract>() } } },
+				Views								= new ExtractorViews { ViewList = new List<PELMEDEX.ICWS.DataExtractor.ViewDataContract>() },
+				StartTimeFilter						= new DateTime(2026, 1, 1, 0, 0, 0, DateTimeKind.Utc),
+				EndTimeFilter						= new DateTime(2026, 1, 2, 0, 0, 0, DateTimeKind.Utc),
+				SiteIdFilters						= new List<SiteIdFilterDataContract>()
+			};
+
+			JobReponseDataContract created			= null;
+			jobs.PostJob(new JobsResource.PostJobRequestParameters(), config).Result.PerformIfResponseIs201(r => created = r);
+			JobDataContract job						= null;
+			jobs.GetJob(new JobsResource.GetJobRequestParameters { JobId = created.Id }).Result.PerformIfResponseIs200(j => job = j);
+			bool removed							= false;
+			jobs.RemoveJob(new JobsResource.RemoveJobRequestParameters { JobId = created.Id }).Result.PerformIfResponseIs200(() => removed = true);
+			var gone								= jobs.GetJob(new JobsResource.GetJobRequestParameters { JobId = created.Id }).Result;
+
+			Assert.Equal(created.Id, job.JobStatus.Id);
+			Assert.Equal("nightly", job.JobStatus.Name);
+			Assert.Equal("analyst", job.JobStatus.SubmittedUserId);
+			Assert.Equal(StateDataContract.Submitted, job.JobStatus.State);
+			Assert.Equal("Calls", Assert.Single(job.JobConfig.Tables.TableList).Name);
+			Assert.Equal(config.EndTimeFilter, job.JobConfig.EndTimeFilter.ToUniversalTime());
+			Assert.True(removed);
+			Assert.Equal(404, (int)gone.StatusCode);
+		}
+
+		/// <summary>
+		/// Gives the server a data dictionary entry below data-dictionary/ (the server's own data,
+		/// which no client call writes).
+		/// </summary>
+		static void Give(IWebServiceUtility utility, string path, string json)
+		{
+			var headers								= new Dictionary<string, object>
+			{
+				["PELMEDEX-ICWS-CSRF-Token"]		= utility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token"),
+				["Cookie"]							= utility.GetSessionParameter("Cookie")
+			};
+			Uri uri									= utility.CreateUri("/icws/" + utility.GetSessionParameter("sessionId") + "/data-dictionary/" + path, "");
+			using(IWebServiceResponse response		= utility.CallAsync(uri, "PUT", json, headers).Result)
+			{
+				Assert.Equal(200, (int)response.StatusCode);
+			}
+		}
+	}
+}

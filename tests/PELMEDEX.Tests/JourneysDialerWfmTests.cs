@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using PELMEDEX.ICWS.Common;
+using PELMEDEX.ICWS.Dialer;
+using PELMEDEX.ICWS.Dialer.Dialer;
+using PELMEDEX.ICWS.Journeymap;
+using PELMEDEX.ICWS.Wfm;
+using PELMEDEX.WebServices.Core;
+using Xunit;
+
+namespace PELMEDEX.Tests
+{
+	/// <summary>
+	/// The journey map, dialer and workforce jobs of a logged-in session against the stand-in.
+	/// </summary>
+	public class JourneysDialerWfmTests : IClassFixture<StandInFixture>
+	{
+		readonly StandInFixture _Server;
+
+		public JourneysDialerWfmTests(StandInFixture server)
+		{
+			_Server									= server;
+		}
+
+		[Fact]
+		public void JourneyMapRecordsAnIndividualAndALocationAndResolvesAnInteraction()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
+			var individuals							= new IndividualResource(utility);
+			var organizations						= new OrganizationResource(utility);
+			string individualId						= Guid.NewGuid().ToString("N");
+
+			var recorded							= individuals.UpdateIndividual(new IndividualResource.UpdateIndividualRequestParameters { IndividualId = individualId },
+				new EditableIndividualContactEntryDataContract { IndividualInfo = new IndividualDataContract { FirstName = "Ada", LastName = "Byron" } }).Result;
+			IndividualContactEntryDataContract individual = null;
+			individuals.GetIndividual(new IndividualResource.GetIndividualRequestParameters { IndividualId = individualId }).Result.PerformIfResponseIs200(i => individual = i);
+			OrganizationEntryIdDataContract added	= null;
+			organizations.AddOrganization(new OrganizationResource.AddOrganizationRequestParameters(), new OrganizationEntryDataContract
+			{
+				Organization						= new OrganizationDataContract { Name = "Harbour Ltd" },
+				Locations							= new List<LocationDataContract> { new LocationDataContract { LocationName = "Quay 4" } }
+			}).Result.PerformIfResponseIs201(a => added = a);
+			OrganizationInfoDataContract organization = null;
+			organizations.GetOrganization(new OrganizationResource.GetOrganizationRequestParameters { OrganizationId = added.OrganizationId }).Result.PerformIfResponseIs200(o => organization = o);
+			EditableLocationInfoDataContract location = null;
+			new LocationResource(utility).GetLocation(new LocationResource.GetLocationRequestParameters { LocationId = organization.LocationsList[0].LocationId }).Result.PerformIfResponseIs200(l => location = l);
+			var resolved							= new ResolveInteractionResource(utility).ResolveInteraction(new ResolveInteractionResource.ResolveInteractionRequestParameters(),
+				new ResolveInteractionDataContract { IcInteractionId = "1001", IndivId = individualId }).Result;
+
+			Assert.True((int)recorded.StatusCode / 100 == 2);
+			Assert.Equal("Ada", individual.IndividualInfo.FirstName);
+			Assert.Equal("Harbour Ltd", organization.Organization.Name);
+			Assert.Equal("Quay 4", location.Location.LocationName);
+			Assert.True((int)resolved.StatusCode / 100 == 2);
+		}
+
+		[Fact]
+		public void DialerAgentWorksACampaignFromLogInToLogOff()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
+			var campaigns							= new List<string> { "spring-sale" };
+			var statuses							= new List<HttpStatusCode>
+			{
+				new LogInResource(utility).LogIn(new LogInResource.LogInRequestParameters(), new LogInParametersDataContract { CampaignId = "spring-sale" }).Result.StatusCode,
+				new ReadyForCallsResource(utility).ReadyForCalls(new ReadyForCallsResource.ReadyForCallsRequestParameters(), new StartReceivingParametersDataContract { CampaignIds = campaigns }).Result.StatusCode,
+				new RequestContactDataResource(utility).RequestContactData(new RequestContactDataResource.RequestContactDataRequestParameters(), new RequestContactDataParametersDataContract { CallId = "c1", CampaignId = "spring-sale" }).Result.StatusCode,
+				new UpdateCallDataResource(utility).UpdateCallData(new UpdateCallDataResource.UpdateCallDataRequestParameters(),
+					new UpdateCallDataParametersDataContract { CallId = "c1", CampaignId = "spring-sale", CallAttributes = new Dictionary<string, string> { ["notes"] = "call back" } }).Result.StatusCode,
+				new DispositionResource(utility).Disposition(new DispositionResource.DispositionRequestParameters(), new PELMEDEX.ICWS.Dialer.DispositionParametersDataContract { Label = "Success" }).Result.StatusCode,
+				new RequestBreakResource(utility).RequestBreak(new RequestBreakResource.RequestBreakRequestParameters()).Result.StatusCode,
+				new EndBreakResource(utility).EndBreak(new EndBreakResource.EndBreakRequestParameters()).Result.StatusCode,
+				new LogOffResource(utility).LogOff(new LogOffResource.LogOffRequestParameters(), new LogOffParametersDataContract { CampaignIds = campaigns }).Result.StatusCode
+			};
+
+			Assert.All(statuses, s => Assert.True((int)s / 100 == 2, s.ToString()));
+		}
+
+		[Fact]
+		public void DialerLogInRefusedComesBackAsTheCampaignLogOnError()
+		{
+			var refused								= new LogInResource(_Server.LogIn()).LogIn(new LogInResource.LogInRequestParameters(), new LogInParametersDataContract { CampaignId = "" }).Result;
+
+			ErrorDataContract error					= null;
+			refused.PerformIfResponseIs400(e => error = e);
+			var logonError							= Assert.IsType<CampaignLogonErrorDataContract>(error);
+			Assert.Equal(CampaignLogonErrorCodeDataContract.CampaignNotFound, logonError.LogonError);
+		}
+
+		[Fact]
+		public void WorkforceRequestsTimeOffReadsTheScheduleRangeAndTradesAShift()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
+			var start								= new DateTime(2026, 12, 24, 8, 0, 0, DateTimeKind.Utc);
+
+			TimeOffRequestDataContract timeOff		= null;
+			new TimeOffResource(utility).AddTimeOffRequest(new TimeOffResource.AddTimeOffRequestRequestParameters(),
+				new TimeOffRequestDataContract
+				{
+					// A time-off request writes every one of its members: each is sent as required.
+					RequestType						= TimeOffRequestTypeDataContract.FullDay,
+					RequestState					= TimeOffRequestStateDataContract.Pending,
+					LengthInMinutes					= 480,
+					Description						= "family visit",
+					StartUtc						= start,
+					EndUtc							= start.AddHours(8),
+					ActivityCodeId					= "vacation",
+					TimeOffRequestId				= "",
+					CicUserName						= "agent1",
+					IsPaidTime						= true,
+					SubmittedUserId					= "agent1",
+					SubmittedDateTimeUtc			= start.AddDays(-7),
+					ReviewerUserId					= "",
+					ReviewedDateTimeUtc				= start.AddDays(-7),
+					WaitlistReason					= WaitlistReasonDataContract.NotWaitlisted,
+					DenyReason						= DenyReasonDataContract.NotDenied
+				}).Result.PerformIfResponseIs201(t => timeOff = t);
+			ScheduleDatesRangeDataContract range	= null;
+			new ScheduledatesrangeResource(utility).GetScheduleDatesRange(new ScheduledatesrangeResource.GetScheduleDatesRangeRequestParameters { DateUTC = "true" }).Result.PerformIfResponseIs200(r => range = r);
+			// Another agent offers the morning of the 24th and takes the morning of the 25th.
+			new TradeRequestsResource(utility).AddShiftTrade(new TradeRequestsResource.AddShiftTradeRequestParameters(), new ShiftTradeRequestDataContract
+			{
+				StartTimeOfferedUtc					= start,
+				EndTimeOfferedUtc					= start.AddHours(4),
+				StartTimeAcceptedUtc				= start.AddDays(1),
+				EndTimeAcceptedUtc					= start.AddDays(1).AddHours(4)
+			}).Wait();
+			MatchingShiftTradeInfoCollectionContainerDataContract matches = null;
+			new MatchingTradeinfoResource(utility).GetMatchingTradeInfo(new MatchingTradeinfoResource.GetMatchingTradeInfoRequestParameters()).Result.PerformIfResponseIs200(m => matches = m);
+			MatchingShiftTradeInfoDataContract match = matches.Items.Last();
+			var performed							= new PerformTradeResource(utility).PerformTrade(new PerformTradeResource.PerformTradeRequestParameters(), new PerformTradeRequestDataContract
+			{
+				TimeTradedAwayStartUTC				= match.TimeTradedAwayStartUtc,
+				TimeTradedAwayEndUTC				= match.TimeTradedAwayEndUtc,
+				TimeGainedStartUTC					= match.TimeGainedStartUtc,
+				TimeGainedEndUTC					= match.TimeGainedEndUtc
+			}).Result;
+
+			Assert.Equal("family visit", timeOff.Description);
+			Assert.True(range.ScheduleStartTimeUTC.ToUniversalTime() <= start && range.ScheduleEndTimeUTC.ToUniversalTime() >= start.AddHours(8));
+			Assert.Equal(start, match.TimeGainedStartUtc);
+			Assert.Equal(start.AddDays(1).AddHours(4), match.TimeTradedAwayEndUtc);
+			Assert.Equal(HttpStatusCode.Created, performed.StatusCode);
+		}
+	}
+}
