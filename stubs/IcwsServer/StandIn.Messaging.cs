@@ -7,9 +7,12 @@
 //   queue: configuration/{objects}/{id} watches configuration/{objects} (the configurationIds it
 //   names; all for none or "*"), queues/{id} the interactions made with a queueId it names (with the
 //   attributeNames it names), directories/{id} the contacts of its directoryID, directories the
-//   speed-dial directories (their schemaID "speed-dial"). The message's __type is the one the
-//   client's message registry reads for that route; it says what was added or changed (the item with
-//   its id) or removed (the id).
+//   speed-dial directories (their schemaID "speed-dial"), alerts/alert-catalog (no subscription id)
+//   the alert sets under alerts/alert-catalog/alert-sets, in the form a client reads (each request
+//   type name "...Request" as its read form; a condition's comparison number is passed on as sent,
+//   in the request's numbering; the alertSetCategories it names are not looked at).
+//   The message's __type is the one the client's message registry reads for that route; it says
+//   what was added or changed (the item with its id) or removed (the id).
 // - GET messaging/messages returns the session's queue and empties it ([] when nothing came).
 using System.Collections.Generic;
 using System.Linq;
@@ -22,7 +25,8 @@ namespace IcwsServer
 	{
 		const string				_SubscriptionsPath					= "messaging/subscriptions/";
 
-		// The message type of each subscription route ("*" standing for the subscription id).
+		// The message type of each subscription route ("*" standing for the subscription id; a route
+		// named whole has none).
 		static readonly Dictionary<string, string>	_MessageTypes				= new Dictionary<string, string>
 		{
 			["configuration/users/*"]										= "urn:pelmedex.com:configuration.people:usersMessage",
@@ -30,7 +34,8 @@ namespace IcwsServer
 			["configuration/roles/*"]										= "urn:pelmedex.com:configuration.people:rolesMessage",
 			["queues/*"]													= "urn:pelmedex.com:queues:queueContentsMessage",
 			["directories/*"]												= "urn:pelmedex.com:directories:directoryMessage",
-			["directories"]													= "urn:pelmedex.com:directories:directoriesMessage"
+			["directories"]													= "urn:pelmedex.com:directories:directoriesMessage",
+			["alerts/alert-catalog"]										= "urn:pelmedex.com:alerts:alertCatalogChangedMessage"
 		};
 
 		partial class Session
@@ -122,7 +127,7 @@ namespace IcwsServer
 		static JsonObject Message(string route, JsonObject parameters, string collection, string id, JsonObject item, int change)
 		{
 			int slash								= route.LastIndexOf('/');
-			string kind								= slash < 0 ? route : route.Substring(0, slash + 1) + "*";
+			string kind								= _MessageTypes.ContainsKey(route) ? route : route.Substring(0, slash + 1) + "*";
 			string type;
 			if(!_MessageTypes.TryGetValue(kind, out type))
 			{
@@ -155,6 +160,15 @@ namespace IcwsServer
 				members								= new[] { "directoriesAdded", "directoriesChanged", "directoriesRemoved" };
 				entry								= item == null ? null : new JsonObject { ["directoryID"] = id, ["displayName"] = item["name"]?.DeepClone(), ["schemaID"] = "speed-dial" };
 			}
+			else if(kind == "alerts/alert-catalog")
+			{
+				if(collection != "alerts/alert-catalog/alert-sets")
+				{
+					return null;
+				}
+				members								= new[] { "alertSetsAdded", "alertSetsChanged", "alertSetsRemoved" };
+				entry								= item == null ? null : ReadForm(item.DeepClone());
+			}
 			else if(kind == "directories/*")
 			{
 				if(collection != "directories/contacts/" + (string)parameters["directoryID"])
@@ -180,7 +194,7 @@ namespace IcwsServer
 				["__type"]							= type,
 				["isDelta"]							= true
 			};
-			if(slash >= 0)
+			if(kind != route)
 			{
 				message["subscriptionId"]			= route.Substring(slash + 1);
 			}
@@ -190,6 +204,28 @@ namespace IcwsServer
 			}
 			((JsonArray)message[members[change]]).Add(change == 2 ? JsonValue.Create(id) : entry);
 			return message;
+		}
+
+		/// <summary>
+		/// The node with every request type name ("urn:...:xRequest", as a create or update call
+		/// sends it) turned into its read form ("urn:...:x"), as a client reads it back.
+		/// </summary>
+		static JsonNode ReadForm(JsonNode node)
+		{
+			var item								= node as JsonObject;
+			string type								= (string)item?["__type"];
+			if(type != null && type.EndsWith("Request"))
+			{
+				item["__type"]						= type.Substring(0, type.Length - "Request".Length);
+			}
+			foreach(JsonNode child in item != null ? item.Select(member => member.Value) : node as JsonArray ?? Enumerable.Empty<JsonNode>())
+			{
+				if(child != null)
+				{
+					ReadForm(child);
+				}
+			}
+			return node;
 		}
 	}
 }

@@ -3,7 +3,10 @@
 // reply computed from what the calls sent; everything else is the generic store's.
 // - POST alerts/alert-catalog/alert-sets, alerts/memos, agent-quality/questionnaire-directories and
 //   agent-quality/questionnaires are the store's, answered with the new id under the name the
-//   response reads. GET agent-quality/questionnaire-directories lists the directories created, each
+//   response reads. A stored alert set (created, or changed with PUT alert-sets/{id}) also gets what
+//   a client reads beside what was sent: its alertSetId, when it was created and changed, who changed
+//   it (the session's user) and its owner's display name (the owner: the stand-in knows users by id).
+//   GET agent-quality/questionnaire-directories lists the directories created, each
 //   with the questionnaires created in it; GET agent-quality/questionnaires/{id} is the one created.
 // - POST agent-quality/search keeps the search (202, its id); GET agent-quality/search/{id} gives one
 //   result per recording the store knows (one that was tagged or given attributes) and questionnaire
@@ -59,6 +62,14 @@ namespace IcwsServer
 			{
 				HandleStore(context, state, path, body, out status, out reply);
 				reply[idName]						= (string)reply["id"];
+				if(idName == "alertSetId")
+					RestAlertSetStamped(context, state, path + "/" + (string)reply["id"]);
+				return true;
+			}
+			if(HttpMethods.IsPut(method) && parts.Length == 4 && path.StartsWith("alerts/alert-catalog/alert-sets/"))
+			{
+				HandleStore(context, state, path, body, out status, out reply);
+				RestAlertSetStamped(context, state, path);
 				return true;
 			}
 			if(HttpMethods.IsGet(method) && path == "agent-quality/questionnaire-directories")
@@ -242,6 +253,20 @@ namespace IcwsServer
 		{
 			return state.Store.Where(e => e.Key.StartsWith(collection + "/") && e.Key.IndexOf('/', collection.Length + 1) < 0)
 				.Select(e => new KeyValuePair<string, JsonObject>(e.Key.Substring(collection.Length + 1), e.Value)).ToList();
+		}
+
+		/// <summary>
+		/// Stamps the alert set stored at itemPath with its id, its times of creation and last change,
+		/// the user of the session that changed it and its owner's display name.
+		/// </summary>
+		static void RestAlertSetStamped(HttpContext context, ServerState state, string itemPath)
+		{
+			JsonObject alertSet						= state.Store[itemPath];
+			alertSet["alertSetId"]					= itemPath.Split('/').Last();
+			alertSet["modified"]					= DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss'Z'");
+			alertSet["created"]						??= (string)alertSet["modified"];
+			alertSet["modifiedBy"]					= state.Sessions[context.Request.Path.Value.Split('/')[2]].UserId;
+			alertSet["ownerDisplayName"]			= alertSet["owner"]?.DeepClone();
 		}
 
 		/// <summary>

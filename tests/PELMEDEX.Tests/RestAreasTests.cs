@@ -9,6 +9,8 @@ using PELMEDEX.ICWS.Alerts.AlertCatalog;
 using PELMEDEX.ICWS.ClientButtons;
 using PELMEDEX.ICWS.Common;
 using PELMEDEX.ICWS.Licenses;
+using PELMEDEX.ICWS.Messaging;
+using PELMEDEX.ICWS.Messaging.Subscriptions.Alerts;
 using PELMEDEX.ICWS.PhoneNumbers;
 using PELMEDEX.ICWS.QualityManagement;
 using PELMEDEX.ICWS.Queues;
@@ -122,9 +124,11 @@ namespace PELMEDEX.Tests
 		}
 
 		[Fact]
-		public void AlertSetIsCreatedWithARuleAndAConditionAndAMemoIsSent()
+		public void AlertSetIsCreatedReadBackThroughTheCatalogAndAMemoIsSent()
 		{
 			WebServiceUtility utility				= _Server.LogIn();
+			new AlertCatalogResource(utility).UpdateAlertCatalogSubscription(new AlertCatalogResource.UpdateAlertCatalogSubscriptionRequestParameters(),
+				new AlertCatalogSubscriptionDataContract { AlertSetCategories = new List<AlertSetCategoryDataContract> { AlertSetCategoryDataContract.All } }).Wait();
 			var condition							= new StringConditionRequestDataContract { Text = "Sales", AlertConditionComparison = StringAlertConditionComparisonDataContract.EqualTo };
 			var rule								= new AlertRuleRequestDataContract { AlertCondition = condition, AlertActions = new List<AlertActionDataContract>(), AlertSeverity = AlertSeverityDataContract.Minor, IsEditable = true };
 			var definition							= new AlertDefinitionRequestDataContract { DisplayString = "Queue", IsEditable = true, AlertRules = new List<AlertRuleRequestDataContract> { rule },
@@ -135,10 +139,16 @@ namespace PELMEDEX.Tests
 					AlertDefinitions = new List<AlertDefinitionRequestDataContract> { definition } }).Result;
 			var memo								= new MemosResource(utility).CreateMemo(new MemosResource.CreateMemoRequestParameters(),
 				new CreateMemoRequestDataContract { UserIds = new List<string> { "agent1" }, Memo = new MemoDataContract { MemoTitle = "Fire drill", MemoBody = "At noon" } }).Result;
+			List<MessageDataContract> messages		= null;
+			new MessagesResource(utility).GetMessages(new MessagesResource.GetMessagesRequestParameters()).Result.PerformIfResponseIs200(m => messages = m);
 
 			AlertSetCreatedDataContract alertSet	= null;
 			created.PerformIfResponseIs201(a => alertSet = a);
-			Assert.False(string.IsNullOrEmpty(alertSet.AlertSetId));
+			AlertSetDataContract read				= Assert.Single(Assert.Single(messages.OfType<AlertCatalogChangedMessageDataContract>()).AlertSetsAdded);
+			Assert.Equal(alertSet.AlertSetId, read.AlertSetId);
+			Assert.Equal("Supervisor", read.DisplayString);
+			AlertRuleDataContract readRule			= Assert.Single(Assert.Single(read.AlertDefinitions).AlertRules);
+			Assert.Equal("Sales", Assert.IsType<StringConditionDataContract>(readRule.AlertCondition).Text);
 			CreateMemoResponseDataContract sent		= null;
 			memo.PerformIfResponseIs201(m => sent = m);
 			Assert.False(string.IsNullOrEmpty(sent.MemoId));
