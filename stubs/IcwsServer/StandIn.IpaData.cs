@@ -155,11 +155,11 @@ namespace IcwsServer
 		{
 			string[] ids							= context.Request.Query["ids"].ToString().Split(',', System.StringSplitOptions.RemoveEmptyEntries);
 			string[] dataSets						= context.Request.Query["dataSetNames"].ToString().Split(',', System.StringSplitOptions.RemoveEmptyEntries);
-			string prefix							= "data-dictionary/" + route + "/";
-			var items								= store.Where(entry => entry.Key.StartsWith(prefix) && entry.Key.IndexOf('/', prefix.Length) < 0)
-				.Where(entry => ids.Length == 0 || ids.Contains(entry.Key.Substring(prefix.Length)))
-				.Where(entry => dataSets.Length == 0 || dataSets.Contains((string)entry.Value["dataSetName"]?["name"]))
-				.Select(entry => entry.Value.DeepClone());
+			string collection						= "data-dictionary/" + route;
+			var items								= ChildPaths(store, collection)
+				.Where(key => ids.Length == 0 || ids.Contains(key.Substring(collection.Length + 1)))
+				.Where(key => dataSets.Length == 0 || dataSets.Contains((string)store[key]["dataSetName"]?["name"]))
+				.Select(key => store[key].DeepClone());
 			return new JsonObject { [_DictionaryLists[route]] = new JsonArray(items.ToArray()) };
 		}
 	}

@@ -220,7 +220,7 @@ namespace IcwsServer
 		/// </summary>
 		static IEnumerable<JsonObject> Children(ServerState state, string collection)
 		{
-			return state.Store.Keys.Where(key => key.StartsWith(collection + "/") && key.IndexOf('/', collection.Length + 1) < 0).OrderBy(key => key, StringComparer.Ordinal).Select(key => state.Store[key]);
+			return ChildPaths(state.Store, collection).OrderBy(key => key, StringComparer.Ordinal).Select(key => state.Store[key]);
 		}
 
 		/// <summary>

@@ -251,8 +251,7 @@ namespace IcwsServer
 		/// </summary>
 		static IEnumerable<KeyValuePair<string, JsonObject>> RestChildren(ServerState state, string collection)
 		{
-			return state.Store.Where(e => e.Key.StartsWith(collection + "/") && e.Key.IndexOf('/', collection.Length + 1) < 0)
-				.Select(e => new KeyValuePair<string, JsonObject>(e.Key.Substring(collection.Length + 1), e.Value)).ToList();
+			return ChildPaths(state.Store, collection).Select(key => new KeyValuePair<string, JsonObject>(key.Substring(collection.Length + 1), state.Store[key])).ToList();
 		}
 
 		/// <summary>

@@ -17,12 +17,7 @@ namespace IcwsServer
 		{
 			var request								= context.Request;
 			Session session;
-			bool hasCookie							= false;
-			if(state.Sessions.TryGetValue(segments[1], out session))
-			{
-				hasCookie							= request.Headers["Cookie"].ToString().Split(';').Any(pair => pair.Trim() == session.CookieName + "=" + session.CookieValue);
-			}
-			if(!hasCookie || request.Headers[_TalratecCsrfHeader].ToString() != session.CsrfToken)
+			if(!state.Sessions.TryGetValue(segments[1], out session) || !IsAuthorized(request, session, _TalratecCsrfHeader))
 			{
 				await Reply(context, 401, Error("error.request.connection.authenticationFailure", "The session, its CSRF token or its cookie is missing or wrong."));
 				return;

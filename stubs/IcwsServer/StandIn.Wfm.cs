@@ -20,8 +20,8 @@ namespace IcwsServer
 			{
 				return false;
 			}
-			string collection						= path == "wfm/scheduledatesrange" ? "wfm/time-off/" : "wfm/trade-requests/";
-			var stored								= state.Store.Where(item => item.Key.StartsWith(collection) && item.Key.IndexOf('/', collection.Length) < 0).Select(item => item.Value).ToList();
+			string collection						= path == "wfm/scheduledatesrange" ? "wfm/time-off" : "wfm/trade-requests";
+			var stored								= ChildPaths(state.Store, collection).Select(key => state.Store[key]).ToList();
 			if(path == "wfm/matching-tradeinfo")
 			{
 				var items							= new JsonArray();

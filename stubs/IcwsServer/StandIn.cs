@@ -180,11 +180,19 @@ namespace IcwsServer
 			await Reply(context, 404, Error("error.request.notFound", "No such route: " + request.Path));
 		}
 
-		static bool IsAuthorized(HttpRequest request, Session session)
+		static bool IsAuthorized(HttpRequest request, Session session, string csrfHeader = _CsrfHeader)
 		{
 			string cookies							= request.Headers["Cookie"].ToString();
 			bool hasCookie							= cookies.Split(';').Any(pair => pair.Trim() == session.CookieName + "=" + session.CookieValue);
-			return hasCookie && request.Headers[_CsrfHeader].ToString() == session.CsrfToken;
+			return hasCookie && request.Headers[csrfHeader].ToString() == session.CsrfToken;
+		}
+
+		/// <summary>
+		/// The paths stored directly below a collection path.
+		/// </summary>
+		static IEnumerable<string> ChildPaths(Dictionary<string, JsonObject> store, string collection)
+		{
+			return store.Keys.Where(key => key.StartsWith(collection + "/") && key.IndexOf('/', collection.Length + 1) < 0);
 		}
 
 		/// <summary>
@@ -248,7 +256,7 @@ namespace IcwsServer
 				reply								= Selected(context.Request, (JsonObject)stored.DeepClone());
 				return;
 			}
-			List<string> children					= store.Keys.Where(key => key.StartsWith(path + "/") && key.IndexOf('/', path.Length + 1) < 0).ToList();
+			List<string> children					= ChildPaths(store, path).ToList();
 			if(children.Count > 0)
 			{
 				var items							= new JsonArray();
