@@ -90,10 +90,10 @@ namespace PELMEDEX.Tests
 		public void DataDictionaryListsWhatItWasGiven()
 		{
 			var utility								= _Server.LogIn();
-			Give(utility, "tables/Calls", "{\"name\":\"Calls\",\"dataSetName\":{\"name\":\"Telephony\"}}");
-			Give(utility, "tables/Agents", "{\"name\":\"Agents\",\"dataSetName\":{\"name\":\"People\"}}");
-			Give(utility, "views/CallsByHour", "{\"name\":\"CallsByHour\",\"schema\":\"dbo\",\"shortDescription\":\"\",\"longDescription\":\"\",\"cicProductCode\":\"\",\"column\":[],\"dataSetName\":{\"name\":\"Telephony\"}}");
-			Give(utility, "stored-procedures/PurgeCalls", "{\"name\":\"PurgeCalls\",\"schema\":\"dbo\",\"lastChangeVersion\":\"1\",\"lastChangeReason\":\"\",\"shortDescription\":\"\",\"cicProductCode\":\"\",\"containsPII\":false,\"dataSetName\":{\"name\":\"Telephony\"}}");
+			StandInFixture.Put(utility, "data-dictionary/tables/Calls", "{\"name\":\"Calls\",\"dataSetName\":{\"name\":\"Telephony\"}}");
+			StandInFixture.Put(utility, "data-dictionary/tables/Agents", "{\"name\":\"Agents\",\"dataSetName\":{\"name\":\"People\"}}");
+			StandInFixture.Put(utility, "data-dictionary/views/CallsByHour", "{\"name\":\"CallsByHour\",\"schema\":\"dbo\",\"shortDescription\":\"\",\"longDescription\":\"\",\"cicProductCode\":\"\",\"column\":[],\"dataSetName\":{\"name\":\"Telephony\"}}");
+			StandInFixture.Put(utility, "data-dictionary/stored-procedures/PurgeCalls", "{\"name\":\"PurgeCalls\",\"schema\":\"dbo\",\"lastChangeVersion\":\"1\",\"lastChangeReason\":\"\",\"shortDescription\":\"\",\"cicProductCode\":\"\",\"containsPII\":false,\"dataSetName\":{\"name\":\"Telephony\"}}");
 
 			DataSetNamesDataContract dataSets		= null;
 			new DataSetNamesResource(utility).GetDataSetNames(new DataSetNamesResource.GetDataSetNamesRequestParameters()).Result.PerformIfResponseIs200(d => dataSets = d);
@@ -145,22 +145,5 @@ namespace PELMEDEX.Tests
 			Assert.Equal(404, (int)gone.StatusCode);
 		}
 
-		/// <summary>
-		/// Gives the server a data dictionary entry below data-dictionary/ (the server's own data,
-		/// which no client call writes).
-		/// </summary>
-		static void Give(IWebServiceUtility utility, string path, string json)
-		{
-			var headers								= new Dictionary<string, object>
-			{
-				["PELMEDEX-ICWS-CSRF-Token"]		= utility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token"),
-				["Cookie"]							= utility.GetSessionParameter("Cookie")
-			};
-			Uri uri									= utility.CreateUri("/icws/" + utility.GetSessionParameter("sessionId") + "/data-dictionary/" + path, "");
-			using(IWebServiceResponse response		= utility.CallAsync(uri, "PUT", json, headers).Result)
-			{
-				Assert.Equal(200, (int)response.StatusCode);
-			}
-		}
 	}
 }

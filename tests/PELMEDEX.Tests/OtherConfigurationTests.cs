@@ -77,7 +77,7 @@ namespace PELMEDEX.Tests
 
 			lineGroups.CreateLineGroup(new LineGroupsResource.CreateLineGroupRequestParameters(), group).Wait();
 			var readGroup							= lineGroups.GetLineGroup(new LineGroupsResource.GetLineGroupRequestParameters { Id = "outbound" }).Result;
-			Store(utility, "configuration/station-groups/lobby", "{\"notes\":\"front desk\"}");
+			StandInFixture.Put(utility, "configuration/station-groups/lobby", "{\"notes\":\"front desk\"}");
 			var listed								= stationGroups.GetStationGroups(new StationGroupsResource.GetStationGroupsRequestParameters()).Result;
 			var readStations						= stationGroups.GetStationGroup(new StationGroupsResource.GetStationGroupRequestParameters { Id = "lobby" }).Result;
 
@@ -153,11 +153,11 @@ namespace PELMEDEX.Tests
 		public void ServerHeldConfigurationIsRead()
 		{
 			WebServiceUtility utility				= _Server.LogIn();
-			Store(utility, "configuration/interaction-dialer-call-list-acls/leads", "{\"configurationId\":{\"id\":\"leads\"}}");
-			Store(utility, "configuration/interaction-optimizer-scheduling-units/east", "{\"configurationId\":{\"id\":\"east\"}}");
-			Store(utility, "configuration/interaction-message-store-mailbox/users", "{\"users\":[{\"id\":{\"id\":\"agent1\"},\"emailAddress\":\"agent1@example.test\",\"mailbox\":\"agent1\"}]}");
-			Store(utility, "configuration/historical-reports/daily", "{\"configurationId\":{\"id\":\"daily\"}}");
-			Store(utility, "configuration/peer-sites/north", "{\"notes\":\"second site\"}");
+			StandInFixture.Put(utility, "configuration/interaction-dialer-call-list-acls/leads", "{\"configurationId\":{\"id\":\"leads\"}}");
+			StandInFixture.Put(utility, "configuration/interaction-optimizer-scheduling-units/east", "{\"configurationId\":{\"id\":\"east\"}}");
+			StandInFixture.Put(utility, "configuration/interaction-message-store-mailbox/users", "{\"users\":[{\"id\":{\"id\":\"agent1\"},\"emailAddress\":\"agent1@example.test\",\"mailbox\":\"agent1\"}]}");
+			StandInFixture.Put(utility, "configuration/historical-reports/daily", "{\"configurationId\":{\"id\":\"daily\"}}");
+			StandInFixture.Put(utility, "configuration/peer-sites/north", "{\"notes\":\"second site\"}");
 
 			var acl									= new InteractionDialerCallListAclsResource(utility).GetInteractionDialerCallListAcl(new InteractionDialerCallListAclsResource.GetInteractionDialerCallListAclRequestParameters { Id = "leads" }).Result;
 			var unit								= new InteractionOptimizerSchedulingUnitsResource(utility).GetInteractionOptimizerSchedulingUnits(new InteractionOptimizerSchedulingUnitsResource.GetInteractionOptimizerSchedulingUnitsRequestParameters()).Result;
@@ -225,22 +225,5 @@ namespace PELMEDEX.Tests
 			}
 		}
 
-		/// <summary>
-		/// Puts an object into the server's configuration as its own tools would, for the resources
-		/// that only read.
-		/// </summary>
-		static void Store(WebServiceUtility utility, string path, string json)
-		{
-			var headers								= new Dictionary<string, object>
-			{
-				["PELMEDEX-ICWS-CSRF-Token"]		= utility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token"),
-				["Cookie"]							= utility.GetSessionParameter("Cookie")
-			};
-			Uri uri									= utility.CreateUri("/icws/" + utility.GetSessionParameter("sessionId") + "/" + path, "");
-			using(IWebServiceResponse response		= utility.CallAsync(uri, "PUT", json, headers).Result)
-			{
-				Assert.Equal(200, (int)response.StatusCode);
-			}
-		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using IcwsServer;
@@ -52,6 +53,25 @@ namespace PELMEDEX.Tests
 				Cookie								= created.Set_Cookie
 			};
 			return utility;
+		}
+
+		/// <summary>
+		/// Gives the server an object as its own tools would, for the resources that only read: a PUT
+		/// of the JSON at path under the session (route root and CSRF header name as that route's
+		/// resources send them).
+		/// </summary>
+		public static void Put(IWebServiceUtility utility, string path, string json, string root = "icws", string csrfHeader = "PELMEDEX-ICWS-CSRF-Token")
+		{
+			var headers								= new Dictionary<string, object>
+			{
+				[csrfHeader]						= utility.GetSessionParameter(csrfHeader),
+				["Cookie"]							= utility.GetSessionParameter("Cookie")
+			};
+			Uri uri									= utility.CreateUri("/" + root + "/" + utility.GetSessionParameter("sessionId") + "/" + path, null);
+			using(IWebServiceResponse response		= utility.CallAsync(uri, "PUT", json, headers).Result)
+			{
+				Assert.Equal(200, (int)response.StatusCode);
+			}
 		}
 	}
 }

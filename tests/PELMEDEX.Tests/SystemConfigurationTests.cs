@@ -114,8 +114,8 @@ namespace PELMEDEX.Tests
 		{
 			WebServiceUtility utility				= _Server.LogIn();
 			utility.SessionParameters				= new TalratecSessionParameters((AuthenticationParameters)utility.SessionParameters);
-			Put(utility, "license-allocations/agent", new LicenseAllocationDataContract { ConfigurationId = Id("agent"), TotalCount = 5 });
-			Put(utility, "image-resource-categories/icons", new ImageResourceCategoryDataContract { ConfigurationId = Id("icons"), Notes = "toolbar" });
+			StandInFixture.Put(utility, "configuration/license-allocations/agent", new LicenseAllocationDataContract { ConfigurationId = Id("agent"), TotalCount = 5 }.SerializeToJson(), "talratec", "PELMEDEX-TALRATEC-CSRF-Token");
+			StandInFixture.Put(utility, "configuration/image-resource-categories/icons", new ImageResourceCategoryDataContract { ConfigurationId = Id("icons"), Notes = "toolbar" }.SerializeToJson(), "talratec", "PELMEDEX-TALRATEC-CSRF-Token");
 			var licenses							= new LicenseAllocationsResource(utility);
 			var categories							= new ImageResourceCategoriesResource(utility);
 
@@ -128,22 +128,6 @@ namespace PELMEDEX.Tests
 			Assert.Equal(new object[] { "agent", 5, "icons", "toolbar" }, read);
 		}
 
-		/// <summary>
-		/// Gives the stand-in an item on a TALRATEC route (those resources only read).
-		/// </summary>
-		static void Put(WebServiceUtility utility, string path, IDataContract item)
-		{
-			var headers								= new Dictionary<string, object>
-			{
-				["PELMEDEX-TALRATEC-CSRF-Token"]	= utility.GetSessionParameter("PELMEDEX-TALRATEC-CSRF-Token"),
-				["Cookie"]							= utility.GetSessionParameter("Cookie")
-			};
-			var uri									= utility.CreateUri("/talratec/" + utility.GetSessionParameter("sessionId") + "/configuration/" + path, null);
-			using(IWebServiceResponse response = utility.CallAsync(uri, "PUT", item.SerializeToJson(), headers).Result)
-			{
-				Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-			}
-		}
 
 		/// <summary>
 		/// The session's values as a caller of the TALRATEC routes passes them: its CSRF token also
