@@ -23,6 +23,142 @@ namespace IcwsServer
 		const string				_ContentType						= "application/vnd.pelmedex.icws+JSON; charset=utf-8";
 
 		/// <summary>
+		/// The routes whose resource reads another success code than the store's default (POST 201,
+		/// PUT 200 with the item, DELETE 204, GET 200): method and path below /icws/, each id (the
+		/// session's too) as *; a route that a wider entry fits and that keeps its default is named too.
+		/// Every success is answered with its route's code here; 204 has no body.
+		/// </summary>
+		static readonly Dictionary<string, int>	_SuccessCodes						= new Dictionary<string, int>
+		{
+			["PUT */agent-quality/scorecards/*/acknowledge"]						= 204,
+			["DELETE */alerts/alert-catalog/alert-sets/*"]							= 200,
+			["POST */configuration/access-control-groups/*/*/assign-membership"]	= 200,
+			["PUT */configuration/certificates/trust-subsystem-certificate"]		= 204,
+			["POST */configuration/mail/send-email"]								= 204,
+			["GET */configuration/mail/test-mailbox"]								= 204,
+			["GET */configuration/mail/test-moniker"]								= 204,
+			["POST */configuration/salesforce-cti-configurations/*/salesforce-cti-attribute-maps"]	= 200,
+			["POST */configuration/transaction/*/transaction-end"]					= 204,
+			["POST */configuration/workgroups/*/monitored-mailboxes"]				= 200,
+			["DELETE */connection/station"]											= 200,
+			["POST */connection/unique-auth-token"]									= 200,
+			["DELETE */data-extractor/jobs/*"]										= 200,
+			["POST */dialer/allocate-agents"]										= 202,
+			["POST */dialer/disposition"]											= 200,
+			["POST */dialer/end-break"]												= 200,
+			["POST */dialer/establish-persistent-connection"]						= 202,
+			["POST */dialer/initiate-manual-outbound-call"]							= 200,
+			["POST */dialer/log-in"]												= 200,
+			["POST */dialer/log-off"]												= 200,
+			["POST */dialer/mark-call-for-finishing"]								= 200,
+			["POST */dialer/perform-call-list-query"]								= 200,
+			["POST */dialer/place-preview-call"]									= 200,
+			["POST */dialer/ready-for-calls"]										= 200,
+			["POST */dialer/recycle-campaign"]										= 202,
+			["POST */dialer/request-break"]											= 202,
+			["POST */dialer/request-contact-data"]									= 200,
+			["POST */dialer/request-form-definition"]								= 200,
+			["POST */dialer/request-phone-number-details"]							= 200,
+			["POST */dialer/reset-campaign"]										= 202,
+			["POST */dialer/set-agent-type"]										= 200,
+			["POST */dialer/transfer-to-attendant-profile"]							= 200,
+			["POST */dialer/transition-campaign"]									= 202,
+			["POST */dialer/update-call-data"]										= 202,
+			["POST */dialer/update-stage"]											= 200,
+			["POST */interactions/*"]												= 200,
+			["POST */interactions/conferences"]										= 201,
+			["POST */interactions/*/blind-transfer"]								= 200,
+			["PUT */interactions/*/callback/disposition"]							= 204,
+			["POST */interactions/*/chat/messages"]									= 200,
+			["POST */interactions/*/chat/send-file"]								= 200,
+			["POST */interactions/*/chat/send-file/invitation"]						= 200,
+			["POST */interactions/*/chat/send-response-management-file"]			= 204,
+			["POST */interactions/*/coach"]											= 200,
+			["POST */interactions/*/consult/*/change-audience"]						= 204,
+			["POST */interactions/*/consult/*/conclude"]							= 204,
+			["POST */interactions/*/conversation/locate-posts"]						= 200,
+			["POST */interactions/*/conversation/posts/*/children"]					= 200,
+			["POST */interactions/*/conversation/query-posts"]						= 200,
+			["POST */interactions/*/direct-message/messages"]						= 200,
+			["POST */interactions/*/disconnect"]									= 200,
+			["POST */interactions/*/email/attachments/file/remove"]					= 204,
+			["POST */interactions/*/email/attachments/file/upload"]					= 202,
+			["POST */interactions/*/email/attachments/message/download"]			= 202,
+			["POST */interactions/*/email/attachments/response-management/insert"]	= 200,
+			["POST */interactions/*/email/save"]									= 200,
+			["POST */interactions/*/email/send"]									= 200,
+			["POST */interactions/*/hold"]											= 200,
+			["POST */interactions/*/invite-party"]									= 202,
+			["POST */interactions/*/join"]											= 200,
+			["POST */interactions/*/listen"]										= 200,
+			["POST */interactions/*/make-private"]									= 200,
+			["POST */interactions/*/mute"]											= 200,
+			["POST */interactions/*/park"]											= 200,
+			["POST */interactions/*/pause"]											= 200,
+			["POST */interactions/*/pickup"]										= 200,
+			["POST */interactions/*/play-wav"]										= 200,
+			["POST */interactions/*/record"]										= 200,
+			["POST */interactions/*/record-snippet"]								= 200,
+			["POST */interactions/*/secure-pause"]									= 200,
+			["POST */interactions/*/send-digits"]									= 200,
+			["POST */interactions/*/send-to-voicemail"]								= 200,
+			["POST */interactions/*/transfer-to-voicemail"]							= 200,
+			["POST */interactions/agent-assistance/*"]								= 204,
+			["POST */interactions/conferences/*/invite-party"]						= 202,
+			["POST */interactions/email/resolve-address"]							= 200,
+			["POST */ipa/workitem-instances/*/current-page"]						= 202,
+			["PUT */journeymap/individual/*"]										= 204,
+			["PUT */journeymap/organization/*"]										= 204,
+			["PUT */journeymap/resolve-interaction"]								= 204,
+			["DELETE */licenses"]													= 200,
+			["POST */licenses/license-stages"]										= 200,
+			["POST */messaging/heartbeat"]											= 204,
+			["PUT */messaging/subscription/journeymap/related-interaction/*"]		= 204,
+			["PUT */messaging/subscriptions/directories"]							= 204,
+			["PUT */messaging/subscriptions/directories/*"]							= 204,
+			["PUT */messaging/subscriptions/interaction-alerting"]					= 204,
+			["PUT */messaging/subscriptions/interaction-history"]					= 204,
+			["PUT */messaging/subscriptions/interactions/*"]						= 204,
+			["PUT */messaging/subscriptions/interactions/agent-assistance"]			= 204,
+			["PUT */messaging/subscriptions/interactions/agent-assistance/*"]		= 204,
+			["PUT */messaging/subscriptions/response-management"]					= 204,
+			["PUT */messaging/subscriptions/system/handler-sent-notifications"]		= 204,
+			["PUT */recordings/*/attributes"]										= 204,
+			["POST */recordings/*/retention-expiration"]							= 204,
+			["PUT */recordings/*/send-as-email"]									= 204,
+			["PUT */recordings/*/tags"]												= 204,
+			["POST */recordings/play/station-audio/start/*"]						= 202,
+			["POST */recordings/play/station-audio/stop/*"]							= 204,
+			["PUT */recordings/send-as-email"]										= 204,
+			["PUT */response-management"]											= 204,
+			["POST */security/password"]											= 204,
+			["POST */statistics/statistic-parameter-values/chained-parameters-validator"]	= 200,
+			["PUT */status/user-statuses/*"]										= 202,
+			["POST */unified-messaging/*/voicemail-message/play/start"]				= 204,
+			["POST */unified-messaging/*/voicemail-message/play/stop"]				= 204,
+			["POST */voice-prompts/all/commit"]										= 204,
+			["POST */voice-prompts/followme/commit"]								= 204,
+			["POST */voice-prompts/followme/preview"]								= 204,
+			["POST */voice-prompts/forward/commit"]									= 204,
+			["POST */voice-prompts/forward/preview"]								= 204,
+			["POST */voice-prompts/greeting/commit"]								= 204,
+			["POST */voice-prompts/greeting/preview"]								= 204,
+			["POST */voice-prompts/name/commit"]									= 204,
+			["POST */voice-prompts/name/preview"]									= 204,
+			["POST */voice-prompts/noanswer/commit"]								= 204,
+			["POST */voice-prompts/noanswer/preview"]								= 204,
+			["POST */voice-prompts/outofoffice/commit"]								= 204,
+			["POST */voice-prompts/outofoffice/preview"]							= 204,
+			["POST web-callback/exit/*"]											= 204,
+			["POST web-callback/reconnect"]											= 204,
+			["GET web-callback/status/*"]											= 202,
+			["POST web-chat/exit/*"]												= 204,
+			["POST web-chat/reconnect"]												= 204,
+			["POST web-chat/send-message/*"]										= 204,
+			["POST web-chat/typing-state/*"]										= 204,
+		};
+
+		/// <summary>
 		/// Builds the server on 127.0.0.1; port 0 takes a free port, which app.Urls shows once
 		/// started.
 		/// </summary>
@@ -303,12 +439,41 @@ namespace IcwsServer
 
 		static async Task Reply(HttpContext context, int status, JsonNode body)
 		{
+			status									= SuccessCode(context.Request, status);
+			if(status == 204)
+			{
+				body								= null;
+			}
+			if(status == 202 && body is JsonObject accepted)
+			{
+				// An accepted operation is named by its request id.
+				accepted["requestId"]				??= Guid.NewGuid().ToString("N");
+			}
 			context.Response.StatusCode				= status;
 			if(body != null)
 			{
 				context.Response.ContentType		= _ContentType;
 				await context.Response.WriteAsync(body.ToJsonString());
 			}
+		}
+
+		/// <summary>
+		/// The code of the route's entry in _SuccessCodes for a success, the one with the fewest ids
+		/// where more than one fits; any other status as it is.
+		/// </summary>
+		static int SuccessCode(HttpRequest request, int status)
+		{
+			if(status < 200 || status >= 300)
+			{
+				return status;
+			}
+			string[] path							= request.Path.Value.Trim('/').Split('/').Skip(1).ToArray();
+			var routes								= _SuccessCodes.Where(entry =>
+			{
+				string[] route						= entry.Key.Split(' ', '/');
+				return route[0] == request.Method && route.Length == path.Length + 1 && path.Select((segment, i) => route[i + 1] == "*" || route[i + 1] == segment).All(fits => fits);
+			});
+			return routes.OrderBy(entry => entry.Key.Count(c => c == '*')).Select(entry => entry.Value).DefaultIfEmpty(status).First();
 		}
 	}
 }

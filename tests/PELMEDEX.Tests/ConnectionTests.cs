@@ -36,7 +36,9 @@ namespace PELMEDEX.Tests
 			VersionInfoDataContract info			= null;
 			version.PerformIfResponseIs200(v => info = v);
 			Assert.True(info.MajorVersionHasValue);
-			Assert.Equal(HttpStatusCode.OK, logout.StatusCode);
+			bool loggedOut							= false;
+			logout.PerformIfResponseIs200(() => loggedOut = true);
+			Assert.True(loggedOut);
 			ErrorDataContract error					= null;
 			afterLogout.PerformIfResponseIs401(e => error = e);
 			Assert.NotNull(error.Message);

@@ -38,9 +38,11 @@ namespace PELMEDEX.Tests
 
 			Assert.NotNull(id);
 			Assert.EndsWith("/interactions/" + id, created.Location);
-			Assert.Equal(HttpStatusCode.OK, hold.StatusCode);
-			Assert.Equal(HttpStatusCode.OK, mute.StatusCode);
-			Assert.Equal(HttpStatusCode.OK, disconnect.StatusCode);
+			var done								= new List<string>();
+			hold.PerformIfResponseIs200(() => done.Add("hold"));
+			mute.PerformIfResponseIs200(() => done.Add("mute"));
+			disconnect.PerformIfResponseIs200(() => done.Add("disconnect"));
+			Assert.Equal(new[] { "hold", "mute", "disconnect" }, done);
 			Dictionary<string, string> attributes	= null;
 			read.PerformIfResponseIs200(a => attributes = a.Attributes);
 			Assert.Equal("5551234", attributes["target"]);
@@ -100,13 +102,16 @@ namespace PELMEDEX.Tests
 			var afterExit							= new MessagesResource(visitor).ChatGetMessages(new MessagesResource.ChatGetMessagesRequestParameters { ParticipantId = participant }).Result;
 
 			Assert.NotNull(participant);
-			Assert.Equal(HttpStatusCode.NoContent, sent.StatusCode);
+			bool wasSent							= false, exited = false;
+			sent.PerformIfResponseIs204(() => wasSent = true);
+			Assert.True(wasSent);
 			ChatGetMessagesResponseDataContract read = null;
 			messages.PerformIfResponseIs200(m => read = m);
 			var text								= Assert.IsType<ChatTextMessageDataContract>(Assert.Single(read.Messages));
 			Assert.Equal("Is anyone there?", text.Value);
 			Assert.Equal(participant, text.ParticipantId);
-			Assert.Equal(HttpStatusCode.NoContent, exit.StatusCode);
+			exit.PerformIfResponseIs204(() => exited = true);
+			Assert.True(exited);
 			ErrorDataContract gone					= null;
 			afterExit.PerformIfResponseIs410(e => gone = e);
 			Assert.NotNull(gone.ErrorId);
@@ -130,7 +135,9 @@ namespace PELMEDEX.Tests
 			status.PerformIfResponseIs202(s => read = s);
 			Assert.True(read.StateHasValue);
 			Assert.Equal(1, read.AcdStatus.QueuePosition);
-			Assert.Equal(HttpStatusCode.NoContent, exit.StatusCode);
+			bool exited								= false;
+			exit.PerformIfResponseIs204(() => exited = true);
+			Assert.True(exited);
 			Assert.Equal(HttpStatusCode.Gone, afterExit.StatusCode);
 		}
 	}

@@ -69,7 +69,9 @@ namespace PELMEDEX.Tests
 			SendPageCommandResultsDataContract sent	= null;
 			new CurrentPageResource(utility).SendPageCommand(new CurrentPageResource.SendPageCommandRequestParameters { WorkItemInstanceId = id }, new SendPageCommandParametersDataContract { PageInstanceId = page.PageInstanceId, CommandType = PageCommandTypeDataContract.Submit }).Result.PerformIfResponseIs202(r => sent = r);
 
-			Assert.Equal(200, (int)subscribed.StatusCode);
+			bool wasSubscribed						= false;
+			subscribed.PerformIfResponseIs200(() => wasSubscribed = true);
+			Assert.True(wasSubscribed);
 			Assert.Equal(id, page.WorkItemInstanceId);
 			Assert.Equal("expenses", page.WorkItemDynamicDetails);
 			Assert.False(string.IsNullOrEmpty(sent.RequestId));

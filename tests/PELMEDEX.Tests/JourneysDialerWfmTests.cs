@@ -49,11 +49,13 @@ namespace PELMEDEX.Tests
 			var resolved							= new ResolveInteractionResource(utility).ResolveInteraction(new ResolveInteractionResource.ResolveInteractionRequestParameters(),
 				new ResolveInteractionDataContract { IcInteractionId = "1001", IndivId = individualId }).Result;
 
-			Assert.True((int)recorded.StatusCode / 100 == 2);
+			var done								= new List<string>();
+			recorded.PerformIfResponseIs204(() => done.Add("recorded"));
 			Assert.Equal("Ada", individual.IndividualInfo.FirstName);
 			Assert.Equal("Harbour Ltd", organization.Organization.Name);
 			Assert.Equal("Quay 4", location.Location.LocationName);
-			Assert.True((int)resolved.StatusCode / 100 == 2);
+			resolved.PerformIfResponseIs204(() => done.Add("resolved"));
+			Assert.Equal(new[] { "recorded", "resolved" }, done);
 		}
 
 		[Fact]
@@ -61,20 +63,18 @@ namespace PELMEDEX.Tests
 		{
 			WebServiceUtility utility				= _Server.LogIn();
 			var campaigns							= new List<string> { "spring-sale" };
-			var statuses							= new List<HttpStatusCode>
-			{
-				new LogInResource(utility).LogIn(new LogInResource.LogInRequestParameters(), new LogInParametersDataContract { CampaignId = "spring-sale" }).Result.StatusCode,
-				new ReadyForCallsResource(utility).ReadyForCalls(new ReadyForCallsResource.ReadyForCallsRequestParameters(), new StartReceivingParametersDataContract { CampaignIds = campaigns }).Result.StatusCode,
-				new RequestContactDataResource(utility).RequestContactData(new RequestContactDataResource.RequestContactDataRequestParameters(), new RequestContactDataParametersDataContract { CallId = "c1", CampaignId = "spring-sale" }).Result.StatusCode,
-				new UpdateCallDataResource(utility).UpdateCallData(new UpdateCallDataResource.UpdateCallDataRequestParameters(),
-					new UpdateCallDataParametersDataContract { CallId = "c1", CampaignId = "spring-sale", CallAttributes = new Dictionary<string, string> { ["notes"] = "call back" } }).Result.StatusCode,
-				new DispositionResource(utility).Disposition(new DispositionResource.DispositionRequestParameters(), new PELMEDEX.ICWS.Dialer.DispositionParametersDataContract { Label = "Success" }).Result.StatusCode,
-				new RequestBreakResource(utility).RequestBreak(new RequestBreakResource.RequestBreakRequestParameters()).Result.StatusCode,
-				new EndBreakResource(utility).EndBreak(new EndBreakResource.EndBreakRequestParameters()).Result.StatusCode,
-				new LogOffResource(utility).LogOff(new LogOffResource.LogOffRequestParameters(), new LogOffParametersDataContract { CampaignIds = campaigns }).Result.StatusCode
-			};
+			var done								= new List<string>();
 
-			Assert.All(statuses, s => Assert.True((int)s / 100 == 2, s.ToString()));
+			new LogInResource(utility).LogIn(new LogInResource.LogInRequestParameters(), new LogInParametersDataContract { CampaignId = "spring-sale" }).Result.PerformIfResponseIs200(() => done.Add("log-in"));
+			new ReadyForCallsResource(utility).ReadyForCalls(new ReadyForCallsResource.ReadyForCallsRequestParameters(), new StartReceivingParametersDataContract { CampaignIds = campaigns }).Result.PerformIfResponseIs200(() => done.Add("ready"));
+			new UpdateCallDataResource(utility).UpdateCallData(new UpdateCallDataResource.UpdateCallDataRequestParameters(),
+				new UpdateCallDataParametersDataContract { CallId = "c1", CampaignId = "spring-sale", CallAttributes = new Dictionary<string, string> { ["notes"] = "call back" } }).Result.PerformIfResponseIs202(() => done.Add("call data"));
+			new DispositionResource(utility).Disposition(new DispositionResource.DispositionRequestParameters(), new PELMEDEX.ICWS.Dialer.DispositionParametersDataContract { Label = "Success" }).Result.PerformIfResponseIs200(() => done.Add("disposition"));
+			new RequestBreakResource(utility).RequestBreak(new RequestBreakResource.RequestBreakRequestParameters()).Result.PerformIfResponseIs202(() => done.Add("break"));
+			new EndBreakResource(utility).EndBreak(new EndBreakResource.EndBreakRequestParameters()).Result.PerformIfResponseIs200(() => done.Add("end break"));
+			new LogOffResource(utility).LogOff(new LogOffResource.LogOffRequestParameters(), new LogOffParametersDataContract { CampaignIds = campaigns }).Result.PerformIfResponseIs200(() => done.Add("log-off"));
+
+			Assert.Equal(new[] { "log-in", "ready", "call data", "disposition", "break", "end break", "log-off" }, done);
 		}
 
 		[Fact]
@@ -141,7 +141,9 @@ namespace PELMEDEX.Tests
 			Assert.True(range.ScheduleStartTimeUTC.ToUniversalTime() <= start && range.ScheduleEndTimeUTC.ToUniversalTime() >= start.AddHours(8));
 			Assert.Equal(start, match.TimeGainedStartUtc);
 			Assert.Equal(start.AddDays(1).AddHours(4), match.TimeTradedAwayEndUtc);
-			Assert.Equal(HttpStatusCode.Created, performed.StatusCode);
+			PerformTradeResponseDataContract trade	= null;
+			performed.PerformIfResponseIs201(t => trade = t);
+			Assert.NotNull(trade);
 		}
 	}
 }

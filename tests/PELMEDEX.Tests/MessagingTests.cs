@@ -41,7 +41,9 @@ namespace PELMEDEX.Tests
 			var subscribed							= new UserSubscriptions(utility).CreateSubscription(new UserSubscriptions.CreateSubscriptionRequestParameters { SubscriptionId = "people" }, new ConfigObjectSubscriptionDataContract { ConfigurationIds = new List<string> { "*" }, Properties = new List<string> { "extension" }, RightsFilter = "view" }).Result;
 			new UsersResource(utility).CreateUser(new UsersResource.CreateUserRequestParameters(), new UserDataContract { ConfigurationId = new ConfigurationIdDataContract { Id = "carla" }, Extension = "2001" }).Wait();
 
-			Assert.Equal(200, (int)subscribed.StatusCode);
+			bool wasSubscribed						= false;
+			subscribed.PerformIfResponseIs200(() => wasSubscribed = true);
+			Assert.True(wasSubscribed);
 			var message								= Assert.IsType<UsersMessageDataContract>(Assert.Single(Messages(utility)));
 			Assert.Equal("people", message.SubscriptionId);
 			Assert.Equal("carla", Assert.Single(message.Added).ConfigurationId.Id);
@@ -77,7 +79,9 @@ namespace PELMEDEX.Tests
 			var directory							= Assert.Single(Assert.Single(received.OfType<DirectoriesMessageDataContract>()).DirectoriesAdded);
 			Assert.Equal(team.DirectoryId, directory.DirectoryID);
 			Assert.Equal("Team", directory.DisplayName);
-			Assert.Equal(204, (int)removed.StatusCode);
+			bool wasRemoved							= false;
+			removed.PerformIfResponseIs204(() => wasRemoved = true);
+			Assert.True(wasRemoved);
 			Assert.Empty(Messages(utility));
 		}
 

@@ -120,7 +120,9 @@ namespace PELMEDEX.Tests
 
 			Assert.IsType<ArgumentException>(error);
 
-			Assert.Equal(200, (int)users.GetUser(new UsersResource.GetUserRequestParameters { Id = "kept" }).Result.StatusCode);
+			UserDataContract kept					= null;
+			users.GetUser(new UsersResource.GetUserRequestParameters { Id = "kept" }).Result.PerformIfResponseIs200(u => kept = u);
+			Assert.NotNull(kept);
 		}
 	}
 }

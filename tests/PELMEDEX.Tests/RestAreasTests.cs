@@ -183,12 +183,14 @@ namespace PELMEDEX.Tests
 			WebServiceUtility utility				= _Server.LogIn("agent2");
 			var statuses							= new UserStatusesResource(utility);
 
-			statuses.PutUserStatus(new UserStatusesResource.PutUserStatusRequestParameters { UserId = "agent2" }, new UserStatusUpdateDataContract { StatusId = "At Lunch", Notes = "back at one" }).Wait();
+			AsyncOperationAcceptedResponseDataContract accepted = null;
+			statuses.PutUserStatus(new UserStatusesResource.PutUserStatusRequestParameters { UserId = "agent2" }, new UserStatusUpdateDataContract { StatusId = "At Lunch", Notes = "back at one" }).Result.PerformIfResponseIs202(a => accepted = a);
 			UserStatusDataContract read				= null;
 			statuses.GetUserStatus(new UserStatusesResource.GetUserStatusRequestParameters { UserId = "agent2" }).Result.PerformIfResponseIs200(s => read = s);
 			StatusMessagesDataContract messages		= null;
 			new StatusMessagesResource(utility).GetStatusMessages(new StatusMessagesResource.GetStatusMessagesRequestParameters()).Result.PerformIfResponseIs200(m => messages = m);
 
+			Assert.NotNull(accepted.RequestId);
 			Assert.Equal("At Lunch", read.StatusId);
 			Assert.Equal("back at one", read.Notes);
 			Assert.Contains(messages.StatusMessageList, m => m.StatusId == "At Lunch");
@@ -238,9 +240,9 @@ namespace PELMEDEX.Tests
 
 			var subscribed							= new PELMEDEX.ICWS.Messaging.Subscriptions.QueuesResource(utility).UpdateQueueSubscription(new PELMEDEX.ICWS.Messaging.Subscriptions.QueuesResource.UpdateQueueSubscriptionRequestParameters { SubscriptionId = "q1" },
 				new QueueSubscriptionParametersDataContract { QueueIds = new List<QueueIdDataContract> { new QueueIdDataContract { QueueType = PELMEDEX.ICWS.Queues.QueueTypeDataContract.Workgroup, QueueName = "Sales" } }, AttributeNames = new List<string> { "Eic_State" } }).Result;
-			Assert.Equal(HttpStatusCode.OK, subscribed.StatusCode);
-
-			bool pressed							= false, notified = false;
+			bool wasSubscribed						= false, pressed = false, notified = false;
+			subscribed.PerformIfResponseIs200(() => wasSubscribed = true);
+			Assert.True(wasSubscribed);
 			new HandlerActionResource(utility).PutClientButtonHandlerAction(new HandlerActionResource.PutClientButtonHandlerActionRequestParameters(),
 				new ClientButtonHandlerRequestDataContract { ButtonId = "b1", InteractionId = "i1" }).Result.PerformIfResponseIs204(() => pressed = true);
 			new PELMEDEX.ICWS.System.HandlerNotificationResource(utility).SendHandlerNotification(new PELMEDEX.ICWS.System.HandlerNotificationResource.SendHandlerNotificationRequestParameters(),
