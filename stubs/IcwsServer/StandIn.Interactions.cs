@@ -3,10 +3,19 @@
 // - POST interactions makes an interaction whose attributes are the members the create body sent
 //   (nested ones named with dots, e.g. "emailContent.bodies.0.body"); POST interactions/{id}/{action}
 //   adds the action body's members under the action's name ("hold.on"; a bodyless action: its name,
-//   empty). GET interactions/{id} is the store's. An action on an id never created is a 404.
+//   empty; email/attachments/response-management/insert also answers the id sent as its content
+//   id). POST interactions/{id} sets the attributes sent; GET interactions/{id} answers the
+//   attributes, only those its select names if it names any. A call on an id never created is a 404.
+// - POST interactions/conferences makes a conference, an interaction whose attributes name the
+//   interactions sent ("interactions.0" ...); conferences/{id}/invite-party makes an interaction of
+//   the party invited and adds it as the conference's next one.
+// - POST interactions/{id}/conversation/posts/{postId}/children keeps the text posted below that
+//   post, by the session's user; locate-posts answers where the posts asked for sit (the posts
+//   above each), query-posts what they say.
 // - web-chat: start gives a participant, send-message queues a text message, messages returns and
-//   clears the queue, exit ends the chat. web-callback: create, status (position among the
-//   callbacks waiting on its queue), exit. A participant unknown or gone is a 410.
+//   clears the queue, message-history returns every message of the chat in order, exit ends the
+//   chat. web-callback: create, status (position among the callbacks waiting on its queue), exit.
+//   A participant unknown or gone is a 410.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,41 +29,157 @@ namespace IcwsServer
 	{
 		partial class ServerState
 		{
-			public readonly Dictionary<string, JsonArray>				WebChats		= new Dictionary<string, JsonArray>();
-			public readonly List<JsonObject>							WebCallbacks	= new List<JsonObject>();
+			public readonly Dictionary<string, JsonArray>				WebChats			= new Dictionary<string, JsonArray>();
+			public readonly Dictionary<string, JsonArray>				WebChatHistories	= new Dictionary<string, JsonArray>();
+			public readonly List<JsonObject>							WebCallbacks		= new List<JsonObject>();
 		}
+
+		// The routes below interactions answered here beside POST interactions/{id}/{action}, each id as *.
+		static readonly HashSet<string>	_InteractionRoutes					= new HashSet<string>
+		{
+			"POST interactions",
+			"POST interactions/*",
+			"GET interactions/*",
+			"POST interactions/conferences",
+			"POST interactions/conferences/*/invite-party",
+			"POST interactions/*/conversation/posts/*/children",
+			"POST interactions/*/conversation/locate-posts",
+			"POST interactions/*/conversation/query-posts",
+			"POST interactions/*/email/attachments/response-management/insert"
+		};
 
 		static async Task<bool> HandleInteraction(HttpContext context, ServerState state, string path, string body)
 		{
 			string[] parts							= path.Split('/');
-			if(!HttpMethods.IsPost(context.Request.Method) || parts[0] != "interactions" || (parts.Length != 1 && parts.Length != 3))
+			string method							= context.Request.Method;
+			// The interaction's id is the second segment, a conference's the third; a post's id
+			// follows conversation/posts.
+			int idIndex								= parts.ElementAtOrDefault(1) == "conferences" ? 2 : 1;
+			string[] pattern						= (string[])parts.Clone();
+			if(pattern.Length > idIndex)
+				pattern[idIndex]					= "*";
+			if(pattern.Length > 4 && pattern[2] == "conversation" && pattern[3] == "posts")
+				pattern[4]							= "*";
+			string route							= method + " " + string.Join("/", pattern);
+			bool action								= HttpMethods.IsPost(method) && idIndex == 1 && parts.Length == 3;
+			if(parts[0] != "interactions" || !action && !_InteractionRoutes.Contains(route))
 			{
 				return false;
 			}
+			string id								= parts.ElementAtOrDefault(idIndex);
+			JsonObject request						= ParseObject(body);
 			int status								= 404;
-			JsonNode reply							= Error("error.request.notFound", "There is no interaction " + parts.ElementAtOrDefault(1) + ".");
+			JsonNode reply							= Error("error.request.notFound", "There is no interaction " + id + ".");
 			lock(state.Store)
 			{
-				JsonObject interaction;
-				if(parts.Length == 1)
+				var attributes						= (id == null ? null : state.Store.GetValueOrDefault("interactions/" + id))?["attributes"] as JsonObject;
+				if(route == "POST interactions" || route == "POST interactions/conferences")
 				{
-					string id						= (++state.NextId).ToString();
-					var attributes					= new JsonObject();
-					AddAttributes(attributes, "", ParseObject(body));
-					state.Store[path + "/" + id]	= new JsonObject { ["attributes"] = attributes };
-					context.Response.Headers["Location"] = context.Request.Path.Value + "/" + id;
+					id								= NewInteraction(state, request);
+					context.Response.Headers["Location"] = "/icws/" + context.Request.Path.Value.Split('/')[2] + "/interactions/" + id;
 					status							= 201;
-					reply							= new JsonObject { ["interactionId"] = id };
+					reply							= new JsonObject { [idIndex == 1 ? "interactionId" : "conferenceId"] = id };
 				}
-				else if(state.Store.TryGetValue("interactions/" + parts[1], out interaction))
+				else if(attributes != null)
 				{
-					AddAttributes((JsonObject)interaction["attributes"], parts[2], ParseObject(body));
 					status							= 200;
 					reply							= null;
+					if(route == "GET interactions/*")
+					{
+						string select				= context.Request.Query["select"];
+						string[] names				= (select ?? "").Split(',').Select(name => name.Trim()).ToArray();
+						var selected				= new JsonObject();
+						foreach(var attribute in attributes.Where(a => string.IsNullOrEmpty(select) || select == "*" || names.Contains(a.Key)))
+						{
+							selected[attribute.Key]	= attribute.Value.DeepClone();
+						}
+						reply						= new JsonObject { ["attributes"] = selected };
+					}
+					else if(route == "POST interactions/*")
+					{
+						foreach(var attribute in request?["attributes"] as JsonObject ?? new JsonObject())
+						{
+							attributes[attribute.Key] = attribute.Value?.ToString() ?? "";
+						}
+					}
+					else if(route == "POST interactions/conferences/*/invite-party")
+					{
+						// The invited party is a new interaction, the conference's next one.
+						attributes["interactions." + attributes.Count(a => a.Key.StartsWith("interactions."))] = NewInteraction(state, request);
+					}
+					else if(route == "POST interactions/*/conversation/posts/*/children")
+					{
+						string post					= (++state.NextId).ToString();
+						state.Store[PostPath(id, post)] = new JsonObject
+						{
+							["id"]					= post,
+							["parentId"]			= parts[4],
+							["from"]				= new JsonObject { ["name"] = state.Sessions[context.Request.Path.Value.Split('/')[2]].UserId },
+							["time"]				= DateTime.UtcNow.ToString("o"),
+							["text"]				= request?["text"]?.DeepClone()
+						};
+						reply						= new JsonObject { ["postId"] = post };
+					}
+					else if(route == "POST interactions/*/conversation/locate-posts" || route == "POST interactions/*/conversation/query-posts")
+					{
+						reply						= new JsonObject { ["posts"] = Posts(state.Store, id, request?["posts"] as JsonArray ?? new JsonArray(), route.EndsWith("locate-posts")) };
+					}
+					else
+					{
+						AddAttributes(attributes, string.Join(".", parts.Skip(2)), request);
+						if(route == "POST interactions/*/email/attachments/response-management/insert")
+							reply					= new JsonObject { ["contentId"] = request?["id"]?.DeepClone() };
+					}
 				}
 			}
 			await Reply(context, status, reply);
 			return true;
+		}
+
+		/// <summary>
+		/// Keeps a new interaction whose attributes are the members of request; its id.
+		/// </summary>
+		static string NewInteraction(ServerState state, JsonObject request)
+		{
+			string id								= (++state.NextId).ToString();
+			var attributes							= new JsonObject();
+			AddAttributes(attributes, "", request);
+			state.Store["interactions/" + id]		= new JsonObject { ["attributes"] = attributes };
+			return id;
+		}
+
+		/// <summary>
+		/// The posts of the interaction's conversation that ids name: each one's location (the ids of
+		/// the posts above it, the top first) or its content (the text posted, hidden once a PUT of the
+		/// post hides it).
+		/// </summary>
+		static JsonArray Posts(Dictionary<string, JsonObject> store, string interactionId, JsonArray ids, bool locations)
+		{
+			var posts								= new JsonArray();
+			foreach(string id in ids.Select(node => node?.ToString()).Where(id => store.ContainsKey(PostPath(interactionId, id))))
+			{
+				JsonObject post						= store[PostPath(interactionId, id)];
+				var location						= new List<string>();
+				for(string parent = (string)post["parentId"]; parent != null; parent = (string)store.GetValueOrDefault(PostPath(interactionId, parent))?["parentId"])
+				{
+					location.Insert(0, parent);
+				}
+				posts.Add(locations
+					? new JsonObject { ["postId"] = id, ["location"] = new JsonArray(location.Select(p => (JsonNode)p).ToArray()) }
+					: new JsonObject
+					{
+						["id"]						= id,
+						["from"]					= post["from"]?.DeepClone(),
+						["hidden"]					= post["hide"]?.DeepClone() ?? false,
+						["contents"]				= new JsonArray(new JsonObject { ["time"] = post["time"]?.DeepClone(), ["text"] = post["text"]?.DeepClone(), ["images"] = new JsonArray() })
+					});
+			}
+			return posts;
+		}
+
+		static string PostPath(string interactionId, string postId)
+		{
+			return "interactions/" + interactionId + "/conversation/posts/" + postId;
 		}
 
 		/// <summary>
@@ -107,12 +232,13 @@ namespace IcwsServer
 					case "web-chat/start":
 						participant					= Guid.NewGuid().ToString();
 						state.WebChats[participant]	= new JsonArray();
+						state.WebChatHistories[participant] = new JsonArray();
 						status						= 200;
 						reply						= new JsonObject { ["participantId"] = participant, ["chatId"] = (++state.NextId).ToString(), ["pollWaitSuggestion"] = "1000" };
 						break;
 					case "web-chat/send-message":
 						if(chat == null) break;
-						chat.Add(new JsonObject
+						var message					= new JsonObject
 						{
 							["__type"]				= "urn:pelmedex.com:webChat:chatTextMessage",
 							["participantId"]		= participant,
@@ -120,7 +246,9 @@ namespace IcwsServer
 							["timestamp"]			= DateTime.UtcNow.ToString("o"),
 							["contentType"]			= request["contentType"]?.DeepClone(),
 							["value"]				= request["message"]?.DeepClone()
-						});
+						};
+						chat.Add(message);
+						state.WebChatHistories[participant].Add(message.DeepClone());
 						status						= 204;
 						reply						= null;
 						break;
@@ -130,9 +258,15 @@ namespace IcwsServer
 						status						= 200;
 						reply						= new JsonObject { ["pollWaitSuggestion"] = "1000", ["messages"] = chat };
 						break;
+					case "web-chat/message-history":
+						if(chat == null) break;
+						status						= 200;
+						reply						= new JsonObject { ["messages"] = state.WebChatHistories[participant].DeepClone() };
+						break;
 					case "web-chat/exit":
 						if(chat == null) break;
 						state.WebChats.Remove(participant);
+						state.WebChatHistories.Remove(participant);
 						status						= 204;
 						reply						= null;
 						break;

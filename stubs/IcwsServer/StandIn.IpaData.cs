@@ -8,10 +8,13 @@
 //   show-page message of that work item's page; POST ipa/workitem-instances/{id}/current-page sends
 //   a page command: 202 with a request id, or 404 for a work item never made.
 // - GET data-dictionary/{tables|views|stored-procedures} lists what was PUT below it (its ids are
-//   the names), filtered by the ids and dataSetNames asked for; data-dictionary/data-set-names
-//   lists the data set names those name.
+//   the names), filtered by the ids and dataSetNames asked for; GET data-dictionary answers the
+//   three lists at once (filtered by tableIds, viewIds, storedProcedureIds and dataSetNames);
+//   data-dictionary/data-set-names lists the data set names those name.
 // - POST data-extractor/jobs keeps the job's config under a new id; GET data-extractor/jobs/{id}
 //   answers its status (submitted by the session's user) and config; DELETE removes it (200).
+//   GET data-extractor/jobs lists the jobs in the same form, newest first: those older than
+//   fromJobId if it names one, at most jobCount of them.
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -33,6 +36,15 @@ namespace IcwsServer
 			["tables"]														= "tableList",
 			["views"]														= "viewList",
 			["stored-procedures"]											= "storedProcedureList"
+		};
+
+		// The member of the whole dictionary that holds each route's list, and the ids it is
+		// filtered by there.
+		static readonly Dictionary<string, string[]>	_DictionaryParts		= new Dictionary<string, string[]>
+		{
+			["tables"]														= new[] { "tables", "tableIds" },
+			["views"]														= new[] { "views", "viewIds" },
+			["stored-procedures"]											= new[] { "storedProcedures", "storedProcedureIds" }
 		};
 
 		/// <summary>
@@ -96,6 +108,17 @@ namespace IcwsServer
 				return true;
 			}
 
+			if(path == "data-dictionary" && HttpMethods.IsGet(method))
+			{
+				var dictionary						= new JsonObject();
+				foreach(var part in _DictionaryParts)
+				{
+					dictionary[part.Value[0]]		= DictionaryList(context, store, part.Key, part.Value[1]);
+				}
+				reply								= dictionary;
+				return true;
+			}
+
 			if(parts[0] == "data-dictionary" && parts.Length == 2 && HttpMethods.IsGet(method))
 			{
 				string route						= parts[1];
@@ -107,7 +130,7 @@ namespace IcwsServer
 				}
 				if(_DictionaryLists.ContainsKey(route))
 				{
-					reply							= DictionaryList(context, store, route);
+					reply							= DictionaryList(context, store, route, "ids");
 					return true;
 				}
 				return false;
@@ -125,17 +148,26 @@ namespace IcwsServer
 				return true;
 			}
 
+			if(path == _JobsPath && HttpMethods.IsGet(method))
+			{
+				// Ids are numbers given in turn: the longer, then the greater, is the newer.
+				var jobs							= ChildPaths(store, _JobsPath).Select(key => key.Substring(_JobsPath.Length + 1)).OrderByDescending(id => id.Length).ThenByDescending(id => id, System.StringComparer.Ordinal).ToList();
+				string from							= context.Request.Query["fromJobId"];
+				int count;
+				if(!string.IsNullOrEmpty(from))
+					jobs							= jobs.SkipWhile(id => id != from).Skip(1).ToList();
+				if(int.TryParse(context.Request.Query["jobCount"], out count))
+					jobs							= jobs.Take(count).ToList();
+				reply								= new JsonObject { ["jobList"] = new JsonArray(jobs.Select(id => (JsonNode)Job(store[_JobsPath + "/" + id])).ToArray()) };
+				return true;
+			}
+
 			JsonObject job;
 			if(parts.Length == 3 && path.StartsWith(_JobsPath + "/") && store.TryGetValue(path, out job))
 			{
 				if(HttpMethods.IsGet(method))
 				{
-					// State 0: submitted, as the client numbers job states; the stand-in is one site, 1.
-					reply							= new JsonObject
-					{
-						["jobStatus"]				= new JsonObject { ["id"] = job["id"]?.DeepClone(), ["name"] = job["name"]?.DeepClone(), ["submittedUserId"] = job["submittedUserId"]?.DeepClone(), ["submittedUserSiteId"] = 1, ["state"] = 0 },
-						["jobConfig"]				= job.DeepClone()
-					};
+					reply							= Job(job);
 					return true;
 				}
 				if(HttpMethods.IsDelete(method))
@@ -148,12 +180,25 @@ namespace IcwsServer
 		}
 
 		/// <summary>
-		/// What was PUT below data-dictionary/{route}, as that route's list, filtered by the request's
-		/// ids (names) and dataSetNames, each a comma-separated list.
+		/// A job as GET data-extractor/jobs/{id} answers it: its status and config. State 0 is
+		/// submitted, as the client numbers job states; the stand-in is one site, 1.
 		/// </summary>
-		static JsonObject DictionaryList(HttpContext context, Dictionary<string, JsonObject> store, string route)
+		static JsonObject Job(JsonObject job)
 		{
-			string[] ids							= context.Request.Query["ids"].ToString().Split(',', System.StringSplitOptions.RemoveEmptyEntries);
+			return new JsonObject
+			{
+				["jobStatus"]						= new JsonObject { ["id"] = job["id"]?.DeepClone(), ["name"] = job["name"]?.DeepClone(), ["submittedUserId"] = job["submittedUserId"]?.DeepClone(), ["submittedUserSiteId"] = 1, ["state"] = 0 },
+				["jobConfig"]						= job.DeepClone()
+			};
+		}
+
+		/// <summary>
+		/// What was PUT below data-dictionary/{route}, as that route's list, filtered by the request's
+		/// ids (names, in the query parameter idsName) and dataSetNames, each a comma-separated list.
+		/// </summary>
+		static JsonObject DictionaryList(HttpContext context, Dictionary<string, JsonObject> store, string route, string idsName)
+		{
+			string[] ids							= context.Request.Query[idsName].ToString().Split(',', System.StringSplitOptions.RemoveEmptyEntries);
 			string[] dataSets						= context.Request.Query["dataSetNames"].ToString().Split(',', System.StringSplitOptions.RemoveEmptyEntries);
 			string collection						= "data-dictionary/" + route;
 			var items								= ChildPaths(store, collection)

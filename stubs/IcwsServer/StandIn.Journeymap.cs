@@ -1,7 +1,15 @@
-// Stand-in part for the journey map: POST journeymap/organization keeps the organization and each
-// location it sent under new ids (journeymap/organization/{id}, with its locationsList, and
-// journeymap/location/{id}) and answers the organization's id. Reading them back, and every other
-// journey map call, goes to the generic store.
+// Stand-in part for the journey map, in the forms its resources read:
+// - POST journeymap/organization keeps the organization and each location it sent under new ids
+//   (journeymap/organization/{id}, with its locationsList, and journeymap/location/{id}) and
+//   answers the organization's id.
+// - POST journeymap/individual keeps the individual under a new id as it is read back
+//   (journeymap/individual/{id}: individualInfo, its addresses and contacts each with a new id,
+//   individualId) and answers that id as "entryId".
+// - GET journeymap/organization and journeymap/individual list the stored ones (those that a
+//   "where" names, see StandIn.People.cs) under "organizationList" (organizationName and
+//   organizationId) and "individualList" (firstName, lastName and individualId).
+// Reading one back, and every other journey map call, goes to the generic store.
+using System.Linq;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Http;
 
@@ -11,31 +19,68 @@ namespace IcwsServer
 	{
 		static bool HandleJourneymap(HttpContext context, ServerState state, string path, string body, out int status, out JsonNode reply)
 		{
-			status									= 201;
+			status									= 200;
 			reply									= null;
-			if(path != "journeymap/organization" || !HttpMethods.IsPost(context.Request.Method))
+			if(path != "journeymap/organization" && path != "journeymap/individual")
+			{
+				return false;
+			}
+			bool organizations						= path == "journeymap/organization";
+			if(HttpMethods.IsGet(context.Request.Method))
+			{
+				var list							= new JsonArray();
+				foreach(JsonObject stored in Children(state, path))
+				{
+					var item						= organizations
+						? new JsonObject { ["organizationName"] = stored["organization"]?["name"]?.DeepClone(), ["organizationId"] = stored["organizationId"]?.DeepClone() }
+						: new JsonObject { ["firstName"] = stored["individualInfo"]?["firstName"]?.DeepClone(), ["lastName"] = stored["individualInfo"]?["lastName"]?.DeepClone(), ["individualId"] = stored["individualId"]?.DeepClone() };
+					if(MatchesWhere(context.Request, item))
+						list.Add(item);
+				}
+				reply								= new JsonObject { [organizations ? "organizationList" : "individualList"] = list };
+				return true;
+			}
+			if(!HttpMethods.IsPost(context.Request.Method))
 			{
 				return false;
 			}
 			JsonObject entry						= ParseObject(body) ?? new JsonObject();
-			string organizationId					= (++state.NextId).ToString();
-			var locationsList						= new JsonArray();
-			foreach(JsonNode location in entry["locations"] as JsonArray ?? new JsonArray())
+			string id								= (++state.NextId).ToString();
+			status									= 201;
+			context.Response.Headers["Location"]	= context.Request.Path.Value + "/" + id;
+			if(!organizations)
 			{
-				string locationId					= (++state.NextId).ToString();
-				var record							= new JsonObject { ["location"] = location?.DeepClone(), ["locationId"] = locationId };
-				state.Store["journeymap/location/" + locationId] = record;
-				locationsList.Add(record.DeepClone());
+				state.Store[path + "/" + id]		= new JsonObject
+				{
+					["individualInfo"]				= entry["individual"]?.DeepClone(),
+					["individualAddresses"]			= Numbered(state, entry["individualAddresses"], "address"),
+					["individualContact"]			= Numbered(state, entry["individualContact"], "contact"),
+					["individualId"]				= id
+				};
+				reply								= new JsonObject { ["entryId"] = id };
+				return true;
 			}
-			state.Store[path + "/" + organizationId] = new JsonObject
+			JsonArray locationsList					= Numbered(state, entry["locations"], "location");
+			foreach(JsonNode location in locationsList)
+			{
+				state.Store["journeymap/location/" + (string)location["locationId"]] = (JsonObject)location.DeepClone();
+			}
+			state.Store[path + "/" + id]			= new JsonObject
 			{
 				["organization"]					= entry["organization"]?.DeepClone(),
-				["organizationId"]					= organizationId,
+				["organizationId"]					= id,
 				["locationsList"]					= locationsList
 			};
-			context.Response.Headers["Location"]	= context.Request.Path.Value + "/" + organizationId;
-			reply									= new JsonObject { ["organizationId"] = organizationId };
+			reply									= new JsonObject { ["organizationId"] = id };
 			return true;
+		}
+
+		/// <summary>
+		/// Each item of a list sent, as {member: item, memberId: a new id}.
+		/// </summary>
+		static JsonArray Numbered(ServerState state, JsonNode list, string member)
+		{
+			return new JsonArray((list as JsonArray ?? new JsonArray()).Select(item => (JsonNode)new JsonObject { [member] = item?.DeepClone(), [member + "Id"] = (++state.NextId).ToString() }).ToArray());
 		}
 	}
 }

@@ -1,8 +1,10 @@
 // Stand-in routes of social media, voice prompts, unified messaging and directories that the
 // generic store can't answer alone. Every reply is computed from what the calls sent:
-// - Social media: an added account or channel carries its id as "accountId"/"channelId" (a channel
-//   also its account's); GET .../accounts and .../account/{id}/channels list them under
-//   "accounts"/"channels".
+// - Social media: the hub account is one item, social-media/account, that POST provisions (and
+//   replaces) and GET, PUT and DELETE read, change and remove. An added account or channel carries
+//   its id as "accountId"/"channelId" (a channel also its account's); PUT of an account or channel
+//   changes the stored one and answers it (404 for one never added); GET .../accounts and
+//   .../account/{id}/channels list them under "accounts"/"channels".
 // - Voice prompts: record, preview, commit, cancel and clear of a prompt answer 204; preview and
 //   commit need a recording made since the last commit, cancel or clear (else 400). PUT of the
 //   activation is stored and answers 204.
@@ -61,6 +63,24 @@ namespace IcwsServer
 						var items					= new JsonArray(Children(state, owner + "/" + last.TrimEnd('s')).Select(item => (JsonNode)item.DeepClone()).ToArray());
 						status						= 200;
 						reply						= new JsonObject { [last] = items };
+						return true;
+					}
+					if(path == "social-media/account" && HttpMethods.IsPost(method))
+					{
+						state.Store[path]			= ParseObject(body) ?? new JsonObject();
+						status						= 201;
+						reply						= state.Store[path].DeepClone();
+						return true;
+					}
+					if(HttpMethods.IsPut(method) && ((parts.Length == 4 && parts[2] == "account") || (parts.Length == 6 && parts[4] == "channel")))
+					{
+						if(!state.Store.ContainsKey(path))
+						{
+							status					= 404;
+							reply					= Error("error.request.notFound", "Nothing is stored at " + path + ".");
+							return true;
+						}
+						HandleStore(context, state, path, body, out status, out reply);
 						return true;
 					}
 					if(HttpMethods.IsPost(method) && (last == "account" || last == "channel"))

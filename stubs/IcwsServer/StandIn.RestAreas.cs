@@ -5,21 +5,30 @@
 //   agent-quality/questionnaires are the store's, answered with the new id under the name the
 //   response reads. A stored alert set (created, or changed with PUT alert-sets/{id}) also gets what
 //   a client reads beside what was sent: its alertSetId, when it was created and changed, who changed
-//   it (the session's user) and its owner's display name (the owner: the stand-in knows users by id).
+//   it (the session's user) and its owner's display name (the owner: the stand-in knows users by id);
+//   each condition sent in a request form ("...ConditionRequest") is kept in its read form, its
+//   comparison renumbered by name from the request's numbering (numeric, string or boolean) into the
+//   catalog's (AlertConditionComparisonDataContract).
 //   GET agent-quality/questionnaire-directories lists the directories created, each
 //   with the questionnaires created in it; GET agent-quality/questionnaires/{id} is the one created.
 // - POST agent-quality/search keeps the search (202, its id); GET agent-quality/search/{id} gives one
 //   result per recording the store knows (one that was tagged or given attributes) and questionnaire
-//   the search's filter names: a scorecard "{recordingId}-{questionnaireId}" not scored yet.
-// - GET and PUT of activations/users/{id} and status/user-statuses/{id} are the store's, with the
-//   user's id; a status PUT for a user the stand-in was never given (no session of that user,
-//   nothing stored under configuration/users/{userId}) is a 400.
+//   the search's filter names: a scorecard "{recordingId}-{questionnaireId}" not scored yet, stored
+//   under agent-quality/scorecards/{id} (the store's GET reads it) when first named. PUT
+//   agent-quality/scorecards/{id}/acknowledge is the store's for a scorecard so named, else a 404.
+// - GET and PUT of activations/users/{id}, activations/workgroups/{id} and status/user-statuses/{id}
+//   are the store's, with the user's or workgroup's id; a status PUT for a user the stand-in was
+//   never given (no session of that user, nothing stored under configuration/users/{userId}) is a 400.
+// - DELETE recordings/{id}/tags with a tag query removes only the tags it names from those stored.
 // - GET recordings/{id}/export-uri: an address under the recording, for a recording the store knows.
 // - POST screenrecordings/record/{start|stop}/{userId}: 202 with a new request id.
 // - POST statistics/statistic-parameter-values keeps the parameter values sent and answers each
-//   type's kept values; POST .../queries answers the kept values of a type that contain the filter.
+//   type's kept values; POST .../queries answers the kept values of a type that contain the filter;
+//   POST .../chained-parameters-validator answers each value sent as valid when it is kept for its
+//   type, with the count of kept values of its type that contain it.
 // - GET status/status-messages lists the status ids users were set to.
-// - POST licenses: the stand-in holds no licence, so every licence asked for is unavailable.
+// - POST licenses and licenses/license-stages: the stand-in holds no licence, so every licence asked
+//   for (of every stage) is unavailable.
 // - POST phone-numbers/query-details: the number sent and its digits.
 // - POST response-management/file: an address for the file name sent.
 // - POST client-buttons/handler-action answers 204, system/handler-notification 202.
@@ -41,6 +50,15 @@ namespace IcwsServer
 			["alerts/memos"]												= "memoId",
 			["agent-quality/questionnaire-directories"]						= "questionnaireDirId",
 			["agent-quality/questionnaires"]								= "questionnaireId"
+		};
+		// An alert condition's comparison as the catalog (AlertConditionComparisonDataContract) numbers
+		// it, by the request condition's kind and indexed by that kind's own numbering (Numeric-,
+		// String- and BooleanAlertConditionComparisonDataContract): the same names, other numbers.
+		static readonly Dictionary<string, int[]>	_CatalogComparisons			= new Dictionary<string, int[]>
+		{
+			["numeric"]														= new[] { 0, 1, 2, 5, 6, 7 },
+			["string"]														= new[] { 0, 1, 2, 8, 9, 10, 11, 12 },
+			["bool"]														= new[] { 0, 1, 2, 3, 4 }
 		};
 		// LicenseStatus "LicenseUnavailable" as the client's enum numbers it.
 		const int					_LicenseUnavailable					= 4;
@@ -112,7 +130,22 @@ namespace IcwsServer
 				{
 					foreach(string questionnaireId in questionnaireIds)
 					{
-						// A scorecard not scored yet; the stand-in knows no interaction or time of a recording.
+						// A scorecard not scored yet, kept so that it can be read; the stand-in knows no
+						// interaction or time of a recording.
+						string scorecardId			= recordingId + "-" + questionnaireId;
+						state.Store.TryAdd("agent-quality/scorecards/" + scorecardId, new JsonObject
+						{
+							["id"]					= scorecardId,
+							["questionnaireId"]		= questionnaireId,
+							["recordingId"]			= recordingId,
+							["scoringState"]		= 0,
+							["score"]				= 0,
+							["scorePct"]			= 0,
+							["calibration"]			= 0,
+							["signoffState"]		= 0,
+							["version"]				= 1
+						});
+						JsonObject scorecard		= state.Store["agent-quality/scorecards/" + scorecardId];
 						results.Add(new JsonObject
 						{
 							["recordingId"]			= recordingId,
@@ -121,13 +154,13 @@ namespace IcwsServer
 							["recordingVersion"]	= 1,
 							["scorecard"]			= new JsonObject
 							{
-								["scorecardId"]		= recordingId + "-" + questionnaireId,
+								["scorecardId"]		= scorecardId,
 								["questionnaireId"]	= questionnaireId,
 								["scoringTime"]		= searched,
-								["scoringState"]	= 0,
-								["scorePct"]		= 0,
-								["signoffState"]	= 0,
-								["calibration"]		= 0
+								["scoringState"]	= scorecard["scoringState"].DeepClone(),
+								["scorePct"]		= scorecard["scorePct"].DeepClone(),
+								["signoffState"]	= scorecard["signoffState"].DeepClone(),
+								["calibration"]		= scorecard["calibration"].DeepClone()
 							}
 						});
 					}
@@ -135,7 +168,13 @@ namespace IcwsServer
 				reply								= new JsonObject { ["numRemaining"] = 0, ["results"] = results };
 				return true;
 			}
-			if((HttpMethods.IsGet(method) || HttpMethods.IsPut(method)) && parts.Length == 3 && (path.StartsWith("activations/users/") || path.StartsWith("status/user-statuses/")))
+			if(HttpMethods.IsPut(method) && parts.Length == 4 && path.StartsWith("agent-quality/scorecards/") && parts[3] == "acknowledge" && !state.Store.ContainsKey("agent-quality/scorecards/" + parts[2]))
+			{
+				status								= 404;
+				reply								= Error("error.request.notFound", "There is no scorecard '" + parts[2] + "'.");
+				return true;
+			}
+			if((HttpMethods.IsGet(method) || HttpMethods.IsPut(method)) && parts.Length == 3 && (path.StartsWith("activations/users/") || path.StartsWith("activations/workgroups/") || path.StartsWith("status/user-statuses/")))
 			{
 				if(HttpMethods.IsPut(method) && parts[0] == "status" && !RestKnownUser(state, parts[2]))
 				{
@@ -145,7 +184,15 @@ namespace IcwsServer
 				}
 				HandleStore(context, state, path, body, out status, out reply);
 				if(status == 200)
-					reply["userId"]					= parts[2];
+					reply[parts[1] == "workgroups" ? "workgroupId" : "userId"] = parts[2];
+				return true;
+			}
+			if(HttpMethods.IsDelete(method) && parts.Length == 3 && parts[0] == "recordings" && parts[2] == "tags" && context.Request.Query.ContainsKey("tag") && state.Store.ContainsKey(path))
+			{
+				var named							= context.Request.Query["tag"].ToList();
+				var tags							= state.Store[path]["tags"] as JsonArray ?? new JsonArray();
+				state.Store[path]["tags"]			= new JsonArray(tags.Where(tag => !named.Contains((string)tag)).Select(tag => tag.DeepClone()).ToArray());
+				status								= 204;
 				return true;
 			}
 			if(HttpMethods.IsGet(method) && parts.Length == 3 && parts[0] == "recordings" && parts[2] == "export-uri" && RestRecordings(state).Contains(parts[1]))
@@ -176,6 +223,21 @@ namespace IcwsServer
 					reply							= new JsonObject { ["totalResultsAvailable"] = found.Count, ["parameterValues"] = RestValueList(found.Take(max)) };
 					return true;
 				}
+				if(path == "statistics/statistic-parameter-values/chained-parameters-validator")
+				{
+					var validated					= new JsonArray();
+					foreach(JsonNode item in request["parameterValueItems"] as JsonArray ?? new JsonArray())
+					{
+						string typeId				= (string)item["parameterTypeId"];
+						string value				= (string)item["value"] ?? "";
+						var kept					= RestParameterValues(state, typeId);
+						var qualified				= (JsonObject)RestValueList(new[] { value })[0].DeepClone();
+						qualified["parameterTypeId"] = typeId;
+						validated.Add(new JsonObject { ["isValid"] = kept.Contains(value), ["matchCount"] = kept.Count(v => v.Contains(value)), ["qualifiedParameterValue"] = qualified });
+					}
+					reply							= new JsonObject { ["validatedParameterValueList"] = validated };
+					return true;
+				}
 			}
 			if(HttpMethods.IsGet(method) && path == "status/status-messages")
 			{
@@ -185,10 +247,15 @@ namespace IcwsServer
 			}
 			if(HttpMethods.IsPost(method) && path == "licenses")
 			{
-				var results							= new JsonArray();
-				foreach(JsonNode name in ParseObject(body)?["licenseList"] as JsonArray ?? new JsonArray())
-					results.Add(new JsonObject { ["licenseName"] = (string)name, ["isAvailable"] = false, ["licenseStatus"] = _LicenseUnavailable, ["errorDetails"] = "The server holds no licence '" + (string)name + "'." });
-				reply								= new JsonObject { ["licenseOperationResultList"] = results };
+				reply								= new JsonObject { ["licenseOperationResultList"] = RestLicensesUnavailable(ParseObject(body)?["licenseList"]) };
+				return true;
+			}
+			if(HttpMethods.IsPost(method) && path == "licenses/license-stages")
+			{
+				var stages							= new JsonArray();
+				foreach(JsonNode stage in ParseObject(body)?["licenseStageOperationList"] as JsonArray ?? new JsonArray())
+					stages.Add(new JsonObject { ["stageName"] = (string)stage?["stageName"], ["result"] = RestLicensesUnavailable(stage?["licenseList"]) });
+				reply								= new JsonObject { ["licenseStageOperationResultList"] = stages };
 				return true;
 			}
 			if(HttpMethods.IsPost(method) && path == "phone-numbers/query-details")
@@ -256,7 +323,9 @@ namespace IcwsServer
 
 		/// <summary>
 		/// Stamps the alert set stored at itemPath with its id, its times of creation and last change,
-		/// the user of the session that changed it and its owner's display name.
+		/// the user of the session that changed it and its owner's display name, and turns each
+		/// condition sent in its request form into the read form, its comparison in the catalog's
+		/// numbering (one kept in the read form already stays as it is).
 		/// </summary>
 		static void RestAlertSetStamped(HttpContext context, ServerState state, string itemPath)
 		{
@@ -266,6 +335,19 @@ namespace IcwsServer
 			alertSet["created"]						??= (string)alertSet["modified"];
 			alertSet["modifiedBy"]					= state.Sessions[context.Request.Path.Value.Split('/')[2]].UserId;
 			alertSet["ownerDisplayName"]			= alertSet["owner"]?.DeepClone();
+			foreach(JsonNode rule in (alertSet["alertDefinitions"] as JsonArray ?? new JsonArray()).SelectMany(definition => definition?["alertRules"] as JsonArray ?? new JsonArray()))
+			{
+				var condition						= rule?["alertCondition"] as JsonObject;
+				string type							= (string)condition?["__type"] ?? "";
+				string kind							= type.Split(':').Last();
+				int[] numbers						= _CatalogComparisons.Where(entry => kind.StartsWith(entry.Key)).Select(entry => entry.Value).FirstOrDefault();
+				int? comparison						= (int?)condition?["alertConditionComparison"];
+				if(!type.EndsWith("ConditionRequest") || numbers == null)
+					continue;
+				if(comparison >= 0 && comparison < numbers.Length)
+					condition["alertConditionComparison"] = numbers[comparison.Value];
+				condition["__type"]					= type.Substring(0, type.Length - "Request".Length);
+			}
 		}
 
 		/// <summary>
@@ -282,6 +364,17 @@ namespace IcwsServer
 		static bool RestKnownUser(ServerState state, string userId)
 		{
 			return state.Sessions.Values.Any(s => s.UserId == userId) || state.Store.ContainsKey("configuration/users/" + userId);
+		}
+
+		/// <summary>
+		/// Each licence named in the list as unavailable: the stand-in holds no licence.
+		/// </summary>
+		static JsonArray RestLicensesUnavailable(JsonNode licenseList)
+		{
+			var results								= new JsonArray();
+			foreach(JsonNode name in licenseList as JsonArray ?? new JsonArray())
+				results.Add(new JsonObject { ["licenseName"] = (string)name, ["isAvailable"] = false, ["licenseStatus"] = _LicenseUnavailable, ["errorDetails"] = "The server holds no licence '" + (string)name + "'." });
+			return results;
 		}
 
 		static SortedSet<string> RestParameterValues(ServerState state, string typeId)

@@ -247,8 +247,8 @@ namespace IcwsServer
 			JsonNode reply;
 			lock(state.Store)
 			{
-				if(!HandleIpaData(context, state, session, path, body, out status, out reply) && !HandleMessaging(context, session, path, body, out status, out reply) && !HandleMediaDirectories(context, state, path, body, out status, out reply) && !HandleDialer(context, path, body, out status, out reply) && !HandleJourneymap(context, state, path, body, out status, out reply) && !HandleWfm(context, state, path, out status, out reply)
-					&& !HandleRestAreas(context, state, path, body, out status, out reply) && !HandleTransaction(context, state, path, out status, out reply))
+				if(!HandleIpaData(context, state, session, path, body, out status, out reply) && !HandleMessaging(context, state, session, path, body, out status, out reply) && !HandleMediaDirectories(context, state, path, body, out status, out reply) && !HandleDialer(context, state, path, body, out status, out reply) && !HandleJourneymap(context, state, path, body, out status, out reply) && !HandleWfm(context, state, path, body, out status, out reply)
+					&& !HandleRestAreas(context, state, path, body, out status, out reply) && !HandleOtherConfiguration(context, state, path, body, out status, out reply))
 					HandleStore(context, state, path, body, out status, out reply);
 				Changed(context, state, path, status);
 			}

@@ -1,18 +1,23 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using PELMEDEX.ICWS.Common;
 using PELMEDEX.ICWS.Interactions;
+using PELMEDEX.ICWS.Interactions.Callback;
 using PELMEDEX.ICWS.Interactions.Email;
+using PELMEDEX.ICWS.Queues;
 using PELMEDEX.ICWS.WebCallback;
 using PELMEDEX.ICWS.WebChat;
 using PELMEDEX.WebServices.Core;
 using Xunit;
+using ConferenceInvitePartyResource = PELMEDEX.ICWS.Interactions.Conferences.InvitePartyResource;
 
 namespace PELMEDEX.Tests
 {
 	/// <summary>
-	/// Interactions (a call acted on, an email with an address and a body), a visitor's web chat and
-	/// web callback without a login, and an action on an interaction that doesn't exist.
+	/// Interactions (a call acted on, an email with an address and a body, attributes set and
+	/// selected, a conference), a visitor's web chat and web callback without a login, and an action
+	/// on an interaction that doesn't exist.
 	/// </summary>
 	public class InteractionsTests : IClassFixture<StandInFixture>
 	{
@@ -21,6 +26,20 @@ namespace PELMEDEX.Tests
 		public InteractionsTests(StandInFixture server)
 		{
 			_Server									= server;
+		}
+
+		static string Create(WebServiceUtility utility, CreateInteractionParametersDataContract parameters)
+		{
+			string id								= null;
+			new InteractionsResource(utility).CreateInteraction(new InteractionsResource.CreateInteractionRequestParameters(), parameters).Result.PerformIfResponseIs201(c => id = c.InteractionId);
+			return id;
+		}
+
+		static Dictionary<string, string> Attributes(WebServiceUtility utility, string id, string select = null)
+		{
+			Dictionary<string, string> attributes	= null;
+			new InteractionsResource(utility).GetInteractionAttributes(new InteractionsResource.GetInteractionAttributesRequestParameters { InteractionId = id, Select = select }).Result.PerformIfResponseIs200(a => attributes = a.Attributes);
+			return attributes;
 		}
 
 		[Fact]
@@ -49,6 +68,40 @@ namespace PELMEDEX.Tests
 			Assert.Equal("true", attributes["hold.on"]);
 			Assert.Equal("false", attributes["mute.on"]);
 			Assert.True(attributes.ContainsKey("disconnect"));
+		}
+
+		[Fact]
+		public void AttributeIsSetAndOnlyTheSelectedAttributesAreRead()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
+			string id								= Create(utility, new CreateCallParametersDataContract { Target = "5551234" });
+			new ParkResource(utility).Park(new ParkResource.ParkRequestParameters { InteractionId = id }, new TransferParametersDataContract { Target = "1001" }).Wait();
+			var updated								= new InteractionsResource(utility).UpdateInteractionAttributes(new InteractionsResource.UpdateInteractionAttributesRequestParameters { InteractionId = id }, new InteractionAttributesUpdateDataContract { Attributes = new Dictionary<string, string> { ["Custom_Outcome"] = "upsell" } }).Result;
+
+			bool wasUpdated							= false;
+			updated.PerformIfResponseIs200(() => wasUpdated = true);
+			Assert.True(wasUpdated);
+			Assert.Equal("upsell", Attributes(utility, id)["Custom_Outcome"]);
+			Assert.Equal(new Dictionary<string, string> { ["target"] = "5551234", ["park.target"] = "1001" }, Attributes(utility, id, "target,park.target"));
+		}
+
+		[Fact]
+		public void ConferenceOfACallAndACallbackTakesAnInvitedParty()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
+			string call								= Create(utility, new CreateCallParametersDataContract { Target = "5551234" });
+			string callback							= Create(utility, new CreateCallbackParametersDataContract { Target = "5555678", TargetQueue = new QueueIdDataContract { QueueType = QueueTypeDataContract.Workgroup, QueueName = "Support" }, Name = "Visitor", Subject = "Billing" });
+
+			ConferenceCreationResultDataContract conference = null;
+			new ConferencesResource(utility).CreateConference(new ConferencesResource.CreateConferenceRequestParameters(), new CreateConferenceParametersDataContract { Interactions = new List<string> { call, callback } }).Result.PerformIfResponseIs201(c => conference = c);
+			bool invited							= false;
+			new ConferenceInvitePartyResource(utility).ConferenceInviteParty(new ConferenceInvitePartyResource.ConferenceInvitePartyRequestParameters { ConferenceId = conference.ConferenceId }, new InvitePartyParametersDataContract { Target = "5559999", CallMadeStage = CallMadeStorageTypesDataContract.Allocated }).Result.PerformIfResponseIs202(() => invited = true);
+
+			Dictionary<string, string> parties		= Attributes(utility, conference.ConferenceId);
+			Assert.True(invited);
+			Assert.Equal(call, parties["interactions.0"]);
+			Assert.Equal(callback, parties["interactions.1"]);
+			Assert.Equal("5559999", Attributes(utility, parties["interactions.2"])["target"]);
 		}
 
 		[Fact]
@@ -115,6 +168,22 @@ namespace PELMEDEX.Tests
 			ErrorDataContract gone					= null;
 			afterExit.PerformIfResponseIs410(e => gone = e);
 			Assert.NotNull(gone.ErrorId);
+		}
+
+		[Fact]
+		public void VisitorReadsTheWholeChatHistoryInOrder()
+		{
+			WebServiceUtility visitor				= _Server.CreateUtility();
+			string participant						= null;
+			new StartResource(visitor).ChatStart(new StartResource.ChatStartRequestParameters(), new StartChatRequestDataContract { ParticipantName = "Visitor" }).Result.PerformIfResponseIs200(s => participant = s.ParticipantId);
+			var send								= new SendMessageResource(visitor);
+			send.ChatSendMessage(new SendMessageResource.ChatSendMessageRequestParameters { ParticipantId = participant }, new ChatSendMessageRequestDataContract { Message = "Hello" }).Wait();
+			new MessagesResource(visitor).ChatGetMessages(new MessagesResource.ChatGetMessagesRequestParameters { ParticipantId = participant }).Wait();
+			send.ChatSendMessage(new SendMessageResource.ChatSendMessageRequestParameters { ParticipantId = participant }, new ChatSendMessageRequestDataContract { Message = "Anyone?" }).Wait();
+
+			ChatGetAllMessagesResponseDataContract history = null;
+			new MessageHistoryResource(visitor).ChatGetAllMessages(new MessageHistoryResource.ChatGetAllMessagesRequestParameters { ParticipantId = participant }).Result.PerformIfResponseIs200(h => history = h);
+			Assert.Equal(new[] { "Hello", "Anyone?" }, history.Messages.Cast<ChatTextMessageDataContract>().Select(m => m.Value));
 		}
 
 		[Fact]

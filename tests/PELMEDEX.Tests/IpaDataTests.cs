@@ -18,8 +18,8 @@ namespace PELMEDEX.Tests
 {
 	/// <summary>
 	/// Process automation (launch, query, a work item's current page and page command), the data
-	/// dictionary (what the server was given, listed and filtered) and the data extractor (a job made,
-	/// read and deleted).
+	/// dictionary (what the server was given, listed and filtered, by part or whole) and the data
+	/// extractor (a job made, read and deleted; the jobs listed).
 	/// </summary>
 	public class IpaDataTests : IClassFixture<StandInFixture>
 	{
@@ -113,6 +113,23 @@ namespace PELMEDEX.Tests
 		}
 
 		[Fact]
+		public void DictionaryOfADataSetHoldsItsTablesViewsAndProcedures()
+		{
+			var utility								= _Server.LogIn();
+			StandInFixture.Put(utility, "data-dictionary/tables/Shifts", "{\"name\":\"Shifts\",\"dataSetName\":{\"name\":\"Workforce\"}}");
+			StandInFixture.Put(utility, "data-dictionary/tables/Leads", "{\"name\":\"Leads\",\"dataSetName\":{\"name\":\"Sales\"}}");
+			StandInFixture.Put(utility, "data-dictionary/views/ShiftsByWeek", "{\"name\":\"ShiftsByWeek\",\"schema\":\"dbo\",\"shortDescription\":\"\",\"longDescription\":\"\",\"cicProductCode\":\"\",\"column\":[],\"dataSetName\":{\"name\":\"Workforce\"}}");
+			StandInFixture.Put(utility, "data-dictionary/stored-procedures/PlanShifts", "{\"name\":\"PlanShifts\",\"schema\":\"dbo\",\"lastChangeVersion\":\"1\",\"lastChangeReason\":\"\",\"shortDescription\":\"\",\"cicProductCode\":\"\",\"containsPII\":false,\"dataSetName\":{\"name\":\"Workforce\"}}");
+
+			DictionaryDataContract dictionary		= null;
+			new DataDictionaryResource(utility).GetDictionary(new DataDictionaryResource.GetDictionaryRequestParameters { DataSetNames = "Workforce" }).Result.PerformIfResponseIs200(d => dictionary = d);
+
+			Assert.Equal("Shifts", Assert.Single(dictionary.Tables.TableList).Name);
+			Assert.Equal("ShiftsByWeek", Assert.Single(dictionary.Views.ViewList).Name);
+			Assert.Equal("PlanShifts", Assert.Single(dictionary.StoredProcedures.StoredProcedureList).Name);
+		}
+
+		[Fact]
 		public void ExtractionJobIsCreatedReadAndDeleted()
 		{
 			var utility								= _Server.LogIn("analyst");
@@ -145,6 +162,27 @@ namespace PELMEDEX.Tests
 			Assert.Equal(config.EndTimeFilter, job.JobConfig.EndTimeFilter.ToUniversalTime());
 			Assert.True(removed);
 			Assert.Equal(404, (int)gone.StatusCode);
+		}
+
+		[Fact]
+		public void JobsAreListedNewestFirstAndPaged()
+		{
+			var utility								= _Server.LogIn("analyst");
+			var jobs								= new JobsResource(utility);
+			var created								= new List<string>();
+			foreach(string name in new[] { "morning", "evening" })
+			{
+				var config							= new JobConfigDataContract { Name = name, SubmittedUserId = "analyst", Id = "", Tables = new ExtractorTables { TableList = new List<ExtractorTable>() }, Views = new ExtractorViews { ViewList = new List<PELMEDEX.ICWS.DataExtractor.ViewDataContract>() }, StartTimeFilter = DateTime.UtcNow, EndTimeFilter = DateTime.UtcNow, SiteIdFilters = new List<SiteIdFilterDataContract>() };
+				jobs.PostJob(new JobsResource.PostJobRequestParameters(), config).Result.PerformIfResponseIs201(r => created.Add(r.Id));
+			}
+
+			JobsDataContract newest					= null, older = null;
+			jobs.GetJobs(new JobsResource.GetJobsRequestParameters { JobCount = "1" }).Result.PerformIfResponseIs200(j => newest = j);
+			jobs.GetJobs(new JobsResource.GetJobsRequestParameters { JobCount = "1", FromJobId = created[1] }).Result.PerformIfResponseIs200(j => older = j);
+
+			Assert.Equal("evening", Assert.Single(newest.JobList).JobStatus.Name);
+			Assert.Equal(created[0], Assert.Single(older.JobList).JobStatus.Id);
+			Assert.Equal("morning", older.JobList[0].JobConfig.Name);
 		}
 
 	}

@@ -59,22 +59,60 @@ namespace PELMEDEX.Tests
 		}
 
 		[Fact]
+		public void JourneyMapListsTheOrganizationsAndIndividualsAdded()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
+			var individuals							= new IndividualResource(utility);
+			var organizations						= new OrganizationResource(utility);
+
+			IndividualEntryIdDataContract added		= null;
+			individuals.AddIndividual(new IndividualResource.AddIndividualRequestParameters(), new IndividualEntryDataContract
+			{
+				Individual							= new IndividualDataContract { FirstName = "Grace", LastName = "Hopper" },
+				IndividualAddresses					= new List<AddressDataContract>(),
+				IndividualContact					= new List<PELMEDEX.ICWS.Journeymap.ContactDataContract>()
+			}).Result.PerformIfResponseIs201(a => added = a);
+			IndividualInfoListDataContract listed	= null;
+			individuals.GetIndividuals(new IndividualResource.GetIndividualsRequestParameters()).Result.PerformIfResponseIs200(l => listed = l);
+			OrganizationEntryIdDataContract organization = null;
+			organizations.AddOrganization(new OrganizationResource.AddOrganizationRequestParameters(), new OrganizationEntryDataContract { Organization = new OrganizationDataContract { Name = "Lighthouse Co" } }).Result.PerformIfResponseIs201(o => organization = o);
+			OrganizationInfoListDataContract listedOrganizations = null;
+			organizations.GetOrganizations(new OrganizationResource.GetOrganizationsRequestParameters()).Result.PerformIfResponseIs200(l => listedOrganizations = l);
+
+			Assert.Equal("Grace", Assert.Single(listed.IndividualList, i => i.IndividualId == added.EntryId).FirstName);
+			Assert.Equal("Lighthouse Co", Assert.Single(listedOrganizations.OrganizationList, o => o.OrganizationId == organization.OrganizationId).OrganizationName);
+		}
+
+		[Fact]
 		public void DialerAgentWorksACampaignFromLogInToLogOff()
 		{
 			WebServiceUtility utility				= _Server.LogIn();
-			var campaigns							= new List<string> { "spring-sale" };
+			var campaigns							= new List<string> { "winter-renewals-2027" };
 			var done								= new List<string>();
 
-			new LogInResource(utility).LogIn(new LogInResource.LogInRequestParameters(), new LogInParametersDataContract { CampaignId = "spring-sale" }).Result.PerformIfResponseIs200(() => done.Add("log-in"));
+			new LogInResource(utility).LogIn(new LogInResource.LogInRequestParameters(), new LogInParametersDataContract { CampaignId = "winter-renewals-2027" }).Result.PerformIfResponseIs200(() => done.Add("log-in"));
 			new ReadyForCallsResource(utility).ReadyForCalls(new ReadyForCallsResource.ReadyForCallsRequestParameters(), new StartReceivingParametersDataContract { CampaignIds = campaigns }).Result.PerformIfResponseIs200(() => done.Add("ready"));
 			new UpdateCallDataResource(utility).UpdateCallData(new UpdateCallDataResource.UpdateCallDataRequestParameters(),
-				new UpdateCallDataParametersDataContract { CallId = "c1", CampaignId = "spring-sale", CallAttributes = new Dictionary<string, string> { ["notes"] = "call back" } }).Result.PerformIfResponseIs202(() => done.Add("call data"));
+				new UpdateCallDataParametersDataContract { CallId = "call-7731", CampaignId = "winter-renewals-2027", CallAttributes = new Dictionary<string, string> { ["notes"] = "call back" } }).Result.PerformIfResponseIs202(() => done.Add("call data"));
+			RequestContactDataResponseDataContract contactData = null;
+			new RequestContactDataResource(utility).RequestContactData(new RequestContactDataResource.RequestContactDataRequestParameters(),
+				new RequestContactDataParametersDataContract { CallId = "call-7731", CampaignId = "winter-renewals-2027" }).Result.PerformIfResponseIs200(c => contactData = c);
+			CallListQueryResponseDataContract callList = null;
+			new PerformCallListQueryResource(utility).PerformCallListQuery(new PerformCallListQueryResource.PerformCallListQueryRequestParameters(), new PerformCallListQueryParametersDataContract
+			{
+				Connectionid						= "",
+				Command								= new DbCommandParametersDataContract { Contactlisttable = "winter-renewals-2027", Statement = "", Commandtype = DbCommandTypeDataContract.EDBCommandType_Select, Tabletype = DbTableTypeDataContract.CallList }
+			}).Result.PerformIfResponseIs200(q => callList = q);
 			new DispositionResource(utility).Disposition(new DispositionResource.DispositionRequestParameters(), new PELMEDEX.ICWS.Dialer.DispositionParametersDataContract { Label = "Success" }).Result.PerformIfResponseIs200(() => done.Add("disposition"));
 			new RequestBreakResource(utility).RequestBreak(new RequestBreakResource.RequestBreakRequestParameters()).Result.PerformIfResponseIs202(() => done.Add("break"));
 			new EndBreakResource(utility).EndBreak(new EndBreakResource.EndBreakRequestParameters()).Result.PerformIfResponseIs200(() => done.Add("end break"));
 			new LogOffResource(utility).LogOff(new LogOffResource.LogOffRequestParameters(), new LogOffParametersDataContract { CampaignIds = campaigns }).Result.PerformIfResponseIs200(() => done.Add("log-off"));
 
 			Assert.Equal(new[] { "log-in", "ready", "call data", "disposition", "break", "end break", "log-off" }, done);
+			Assert.Equal("call back", Assert.Single(contactData.Contacts).Contactdata["notes"]);
+			DialerContactDataDataContract row		= Assert.Single(callList.Records);
+			Assert.Equal("call-7731", row.Identity);
+			Assert.Equal("call back", row.Values["notes"]);
 		}
 
 		[Fact]
@@ -129,21 +167,26 @@ namespace PELMEDEX.Tests
 			MatchingShiftTradeInfoCollectionContainerDataContract matches = null;
 			new MatchingTradeinfoResource(utility).GetMatchingTradeInfo(new MatchingTradeinfoResource.GetMatchingTradeInfoRequestParameters()).Result.PerformIfResponseIs200(m => matches = m);
 			MatchingShiftTradeInfoDataContract match = matches.Items.Last();
-			var performed							= new PerformTradeResource(utility).PerformTrade(new PerformTradeResource.PerformTradeRequestParameters(), new PerformTradeRequestDataContract
+			// The trade is performed once: the trade request it takes is then used up.
+			var statuses							= new List<PerformTradeStatusDataContract>();
+			var trade								= new PerformTradeRequestDataContract
 			{
 				TimeTradedAwayStartUTC				= match.TimeTradedAwayStartUtc,
 				TimeTradedAwayEndUTC				= match.TimeTradedAwayEndUtc,
 				TimeGainedStartUTC					= match.TimeGainedStartUtc,
 				TimeGainedEndUTC					= match.TimeGainedEndUtc
-			}).Result;
+			};
+			for(int i = 0; i < 2; i++)
+			{
+				new PerformTradeResource(utility).PerformTrade(new PerformTradeResource.PerformTradeRequestParameters(), trade).Result.PerformIfResponseIs201(t => statuses.Add(t.PerformTradeStatus));
+			}
 
 			Assert.Equal("family visit", timeOff.Description);
+			Assert.False(string.IsNullOrEmpty(timeOff.TimeOffRequestId));
 			Assert.True(range.ScheduleStartTimeUTC.ToUniversalTime() <= start && range.ScheduleEndTimeUTC.ToUniversalTime() >= start.AddHours(8));
 			Assert.Equal(start, match.TimeGainedStartUtc);
 			Assert.Equal(start.AddDays(1).AddHours(4), match.TimeTradedAwayEndUtc);
-			PerformTradeResponseDataContract trade	= null;
-			performed.PerformIfResponseIs201(t => trade = t);
-			Assert.NotNull(trade);
+			Assert.Equal(new[] { PerformTradeStatusDataContract.Success, PerformTradeStatusDataContract.Failed }, statuses);
 		}
 	}
 }

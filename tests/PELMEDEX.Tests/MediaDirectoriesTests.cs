@@ -11,6 +11,7 @@ using PELMEDEX.ICWS.VoicePrompts;
 using PELMEDEX.WebServices.Core;
 using Xunit;
 using DirectorySubscriptions = PELMEDEX.ICWS.Messaging.Subscriptions.DirectoriesResource;
+using Facebook = PELMEDEX.ICWS.SocialMedia.Facebook;
 using Greeting = PELMEDEX.ICWS.VoicePrompts.Greeting;
 using MwiSubscription = PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging.MessagesWaitingIndicatorResource;
 using Play = PELMEDEX.ICWS.UnifiedMessaging.VoicemailMessage.Play;
@@ -21,7 +22,7 @@ using VoicemailSubscription = PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessa
 namespace PELMEDEX.Tests
 {
 	/// <summary>
-	/// Social media accounts and channels, greeting prompts, voicemail, directory contacts and
+	/// Social media hub, accounts and channels, greeting prompts, voicemail, directory contacts and
 	/// speed-dial links, against the stand-in.
 	/// </summary>
 	public class MediaDirectoriesTests : IClassFixture<StandInFixture>
@@ -50,6 +51,8 @@ namespace PELMEDEX.Tests
 			new TwitterAccount.ChannelsResource(utility).GetTwitterChannels(new TwitterAccount.ChannelsResource.GetTwitterChannelsRequestParameters { AccountId = account.AccountId }).Result.PerformIfResponseIs200(l => listed = l);
 			TwitterChannelResponseDataContract read	= null;
 			channels.GetTwitterChannel(new TwitterAccount.ChannelResource.GetTwitterChannelRequestParameters { AccountId = account.AccountId, ChannelId = added.ChannelId }).Result.PerformIfResponseIs200(c => read = c);
+			TwitterAccountResponseDataContract updated = null;
+			new Twitter.AccountResource(utility).UpdateTwitterAccount(new Twitter.AccountResource.UpdateTwitterAccountRequestParameters { AccountId = account.AccountId }, new TwitterAccountRequestDataContract()).Result.PerformIfResponseIs200(a => updated = a);
 			bool deleted							= false;
 			channels.DeleteTwitterChannel(new TwitterAccount.ChannelResource.DeleteTwitterChannelRequestParameters { AccountId = account.AccountId, ChannelId = added.ChannelId }).Result.PerformIfResponseIs204(() => deleted = true);
 
@@ -57,7 +60,27 @@ namespace PELMEDEX.Tests
 			Assert.Equal(added.ChannelId, Assert.Single(listed.Channels).ChannelId);
 			Assert.Equal(account.AccountId, read.AccountId);
 			Assert.Equal(new[] { "refund" }, read.Keywords);
+			Assert.Equal(account.AccountId, updated.AccountId);
 			Assert.True(deleted);
+		}
+
+		[Fact]
+		public void HubAccountIsProvisionedAndReadBackAndAFacebookAccountUpdated()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
+			var hub									= new AccountResource(utility);
+			var facebook							= new Facebook.AccountResource(utility);
+
+			hub.ProvisionSelrebexHubAccount(new AccountResource.ProvisionSelrebexHubAccountRequestParameters(), new SelrebexHubConfigurationRequestDataContract { Email = "social@shop.example", Password = "hub-secret" }).Wait();
+			SelrebexHubConfigurationResponseDataContract provisioned = null;
+			hub.GetSelrebexHubAccount(new AccountResource.GetSelrebexHubAccountRequestParameters()).Result.PerformIfResponseIs200(a => provisioned = a);
+			FacebookAccountResponseDataContract account = null;
+			facebook.AuthorizeFacebookAccount(new Facebook.AccountResource.AuthorizeFacebookAccountRequestParameters(), new FacebookAccountRequestDataContract()).Result.PerformIfResponseIs201(a => account = a);
+			FacebookAccountResponseDataContract updated = null;
+			facebook.UpdateFacebookAccount(new Facebook.AccountResource.UpdateFacebookAccountRequestParameters { AccountId = account.AccountId }, new FacebookAccountRequestDataContract()).Result.PerformIfResponseIs200(a => updated = a);
+
+			Assert.Equal("social@shop.example", provisioned.Email);
+			Assert.Equal(account.AccountId, updated.AccountId);
 		}
 
 		[Fact]

@@ -7,6 +7,7 @@ using PELMEDEX.ICWS.Configuration;
 using PELMEDEX.ICWS.Configuration.Collective;
 using PELMEDEX.ICWS.Configuration.Hardware;
 using PELMEDEX.ICWS.Configuration.Integrations;
+using PELMEDEX.ICWS.Configuration.Integrations.SalesforceCtiConfigurations;
 using PELMEDEX.ICWS.Configuration.InteractionAnalyzer;
 using PELMEDEX.ICWS.Configuration.InteractionDialer;
 using PELMEDEX.ICWS.Configuration.InteractionOptimizer;
@@ -127,6 +128,47 @@ namespace PELMEDEX.Tests
 			recording.PerformIfResponseIs200(r => readRecorder = r);
 			Assert.True(readRecorder.EnableSnippetRecordings);
 			Assert.False(readRecorder.ForceHandsetPlaybackHasValue);
+		}
+
+		[Fact]
+		public void SalesforceCtiAttributeMapIsAddedToItsConfiguration()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
+			var configurations						= new SalesforceCtiConfigurationsResource(utility);
+			var held								= new SalesforceCtiAttributeMapDataContract { CallAttribute = "Eic_CallId", SalesforceField = "Call_Id__c" };
+			configurations.CreateSalesforceCTIConfiguration(new SalesforceCtiConfigurationsResource.CreateSalesforceCTIConfigurationRequestParameters(), new SalesforceCTIConfigurationDataContract
+			{
+				ConfigurationId						= new ConfigurationIdDataContract { Id = "crm-us" },
+				CreatedDate							= new DateTime(2026, 1, 5, 0, 0, 0, DateTimeKind.Utc),
+				LastModifiedDate					= new DateTime(2026, 1, 5, 0, 0, 0, DateTimeKind.Utc),
+				CustomAttributes					= new List<CustomAttributeDataContract>(),
+				Notes								= "",
+				SalesforceCtiAttributeMaps			= new List<SalesforceCtiAttributeMapDataContract> { held },
+				SaveWrapTimeField					= "",
+				SpeedDialDirectory					= "",
+				SpeedDialNumber						= "",
+				CreateCallLogForInternalCalls		= false,
+				CreateCallLogOnInteractionsNotConnected = false,
+				OpenAndEditCallLogOnDisconnect		= false,
+				PopAccountCodeDialogOnDisconnect	= false,
+				SendScreenPopOnAlerting				= true,
+				ShowAdvancedTransferButton			= false,
+				ShowSpeedDial						= false,
+				UseAdvancedDial						= false
+			}).Wait();
+
+			var added								= new SalesforceCtiAttributeMapsResource(utility).UpdateSalesforceCtiAttributeMap(new SalesforceCtiAttributeMapsResource.UpdateSalesforceCtiAttributeMapRequestParameters { Id = "crm-us" }, new SalesforceCtiAttributeMapsBulkUpdateDataContract
+			{
+				Add									= new List<SalesforceCtiAttributeMapDataContract> { new SalesforceCtiAttributeMapDataContract { CallAttribute = "Eic_RemoteTn", SalesforceField = "Caller_Phone__c" } }
+			}).Result;
+			var read								= configurations.GetSalesforceCTIConfiguration(new SalesforceCtiConfigurationsResource.GetSalesforceCTIConfigurationRequestParameters { Id = "crm-us" }).Result;
+
+			SubObjectSetDataContract maps			= null;
+			added.PerformIfResponseIs200(s => maps = s);
+			Assert.Equal(new[] { "Eic_CallId", "Eic_RemoteTn" }, maps.SubObjects.Select(m => m.Id));
+			SalesforceCTIConfigurationDataContract configuration = null;
+			read.PerformIfResponseIs200(c => configuration = c);
+			Assert.Equal(new[] { "Call_Id__c", "Caller_Phone__c" }, configuration.SalesforceCtiAttributeMaps.Select(m => m.SalesforceField));
 		}
 
 		[Fact]

@@ -11,8 +11,9 @@ namespace PELMEDEX.Tests
 {
 	/// <summary>
 	/// People configuration through the server's store: users, workgroups and roles created, read,
-	/// listed (users changed and deleted), account codes listed a range at a time, and a call
-	/// without a session id refused before anything is sent.
+	/// listed (users changed and deleted), the default user changed in part and read with and
+	/// without select, account codes listed a range at a time, and a call without a session id
+	/// refused before anything is sent.
 	/// </summary>
 	public class PeopleTests : IClassFixture<StandInFixture>
 	{
@@ -87,6 +88,29 @@ namespace PELMEDEX.Tests
 			RolesDataContract roleItems				= null;
 			roleList.PerformIfResponseIs200(l => roleItems = l);
 			Assert.Equal(new[] { "lead" }, roleItems.Items.Select(r => r.ConfigurationId.Id));
+		}
+
+		[Fact]
+		public void DefaultUserIsChangedInPartAndReadWithAndWithoutSelect()
+		{
+			var defaultUser							= new DefaultUserResource(_Server.LogIn());
+
+			defaultUser.UpdateDefaultUser(new DefaultUserResource.UpdateDefaultUserRequestParameters(), new DefaultUserDataContract { Notes = "first", ParkedCallExtension = new InheritableStringPropertyDataContract { ActualValue = "700" } }).Wait();
+			var changed								= defaultUser.UpdateDefaultUser(new DefaultUserResource.UpdateDefaultUserRequestParameters(), new DefaultUserDataContract { Notes = "second" }).Result;
+			var selected							= defaultUser.GetDefaultUser(new DefaultUserResource.GetDefaultUserRequestParameters { Select = "notes" }).Result;
+			var read								= defaultUser.GetDefaultUser(new DefaultUserResource.GetDefaultUserRequestParameters()).Result;
+
+			UpdateOperationResultDataContract result = null;
+			changed.PerformIfResponseIs200(r => result = r);
+			Assert.Equal("default-user", result.Id);
+			DefaultUserDataContract notesOnly		= null;
+			selected.PerformIfResponseIs200(u => notesOnly = u);
+			Assert.Equal("second", notesOnly.Notes);
+			Assert.False(notesOnly.ParkedCallExtensionHasValue);
+			DefaultUserDataContract whole			= null;
+			read.PerformIfResponseIs200(u => whole = u);
+			Assert.Equal("700", whole.ParkedCallExtension.ActualValue);
+			Assert.False(whole.CreatedDateHasValue);
 		}
 
 		[Fact]

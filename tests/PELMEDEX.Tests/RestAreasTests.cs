@@ -40,13 +40,15 @@ namespace PELMEDEX.Tests
 		}
 
 		[Fact]
-		public void RecordingIsTaggedGivenAttributesAndExported()
+		public void RecordingIsTaggedUntaggedGivenAttributesAndExported()
 		{
 			WebServiceUtility utility				= _Server.LogIn();
 			var tags								= new TagsResource(utility);
 			var attributes							= new AttributesResource(utility);
 
-			tags.AddTags(new TagsResource.AddTagsRequestParameters { RecordingId = "rec1" }, new TagListDataContract { Tags = new List<string> { "coaching", "billing" } }).Wait();
+			tags.AddTags(new TagsResource.AddTagsRequestParameters { RecordingId = "rec1" }, new TagListDataContract { Tags = new List<string> { "coaching", "callback promised", "billing" } }).Wait();
+			bool untagged							= false;
+			tags.DeleteTags(new TagsResource.DeleteTagsRequestParameters { RecordingId = "rec1", Tag = "callback promised" }).Result.PerformIfResponseIs204(() => untagged = true);
 			attributes.Setattributes(new AttributesResource.SetattributesRequestParameters { RecordingId = "rec1" },
 				new AttributeMapDataContract { AttributesValues = new List<AttributeItemDataContract> { new AttributeItemDataContract { AttributeName = "campaign", AttributeValue = "spring" } } }).Wait();
 			var readTags							= tags.GetTags(new TagsResource.GetTagsRequestParameters { RecordingId = "rec1" }).Result;
@@ -55,6 +57,7 @@ namespace PELMEDEX.Tests
 
 			TagListDataContract tagList				= null;
 			readTags.PerformIfResponseIs200(t => tagList = t);
+			Assert.True(untagged);
 			Assert.Equal(new[] { "coaching", "billing" }, tagList.Tags);
 			AttributeMapDataContract map			= null;
 			readAttributes.PerformIfResponseIs200(a => map = a);
@@ -81,7 +84,7 @@ namespace PELMEDEX.Tests
 		}
 
 		[Fact]
-		public void QuestionnairesAreListedAndAScorecardFoundAndAcknowledged()
+		public void QuestionnairesAreListedAndAScorecardFoundReadAndAcknowledged()
 		{
 			WebServiceUtility utility				= _Server.LogIn();
 			var directories							= new QuestionnaireDirectoriesResource(utility);
@@ -114,13 +117,16 @@ namespace PELMEDEX.Tests
 			GetMoreSearchResultsResponseDataContract found = null;
 			search.GetSearchChunk(new SearchResource.GetSearchChunkRequestParameters { SearchId = accepted.RequestId }).Result.PerformIfResponseIs200(r => found = r);
 			var scorecard							= found.Results.Single(r => r.RecordingId == "rec7").Scorecard;
-			var acknowledged						= new AcknowledgeResource(utility).AckScorecard(new AcknowledgeResource.AckScorecardRequestParameters { ScorecardId = scorecard.ScorecardId },
-				new AckScorecardRequestDataContract { Comments = "seen" }).Result;
+			ScorecardDataContract readScorecard		= null;
+			new ScorecardsResource(utility).GetScorecard(new ScorecardsResource.GetScorecardRequestParameters { ScorecardId = scorecard.ScorecardId }).Result.PerformIfResponseIs200(c => readScorecard = c);
+			bool acknowledged						= false;
+			new AcknowledgeResource(utility).AckScorecard(new AcknowledgeResource.AckScorecardRequestParameters { ScorecardId = scorecard.ScorecardId },
+				new AckScorecardRequestDataContract { Comments = "seen" }).Result.PerformIfResponseIs204(() => acknowledged = true);
 
 			Assert.Equal(questionnaireId, scorecard.QuestionnaireId);
-			bool succeeded							= false;
-			acknowledged.PerformOnSuccessResponse(s => succeeded = true);
-			Assert.True(succeeded);
+			Assert.Equal(scorecard.ScorecardId, readScorecard.Id);
+			Assert.Equal("rec7", readScorecard.RecordingId);
+			Assert.True(acknowledged);
 		}
 
 		[Fact]
@@ -131,7 +137,9 @@ namespace PELMEDEX.Tests
 				new AlertCatalogSubscriptionDataContract { AlertSetCategories = new List<AlertSetCategoryDataContract> { AlertSetCategoryDataContract.All } }).Wait();
 			var condition							= new StringConditionRequestDataContract { Text = "Sales", AlertConditionComparison = StringAlertConditionComparisonDataContract.EqualTo };
 			var rule								= new AlertRuleRequestDataContract { AlertCondition = condition, AlertActions = new List<AlertActionDataContract>(), AlertSeverity = AlertSeverityDataContract.Minor, IsEditable = true };
-			var definition							= new AlertDefinitionRequestDataContract { DisplayString = "Queue", IsEditable = true, AlertRules = new List<AlertRuleRequestDataContract> { rule },
+			var intCondition						= new NumericIntConditionRequestDataContract { Minimum = 8, Maximum = 80, AlertConditionComparison = NumericAlertConditionComparisonDataContract.IsGreaterThan };
+			var intRule								= new AlertRuleRequestDataContract { AlertCondition = intCondition, AlertActions = new List<AlertActionDataContract>(), AlertSeverity = AlertSeverityDataContract.Minor, IsEditable = true };
+			var definition							= new AlertDefinitionRequestDataContract { DisplayString = "Queue", IsEditable = true, AlertRules = new List<AlertRuleRequestDataContract> { rule, intRule },
 				StatisticKey = new StatisticKeyDataContract { StatisticIdentifier = "Workgroup.AgentsAvailable", ParameterValueItems = new List<ParameterValueItemDataContract>() } };
 
 			var created								= new AlertSetsResource(utility).CreateAlertSet(new AlertSetsResource.CreateAlertSetRequestParameters(),
@@ -147,15 +155,20 @@ namespace PELMEDEX.Tests
 			AlertSetDataContract read				= Assert.Single(Assert.Single(messages.OfType<AlertCatalogChangedMessageDataContract>()).AlertSetsAdded);
 			Assert.Equal(alertSet.AlertSetId, read.AlertSetId);
 			Assert.Equal("Supervisor", read.DisplayString);
-			AlertRuleDataContract readRule			= Assert.Single(Assert.Single(read.AlertDefinitions).AlertRules);
-			Assert.Equal("Sales", Assert.IsType<StringConditionDataContract>(readRule.AlertCondition).Text);
+			var readRules							= Assert.Single(read.AlertDefinitions).AlertRules;
+			var readText							= Assert.IsType<StringConditionDataContract>(readRules[0].AlertCondition);
+			var readInt								= Assert.IsType<NumericIntConditionDataContract>(readRules[1].AlertCondition);
+			Assert.Equal("Sales", readText.Text);
+			Assert.Equal(AlertConditionComparisonDataContract.EqualTo, readText.AlertConditionComparison);
+			Assert.Equal(AlertConditionComparisonDataContract.IsGreaterThan, readInt.AlertConditionComparison);
+			Assert.Equal(80, readInt.Maximum);
 			CreateMemoResponseDataContract sent		= null;
 			memo.PerformIfResponseIs201(m => sent = m);
 			Assert.False(string.IsNullOrEmpty(sent.MemoId));
 		}
 
 		[Fact]
-		public void StatisticParameterValuesAreReadAndQueried()
+		public void StatisticParameterValuesAreReadQueriedAndValidated()
 		{
 			WebServiceUtility utility				= _Server.LogIn();
 			var request								= new ParameterValuesRequestDataContract { ParameterValueItems = new List<ParameterValueItemDataContract>
@@ -171,10 +184,19 @@ namespace PELMEDEX.Tests
 			new QueriesResource(utility).QueryStatisticParameterValues(new QueriesResource.QueryStatisticParameterValuesRequestParameters(),
 				new ParameterValueQueryDataContract { ParameterTypeId = "Workgroup", Filter = "Sa", MaxToReturn = 5 }).Result
 				.PerformIfResponseIs200(q => queried = q);
+			ValidatedParameterValueResultsDataContract validated = null;
+			new ChainedParametersValidatorResource(utility).ValidateChainedParameters(new ChainedParametersValidatorResource.ValidateChainedParametersRequestParameters(),
+				new ChainedParameterValueQueryDataContract { ParameterValueItems = new List<ParameterValueItemDataContract>
+				{
+					new ParameterValueItemDataContract { ParameterTypeId = "Workgroup", Value = "Support" },
+					new ParameterValueItemDataContract { ParameterTypeId = "Workgroup", Value = "Billing" }
+				} }).Result.PerformIfResponseIs200(v => validated = v);
 
 			Assert.Equal(new[] { "Sales", "Support" }, values.ParameterValuesMap["Workgroup"].ParameterValues.Select(v => v.Value));
 			Assert.Equal(1, queried.TotalResultsAvailable);
 			Assert.Equal("Sales", queried.ParameterValues.Single().Value);
+			Assert.Equal(new[] { true, false }, validated.ValidatedParameterValueList.Select(v => v.IsValid));
+			Assert.Equal("Support", validated.ValidatedParameterValueList[0].QualifiedParameterValue.Value);
 		}
 
 		[Fact]
@@ -209,7 +231,7 @@ namespace PELMEDEX.Tests
 		}
 
 		[Fact]
-		public void SmallerAreasAnswerWhatWasSent()
+		public void ActivationsAreSetAndLicencesAskedForAreUnavailable()
 		{
 			WebServiceUtility utility				= _Server.LogIn();
 
@@ -218,15 +240,35 @@ namespace PELMEDEX.Tests
 				new UserActivationDeltaDataContract { Activations = new Dictionary<string, bool> { ["Sales"] = true } }).Wait();
 			UserActivationSetDataContract activated	= null;
 			activations.GetUserActivations(new UsersResource.GetUserActivationsRequestParameters { UserId = "agent1" }).Result.PerformIfResponseIs200(a => activated = a);
+			WorkgroupActivationSetDataContract workgroup = null;
+			new WorkgroupsResource(utility).SetWorkgroupActivations(new WorkgroupsResource.SetWorkgroupActivationsRequestParameters { WorkgroupId = "Billing East" },
+				new WorkgroupActivationDeltaDataContract { Activations = new Dictionary<string, bool> { ["agent1"] = false } }).Result.PerformIfResponseIs200(w => workgroup = w);
 			Assert.True(activated.Activations["Sales"]);
+			Assert.Equal("Billing East", workgroup.WorkgroupId);
+			Assert.False(workgroup.Activations["agent1"]);
 
 			LicenseOperationResultsDataContract licenses = null;
 			new LicensesResource(utility).AcquireLicenses(new LicensesResource.AcquireLicensesRequestParameters(), new LicensesDataContract { LicenseList = new List<string> { "Client Access" } }).Result
 				.PerformIfResponseIs200(l => licenses = l);
+			LicenseStageOperationResultsDataContract stages = null;
+			new LicenseStagesResource(utility).AcquireLicenseStageList(new LicenseStagesResource.AcquireLicenseStageListRequestParameters(), new LicenseStageOperationsDataContract { LicenseStageOperationList = new List<LicenseStageOperationDataContract>
+			{
+				new LicenseStageOperationDataContract { StageName = "base", StageFailureAction = StageFailureActionDataContract.Continue, LicenseList = new List<string> { "Client Access", "Recorder" } },
+				new LicenseStageOperationDataContract { StageName = "extra", StageFailureAction = StageFailureActionDataContract.Abort, LicenseList = new List<string> { "Dialer" } }
+			} }).Result.PerformIfResponseIs200(l => stages = l);
 			var license								= licenses.LicenseOperationResultList.Single();
 			Assert.Equal("Client Access", license.LicenseName);
 			Assert.False(license.IsAvailable);
 			Assert.Equal(LicenseStatusDataContract.LicenseUnavailable, license.LicenseStatus);
+			Assert.Equal(new[] { "base", "extra" }, stages.LicenseStageOperationResultList.Select(s => s.StageName));
+			Assert.Equal(new[] { "Client Access", "Recorder", "Dialer" }, stages.LicenseStageOperationResultList.SelectMany(s => s.Result).Select(r => r.LicenseName));
+			Assert.All(stages.LicenseStageOperationResultList.SelectMany(s => s.Result), r => Assert.Equal(LicenseStatusDataContract.LicenseUnavailable, r.LicenseStatus));
+		}
+
+		[Fact]
+		public void SmallerAreasAnswerWhatWasSent()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
 
 			PhoneNumberDetailsDataContract number	= null;
 			new QueryDetailsResource(utility).QueryPhoneNumberDetails(new QueryDetailsResource.QueryPhoneNumberDetailsRequestParameters(), new PhoneNumberDetailsQueryDataContract { PhoneNumber = "(317) 555-0100" }).Result

@@ -14,8 +14,10 @@ namespace PELMEDEX.Tests
 	/// <summary>
 	/// The system configuration jobs through their resources against the stand-in: actions,
 	/// positions, status messages and layouts created, read, listed, changed and deleted; server
-	/// and system parameters set and read back; the image resource categories and license
-	/// allocations of the TALRATEC routes listed and read; a read of what was never created.
+	/// and system parameters set and read back; the problem reporter, a contact list source and a
+	/// dial plan classification changed in part and read with and without select; the image
+	/// resource categories and license allocations of the TALRATEC routes listed and read; a read
+	/// of what was never created.
 	/// </summary>
 	public class SystemConfigurationTests : IClassFixture<StandInFixture>
 	{
@@ -94,6 +96,32 @@ namespace PELMEDEX.Tests
 			SystemParameterDataContract systemParameter = null;
 			systemParameters.GetSystemParameter(new SystemParametersResource.GetSystemParameterRequestParameters { Id = "Site Name" }).Result.PerformIfResponseIs200(p => systemParameter = p);
 			Assert.Equal("north", systemParameter.Value);
+		}
+
+		[Fact]
+		public void ProblemReporterContactListSourceAndDialPlanClassificationAreChangedInPartAndReadWithAndWithoutSelect()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
+			var problemReporter						= new ProblemReporterResource(utility);
+			var contactListSources					= new ContactListSourcesResource(utility);
+			var classifications						= new DialPlanClassificationsResource(utility);
+
+			problemReporter.UpdateProblemReporter(new ProblemReporterResource.UpdateProblemReporterRequestParameters(), new ProblemReporterDataContract { Notes = "first", EmailAddresses = new List<string> { "ops@example.test" } }).Wait();
+			problemReporter.UpdateProblemReporter(new ProblemReporterResource.UpdateProblemReporterRequestParameters(), new ProblemReporterDataContract { Notes = "second" }).Wait();
+			StandInFixture.Put(utility, "configuration/contact-list-sources/crm", new ContactListSourceDataContract { ConfigurationId = Id("crm"), Notes = "leads", Label = new MultiLanguageStringDataContract { DefaultValue = "CRM" } }.SerializeToJson());
+			StandInFixture.Put(utility, "configuration/contact-list-sources/crm", new ContactListSourceDataContract { Notes = "customers" }.SerializeToJson());
+			StandInFixture.Put(utility, "configuration/dial-plan-classifications/local", new DialPlanClassificationDataContract { ConfigurationId = new ConfigurationIdDataContract { Id = "local", DisplayName = "Local" }, Notes = "city" }.SerializeToJson());
+			StandInFixture.Put(utility, "configuration/dial-plan-classifications/local", new DialPlanClassificationDataContract { Notes = "region" }.SerializeToJson());
+
+			var read								= new List<object>();
+			problemReporter.GetProblemReporter(new ProblemReporterResource.GetProblemReporterRequestParameters { Select = "notes" }).Result.PerformIfResponseIs200(p => read.Add(p.Notes + " " + p.EmailAddressesHasValue));
+			problemReporter.GetProblemReporter(new ProblemReporterResource.GetProblemReporterRequestParameters()).Result.PerformIfResponseIs200(p => read.Add(p.EmailAddresses.Single()));
+			contactListSources.GetContactListSource(new ContactListSourcesResource.GetContactListSourceRequestParameters { Id = "crm", Select = "label" }).Result.PerformIfResponseIs200(c => read.Add(c.Label.DefaultValue + " " + c.NotesHasValue));
+			contactListSources.GetContactListSource(new ContactListSourcesResource.GetContactListSourceRequestParameters { Id = "crm" }).Result.PerformIfResponseIs200(c => read.Add(c.Notes));
+			classifications.GetDialPlanClassification(new DialPlanClassificationsResource.GetDialPlanClassificationRequestParameters { Id = "local", Select = "notes" }).Result.PerformIfResponseIs200(d => read.Add(d.Notes));
+			classifications.GetDialPlanClassification(new DialPlanClassificationsResource.GetDialPlanClassificationRequestParameters { Id = "local" }).Result.PerformIfResponseIs200(d => read.Add(d.ConfigurationId.DisplayName));
+
+			Assert.Equal(new object[] { "second False", "ops@example.test", "CRM False", "customers", "region", "Local" }, read);
 		}
 
 		[Fact]

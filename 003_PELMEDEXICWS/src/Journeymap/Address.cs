@@ -234,8 +234,7 @@ namespace PELMEDEX.ICWS.Journeymap {
 			builder.AddMember(_CityPropertyName, _City, _CityHasValue, JsonBuilderOptions.Never, JsonBuilder.SerializeString);
 			builder.AddMember(_ZipPropertyName, _Zip, _ZipHasValue, JsonBuilderOptions.Never, JsonBuilder.SerializeString);
 			builder.AddMember(_CountryPropertyName, _Country, _CountryHasValue, JsonBuilderOptions.Never, JsonBuilder.SerializeString);
-			// AddressType uses Always, so it is written even when never set, in which case it is
-			// written as 0.
+			// AddressType uses Always, so, like the others, it is left out when never set.
 			builder.AddMember(_AddressTypePropertyName, _AddressType, _AddressTypeHasValue, JsonBuilderOptions.Always, JsonBuilder.SerializeInt);
 			builder.AddMember(_IsDefaultPropertyName, _IsDefault, _IsDefaultHasValue, JsonBuilderOptions.Never, JsonBuilder.SerializeBoolean);
 			builder.AddMember(_VersionPropertyName, _Version, _VersionHasValue, JsonBuilderOptions.Never, JsonBuilder.SerializeInt);
