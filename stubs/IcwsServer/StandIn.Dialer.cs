@@ -14,6 +14,8 @@
 //   dialer/phone-number-details/{campaignId}/{interactionId}; request-form-definition the form
 //   stored at dialer/form-definitions/{campaignId} (400 while there is none). Both are given to the
 //   store as the server's own tools would, by PUT.
+// - initiate-manual-outbound-call answers whether the contact it names (identity) is a row of its
+//   campaign's call list (campaignid), the only contact a manual call can be placed to.
 // Every other dialer call goes to the generic store.
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -93,6 +95,11 @@ namespace IcwsServer
 				case "dialer/request-phone-number-details":
 					status							= 200;
 					reply							= new JsonObject { ["records"] = new JsonArray(Children(state, "dialer/phone-number-details/" + campaignId + "/" + (string)request["interactionId"]).Select(detail => detail.DeepClone()).ToArray()) };
+					return true;
+
+				case "dialer/initiate-manual-outbound-call":
+					status							= 200;
+					reply							= new JsonObject { ["response"] = state.Store.ContainsKey("dialer/call-lists/" + (string)request["campaignid"] + "/" + (string)request["identity"]) };
 					return true;
 
 				case "dialer/request-form-definition":

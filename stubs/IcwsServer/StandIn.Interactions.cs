@@ -3,9 +3,12 @@
 // - POST interactions makes an interaction whose attributes are the members the create body sent
 //   (nested ones named with dots, e.g. "emailContent.bodies.0.body"); POST interactions/{id}/{action}
 //   adds the action body's members under the action's name ("hold.on"; a bodyless action: its name,
-//   empty; email/attachments/response-management/insert also answers the id sent as its content
-//   id). POST interactions/{id} sets the attributes sent; GET interactions/{id} answers the
-//   attributes, only those its select names if it names any. A call on an id never created is a 404.
+//   empty). Some also answer: email/attachments/response-management/insert the id sent as its
+//   content id; chat/send-file/invitation a new invitation id and direct-message/messages a new
+//   message id, each kept as an attribute; chat/send-file and email/attachments/file/upload the
+//   uri the file goes to (the route's path, then the file's name). POST interactions/{id} sets
+//   the attributes sent; GET interactions/{id} answers the attributes, only those its select names
+//   if it names any. A call on an id never created is a 404.
 // - POST interactions/conferences makes a conference, an interaction whose attributes name the
 //   interactions sent ("interactions.0" ...); conferences/{id}/invite-party makes an interaction of
 //   the party invited and adds it as the conference's next one.
@@ -45,7 +48,11 @@ namespace IcwsServer
 			"POST interactions/*/conversation/posts/*/children",
 			"POST interactions/*/conversation/locate-posts",
 			"POST interactions/*/conversation/query-posts",
-			"POST interactions/*/email/attachments/response-management/insert"
+			"POST interactions/*/email/attachments/response-management/insert",
+			"POST interactions/*/email/attachments/file/upload",
+			"POST interactions/*/chat/send-file",
+			"POST interactions/*/chat/send-file/invitation",
+			"POST interactions/*/direct-message/messages"
 		};
 
 		static async Task<bool> HandleInteraction(HttpContext context, ServerState state, string path, string body)
@@ -126,9 +133,27 @@ namespace IcwsServer
 					}
 					else
 					{
-						AddAttributes(attributes, string.Join(".", parts.Skip(2)), request);
+						string name					= string.Join(".", parts.Skip(2));
+						AddAttributes(attributes, name, request);
 						if(route == "POST interactions/*/email/attachments/response-management/insert")
 							reply					= new JsonObject { ["contentId"] = request?["id"]?.DeepClone() };
+						else if(route == "POST interactions/*/chat/send-file/invitation")
+						{
+							attributes[name]		= Guid.NewGuid().ToString();
+							reply					= new JsonObject { ["invitationId"] = attributes[name].DeepClone() };
+						}
+						else if(route == "POST interactions/*/direct-message/messages")
+						{
+							attributes[name + ".messageId"] = (++state.NextId).ToString();
+							reply					= new JsonObject { ["messageId"] = attributes[name + ".messageId"].DeepClone() };
+						}
+						else if(route == "POST interactions/*/chat/send-file" || route == "POST interactions/*/email/attachments/file/upload")
+						{
+							// The file goes below the route's path, under its name.
+							JsonNode file			= request?["fileName"] ?? request?["uploadFileName"];
+							string uri				= "/icws/" + context.Request.Path.Value.Split('/')[2] + "/" + path + "/" + Uri.EscapeDataString(file?.ToString() ?? "");
+							reply					= route.EndsWith("send-file") ? new JsonObject { ["url"] = uri } : new JsonObject { ["interactionId"] = id, ["fileName"] = file?.DeepClone(), ["uploadUri"] = uri };
+						}
 					}
 				}
 			}

@@ -5,6 +5,8 @@
 //   "*" or no select keeps all.
 // - A "Range: unit=start-end" (or "start-", "-count") header on a list answers the matching slice
 //   of the items, with "Content-Range: unit start-end/total".
+// POST configuration/workgroups/{id}/monitored-mailboxes is answered in StandIn.OtherConfiguration.cs,
+// as the Salesforce CTI attribute maps are.
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;

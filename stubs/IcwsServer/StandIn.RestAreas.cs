@@ -27,8 +27,8 @@
 //   POST .../chained-parameters-validator answers each value sent as valid when it is kept for its
 //   type, with the count of kept values of its type that contain it.
 // - GET status/status-messages lists the status ids users were set to.
-// - POST licenses and licenses/license-stages: the stand-in holds no licence, so every licence asked
-//   for (of every stage) is unavailable.
+// - POST and PUT licenses (acquire, replace) and POST licenses/license-stages: the stand-in holds no
+//   licence, so every licence asked for (of every stage) is unavailable.
 // - POST phone-numbers/query-details: the number sent and its digits.
 // - POST response-management/file: an address for the file name sent.
 // - POST client-buttons/handler-action answers 204, system/handler-notification 202.
@@ -245,7 +245,7 @@ namespace IcwsServer
 				reply								= new JsonObject { ["statusMessageList"] = new JsonArray(statusIds.Select(s => (JsonNode)new JsonObject { ["statusId"] = s, ["messageText"] = s }).ToArray()) };
 				return true;
 			}
-			if(HttpMethods.IsPost(method) && path == "licenses")
+			if((HttpMethods.IsPost(method) || HttpMethods.IsPut(method)) && path == "licenses")
 			{
 				reply								= new JsonObject { ["licenseOperationResultList"] = RestLicensesUnavailable(ParseObject(body)?["licenseList"]) };
 				return true;

@@ -237,6 +237,12 @@ namespace IcwsServer
 				await Reply(context, 200, new JsonObject { ["connectionState"] = 1 });
 				return;
 			}
+			if(path == "connection/unique-auth-token" && HttpMethods.IsPost(request.Method))
+			{
+				// A one-time token: the seed sent, then a new id.
+				await Reply(context, 200, new JsonObject { ["authToken"] = (string)ParseObject(body)?["authTokenSeed"] + "." + Guid.NewGuid().ToString("N") });
+				return;
+			}
 
 			if(await HandleInteraction(context, state, path, body))
 			{
