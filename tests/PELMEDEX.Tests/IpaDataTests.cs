@@ -89,7 +89,7 @@ namespace PELMEDEX.Tests
 		}
 
 		[Fact]
-		public void DataDictionaryListsWhatItWasGiven()
+		public void DataDictionaryListsWhatItWasGivenInPartsAndWhole()
 		{
 			var utility								= _Server.LogIn();
 			StandInFixture.Put(utility, "data-dictionary/tables/Calls", "{\"name\":\"Calls\",\"dataSetName\":{\"name\":\"Telephony\"}}");
@@ -105,28 +105,16 @@ namespace PELMEDEX.Tests
 			new ViewsResource(utility).GetViews(new ViewsResource.GetViewsRequestParameters()).Result.PerformIfResponseIs200(v => views = v);
 			StoredProceduresDataContract procedures	= null;
 			new StoredProceduresResource(utility).GetStoredProcedures(new StoredProceduresResource.GetStoredProceduresRequestParameters { Ids = "PurgeCalls" }).Result.PerformIfResponseIs200(p => procedures = p);
+			DictionaryDataContract dictionary		= null;
+			new DataDictionaryResource(utility).GetDictionary(new DataDictionaryResource.GetDictionaryRequestParameters { DataSetNames = "Telephony" }).Result.PerformIfResponseIs200(d => dictionary = d);
 
 			Assert.Equal(new[] { "People", "Telephony" }, dataSets.DataSetNameList.Select(d => d.Name).OrderBy(n => n));
 			Assert.Equal("Calls", Assert.Single(tables.TableList).Name);
 			Assert.Equal("Telephony", Assert.Single(views.ViewList).DataSetName.Name);
 			Assert.Equal("PurgeCalls", Assert.Single(procedures.StoredProcedureList).Name);
-		}
-
-		[Fact]
-		public void DictionaryOfADataSetHoldsItsTablesViewsAndProcedures()
-		{
-			var utility								= _Server.LogIn();
-			StandInFixture.Put(utility, "data-dictionary/tables/Shifts", "{\"name\":\"Shifts\",\"dataSetName\":{\"name\":\"Workforce\"}}");
-			StandInFixture.Put(utility, "data-dictionary/tables/Leads", "{\"name\":\"Leads\",\"dataSetName\":{\"name\":\"Sales\"}}");
-			StandInFixture.Put(utility, "data-dictionary/views/ShiftsByWeek", "{\"name\":\"ShiftsByWeek\",\"schema\":\"dbo\",\"shortDescription\":\"\",\"longDescription\":\"\",\"cicProductCode\":\"\",\"column\":[],\"dataSetName\":{\"name\":\"Workforce\"}}");
-			StandInFixture.Put(utility, "data-dictionary/stored-procedures/PlanShifts", "{\"name\":\"PlanShifts\",\"schema\":\"dbo\",\"lastChangeVersion\":\"1\",\"lastChangeReason\":\"\",\"shortDescription\":\"\",\"cicProductCode\":\"\",\"containsPII\":false,\"dataSetName\":{\"name\":\"Workforce\"}}");
-
-			DictionaryDataContract dictionary		= null;
-			new DataDictionaryResource(utility).GetDictionary(new DataDictionaryResource.GetDictionaryRequestParameters { DataSetNames = "Workforce" }).Result.PerformIfResponseIs200(d => dictionary = d);
-
-			Assert.Equal("Shifts", Assert.Single(dictionary.Tables.TableList).Name);
-			Assert.Equal("ShiftsByWeek", Assert.Single(dictionary.Views.ViewList).Name);
-			Assert.Equal("PlanShifts", Assert.Single(dictionary.StoredProcedures.StoredProcedureList).Name);
+			Assert.Equal("Calls", Assert.Single(dictionary.Tables.TableList).Name);
+			Assert.Equal("CallsByHour", Assert.Single(dictionary.Views.ViewList).Name);
+			Assert.Equal("PurgeCalls", Assert.Single(dictionary.StoredProcedures.StoredProcedureList).Name);
 		}
 
 		[Fact]
