@@ -19,7 +19,8 @@
 // - GET and PUT of activations/users/{id}, activations/workgroups/{id} and status/user-statuses/{id}
 //   are the store's, with the user's or workgroup's id; a status PUT for a user the stand-in was
 //   never given (no session of that user, nothing stored under configuration/users/{userId}) is a 400.
-// - DELETE recordings/{id}/tags with a tag query removes only the tags it names from those stored.
+// - PUT recordings/{id}/tags adds the tags sent to those stored; DELETE recordings/{id}/tags with a
+//   tag query removes only the tags it names from those stored.
 // - GET recordings/{id}/export-uri: an address under the recording, for a recording the store knows.
 // - POST screenrecordings/record/{start|stop}/{userId}: 202 with a new request id.
 // - POST statistics/statistic-parameter-values keeps the parameter values sent and answers each
@@ -185,6 +186,14 @@ namespace IcwsServer
 				HandleStore(context, state, path, body, out status, out reply);
 				if(status == 200)
 					reply[parts[1] == "workgroups" ? "workgroupId" : "userId"] = parts[2];
+				return true;
+			}
+			if(HttpMethods.IsPut(method) && parts.Length == 3 && parts[0] == "recordings" && parts[2] == "tags")
+			{
+				var kept							= (state.Store.GetValueOrDefault(path)?["tags"] as JsonArray ?? new JsonArray()).Select(tag => (string)tag);
+				var added							= (ParseObject(body)?["tags"] as JsonArray ?? new JsonArray()).Select(tag => (string)tag);
+				state.Store[path]					= new JsonObject { ["tags"] = new JsonArray(kept.Union(added).Select(tag => (JsonNode)tag).ToArray()) };
+				status								= 204;
 				return true;
 			}
 			if(HttpMethods.IsDelete(method) && parts.Length == 3 && parts[0] == "recordings" && parts[2] == "tags" && context.Request.Query.ContainsKey("tag") && state.Store.ContainsKey(path))

@@ -46,7 +46,9 @@ namespace PELMEDEX.Tests
 			var tags								= new TagsResource(utility);
 			var attributes							= new AttributesResource(utility);
 
-			tags.AddTags(new TagsResource.AddTagsRequestParameters { RecordingId = "rec1" }, new TagListDataContract { Tags = new List<string> { "coaching", "callback promised", "billing" } }).Wait();
+			int tagged								= 0;
+			tags.AddTags(new TagsResource.AddTagsRequestParameters { RecordingId = "rec1" }, new TagListDataContract { Tags = new List<string> { "coaching", "callback promised" } }).Result.PerformIfResponseIs204(() => tagged++);
+			tags.AddTags(new TagsResource.AddTagsRequestParameters { RecordingId = "rec1" }, new TagListDataContract { Tags = new List<string> { "billing" } }).Result.PerformIfResponseIs204(() => tagged++);
 			bool untagged							= false;
 			tags.DeleteTags(new TagsResource.DeleteTagsRequestParameters { RecordingId = "rec1", Tag = "callback promised" }).Result.PerformIfResponseIs204(() => untagged = true);
 			attributes.Setattributes(new AttributesResource.SetattributesRequestParameters { RecordingId = "rec1" },
@@ -57,6 +59,7 @@ namespace PELMEDEX.Tests
 
 			TagListDataContract tagList				= null;
 			readTags.PerformIfResponseIs200(t => tagList = t);
+			Assert.Equal(2, tagged);
 			Assert.True(untagged);
 			Assert.Equal(new[] { "coaching", "billing" }, tagList.Tags);
 			AttributeMapDataContract map			= null;
