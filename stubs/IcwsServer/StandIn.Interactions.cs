@@ -74,6 +74,7 @@ namespace IcwsServer
 				return false;
 			}
 			string id								= parts.ElementAtOrDefault(idIndex);
+			string sessionId						= context.Request.Path.Value.Split('/')[2];
 			JsonObject request						= ParseObject(body);
 			int status								= 404;
 			JsonNode reply							= Error("error.request.notFound", "There is no interaction " + id + ".");
@@ -83,7 +84,7 @@ namespace IcwsServer
 				if(route == "POST interactions" || route == "POST interactions/conferences")
 				{
 					id								= NewInteraction(state, request);
-					context.Response.Headers["Location"] = "/icws/" + context.Request.Path.Value.Split('/')[2] + "/interactions/" + id;
+					context.Response.Headers["Location"] = "/icws/" + sessionId + "/interactions/" + id;
 					status							= 201;
 					reply							= new JsonObject { [idIndex == 1 ? "interactionId" : "conferenceId"] = id };
 				}
@@ -121,7 +122,7 @@ namespace IcwsServer
 						{
 							["id"]					= post,
 							["parentId"]			= parts[4],
-							["from"]				= new JsonObject { ["name"] = state.Sessions[context.Request.Path.Value.Split('/')[2]].UserId },
+							["from"]				= new JsonObject { ["name"] = state.Sessions[sessionId].UserId },
 							["time"]				= DateTime.UtcNow.ToString("o"),
 							["text"]				= request?["text"]?.DeepClone()
 						};
@@ -151,7 +152,7 @@ namespace IcwsServer
 						{
 							// The file goes below the route's path, under its name.
 							JsonNode file			= request?["fileName"] ?? request?["uploadFileName"];
-							string uri				= "/icws/" + context.Request.Path.Value.Split('/')[2] + "/" + path + "/" + Uri.EscapeDataString(file?.ToString() ?? "");
+							string uri				= "/icws/" + sessionId + "/" + path + "/" + Uri.EscapeDataString(file?.ToString() ?? "");
 							reply					= route.EndsWith("send-file") ? new JsonObject { ["url"] = uri } : new JsonObject { ["interactionId"] = id, ["fileName"] = file?.DeepClone(), ["uploadUri"] = uri };
 						}
 					}

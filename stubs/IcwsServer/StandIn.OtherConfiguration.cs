@@ -57,7 +57,7 @@ namespace IcwsServer
 			}
 			JsonObject update						= ParseObject(body) ?? new JsonObject();
 			var maps								= (configuration[listName] as JsonArray ?? new JsonArray()).OfType<JsonObject>().Select(map => (JsonObject)map.DeepClone()).ToList();
-			var removed								= (update["remove"] as JsonArray ?? new JsonArray()).Select(id => (string)id).ToList();
+			var removed								= Strings(update["remove"]);
 			maps.RemoveAll(map => removed.Contains(MapId(map, key)));
 			foreach(JsonObject change in (update["modify"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
 			{

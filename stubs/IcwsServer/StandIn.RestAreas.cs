@@ -124,7 +124,7 @@ namespace IcwsServer
 			}
 			if(HttpMethods.IsGet(method) && parts.Length == 3 && parts[0] == "agent-quality" && parts[1] == "search" && state.Store.ContainsKey(path))
 			{
-				var questionnaireIds				= (state.Store[path]["filters"]?["questionnaireIds"] as JsonArray ?? new JsonArray()).Select(q => (string)q).ToList();
+				var questionnaireIds				= Strings(state.Store[path]["filters"]?["questionnaireIds"]);
 				var results							= new JsonArray();
 				string searched						= DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss'Z'");
 				foreach(string recordingId in RestRecordings(state))
@@ -190,8 +190,8 @@ namespace IcwsServer
 			}
 			if(HttpMethods.IsPut(method) && parts.Length == 3 && parts[0] == "recordings" && parts[2] == "tags")
 			{
-				var kept							= (state.Store.GetValueOrDefault(path)?["tags"] as JsonArray ?? new JsonArray()).Select(tag => (string)tag);
-				var added							= (ParseObject(body)?["tags"] as JsonArray ?? new JsonArray()).Select(tag => (string)tag);
+				var kept							= Strings(state.Store.GetValueOrDefault(path)?["tags"]);
+				var added							= Strings(ParseObject(body)?["tags"]);
 				state.Store[path]					= new JsonObject { ["tags"] = new JsonArray(kept.Union(added).Select(tag => (JsonNode)tag).ToArray()) };
 				status								= 204;
 				return true;
@@ -355,7 +355,7 @@ namespace IcwsServer
 					continue;
 				if(comparison >= 0 && comparison < numbers.Length)
 					condition["alertConditionComparison"] = numbers[comparison.Value];
-				condition["__type"]					= type.Substring(0, type.Length - "Request".Length);
+				ReadForm(condition);
 			}
 		}
 
