@@ -6,7 +6,11 @@
 //   empty). Some also answer: email/attachments/response-management/insert the id sent as its
 //   content id; chat/send-file/invitation a new invitation id and direct-message/messages a new
 //   message id, each kept as an attribute; chat/send-file and email/attachments/file/upload the
-//   uri the file goes to (the route's path, then the file's name). POST interactions/{id} sets
+//   uri the file goes to (the route's path, then the file's name); consult a new consult, kept at
+//   interactions/{id}/consult/{consultId} with a new interaction made of the target sent;
+//   agent-assistance a new assistance request, kept at interactions/agent-assistance/{assistanceId}
+//   with its text, to which POST on that path adds a message's text (DELETE on either path goes
+//   to the store and removes it). POST interactions/{id} sets
 //   the attributes sent; GET interactions/{id} answers the attributes, only those its select names
 //   if it names any. A call on an id never created is a 404.
 // - POST interactions/conferences makes a conference, an interaction whose attributes name the
@@ -45,6 +49,7 @@ namespace IcwsServer
 			"GET interactions/*",
 			"POST interactions/conferences",
 			"POST interactions/conferences/*/invite-party",
+			"POST interactions/agent-assistance/*",
 			"POST interactions/*/conversation/posts/*/children",
 			"POST interactions/*/conversation/locate-posts",
 			"POST interactions/*/conversation/query-posts",
@@ -59,9 +64,9 @@ namespace IcwsServer
 		{
 			string[] parts							= path.Split('/');
 			string method							= context.Request.Method;
-			// The interaction's id is the second segment, a conference's the third; a post's id
-			// follows conversation/posts.
-			int idIndex								= parts.ElementAtOrDefault(1) == "conferences" ? 2 : 1;
+			// The interaction's id is the second segment, a conference's and an assistance request's
+			// the third; a post's id follows conversation/posts.
+			int idIndex								= parts.ElementAtOrDefault(1) == "conferences" || parts.ElementAtOrDefault(1) == "agent-assistance" ? 2 : 1;
 			string[] pattern						= (string[])parts.Clone();
 			if(pattern.Length > idIndex)
 				pattern[idIndex]					= "*";
@@ -87,6 +92,15 @@ namespace IcwsServer
 					context.Response.Headers["Location"] = "/icws/" + sessionId + "/interactions/" + id;
 					status							= 201;
 					reply							= new JsonObject { [idIndex == 1 ? "interactionId" : "conferenceId"] = id };
+				}
+				else if(route == "POST interactions/agent-assistance/*")
+				{
+					if(state.Store.GetValueOrDefault(path)?["texts"] is JsonArray texts)
+					{
+						texts.Add(request?["text"]?.DeepClone());
+						status						= 204;
+						reply						= null;
+					}
 				}
 				else if(attributes != null)
 				{
@@ -142,6 +156,20 @@ namespace IcwsServer
 						{
 							attributes[name]		= Guid.NewGuid().ToString();
 							reply					= new JsonObject { ["invitationId"] = attributes[name].DeepClone() };
+						}
+						else if(route == "POST interactions/*/consult")
+						{
+							string consult			= (++state.NextId).ToString();
+							state.Store["interactions/" + id + "/consult/" + consult] = new JsonObject { ["consultId"] = consult, ["consultInteractionId"] = NewInteraction(state, request) };
+							status					= 201;
+							reply					= state.Store["interactions/" + id + "/consult/" + consult].DeepClone();
+						}
+						else if(route == "POST interactions/*/agent-assistance")
+						{
+							string assistance		= (++state.NextId).ToString();
+							state.Store["interactions/agent-assistance/" + assistance] = new JsonObject { ["interactionId"] = id, ["texts"] = new JsonArray(request?["text"]?.DeepClone()) };
+							status					= 201;
+							reply					= new JsonObject { ["assistanceId"] = assistance };
 						}
 						else if(route == "POST interactions/*/direct-message/messages")
 						{

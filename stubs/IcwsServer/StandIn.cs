@@ -103,6 +103,7 @@ namespace IcwsServer
 			["POST */interactions/*/send-digits"]									= 200,
 			["POST */interactions/*/send-to-voicemail"]								= 200,
 			["POST */interactions/*/transfer-to-voicemail"]							= 200,
+			["POST */interactions/*/wrap-up-assignments"]							= 201,
 			["POST */interactions/agent-assistance/*"]								= 204,
 			["POST */interactions/conferences/*/invite-party"]						= 202,
 			["POST */interactions/email/resolve-address"]							= 200,

@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using PELMEDEX.ICWS.Common;
 using PELMEDEX.ICWS.Interactions;
+using PELMEDEX.ICWS.Interactions.Assistance;
 using PELMEDEX.ICWS.Interactions.Callback;
 using PELMEDEX.ICWS.Interactions.Email;
 using PELMEDEX.ICWS.Queues;
@@ -102,6 +104,35 @@ namespace PELMEDEX.Tests
 			Assert.Equal(call, parties["interactions.0"]);
 			Assert.Equal(callback, parties["interactions.1"]);
 			Assert.Equal("5559999", Attributes(utility, parties["interactions.2"])["target"]);
+		}
+
+		[Fact]
+		public void CallIsWrappedUpConsultedAndAssistedUntilCancelledOrCompleted()
+		{
+			WebServiceUtility utility				= _Server.LogIn();
+			string id								= Create(utility, new CreateCallParametersDataContract { Target = "5551234" });
+			var consults							= new ConsultResource(utility);
+			var assistance							= new AgentAssistanceResource(utility);
+			var done								= new List<string>();
+
+			new WrapUpAssignmentsResource(utility).AddWrapupAssignment(new WrapUpAssignmentsResource.AddWrapupAssignmentRequestParameters { InteractionId = id }, new WrapupAssignmentDataContract { Code = "Sale", SegmentId = 1, Time = DateTime.UtcNow, User = "agent1", SourceInteractionId = id }).Result.PerformIfResponseIs201(() => done.Add("wrap-up"));
+			ConsultTransferResultDataContract consult = null;
+			consults.Consult(new ConsultResource.ConsultRequestParameters { InteractionId = id }, new CreateConsultParametersDataContract { Target = "1002" }).Result.PerformIfResponseIs201(c => consult = c);
+			var cancel								= new ConsultResource.ConsultCancelRequestParameters { InteractionId = id, ConsultId = consult.ConsultId };
+			consults.ConsultCancel(cancel).Result.PerformIfResponseIs204(() => done.Add("cancel"));
+			consults.ConsultCancel(cancel).Result.PerformIfResponseIs404(e => done.Add("cancelled already"));
+			string assistanceId						= null;
+			assistance.RequestAssistance(new AgentAssistanceResource.RequestAssistanceRequestParameters { InteractionId = id }, new AssistanceRequestParametersDataContract { Text = "Help" }).Result.PerformIfResponseIs201(a => assistanceId = a.AssistanceId);
+			var request								= new AgentAssistanceResource.SendAgentAssistanceRequestMessageRequestParameters { AssistanceId = assistanceId };
+			assistance.SendAgentAssistanceRequestMessage(request, new AssistanceRequestParametersDataContract { Text = "Still there?" }).Result.PerformIfResponseIs204(() => done.Add("message"));
+			var complete							= new AgentAssistanceResource.CompleteAssistanceRequestRequestParameters { AssistanceId = assistanceId };
+			assistance.CompleteAssistanceRequest(complete).Result.PerformIfResponseIs204(() => done.Add("complete"));
+			assistance.CompleteAssistanceRequest(complete).Result.PerformOnFailureResponse(code => done.Add("completed already " + (int)code));
+			assistance.SendAgentAssistanceRequestMessage(request, new AssistanceRequestParametersDataContract { Text = "Late" }).Result.PerformOnFailureResponse(code => done.Add("message too late " + (int)code));
+
+			Assert.Equal(new[] { "wrap-up", "cancel", "cancelled already", "message", "complete", "completed already 404", "message too late 404" }, done);
+			Assert.NotEqual(id, consult.ConsultInteractionId);
+			Assert.Equal("1002", Attributes(utility, consult.ConsultInteractionId)["target"]);
 		}
 
 		[Fact]
