@@ -160,9 +160,9 @@ namespace IcwsServer
 						else if(route == "POST interactions/*/consult")
 						{
 							string consult			= (++state.NextId).ToString();
-							state.Store["interactions/" + id + "/consult/" + consult] = new JsonObject { ["consultId"] = consult, ["consultInteractionId"] = NewInteraction(state, request) };
+							reply					= new JsonObject { ["consultId"] = consult, ["consultInteractionId"] = NewInteraction(state, request) };
+							state.Store["interactions/" + id + "/consult/" + consult] = (JsonObject)reply.DeepClone();
 							status					= 201;
-							reply					= state.Store["interactions/" + id + "/consult/" + consult].DeepClone();
 						}
 						else if(route == "POST interactions/*/agent-assistance")
 						{
