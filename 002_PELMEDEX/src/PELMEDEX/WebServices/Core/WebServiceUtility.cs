@@ -298,7 +298,7 @@ namespace PELMEDEX.WebServices.Core
 			{
 				if(taskData != null && taskData.CompletionSource != null)
 				{
-					taskData.CompletionSource.SetException(exception);
+					taskData.CompletionSource.TrySetException(exception);
 				}
 			}
 			finally
@@ -337,17 +337,17 @@ namespace PELMEDEX.WebServices.Core
 				HttpWebResponse httpWebResponse		= webException.Response as HttpWebResponse;
 				if(httpWebResponse == null)
 				{
-					taskData.CompletionSource.SetException(webException);
+					taskData.CompletionSource.TrySetException(webException);
 					return;
 				}
 
-				taskData.CompletionSource.SetResult(new WebServiceResponse(httpWebResponse));
+				taskData.CompletionSource.TrySetResult(new WebServiceResponse(httpWebResponse));
 			}
 			catch(Exception exception)
 			{
 				if(taskData != null && taskData.CompletionSource != null)
 				{
-					taskData.CompletionSource.SetException(exception);
+					taskData.CompletionSource.TrySetException(exception);
 				}
 			}
 		}
