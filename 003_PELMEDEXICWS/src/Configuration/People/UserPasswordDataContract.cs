@@ -165,8 +165,8 @@ namespace PELMEDEX.ICWS.Configuration.People {
         /// Returns a human readable string representation of UserPasswordDataContract.
         /// </summary>
         public override string ToString() {
-            // The password text itself goes into this string whenever it has been set.
-            return String.Format("[UserPasswordDataContract: Password='{0}', Force='{1}']", _PasswordHasValue ? Convert.ToString(_Password) : "<not set>", _ForceHasValue ? Convert.ToString(_Force) : "<not set>");
+            // Only whether the password has been set goes into this string, never its text.
+            return String.Format("[UserPasswordDataContract: Password='{0}', Force='{1}']", _PasswordHasValue ? "<set>" : "<not set>", _ForceHasValue ? Convert.ToString(_Force) : "<not set>");
         }
 
         #endregion
