@@ -480,15 +480,14 @@ namespace PELMEDEX.ICWS.Configuration.System
 				_DescriptionHasValue,
 				JsonBuilderOptions.DisableValidation,
 				JsonBuilder.SerializeString);
-			// FileLastModifiedDate is written with SerializeDate while CreatedDate and
-			// LastModifiedDate use SerializeDateTime; changing one serializer changes the wire
-			// form of that member only.
+			// FileLastModifiedDate, CreatedDate and LastModifiedDate all use SerializeDateTime;
+			// changing one serializer changes the wire form of that member only.
 			builder.AddMember(
 				_FileLastModifiedDatePropertyName,
 				_FileLastModifiedDate,
 				_FileLastModifiedDateHasValue,
 				JsonBuilderOptions.DisableValidation,
-				JsonBuilder.SerializeDate);
+				JsonBuilder.SerializeDateTime);
 			builder.AddMember(
 				_HorizontalResolutionPropertyName,
 				_HorizontalResolution,
