@@ -37,12 +37,12 @@ namespace PELMEDEX.ICWS.Ipa
             // The JSON constructor assigns through the public setters, so every key it reads also
             // sets the matching has-value flag. The last argument is the type name passed along
             // with each key read from the JSON.
-            json.SetValue(_MinItemsPropertyName, (v) => MinItems = v, JsonConverters.ToNullableInt32, JsonBuilderOptions.Required, "UserQueueDataValidationRulesDataContract");
-            json.SetValue(_MaxItemsPropertyName, (v) => MaxItems = v, JsonConverters.ToNullableInt32, JsonBuilderOptions.Required, "UserQueueDataValidationRulesDataContract");
+            json.SetValue(_MinItemsPropertyName, (v) => MinItems = v, JsonConverters.ToNullableInt32, JsonBuilderOptions.Optional, "UserQueueDataValidationRulesDataContract");
+            json.SetValue(_MaxItemsPropertyName, (v) => MaxItems = v, JsonConverters.ToNullableInt32, JsonBuilderOptions.Optional, "UserQueueDataValidationRulesDataContract");
             // Each list element is built through UserQueueValueDataContract.ConvertFromJson, so an
             // element whose type name has a registered subtype factory comes back as that subtype.
-            json.SetValue(_LimitToListPropertyName, (v) => LimitToList = v, (o0) => JsonConverters.ToList<UserQueueValueDataContract>(o0, (o1) => JsonConverters.ToObject<UserQueueValueDataContract>(o1, UserQueueValueDataContract.ConvertFromJson)), JsonBuilderOptions.Required, "UserQueueDataValidationRulesDataContract");
-            json.SetValue(_AllowNotSetPropertyName, (v) => AllowNotSet = v, JsonConverters.ToNullableBoolean, JsonBuilderOptions.Required, "UserQueueDataValidationRulesDataContract");
+            json.SetValue(_LimitToListPropertyName, (v) => LimitToList = v, (o0) => JsonConverters.ToList<UserQueueValueDataContract>(o0, (o1) => JsonConverters.ToObject<UserQueueValueDataContract>(o1, UserQueueValueDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, "UserQueueDataValidationRulesDataContract");
+            json.SetValue(_AllowNotSetPropertyName, (v) => AllowNotSet = v, JsonConverters.ToNullableBoolean, JsonBuilderOptions.Optional, "UserQueueDataValidationRulesDataContract");
         }
 
         
@@ -199,12 +199,12 @@ namespace PELMEDEX.ICWS.Ipa
             // The base members are added first, so the inherited fields come ahead of this type's
             // four rules.
             base.AddMembers(builder);
-            builder.AddMember<Nullable<int>>(_MinItemsPropertyName, _MinItems, _MinItemsHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeInt);
-            builder.AddMember<Nullable<int>>(_MaxItemsPropertyName, _MaxItems, _MaxItemsHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeInt);
+            builder.AddMember<Nullable<int>>(_MinItemsPropertyName, _MinItems, _MinItemsHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeInt);
+            builder.AddMember<Nullable<int>>(_MaxItemsPropertyName, _MaxItems, _MaxItemsHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeInt);
             // Each list element goes through SerializeDataContract, so a registered subtype writes
             // its own members.
-            builder.AddMember<List<UserQueueValueDataContract>>(_LimitToListPropertyName, _LimitToList, _LimitToListHasValue, JsonBuilderOptions.Required, (list0) => JsonBuilder.SerializeList<UserQueueValueDataContract>(list0, JsonBuilder.SerializeDataContract));
-            builder.AddMember<Nullable<bool>>(_AllowNotSetPropertyName, _AllowNotSet, _AllowNotSetHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeBoolean);
+            builder.AddMember<List<UserQueueValueDataContract>>(_LimitToListPropertyName, _LimitToList, _LimitToListHasValue, JsonBuilderOptions.Optional, (list0) => JsonBuilder.SerializeList<UserQueueValueDataContract>(list0, JsonBuilder.SerializeDataContract));
+            builder.AddMember<Nullable<bool>>(_AllowNotSetPropertyName, _AllowNotSet, _AllowNotSetHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeBoolean);
         }
         
         
