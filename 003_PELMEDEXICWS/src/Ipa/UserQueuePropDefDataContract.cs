@@ -33,11 +33,11 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // initialValues is read before rules. Each item is built through
             // UserQueueValueDataContract.ConvertFromJson, so subtype factories apply to the items.
-            json.SetValue(_InitialValuesPropertyName, (v) => InitialValues = v, (o0) => JsonConverters.ToList<UserQueueValueDataContract>(o0, (o1) => JsonConverters.ToObject<UserQueueValueDataContract>(o1, UserQueueValueDataContract.ConvertFromJson)), JsonBuilderOptions.Required, "UserQueuePropDefDataContract");
+            json.SetValue(_InitialValuesPropertyName, (v) => InitialValues = v, (o0) => JsonConverters.ToList<UserQueueValueDataContract>(o0, (o1) => JsonConverters.ToObject<UserQueueValueDataContract>(o1, UserQueueValueDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, "UserQueuePropDefDataContract");
             // The rules object goes through
             // UserQueueDataValidationRulesDataContract.ConvertFromJson, so a subtype registered
             // there is chosen by its type name.
-            json.SetValue(_RulesPropertyName, (v) => Rules = v, (o0) => JsonConverters.ToObject<UserQueueDataValidationRulesDataContract>(o0, UserQueueDataValidationRulesDataContract.ConvertFromJson), JsonBuilderOptions.Required, "UserQueuePropDefDataContract");
+            json.SetValue(_RulesPropertyName, (v) => Rules = v, (o0) => JsonConverters.ToObject<UserQueueDataValidationRulesDataContract>(o0, UserQueueDataValidationRulesDataContract.ConvertFromJson), JsonBuilderOptions.Optional, "UserQueuePropDefDataContract");
         }
 
         
@@ -118,8 +118,8 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // The inherited members are written before initialValues and rules.
             base.AddMembers(builder);
-            builder.AddMember<List<UserQueueValueDataContract>>(_InitialValuesPropertyName, _InitialValues, _InitialValuesHasValue, JsonBuilderOptions.Required, (list0) => JsonBuilder.SerializeList<UserQueueValueDataContract>(list0, JsonBuilder.SerializeDataContract));
-            builder.AddMember<UserQueueDataValidationRulesDataContract>(_RulesPropertyName, _Rules, _RulesHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeDataContract);
+            builder.AddMember<List<UserQueueValueDataContract>>(_InitialValuesPropertyName, _InitialValues, _InitialValuesHasValue, JsonBuilderOptions.Optional, (list0) => JsonBuilder.SerializeList<UserQueueValueDataContract>(list0, JsonBuilder.SerializeDataContract));
+            builder.AddMember<UserQueueDataValidationRulesDataContract>(_RulesPropertyName, _Rules, _RulesHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeDataContract);
         }
         
         
