@@ -109,7 +109,7 @@ namespace PELMEDEX.ICWS.Journeymap
         }
 
         /// <summary>
-        /// Prints every field that has been set, including WebPassword, and "&lt;not set&gt;" for
+        /// Prints every field that has been set, with WebPassword masked, and "&lt;not set&gt;" for
         /// the rest.
         /// </summary>
         public override string ToString()
@@ -117,7 +117,7 @@ namespace PELMEDEX.ICWS.Journeymap
             return "[WebDetailsDataContract: "
                  + "IndividualUrl='" + (_IndividualUrlHasValue ? Convert.ToString(_IndividualUrl) : "<not set>") + "', "
                  + "WebLogin='" + (_WebLoginHasValue ? Convert.ToString(_WebLogin) : "<not set>") + "', "
-                 + "WebPassword='" + (_WebPasswordHasValue ? Convert.ToString(_WebPassword) : "<not set>") + "'"
+                 + "WebPassword='" + (_WebPasswordHasValue ? "********" : "<not set>") + "'"
                  + "]";
         }
         private static readonly Dictionary<string, Func<IDictionary<string, object>, WebDetailsDataContract>> _SubtypeFactories = new Dictionary<string, Func<IDictionary<string, object>, WebDetailsDataContract>>();
