@@ -32,7 +32,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // Each item is converted with UserQueueDataInstCollItemDataContract.ConvertFromJson,
             // so a registered item subtype is honoured for each element.
-            json.SetValue(_ItemsPropertyName, (v) => Items = v, (o0) => JsonConverters.ToList<UserQueueDataInstCollItemDataContract>(o0, (o1) => JsonConverters.ToObject<UserQueueDataInstCollItemDataContract>(o1, UserQueueDataInstCollItemDataContract.ConvertFromJson)), JsonBuilderOptions.Required, "UserQueuePropValCollDataContract");
+            json.SetValue(_ItemsPropertyName, (v) => Items = v, (o0) => JsonConverters.ToList<UserQueueDataInstCollItemDataContract>(o0, (o1) => JsonConverters.ToObject<UserQueueDataInstCollItemDataContract>(o1, UserQueueDataInstCollItemDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, "UserQueuePropValCollDataContract");
         }
 
         
@@ -77,7 +77,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // Base members are written first.
             base.AddMembers(builder);
-            builder.AddMember<List<UserQueueDataInstCollItemDataContract>>(_ItemsPropertyName, _Items, _ItemsHasValue, JsonBuilderOptions.Required, (list0) => JsonBuilder.SerializeList<UserQueueDataInstCollItemDataContract>(list0, JsonBuilder.SerializeDataContract));
+            builder.AddMember<List<UserQueueDataInstCollItemDataContract>>(_ItemsPropertyName, _Items, _ItemsHasValue, JsonBuilderOptions.Optional, (list0) => JsonBuilder.SerializeList<UserQueueDataInstCollItemDataContract>(list0, JsonBuilder.SerializeDataContract));
         }
         
         

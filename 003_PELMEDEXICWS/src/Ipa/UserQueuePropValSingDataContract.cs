@@ -32,7 +32,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // The value goes through UserQueueValueDataContract.ConvertFromJson, so a registered
             // value subtype is produced when the type name matches.
-            json.SetValue(_ValPropertyName, (v) => Val = v, (o0) => JsonConverters.ToObject<UserQueueValueDataContract>(o0, UserQueueValueDataContract.ConvertFromJson), JsonBuilderOptions.Required, "UserQueuePropValSingDataContract");
+            json.SetValue(_ValPropertyName, (v) => Val = v, (o0) => JsonConverters.ToObject<UserQueueValueDataContract>(o0, UserQueueValueDataContract.ConvertFromJson), JsonBuilderOptions.Optional, "UserQueuePropValSingDataContract");
         }
 
         
@@ -76,7 +76,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // The inherited members come before val.
             base.AddMembers(builder);
-            builder.AddMember<UserQueueValueDataContract>(_ValPropertyName, _Val, _ValHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeDataContract);
+            builder.AddMember<UserQueueValueDataContract>(_ValPropertyName, _Val, _ValHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeDataContract);
         }
         
         
