@@ -383,8 +383,8 @@ namespace PELMEDEX.ICWS.Connection
         /// <returns>String representation of the StationInformationDataContract object</returns>
         public override string ToString()
         {
-            // The password appears here in plain text whenever it has been set, so logging this
-            // string exposes it.
+            // The password is masked whenever it has been set, so logging this string does not
+            // expose it.
             return string.Format("[StationInformationDataContract: " +
                 "CanBeDialed='{0}', " +
                 "Extension='{1}', " +
@@ -403,7 +403,7 @@ namespace PELMEDEX.ICWS.Connection
                 _IdHasValue ? Convert.ToString(_Id) : "<not set>",
                 _RingAlwaysHasValue ? Convert.ToString(_RingAlways) : "<not set>",
                 _SipAddressHasValue ? Convert.ToString(_SipAddress) : "<not set>",
-                _SipPasswordHasValue ? Convert.ToString(_SipPassword) : "<not set>",
+                _SipPasswordHasValue ? "********" : "<not set>",
                 _SipUserHasValue ? Convert.ToString(_SipUser) : "<not set>",
                 _RemoteNumberHasValue ? Convert.ToString(_RemoteNumber) : "<not set>",
                 _ManagedIPPhoneHasValue ? Convert.ToString(_ManagedIPPhone) : "<not set>",

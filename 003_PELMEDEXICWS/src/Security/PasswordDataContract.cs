@@ -174,8 +174,8 @@ namespace PELMEDEX.ICWS.Security
 		// ReSharper disable FormatStringProblem
 		public override string ToString()
 		{
-			// The output includes both password values in plain text when they are set.
-			return string.Format("[PasswordDataContract: OldPassword='{0}', NewPassword='{1}']", _OldPasswordHasValue ? Convert.ToString(_OldPassword) : "<not set>", _NewPasswordHasValue ? Convert.ToString(_NewPassword) : "<not set>");
+			// Both passwords are masked when they are set, so their text never goes into the output.
+			return string.Format("[PasswordDataContract: OldPassword='{0}', NewPassword='{1}']", _OldPasswordHasValue ? "********" : "<not set>", _NewPasswordHasValue ? "********" : "<not set>");
 		}
 		// ReSharper restore FormatStringProblem
 	}
