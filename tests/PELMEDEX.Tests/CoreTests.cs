@@ -1,16 +1,22 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
+using PELMEDEX.ICWS.Configuration.People;
+using PELMEDEX.ICWS.Configuration.System;
 using PELMEDEX.ICWS.Connection;
+using PELMEDEX.ICWS.Journeymap;
+using PELMEDEX.ICWS.Security;
 using PELMEDEX.WebServices.Core;
 using Xunit;
 
 namespace PELMEDEX.Tests
 {
 	/// <summary>
-	/// The core's rules: set and unset members, bad JSON, and the headers a call sends.
+	/// The core's rules: set and unset members, passwords kept out of printed contracts, bad JSON,
+	/// and the headers a call sends.
 	/// </summary>
 	public class CoreTests
 	{
@@ -34,6 +40,21 @@ namespace PELMEDEX.Tests
 		{
 			Assert.Throws<ArgumentException>(() => ConnectionSettingsDataContract.CreateFromJson("{\"reason\":\"x\"}"));
 			Assert.Throws<ArgumentException>(() => new ConnectionSettingsDataContract { Reason = "x" }.SerializeToJson());
+		}
+
+		[Fact]
+		public void PasswordSetOnAContractNeverShowsWhenItIsPrinted()
+		{
+			var printed								= new object[]
+			{
+				new UserPasswordDataContract { Password = "s3cret" },
+				new PasswordDataContract { OldPassword = "s3cret", NewPassword = "s3cret" },
+				new WebDetailsDataContract { WebPassword = "s3cret" },
+				new StationInformationDataContract { SipPassword = "s3cret" },
+				new IcDataSourceDataContract { Password = "s3cret" }
+			}.Select(contract => contract.ToString());
+
+			Assert.All(printed, text => Assert.DoesNotContain("s3cret", text));
 		}
 
 		[Theory]

@@ -17,9 +17,10 @@ using ExtractorViews = PELMEDEX.ICWS.DataExtractor.ViewsDataContract;
 namespace PELMEDEX.Tests
 {
 	/// <summary>
-	/// Process automation (launch, query, a work item's current page and page command), the data
-	/// dictionary (what the server was given, listed and filtered, by part or whole) and the data
-	/// extractor (a job made, read and deleted; the jobs listed).
+	/// Process automation (launch, query, a work item's current page and page command, a user-queue
+	/// property without its optional members), the data dictionary (what the server was given,
+	/// listed and filtered, by part or whole) and the data extractor (a job made, read and deleted;
+	/// the jobs listed).
 	/// </summary>
 	public class IpaDataTests : IClassFixture<StandInFixture>
 	{
@@ -173,5 +174,20 @@ namespace PELMEDEX.Tests
 			Assert.Equal("morning", older.JobList[0].JobConfig.Name);
 		}
 
+		[Fact]
+		public void UserQueuePropertyIsReadAndWrittenWithoutItsOptionalMembers()
+		{
+			var definition							= (UserQueuePropDefDataContract)BasePropDefDataContract.CreateFromJson("{\"__type\":\"urn:pelmedex.com:ipa:userQueuePropDef\",\"defId\":\"queue\",\"rules\":{\"minItems\":1}}");
+			var single								= (UserQueuePropValSingDataContract)BasePropValDataContract.CreateFromJson("{\"__type\":\"urn:pelmedex.com:ipa:userQueuePropValSing\",\"defId\":\"queue\",\"name\":\"owner\"}");
+			var collection							= (UserQueuePropValCollDataContract)BasePropValDataContract.CreateFromJson("{\"__type\":\"urn:pelmedex.com:ipa:userQueuePropValColl\",\"defId\":\"queue\",\"name\":\"owners\"}");
+
+			Assert.False(definition.InitialValuesHasValue);
+			Assert.Equal(1, definition.Rules.MinItems);
+			Assert.False(definition.Rules.MaxItemsHasValue);
+			Assert.False(single.ValHasValue);
+			Assert.False(collection.ItemsHasValue);
+			Assert.DoesNotContain("initialValues", definition.SerializeToJson());
+			Assert.DoesNotContain("maxItems", definition.SerializeToJson());
+		}
 	}
 }
