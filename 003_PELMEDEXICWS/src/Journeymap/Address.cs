@@ -249,7 +249,7 @@ namespace PELMEDEX.ICWS.Journeymap {
 		public static BaseAddressDataContract CreateFromJson(string json) {
 			// The cast assumes the JSON text is an object. A top-level array or scalar fails here
 			// with an InvalidCastException.
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>
@@ -335,7 +335,7 @@ namespace PELMEDEX.ICWS.Journeymap {
 		/// <param name="json">String containing the JSON data.</param>
 		/// <returns>Constructed Address object.</returns>
 		public new static AddressDataContract CreateFromJson(string json) {
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

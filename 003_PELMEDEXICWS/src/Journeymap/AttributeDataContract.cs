@@ -140,7 +140,7 @@ namespace PELMEDEX.ICWS.Journeymap {
 		public static AttributeDataContract CreateFromJson(string json) {
 			// The cast assumes the JSON text is an object. A top-level array or scalar fails here
 			// with an InvalidCastException.
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

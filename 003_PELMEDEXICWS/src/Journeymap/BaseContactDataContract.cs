@@ -172,7 +172,7 @@ namespace PELMEDEX.ICWS.Journeymap {
         public static BaseContactDataContract CreateFromJson(string json)
 		{
 			return ConvertFromJson(
-				(IDictionary<string, object>)JsonParser.ParseObject(json));
+				JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -118,7 +118,7 @@ namespace PELMEDEX.ICWS.Journeymap {
         public static BaseParticipantDataContract CreateFromJson(string json)
 		{
 			return ConvertFromJson(
-				(IDictionary<string, object>)JsonParser.ParseObject(json));
+				JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

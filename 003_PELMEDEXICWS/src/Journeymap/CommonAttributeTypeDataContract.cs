@@ -28,7 +28,7 @@ namespace PELMEDEX.ICWS.Journeymap {
         public static CommonAttributeTypeDataContract CreateFromJson(string json)
 		{
 			return ConvertFromJson(
-				(IDictionary<string, object>)JsonParser.ParseObject(json));
+				JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -115,7 +115,7 @@ namespace PELMEDEX.ICWS.Journeymap {
         public static ConfigAttributeTypeBaseDataContract CreateFromJson(string json)
 		{
 			return ConvertFromJson(
-				(IDictionary<string, object>)JsonParser.ParseObject(json));
+				JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

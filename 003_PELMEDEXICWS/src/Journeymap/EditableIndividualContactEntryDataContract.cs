@@ -192,7 +192,7 @@ namespace PELMEDEX.ICWS.Journeymap
 		/// </summary>
 		public static EditableIndividualContactEntryDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		/// <summary>
 		/// A type name found in the registry routes construction to that subtype's factory; a

@@ -68,7 +68,7 @@ namespace PELMEDEX.ICWS.Journeymap
 		}
 		public static EditableLocContactDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		public static EditableLocContactDataContract ConvertFromJson(IDictionary<string, object> json)
 		{

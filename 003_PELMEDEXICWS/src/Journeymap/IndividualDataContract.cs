@@ -723,7 +723,7 @@ namespace PELMEDEX.ICWS.Journeymap
         /// </summary>
         public static IndividualDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

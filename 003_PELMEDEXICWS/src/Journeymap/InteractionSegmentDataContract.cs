@@ -453,7 +453,7 @@ namespace PELMEDEX.ICWS.Journeymap
 			// The cast assumes the JSON text has an object at its top level. Text whose root is an
 			// array or a scalar makes the cast throw InvalidCastException before any member is
 			// read.
-			return InteractionSegmentDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return InteractionSegmentDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

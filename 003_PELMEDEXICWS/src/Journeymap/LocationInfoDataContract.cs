@@ -464,7 +464,7 @@ namespace PELMEDEX.ICWS.Journeymap
         {
             // The parsed result is cast to a dictionary. If the JSON text is not an object, the
             // cast throws InvalidCastException instead of returning null.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -180,7 +180,7 @@ namespace PELMEDEX.ICWS.Journeymap
         {
             // The cast throws InvalidCastException when the parsed JSON is not an object, such as
             // an array or a scalar.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -94,7 +94,7 @@ namespace PELMEDEX.ICWS.Journeymap
         
         public static new OrganizationContactDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         
         /// <summary>

@@ -314,7 +314,7 @@ namespace PELMEDEX.ICWS.Journeymap
         
         public static OrganizationDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         
         /// <summary>

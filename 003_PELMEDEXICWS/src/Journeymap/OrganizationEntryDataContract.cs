@@ -126,7 +126,7 @@ namespace PELMEDEX.ICWS.Journeymap
         
         public static OrganizationEntryDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         
         /// <summary>

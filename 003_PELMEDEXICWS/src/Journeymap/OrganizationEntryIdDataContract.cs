@@ -65,7 +65,7 @@ namespace PELMEDEX.ICWS.Journeymap
 
         public static OrganizationEntryIdDataContract CreateFromJson (string json)
         {
-            return ConvertFromJson ((IDictionary<String, Object>)JsonParser.ParseObject (json));
+            return ConvertFromJson (JsonParser.ParseObject (json));
         }
 
         /// <summary>

@@ -203,7 +203,7 @@ namespace PELMEDEX.ICWS.Journeymap
 
         public static OrganizationEntryInfoDataContract CreateFromJson (string json)
         {
-            return ConvertFromJson ((IDictionary<String, Object>)JsonParser.ParseObject (json));
+            return ConvertFromJson (JsonParser.ParseObject (json));
         }
 
         /// <summary>

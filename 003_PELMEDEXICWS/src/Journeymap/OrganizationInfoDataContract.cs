@@ -150,7 +150,7 @@ namespace PELMEDEX.ICWS.Journeymap
 
         public static OrganizationInfoDataContract CreateFromJson (string json)
         {
-            return ConvertFromJson ((IDictionary<String, Object>)JsonParser.ParseObject (json));
+            return ConvertFromJson (JsonParser.ParseObject (json));
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace PELMEDEX.ICWS.Journeymap
 
         public static OrganizationInfoListDataContract CreateFromJson (string json)
         {
-            return ConvertFromJson ((IDictionary<String, Object>)JsonParser.ParseObject (json));
+            return ConvertFromJson (JsonParser.ParseObject (json));
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace PELMEDEX.ICWS.Journeymap
 
         public static ParticipantDataContract CreateFromJson (string json)
         {
-            return ConvertFromJson ((IDictionary<String, Object>)JsonParser.ParseObject (json));
+            return ConvertFromJson (JsonParser.ParseObject (json));
         }
 
         public static ParticipantDataContract ConvertFromJson (IDictionary<string, object> json) 

@@ -760,7 +760,7 @@ namespace PELMEDEX.ICWS.Journeymap
             // The parse result is cast to a dictionary, so the text must describe a JSON object at
             // the top level. Parsing is then handed to ConvertFromJson, so registered subtypes
             // apply here as well.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         #endregion
 

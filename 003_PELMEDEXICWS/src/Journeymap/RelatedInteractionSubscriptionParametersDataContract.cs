@@ -268,7 +268,7 @@ namespace PELMEDEX.ICWS.Journeymap {
 		/// object fails at this cast with an InvalidCastException.
 		/// </summary>
 		public static global::PELMEDEX.ICWS.Journeymap.RelatedInteractionSubscriptionParametersDataContract CreateFromJson(string json) {
-			return PELMEDEX.ICWS.Journeymap.RelatedInteractionSubscriptionParametersDataContract.ConvertFromJson(((global::System.Collections.Generic.IDictionary<string, object>)(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json))));
+			return PELMEDEX.ICWS.Journeymap.RelatedInteractionSubscriptionParametersDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>

@@ -170,7 +170,7 @@ namespace PELMEDEX.ICWS.Journeymap {
 		/// not an object.
 		/// </summary>
 		public static global::PELMEDEX.ICWS.Journeymap.RelatedInteractionsInfoDataContract CreateFromJson(string json) {
-			return PELMEDEX.ICWS.Journeymap.RelatedInteractionsInfoDataContract.ConvertFromJson(((global::System.Collections.Generic.IDictionary<string, object>)(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json))));
+			return PELMEDEX.ICWS.Journeymap.RelatedInteractionsInfoDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		
 		public static global::PELMEDEX.ICWS.Journeymap.RelatedInteractionsInfoDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json) {

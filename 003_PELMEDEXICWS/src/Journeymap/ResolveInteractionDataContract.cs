@@ -451,7 +451,7 @@ namespace PELMEDEX.ICWS.Journeymap {
 		/// is read. Subtype dispatch then follows ConvertFromJson.
 		/// </summary>
 		public static ResolveInteractionDataContract CreateFromJson(string json) {
-			return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>
