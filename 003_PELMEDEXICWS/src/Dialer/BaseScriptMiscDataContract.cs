@@ -180,7 +180,7 @@ namespace PELMEDEX.ICWS.Dialer
         {
             // The parse result is cast to a dictionary. If the text parses to something other than
             // an object, the cast throws InvalidCastException.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

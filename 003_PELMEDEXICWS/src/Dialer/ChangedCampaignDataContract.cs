@@ -49,7 +49,7 @@ namespace PELMEDEX.ICWS.Dialer
 
 		public static ChangedCampaignDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static ChangedCampaignDataContract ConvertFromJson(IDictionary<string, object> json)

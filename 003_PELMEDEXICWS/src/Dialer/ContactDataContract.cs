@@ -45,7 +45,7 @@ namespace PELMEDEX.ICWS.Dialer
 
 		public static ContactDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static ContactDataContract ConvertFromJson(IDictionary<string, object> json)

@@ -47,7 +47,7 @@ namespace PELMEDEX.ICWS.Dialer
 
 		public static DataPopDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static DataPopDataContract ConvertFromJson(IDictionary<string, object> json)

@@ -47,7 +47,7 @@ namespace PELMEDEX.ICWS.Dialer
 
 		public static DataPopMessageDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static DataPopMessageDataContract ConvertFromJson(IDictionary<string, object> json)

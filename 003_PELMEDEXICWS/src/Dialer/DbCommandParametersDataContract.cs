@@ -121,7 +121,7 @@ namespace PELMEDEX.ICWS.Dialer
 
 		public static DbCommandParametersDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static DbCommandParametersDataContract ConvertFromJson(IDictionary<string, object> json)

@@ -105,7 +105,7 @@ public class DbCommandQueryParametersDataContract: PELMEDEX.WebServices.Core.Dat
 	}
 	public static DbCommandQueryParametersDataContract CreateFromJson(string json)
 	{
-		return DbCommandQueryParametersDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+		return DbCommandQueryParametersDataContract.ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 	}
 	/// <summary>
 	/// A type name found in the object picks a registered factory; an unknown or missing name falls

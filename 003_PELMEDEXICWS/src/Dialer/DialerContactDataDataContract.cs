@@ -85,7 +85,7 @@ public class DialerContactDataDataContract: PELMEDEX.WebServices.Core.DataContra
 	}
 	public static DialerContactDataDataContract CreateFromJson(string json)
 	{
-		return DialerContactDataDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+		return DialerContactDataDataContract.ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 	}
 	/// <summary>
 	/// A registered factory is used when the type name matches; otherwise a plain contact record is

@@ -84,7 +84,7 @@ public class DispositionDataContract: PELMEDEX.WebServices.Core.DataContractBase
 	}
 	public static DispositionDataContract CreateFromJson(string json)
 	{
-		return DispositionDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+		return DispositionDataContract.ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 	}
 	/// <summary>
 	/// An unknown or missing type name builds a plain disposition, not an error.

@@ -90,7 +90,7 @@ namespace PELMEDEX.ICWS.Dialer
         /// <returns>A new instance of the <see cref="RequestContactDataResponseDataContract"/> class.</returns>
         public static RequestContactDataResponseDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -81,7 +81,7 @@ namespace PELMEDEX.ICWS.Dialer
         /// <returns>A new instance of the <see cref="ResetCampaignParametersDataContract"/> class.</returns>
         public static ResetCampaignParametersDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

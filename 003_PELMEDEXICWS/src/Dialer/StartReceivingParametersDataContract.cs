@@ -81,7 +81,7 @@ namespace PELMEDEX.ICWS.Dialer
         /// <returns>A new instance of the <see cref="StartReceivingParametersDataContract"/> class.</returns>
         public static StartReceivingParametersDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -142,7 +142,7 @@ namespace PELMEDEX.ICWS.Dialer
         /// <returns>A new instance of the <see cref="TransferToAttendantProfileParametersDataContract"/> class.</returns>
         public static TransferToAttendantProfileParametersDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

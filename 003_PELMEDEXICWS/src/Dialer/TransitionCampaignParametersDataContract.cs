@@ -110,7 +110,7 @@ namespace PELMEDEX.ICWS.Dialer
         /// <returns>A new instance of the <see cref="TransitionCampaignParametersDataContract"/> class.</returns>
         public static TransitionCampaignParametersDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>
