@@ -92,7 +92,7 @@ namespace PELMEDEX.ICWS.SocialMedia
         /// <returns>A new <see cref="PageDataContract" /> instance.</returns>
         public static PageDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -95,7 +95,7 @@ namespace PELMEDEX.ICWS.SocialMedia
         /// <returns>A new <see cref="SelrebexHubConfigurationRequestDataContract" /> instance.</returns>
         public static SelrebexHubConfigurationRequestDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

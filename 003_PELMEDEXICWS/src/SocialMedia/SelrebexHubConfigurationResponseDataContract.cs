@@ -93,7 +93,7 @@ namespace PELMEDEX.ICWS.SocialMedia
         /// <returns>A new <see cref="SelrebexHubConfigurationResponseDataContract" /> instance.</returns>
         public static SelrebexHubConfigurationResponseDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

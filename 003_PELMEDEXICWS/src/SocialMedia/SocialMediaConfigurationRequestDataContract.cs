@@ -149,7 +149,7 @@ namespace PELMEDEX.ICWS.SocialMedia
         /// <returns>A new <see cref="SocialMediaConfigurationRequestDataContract" /> instance.</returns>
         public static SocialMediaConfigurationRequestDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -146,7 +146,7 @@ namespace PELMEDEX.ICWS.SocialMedia
         /// <returns>A new <see cref="SocialMediaConfigurationResponseDataContract" /> instance.</returns>
         public static SocialMediaConfigurationResponseDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

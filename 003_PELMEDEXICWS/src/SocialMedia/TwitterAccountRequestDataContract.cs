@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.SocialMedia
         /// <returns>A new <see cref="TwitterAccountRequestDataContract" /> instance.</returns>
         public static TwitterAccountRequestDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -79,7 +79,7 @@ namespace PELMEDEX.ICWS.System
             builder.AddMember(_DataPropertyName, _Data, _DataHasValue, 0, list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeString));
         }
         public static HandlerNotificationDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// A non-null type marker with a registered factory wins. Otherwise this class is built, so
@@ -164,7 +164,7 @@ namespace PELMEDEX.ICWS.System
             builder.AddMember(_EventIdsPropertyName, _EventIds, _EventIdsHasValue, 0, list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeString));
         }
         public static HandlerSentNotificationHeadersDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Also called per element when a subscription's headers are read, so a subtype registered
@@ -260,7 +260,7 @@ namespace PELMEDEX.ICWS.System
             builder.AddMember(_DataPropertyName, _Data, _DataHasValue, 0, list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeString));
         }
         public static HandlerSentNotificationMessageDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         public static new HandlerSentNotificationMessageDataContract ConvertFromJson(IDictionary<string, object> json) {
             var typeName = json.GetTypeNameOrNull();
@@ -323,7 +323,7 @@ namespace PELMEDEX.ICWS.System
             builder.AddMember(_HeadersPropertyName, _Headers, _HeadersHasValue, 0, list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
         }
         public static HandlerSentNotificationsSubscriptionDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         public static new HandlerSentNotificationsSubscriptionDataContract ConvertFromJson(IDictionary<string, object> json) {
             var typeName = json.GetTypeNameOrNull();

@@ -158,7 +158,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
 		public static AttachmentDataContract CreateFromJson(string json) {
 			// The cast throws InvalidCastException when the JSON top level is not an object, for
 			// example an array.
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static AttachmentDataContract ConvertFromJson(IDictionary<string, object> json)
@@ -213,7 +213,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
 		#region Parsing / Factory Methods
 
 		public static VoicemailPlayOperationDataContract CreateFromJson(string json) {
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static VoicemailPlayOperationDataContract ConvertFromJson(IDictionary<string, object> json)
@@ -274,7 +274,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
 		#region Parsing / Factory Methods
 
 		public static new CurrentStationDataContract CreateFromJson(string json) {
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static new CurrentStationDataContract ConvertFromJson(IDictionary<string, object> json)
@@ -375,7 +375,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
 		#region Parsing / Factory Methods
 
 		public static UnifiedMessageDataContract CreateFromJson(string json) {
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static UnifiedMessageDataContract ConvertFromJson(IDictionary<string, object> json)
@@ -451,7 +451,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
 		#region Parsing / Factory Methods
 
 		public static new FaxMessageDataContract CreateFromJson(string json) {
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static new FaxMessageDataContract ConvertFromJson(IDictionary<string, object> json)

@@ -350,7 +350,7 @@ namespace PELMEDEX.ICWS.Wfm {
         public static global::PELMEDEX.ICWS.Wfm.DataVersionsMessageDataContract CreateFromJson(string json) {
             // The parsed result is cast to an IDictionary. If the JSON text is not an object, the
             // cast throws InvalidCastException instead of returning null.
-            return global::PELMEDEX.ICWS.Wfm.DataVersionsMessageDataContract.ConvertFromJson(((global::System.Collections.Generic.IDictionary<string, object>)(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json))));
+            return global::PELMEDEX.ICWS.Wfm.DataVersionsMessageDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         /// <summary>

@@ -105,7 +105,7 @@ namespace PELMEDEX.ICWS.Wfm {
         public static global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsCollectionContainerDataContract CreateFromJson(string json) {
             // The JSON text must parse to an object; an array or scalar throws
             // InvalidCastException at this cast.
-            return global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsCollectionContainerDataContract.ConvertFromJson(((global::System.Collections.Generic.IDictionary<string, object>)(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json))));
+            return global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsCollectionContainerDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         /// <summary>

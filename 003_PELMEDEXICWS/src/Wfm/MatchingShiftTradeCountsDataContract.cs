@@ -187,7 +187,7 @@ namespace PELMEDEX.ICWS.Wfm {
         public static global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsDataContract CreateFromJson(string json) {
             // The parse result must be a JSON object; any other value fails at this cast with
             // InvalidCastException.
-            return global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsDataContract.ConvertFromJson(((global::System.Collections.Generic.IDictionary<string, object>)(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json))));
+            return global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         /// <summary>

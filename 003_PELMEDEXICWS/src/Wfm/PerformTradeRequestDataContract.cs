@@ -269,7 +269,7 @@ namespace PELMEDEX.ICWS.Wfm
             // The parsed result is cast straight to a dictionary. If the parsed value does not
             // implement IDictionary, the cast throws InvalidCastException rather than the
             // documented ArgumentException.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

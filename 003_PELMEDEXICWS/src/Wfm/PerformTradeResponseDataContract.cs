@@ -142,7 +142,7 @@ namespace PELMEDEX.ICWS.Wfm
         {
             // The cast expects the top-level JSON to parse into a dictionary. Any other parsed
             // shape fails the cast with InvalidCastException.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -127,7 +127,7 @@ namespace PELMEDEX.ICWS.Wfm {
         public static MatchingShiftTradeInfoDataContract CreateFromJson(string json) {
             // The cast assumes the text is a JSON object; an array or a scalar at the top level
             // fails here instead of producing an empty record.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static MatchingShiftTradeInfoDataContract ConvertFromJson(IDictionary<string, object> json) {
@@ -209,7 +209,7 @@ namespace PELMEDEX.ICWS.Wfm {
         }
 
         public static MatchingShiftTradeInfoCollectionContainerDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static MatchingShiftTradeInfoCollectionContainerDataContract ConvertFromJson(IDictionary<string, object> json) {
@@ -342,7 +342,7 @@ namespace PELMEDEX.ICWS.Wfm {
         }
 
         public static NotificationDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static NotificationDataContract ConvertFromJson(IDictionary<string, object> json) {

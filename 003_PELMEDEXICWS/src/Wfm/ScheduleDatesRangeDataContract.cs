@@ -136,7 +136,7 @@ namespace PELMEDEX.ICWS.Wfm
         {
             // The parsed value is cast to a dictionary. Input whose parsed value is not a
             // dictionary fails with InvalidCastException.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -203,7 +203,7 @@ namespace PELMEDEX.ICWS.Wfm
                 var queryStringParameters = new StringBuilder();
 
                 
-                string dateUTCValue = DateUTC as string;
+                string dateUTCValue = DateUTC;
                 // A null DateUTC omits the parameter entirely, while an empty string still sends
                 // "dateUTC=".
                 if (dateUTCValue != null)

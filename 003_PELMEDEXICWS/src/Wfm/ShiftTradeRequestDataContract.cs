@@ -738,7 +738,7 @@ namespace PELMEDEX.ICWS.Wfm
         {            
             // ParseObject's result is cast straight to a dictionary, so JSON whose top level is
             // not an object fails here with a cast exception rather than a deserialization error.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -441,7 +441,7 @@ namespace PELMEDEX.ICWS.Wfm
         {
             // The cast assumes the text parses to a JSON object. Text whose root is not an object
             // makes the cast throw InvalidCastException instead of giving null.
-            return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -81,7 +81,7 @@ namespace PELMEDEX.ICWS.Wfm
         /// <param name="json">JSON text holding this object's properties.</param>
         public static new VersionedActivityCodeMapDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -62,25 +62,25 @@ namespace PELMEDEX.ICWS.SocialMedia.Facebook
                                     // matching PerformIfResponseIs handler runs and receives null.
                                     if (response200 == null) break;
                                     var result200 = FacebookAccountsResponseDataContract.CreateFromJson(response200);
-                                    myResponses.Response200 = (FacebookAccountsResponseDataContract)result200;
+                                    myResponses.Response200 = result200;
                                     return myResponses;
                                 case 403:
                                     var response403 = response.ReadResponseAsString();
                                     if (response403 == null) break;
                                     var result403 = ErrorDataContract.CreateFromJson(response403);
-                                    myResponses.Response403 = (ErrorDataContract)result403;
+                                    myResponses.Response403 = result403;
                                     return myResponses;
                                 case 404:
                                     var response404 = response.ReadResponseAsString();
                                     if (response404 == null) break;
                                     var result404 = ErrorDataContract.CreateFromJson(response404);
-                                    myResponses.Response404 = (ErrorDataContract)result404;
+                                    myResponses.Response404 = result404;
                                     return myResponses;
                                 case 400:
                                     var response400 = response.ReadResponseAsString();
                                     if (response400 == null) break;
                                     var result400 = ErrorDataContract.CreateFromJson(response400);
-                                    myResponses.Response400 = (ErrorDataContract)result400;
+                                    myResponses.Response400 = result400;
                                     return myResponses;
                                 case 401:
                                     // The WWW-Authenticate header is captured before reading the
@@ -89,19 +89,19 @@ namespace PELMEDEX.ICWS.SocialMedia.Facebook
                                     var response401 = response.ReadResponseAsString();
                                     if (response401 == null) break;
                                     var result401 = ErrorDataContract.CreateFromJson(response401);
-                                    myResponses.Response401 = (ErrorDataContract)result401;
+                                    myResponses.Response401 = result401;
                                     return myResponses;
                                 case 410:
                                     var response410 = response.ReadResponseAsString();
                                     if (response410 == null) break;
                                     var result410 = ErrorDataContract.CreateFromJson(response410);
-                                    myResponses.Response410 = (ErrorDataContract)result410;
+                                    myResponses.Response410 = result410;
                                     return myResponses;
                                 case 500:
                                     var response500 = response.ReadResponseAsString();
                                     if (response500 == null) break;
                                     var result500 = ErrorDataContract.CreateFromJson(response500);
-                                    myResponses.Response500 = (ErrorDataContract)result500;
+                                    myResponses.Response500 = result500;
                                     return myResponses;
                             }
                             return myResponses;
