@@ -82,7 +82,7 @@ namespace PELMEDEX.ICWS.AgentQuality
                         {
                         	// 201 Created is the only success this endpoint parses; its body is a
                         	// create-response contract, not an error contract.
-                        	case (int) 201:
+                        	case 201:
                                 var response201 = response.ReadResponseAsString();
                                 if (response201 != null) 
                                 {
@@ -93,7 +93,7 @@ namespace PELMEDEX.ICWS.AgentQuality
 								break;
                         	
                         	
-                        	case (int) 403:
+                        	case 403:
                                 var response403 = response.ReadResponseAsString();
                                 if (response403 != null) 
                                 {
@@ -104,7 +104,7 @@ namespace PELMEDEX.ICWS.AgentQuality
 								break;
                         	
                         	
-                        	case (int) 400:
+                        	case 400:
                                 var response400 = response.ReadResponseAsString();
                                 if (response400 != null) 
                                 {
@@ -115,7 +115,7 @@ namespace PELMEDEX.ICWS.AgentQuality
 								break;
                         	
                         	
-                        	case (int) 401:
+                        	case 401:
 							                            // The challenge header is captured even when the 401
 							                            // body is null, so callers can still see how to
 							                            // re-authenticate.
@@ -130,7 +130,7 @@ namespace PELMEDEX.ICWS.AgentQuality
 								break;
                         	
                         	
-                        	case (int) 410:
+                        	case 410:
                                 var response410 = response.ReadResponseAsString();
                                 if (response410 != null) 
                                 {
@@ -141,7 +141,7 @@ namespace PELMEDEX.ICWS.AgentQuality
 								break;
                         	
                         	
-                        	case (int) 500:
+                        	case 500:
                                 var response500 = response.ReadResponseAsString();
                                 if (response500 != null) 
                                 {
@@ -203,7 +203,7 @@ namespace PELMEDEX.ICWS.AgentQuality
                         {
                         	// 200 carries the questionnaire itself. 404 below is specific to this
                         	// lookup and has no counterpart in the create path.
-                        	case (int) 200:
+                        	case 200:
                                 var response200 = response.ReadResponseAsString();
                                 if (response200 != null) 
                                 {
@@ -214,7 +214,7 @@ namespace PELMEDEX.ICWS.AgentQuality
 								break;
                         	
                         	
-                        	case (int) 404:
+                        	case 404:
                                 var response404 = response.ReadResponseAsString();
                                 if (response404 != null) 
                                 {
@@ -225,7 +225,7 @@ namespace PELMEDEX.ICWS.AgentQuality
 								break;
                         	
                         	
-                        	case (int) 403:
+                        	case 403:
                                 var response403 = response.ReadResponseAsString();
                                 if (response403 != null) 
                                 {
@@ -236,7 +236,7 @@ namespace PELMEDEX.ICWS.AgentQuality
 								break;
                         	
                         	
-                        	case (int) 400:
+                        	case 400:
                                 var response400 = response.ReadResponseAsString();
                                 if (response400 != null) 
                                 {
@@ -247,7 +247,7 @@ namespace PELMEDEX.ICWS.AgentQuality
 								break;
                         	
                         	
-                        	case (int) 401:
+                        	case 401:
 							                            // As in the create path, the header is taken before
 							                            // the body so it survives a null 401 body.
 							                            responses.WWW_Authenticate = response.GetHeader("WWW-Authenticate");
@@ -261,7 +261,7 @@ namespace PELMEDEX.ICWS.AgentQuality
 								break;
                         	
                         	
-                        	case (int) 410:
+                        	case 410:
                                 var response410 = response.ReadResponseAsString();
                                 if (response410 != null) 
                                 {
@@ -272,7 +272,7 @@ namespace PELMEDEX.ICWS.AgentQuality
 								break;
                         	
                         	
-                        	case (int) 500:
+                        	case 500:
                                 var response500 = response.ReadResponseAsString();
                                 if (response500 != null) 
                                 {

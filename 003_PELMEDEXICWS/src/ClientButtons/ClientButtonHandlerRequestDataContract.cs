@@ -122,7 +122,7 @@ namespace PELMEDEX.ICWS.ClientButtons
         {
             // The cast assumes the text parses to a JSON object; a top-level array or scalar fails
             // at this cast.
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
     
         /// <summary>

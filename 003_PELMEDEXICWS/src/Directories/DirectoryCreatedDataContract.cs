@@ -98,7 +98,7 @@ namespace PELMEDEX.ICWS.Directories
 		{
 			// The cast assumes the text parses to a JSON object; any other top-level value makes
 			// the cast throw InvalidCastException.
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -271,7 +271,7 @@ namespace PELMEDEX.ICWS.Directories
 		/// <param name="json">A string containing a JSON object.</param>
 		public static DirectoryMessageBaseDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

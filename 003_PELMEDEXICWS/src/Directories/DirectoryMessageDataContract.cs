@@ -94,7 +94,7 @@ namespace PELMEDEX.ICWS.Directories
 		/// <param name="json">A string containing a JSON object.</param>
 		public static DirectoryMessageDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

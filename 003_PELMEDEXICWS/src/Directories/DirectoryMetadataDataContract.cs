@@ -486,7 +486,7 @@ namespace PELMEDEX.ICWS.Directories
         {
             // The cast assumes the text parses to a JSON object. A top-level array or scalar would
             // not be an IDictionary and makes this cast throw.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

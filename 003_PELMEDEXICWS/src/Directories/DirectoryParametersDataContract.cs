@@ -108,7 +108,7 @@ namespace PELMEDEX.ICWS.Directories
         /// </summary>
         public static DirectoryParametersDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

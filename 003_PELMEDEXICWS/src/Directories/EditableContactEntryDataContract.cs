@@ -352,7 +352,7 @@ namespace PELMEDEX.ICWS.Directories
 		{
 			// The cast assumes the text is a JSON object. A top-level array or scalar fails here
 			// with an invalid cast instead of reaching ConvertFromJson.
-			return ConvertFromJson(((global::System.Collections.Generic.IDictionary<string, object>)(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json))));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>

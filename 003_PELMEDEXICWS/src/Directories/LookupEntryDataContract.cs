@@ -492,7 +492,7 @@ namespace PELMEDEX.ICWS.Directories
         {
             // ParseObject's result is cast straight to a dictionary; JSON whose top level is not
             // an object fails the cast with InvalidCastException instead of returning null.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -478,7 +478,7 @@ namespace PELMEDEX.ICWS.PhoneNumbers
 		/// </summary>
 		public static PELMEDEX.ICWS.PhoneNumbers.PhoneNumberDetailsDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson(((global::System.Collections.Generic.IDictionary<string, object>)(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json))));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>

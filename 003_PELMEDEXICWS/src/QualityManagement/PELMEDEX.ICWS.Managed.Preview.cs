@@ -51,7 +51,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         /// rather than returning null.
         /// </summary>
         public static CreateQuestionnaireResponseDataContract CreateFromJson(string json) {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         /// <summary>
@@ -171,7 +171,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         }
         
         public static CreateSearchCompletedMessageDataContract CreateFromJson(string json) {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateSearchCompletedMessageDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateSearchCompletedMessageDataContract>>();
@@ -270,7 +270,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         }
         
         public static CreateSearchRequestDataContract CreateFromJson(string json) {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateSearchRequestDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, CreateSearchRequestDataContract>>();
@@ -363,7 +363,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         }
         
         public static GetMoreSearchResultsResponseDataContract CreateFromJson(string json) {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetMoreSearchResultsResponseDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetMoreSearchResultsResponseDataContract>>();
@@ -431,7 +431,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         }
         
         public static GetQuestionnaireDirsResponseDataContract CreateFromJson(string json) {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetQuestionnaireDirsResponseDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetQuestionnaireDirsResponseDataContract>>();
@@ -498,7 +498,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         }
 
         public static GetRankGroupsResponseDataContract CreateFromJson(string json) {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         private static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetRankGroupsResponseDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, GetRankGroupsResponseDataContract>>();

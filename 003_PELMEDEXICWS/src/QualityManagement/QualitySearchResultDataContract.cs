@@ -378,7 +378,7 @@ namespace PELMEDEX.ICWS.QualityManagement
 		{
 			// The parsed value is cast to a dictionary, so the JSON text must be an object at the
 			// top level. An array or a scalar fails the cast.
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		public static QualitySearchResultDataContract ConvertFromJson(IDictionary<string, object> json)
 		{

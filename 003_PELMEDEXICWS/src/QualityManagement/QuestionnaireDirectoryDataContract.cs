@@ -217,7 +217,7 @@ namespace PELMEDEX.ICWS.QualityManagement {
         /// Parses the JSON string and creates an object from it.
         /// </summary>
         public static QuestionnaireDirectoryDataContract CreateFromJson(string json) {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -754,7 +754,7 @@ namespace PELMEDEX.ICWS.QualityManagement
 		/// </summary>
 		public static QuestionnaireQuestionDataContract CreateFromJson(string json)
         {
-			return QuestionnaireQuestionDataContract.ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return QuestionnaireQuestionDataContract.ConvertFromJson(JsonParser.ParseObject(json));
         }
 
 		/// <summary>

@@ -99,7 +99,7 @@ namespace PELMEDEX.ICWS.Queues
         // FACTORY METHODS
         public static QueueContentsMessageDataContract CreateFromJson(string json)
         {
-            var rawObject = (global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json);
+            var rawObject = JsonParser.ParseObject(json);
             return QueueContentsMessageDataContract.ConvertFromJson(rawObject);
         }
         public static QueueContentsMessageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)

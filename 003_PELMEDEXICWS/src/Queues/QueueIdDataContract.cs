@@ -62,7 +62,7 @@ namespace PELMEDEX.ICWS.Queues
         // FACTORY METHODS
         public static QueueIdDataContract CreateFromJson(string json)
         {
-            var rawObject = (global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json);
+            var rawObject = JsonParser.ParseObject(json);
             return QueueIdDataContract.ConvertFromJson(rawObject);
         }
         public static QueueIdDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)

@@ -87,7 +87,7 @@ namespace PELMEDEX.ICWS.Queues
         // FACTORY METHODS
         public static QueueInteractionDataContract CreateFromJson(string json)
         {
-            var rawObject = (global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json);
+            var rawObject = JsonParser.ParseObject(json);
             return QueueInteractionDataContract.ConvertFromJson(rawObject);
         }
         public static QueueInteractionDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
@@ -168,7 +168,7 @@ namespace PELMEDEX.ICWS.Queues
         // FACTORY METHODS
         public static InteractionDataContract CreateFromJson(string json)
         {
-            var rawObject = (global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json);
+            var rawObject = JsonParser.ParseObject(json);
             return InteractionDataContract.ConvertFromJson(rawObject);
         }
         public static InteractionDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)

@@ -104,7 +104,7 @@ namespace PELMEDEX.ICWS.Recordings
         public static EmailAddressListDataContract CreateFromJson(string json) {
             // The parse result is cast to a dictionary. A top-level JSON value that is not an
             // object fails this cast with InvalidCastException.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

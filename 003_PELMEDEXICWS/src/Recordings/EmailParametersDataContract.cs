@@ -247,7 +247,7 @@ namespace PELMEDEX.ICWS.Recordings
         public static EmailParametersDataContract CreateFromJson(string json) {
             // The parse result is cast to a dictionary, so a top-level JSON value that is not an
             // object throws here.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

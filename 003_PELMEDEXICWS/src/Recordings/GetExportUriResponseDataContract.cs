@@ -97,7 +97,7 @@ namespace PELMEDEX.ICWS.Recordings
         /// </returns>
         public static GetExportUriResponseDataContract CreateFromJson(string json) {
             // A JSON document whose top level is not an object fails the dictionary cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace PELMEDEX.ICWS.Recordings
         /// </returns>
         public static GetMediaDetailsResponseDataContract CreateFromJson(string json) {
             // A non-object top-level JSON value fails the dictionary cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -157,7 +157,7 @@ namespace PELMEDEX.ICWS.Widgets
         /// </summary>
         public static HandlerNotificationRequestDataContract CreateFromJson(string json)
         {
-            var d = (IDictionary<string, object>)JsonParser.ParseObject(json);
+            var d = JsonParser.ParseObject(json);
             return ConvertFromJson(d);
         }
 

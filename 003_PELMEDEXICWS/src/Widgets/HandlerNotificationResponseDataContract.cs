@@ -71,7 +71,7 @@ namespace PELMEDEX.ICWS.Widgets
         /// </summary>
         public static HandlerNotificationResponseDataContract CreateFromJson(string json)
         {
-            var d = (IDictionary<string, object>)JsonParser.ParseObject(json);
+            var d = JsonParser.ParseObject(json);
             return ConvertFromJson(d);
         }
 

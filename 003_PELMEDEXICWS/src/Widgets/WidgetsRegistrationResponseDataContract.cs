@@ -59,7 +59,7 @@ namespace PELMEDEX.ICWS.Widgets
 
 		public static WidgetsRegistrationResponseDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static WidgetsRegistrationResponseDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)
