@@ -154,7 +154,7 @@ namespace PELMEDEX.ICWS.Common
         public static EditablePhoneNumberDataContract CreateFromJson(string json)
         {
             // The cast assumes the top-level JSON is an object.
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
     
         /// <summary>

@@ -127,7 +127,7 @@ namespace PELMEDEX.ICWS.Connection
         /// </summary>
         public static ConnectionSettingsDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -144,7 +144,7 @@ namespace PELMEDEX.ICWS.Connection
 
         public static ConnectionStateChangeMessageDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         public static ConnectionStateChangeMessageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)

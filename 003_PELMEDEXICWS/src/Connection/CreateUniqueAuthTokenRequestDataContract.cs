@@ -68,7 +68,7 @@ namespace PELMEDEX.ICWS.Connection
 
         public static CreateUniqueAuthTokenRequestDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace PELMEDEX.ICWS.Connection
 
         public static CreateUniqueAuthTokenResponseDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ namespace PELMEDEX.ICWS.Connection
 
         public static EffectiveStationChangeMessageDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>) PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         public static EffectiveStationChangeMessageDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)

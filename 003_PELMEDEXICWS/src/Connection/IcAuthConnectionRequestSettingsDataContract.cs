@@ -125,7 +125,7 @@ namespace PELMEDEX.ICWS.Connection
         {
             // The parsed root must be a JSON object. Any other top-level value fails the cast with
             // an InvalidCastException before dispatch.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -219,7 +219,7 @@ namespace PELMEDEX.ICWS.Connection
         public static IdentityProviderDataContract CreateFromJson(string json)
         {
             // A non-object JSON root fails the cast with an InvalidCastException.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -237,7 +237,7 @@ namespace PELMEDEX.ICWS.Connection
         public static StationSettingsDataContract CreateFromJson(string json)
         {
             // The JSON root must be an object, otherwise the cast throws an InvalidCastException.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

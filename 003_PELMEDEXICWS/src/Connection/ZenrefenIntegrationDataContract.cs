@@ -170,7 +170,7 @@ namespace PELMEDEX.ICWS.Connection
         public static ZenrefenIntegrationDataContract CreateFromJson(string json)
         {
             // A non-object root fails the cast with an InvalidCastException.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

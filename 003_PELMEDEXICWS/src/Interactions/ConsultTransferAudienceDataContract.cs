@@ -80,7 +80,7 @@ namespace PELMEDEX.ICWS.Interactions {
         }
         
         public static ConsultTransferAudienceDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         
         public static ConsultTransferAudienceDataContract ConvertFromJson(IDictionary<string, object> json) {

@@ -79,7 +79,7 @@ namespace PELMEDEX.ICWS.Interactions {
         }
         
         public static CreateInteractionParametersDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         
         public static CreateInteractionParametersDataContract ConvertFromJson(IDictionary<string, object> json) {
@@ -246,7 +246,7 @@ namespace PELMEDEX.ICWS.Interactions {
         }
         
         public static new CreateCallParametersDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         
         /// <summary>
@@ -337,7 +337,7 @@ namespace PELMEDEX.ICWS.Interactions {
         }
         
         public static CreateConferenceParametersDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         
         public static CreateConferenceParametersDataContract ConvertFromJson(IDictionary<string, object> json) {

@@ -483,7 +483,7 @@ namespace PELMEDEX.ICWS.Interactions
 		{
 			// The cast throws InvalidCastException if the JSON text is not an object, for example
 			// an array.
-			return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)
+			return ConvertFromJson(
 				global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		

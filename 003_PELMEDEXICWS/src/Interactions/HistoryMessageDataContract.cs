@@ -82,7 +82,7 @@ namespace PELMEDEX.ICWS.Interactions
 
 		public static new HistoryMessageDataContract CreateFromJson(global::System.String json)
 		{
-			return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)
+			return ConvertFromJson(
 				global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		

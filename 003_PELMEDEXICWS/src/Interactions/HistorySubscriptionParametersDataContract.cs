@@ -73,7 +73,7 @@ namespace PELMEDEX.ICWS.Interactions
 
 		public static HistorySubscriptionParametersDataContract CreateFromJson(global::System.String json)
 		{
-			return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)
+			return ConvertFromJson(
 				global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		

@@ -76,7 +76,7 @@ namespace PELMEDEX.ICWS.Interactions
 
 		public static HoldParametersDataContract CreateFromJson(global::System.String json)
 		{
-			return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)
+			return ConvertFromJson(
 				global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		

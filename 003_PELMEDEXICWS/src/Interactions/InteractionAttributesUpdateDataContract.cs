@@ -42,8 +42,8 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		protected InteractionAttributesUpdateDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, v => Attributes = v, o0 => JsonConverters.ToDictionary<string>(o0, JsonConverters.ToString), 0, "InteractionAttributesUpdateDataContract");
-			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<AppendModeDataContract>(_AppendModePropertyName, v => AppendMode = v, JsonSerializedEnumConverters.ToAppendModeDataContract, (JsonBuilderOptions)1, "InteractionAttributesUpdateDataContract");
+			json.SetValue<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, v => Attributes = v, o0 => JsonConverters.ToDictionary<string>(o0, JsonConverters.ToString), 0, "InteractionAttributesUpdateDataContract");
+			json.SetValue<AppendModeDataContract>(_AppendModePropertyName, v => AppendMode = v, JsonSerializedEnumConverters.ToAppendModeDataContract, (JsonBuilderOptions)1, "InteractionAttributesUpdateDataContract");
 		}
 
 		#endregion Generated Constructors

@@ -37,7 +37,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		protected InteractionChangedMessageDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, v => Attributes = v, o0 => JsonConverters.ToDictionary<string>(o0, JsonConverters.ToString), 0, "InteractionChangedMessageDataContract");
+			json.SetValue<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, v => Attributes = v, o0 => JsonConverters.ToDictionary<string>(o0, JsonConverters.ToString), 0, "InteractionChangedMessageDataContract");
 		}
 
 		#endregion Generated Constructors

@@ -39,7 +39,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		protected InteractionCreatedDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<string>(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, 0, "InteractionCreatedDataContract");
+			json.SetValue<string>(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, 0, "InteractionCreatedDataContract");
 		}
 
 		#endregion Generated Constructors

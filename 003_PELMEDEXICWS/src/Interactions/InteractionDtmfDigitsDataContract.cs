@@ -37,7 +37,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		protected InteractionDtmfDigitsDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<string>(_DtmfDigitsPropertyName, v => DtmfDigits = v, JsonConverters.ToString, 0, "InteractionDtmfDigitsDataContract");
+			json.SetValue<string>(_DtmfDigitsPropertyName, v => DtmfDigits = v, JsonConverters.ToString, 0, "InteractionDtmfDigitsDataContract");
 		}
 
 		#endregion Generated Constructors

@@ -46,7 +46,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		protected InteractionMessageBaseDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<string>(_InteractionIDPropertyName, v => InteractionID = v, JsonConverters.ToString, 0, "InteractionMessageBaseDataContract");
+			json.SetValue<string>(_InteractionIDPropertyName, v => InteractionID = v, JsonConverters.ToString, 0, "InteractionMessageBaseDataContract");
 		}
 
 		#endregion Generated Constructors

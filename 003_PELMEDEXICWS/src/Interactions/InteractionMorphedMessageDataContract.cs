@@ -38,7 +38,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		protected InteractionMorphedMessageDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			((global::System.Collections.Generic.IDictionary<String, Object>)json).SetValue<string>(_NewInteractionIDPropertyName, v => NewInteractionID = v, JsonConverters.ToString, 0, "InteractionMorphedMessageDataContract");
+			json.SetValue<string>(_NewInteractionIDPropertyName, v => NewInteractionID = v, JsonConverters.ToString, 0, "InteractionMorphedMessageDataContract");
 		}
 
 		#endregion Generated Constructors

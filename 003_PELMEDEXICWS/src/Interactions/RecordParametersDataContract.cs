@@ -127,7 +127,7 @@ namespace PELMEDEX.ICWS.Interactions
         {
             // The cast assumes the parsed JSON is an object; any other JSON top-level value fails
             // the cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Converts a dictionary of property values, such as one parsed from a JSON string, into an instance of RecordParametersDataContract.

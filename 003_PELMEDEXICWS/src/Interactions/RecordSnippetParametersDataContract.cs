@@ -126,7 +126,7 @@ namespace PELMEDEX.ICWS.Interactions
         public static RecordSnippetParametersDataContract CreateFromJson(string json)
         {
             // This assumes the text parses to a JSON object; an array or scalar fails the cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Converts a dictionary of property values, such as one parsed from a JSON string, into an instance of RecordSnippetParametersDataContract.

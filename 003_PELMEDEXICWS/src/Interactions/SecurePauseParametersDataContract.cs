@@ -125,7 +125,7 @@ namespace PELMEDEX.ICWS.Interactions
         public static SecurePauseParametersDataContract CreateFromJson(string json)
         {
             // Non-object JSON fails the dictionary cast before any conversion is tried.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Converts a dictionary of property values, such as one parsed from a JSON string, into an instance of SecurePauseParametersDataContract.

@@ -126,7 +126,7 @@ namespace PELMEDEX.ICWS.Interactions
         public static TransferParametersDataContract CreateFromJson(string json)
         {
             // The JSON must be an object; other top-level values fail the cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Converts a dictionary of property values, such as one parsed from a JSON string, into an instance of TransferParametersDataContract.

@@ -236,7 +236,7 @@ namespace PELMEDEX.ICWS.Interactions
         public static WrapupAssignmentDataContract CreateFromJson(string json)
         {
             // The parsed JSON must be an object; anything else fails the cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Converts a dictionary of property values, such as one parsed from a JSON string, into an instance of WrapupAssignmentDataContract.

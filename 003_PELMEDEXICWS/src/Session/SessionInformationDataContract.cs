@@ -58,13 +58,13 @@ namespace PELMEDEX.ICWS.Session
         protected SessionInformationDataContract(IDictionary<string, object> json) : base(json)
         {
 		// Each setter also marks its HasValue flag, so only keys present in the JSON become set.
-		json.SetValue(_ApplicationNamePropertyName, v => { this.ApplicationName = (string)v; }, JsonConverters.ToString, (JsonBuilderOptions)0, "SessionInformationDataContract");
-		json.SetValue(_MachineNamePropertyName, v => { this.MachineName = (string)v; }, JsonConverters.ToString, (JsonBuilderOptions)0, "SessionInformationDataContract");
-		json.SetValue(_StationIdPropertyName, v => { this.StationId = (PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract)v; }, o => o.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson), (JsonBuilderOptions)0, "SessionInformationDataContract");
-		json.SetValue(_UserIdPropertyName, v => { this.UserId = (PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract)v; }, o => o.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson), (JsonBuilderOptions)0, "SessionInformationDataContract");
-		json.SetValue(_ReasonPropertyName, v => { this.Reason = (SessionMessageReasonDataContract)v; }, JsonSerializedEnumConverters.ToSessionMessageReasonDataContract, (JsonBuilderOptions)0, "SessionInformationDataContract");
+		json.SetValue(_ApplicationNamePropertyName, v => { this.ApplicationName = v; }, JsonConverters.ToString, (JsonBuilderOptions)0, "SessionInformationDataContract");
+		json.SetValue(_MachineNamePropertyName, v => { this.MachineName = v; }, JsonConverters.ToString, (JsonBuilderOptions)0, "SessionInformationDataContract");
+		json.SetValue(_StationIdPropertyName, v => { this.StationId = v; }, o => o.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson), (JsonBuilderOptions)0, "SessionInformationDataContract");
+		json.SetValue(_UserIdPropertyName, v => { this.UserId = v; }, o => o.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson), (JsonBuilderOptions)0, "SessionInformationDataContract");
+		json.SetValue(_ReasonPropertyName, v => { this.Reason = v; }, JsonSerializedEnumConverters.ToSessionMessageReasonDataContract, (JsonBuilderOptions)0, "SessionInformationDataContract");
 		// LayoutId alone is read and written with option 1, unlike the other members that use 0.
-		json.SetValue(_LayoutIdPropertyName, v => { this.LayoutId = (PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract)v; }, o => o.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson), (JsonBuilderOptions)1, "SessionInformationDataContract");
+		json.SetValue(_LayoutIdPropertyName, v => { this.LayoutId = v; }, o => o.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson), (JsonBuilderOptions)1, "SessionInformationDataContract");
         }
 
 

@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Session
         {
 		// The parsed list becomes the instance's own list, so later changes to LayoutIds are
 		// serialized.
-		json.SetValue(_LayoutIdsPropertyName, v => { this.LayoutIds = (List<string>)v; }, o => o.ToList<string>(JsonConverters.ToString), (JsonBuilderOptions)1, "SessionsLayoutsSubscriptionDataContract");
+		json.SetValue(_LayoutIdsPropertyName, v => { this.LayoutIds = v; }, o => o.ToList<string>(JsonConverters.ToString), (JsonBuilderOptions)1, "SessionsLayoutsSubscriptionDataContract");
         }
 
 

@@ -107,7 +107,7 @@ namespace PELMEDEX.ICWS.WebCallback
 
         public static CallbackCreateResponseDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ namespace PELMEDEX.ICWS.WebCallback
 
         public static CallbackReconnectRequestDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

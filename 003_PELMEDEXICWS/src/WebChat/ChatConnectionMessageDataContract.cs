@@ -159,7 +159,7 @@ namespace PELMEDEX.ICWS.WebChat
         public static ChatConnectionMessageDataContract CreateFromJson(string json)
         {
             // The cast throws InvalidCastException if the parsed JSON root is not an object.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         //
         // Summary:

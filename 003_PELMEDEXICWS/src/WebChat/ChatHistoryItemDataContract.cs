@@ -141,7 +141,7 @@ namespace PELMEDEX.ICWS.WebChat {
     public static new ChatHistoryItemDataContract CreateFromJson(string json) {
       // The cast throws InvalidCastException if the text parses to something other than a JSON
       // object, such as an array.
-      return ConvertFromJson((IDictionary<string, Object>)JsonParser.ParseObject(json));
+      return ConvertFromJson(JsonParser.ParseObject(json));
     }
 
     /// <summary>

@@ -119,7 +119,7 @@ namespace PELMEDEX.ICWS.WebChat {
     /// <param name="json">Object serialized as JSON data.</param>
     /// <returns>A new <see cref="ChatParticipantStateChangedMessageDataContract"/>.</returns>
     public static new ChatParticipantStateChangedMessageDataContract CreateFromJson(string json) {
-      return ConvertFromJson((IDictionary<string, Object>)JsonParser.ParseObject(json));
+      return ConvertFromJson(JsonParser.ParseObject(json));
     }
 
     /// <summary>

@@ -92,7 +92,7 @@ namespace PELMEDEX.ICWS.WebChat {
     /// <returns>A new <see cref="ChatReconnectRequestDataContract"/>.</returns>
     public static new ChatReconnectRequestDataContract CreateFromJson(string json) {
       // Throws if the JSON text is not an object, because of the dictionary cast.
-      return ConvertFromJson((IDictionary<string, Object>)JsonParser.ParseObject(json));
+      return ConvertFromJson(JsonParser.ParseObject(json));
     }
 
     /// <summary>

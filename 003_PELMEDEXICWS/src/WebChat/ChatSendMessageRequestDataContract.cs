@@ -93,7 +93,7 @@ namespace PELMEDEX.ICWS.WebChat {
     /// <returns>A new <see cref="ChatSendMessageRequestDataContract"/>.</returns>
     public static new ChatSendMessageRequestDataContract CreateFromJson(string json) {
       // A non-object JSON value makes the cast throw before any field is read.
-      return ConvertFromJson((IDictionary<string, Object>)JsonParser.ParseObject(json));
+      return ConvertFromJson(JsonParser.ParseObject(json));
     }
 
     /// <summary>

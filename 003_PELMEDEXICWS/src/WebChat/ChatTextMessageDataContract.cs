@@ -93,7 +93,7 @@ namespace PELMEDEX.ICWS.WebChat {
     /// <returns>A new <see cref="ChatTextMessageDataContract"/>.</returns>
     public static new ChatTextMessageDataContract CreateFromJson(string json) {
       // Throws InvalidCastException when the JSON text is not an object.
-      return ConvertFromJson((IDictionary<string, Object>)JsonParser.ParseObject(json));
+      return ConvertFromJson(JsonParser.ParseObject(json));
     }
 
     /// <summary>

@@ -72,7 +72,7 @@ namespace PELMEDEX.ICWS.WebChat {
     /// <param name="json">Object serialized as JSON data.</param>
     /// <returns>A new <see cref="ChatTypingIndicatorMessageDataContract"/>.</returns>
     public static new ChatTypingIndicatorMessageDataContract CreateFromJson(string json) {
-      return ConvertFromJson((IDictionary<string, Object>)JsonParser.ParseObject(json));
+      return ConvertFromJson(JsonParser.ParseObject(json));
     }
 
     /// <summary>

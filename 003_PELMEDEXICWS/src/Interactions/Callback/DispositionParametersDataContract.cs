@@ -57,7 +57,7 @@ namespace PELMEDEX.ICWS.Interactions.Callback
 
 		public static DispositionParametersDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static DispositionParametersDataContract ConvertFromJson(IDictionary<string, object> json)

@@ -82,7 +82,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
 		/// </summary>
 		public static new ChatContentsMessageDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static new ChatContentsMessageDataContract ConvertFromJson(IDictionary<string, object> json)

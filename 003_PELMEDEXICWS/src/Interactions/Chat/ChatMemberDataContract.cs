@@ -108,7 +108,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
 
 		public static ChatMemberDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static ChatMemberDataContract ConvertFromJson(IDictionary<string, object> json)

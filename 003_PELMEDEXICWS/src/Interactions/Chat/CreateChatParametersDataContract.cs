@@ -98,7 +98,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
         {
             // The cast assumes the text is a JSON object; a top-level array or scalar fails at
             // this cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -94,7 +94,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
         public static FileUploadInvitationActiveResponseDataContract CreateFromJson(string json)
         {
             // Requires the text to be a JSON object; any other top-level value fails at the cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

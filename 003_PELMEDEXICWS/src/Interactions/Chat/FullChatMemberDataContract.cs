@@ -95,7 +95,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
         public static FullChatMemberDataContract CreateFromJson(string json)
         {
             // Assumes the text is a JSON object; anything else fails at the cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

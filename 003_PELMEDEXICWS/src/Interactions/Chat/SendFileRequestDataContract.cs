@@ -91,7 +91,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
         public static SendFileRequestDataContract CreateFromJson(string json)
         {
             // The cast fails unless the parsed JSON is an object.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 
 		public static PostsIdsDataContract CreateFromJson(string json)
 		{
-			return PostsIdsDataContract.ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return PostsIdsDataContract.ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static PostsIdsDataContract ConvertFromJson(IDictionary<string, object> json)

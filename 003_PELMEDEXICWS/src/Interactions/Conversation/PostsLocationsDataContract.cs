@@ -61,7 +61,7 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 
 		public static PostsLocationsDataContract CreateFromJson(string json)
 		{
-			return PostsLocationsDataContract.ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return PostsLocationsDataContract.ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static PostsLocationsDataContract ConvertFromJson(IDictionary<string, object> json)

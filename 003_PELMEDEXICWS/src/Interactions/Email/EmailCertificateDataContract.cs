@@ -241,7 +241,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
         {
             // The cast assumes the text parses to a JSON object. A top-level array or scalar makes
             // the cast throw.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

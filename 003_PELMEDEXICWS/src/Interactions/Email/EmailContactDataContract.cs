@@ -106,7 +106,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 
         public static EmailContactDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

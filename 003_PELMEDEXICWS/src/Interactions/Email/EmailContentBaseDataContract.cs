@@ -322,7 +322,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 		
 		#region Static Deserialization Methods
 		public static EmailContentBaseDataContract CreateFromJson(string json) {
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>

@@ -30,7 +30,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 		
 		#region Static Deserialization Methods
 		public new static EmailContentDataContract CreateFromJson(string json) {
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>

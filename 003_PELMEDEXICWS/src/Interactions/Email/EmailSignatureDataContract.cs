@@ -141,7 +141,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
         {
             // The parsed value is cast to a dictionary, so JSON text whose root is not an object
             // fails here with an invalid cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

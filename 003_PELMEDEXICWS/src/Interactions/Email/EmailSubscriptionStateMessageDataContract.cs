@@ -66,7 +66,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 
         public static EmailSubscriptionStateMessageDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -231,7 +231,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
         public static EmailUploadFileAttachmentResponseDataContract CreateFromJson(string json)
         {
             // A non-object JSON root throws an invalid cast here.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -192,7 +192,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
         {
             // Throws if the JSON root is not an object, because the parse result is cast to a
             // dictionary.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -129,7 +129,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
 
         public static FromDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

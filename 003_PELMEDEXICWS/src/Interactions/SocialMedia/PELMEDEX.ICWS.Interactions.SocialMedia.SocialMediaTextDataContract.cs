@@ -47,7 +47,7 @@ namespace PELMEDEX.ICWS.Interactions.SocialMedia
 
         public static SocialMediaTextDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>
