@@ -176,8 +176,7 @@ namespace PELMEDEX.ICWS.PhoneNumbers
 
 			string GetQueryString()
 			{
-				var queryString = "";
-				return queryString;
+				return "";
 			}
 
 			/// <summary>

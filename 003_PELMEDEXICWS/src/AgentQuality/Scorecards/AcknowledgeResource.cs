@@ -187,8 +187,7 @@ return webServiceUtility.CreateUri(string.Format(CultureInfo.InvariantCulture, "
 			/// </summary>
 			private string GetQueryString()
 			{
-				var queryString = string.Empty;
-				return queryString;
+				return string.Empty;
 			}
 
 			/// <summary>

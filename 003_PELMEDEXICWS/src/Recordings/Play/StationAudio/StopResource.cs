@@ -179,8 +179,7 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
             private string GetQueryString()
             {
                 // This endpoint defines no query parameters, so the query string is always empty.
-                var result = "";
-                return result;
+                return "";
             }
 
             /// <summary>

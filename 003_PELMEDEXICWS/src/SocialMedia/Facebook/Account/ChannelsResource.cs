@@ -203,8 +203,7 @@ namespace PELMEDEX.ICWS.SocialMedia.Facebook.Account
                 // just as a missing one is.
                 if (sessionId == null) { throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId"); }
 
-                var accountIdTemp = AccountId;
-                var accountId = accountIdTemp;
+                var accountId = AccountId;
                 if (accountId == null) { throw new ArgumentException("Value for required parameter 'accountId' was missing or of the wrong type.", "accountId"); }
 
 
