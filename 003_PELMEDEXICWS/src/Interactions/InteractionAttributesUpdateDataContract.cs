@@ -42,8 +42,8 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		protected InteractionAttributesUpdateDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			json.SetValue<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, v => Attributes = v, o0 => JsonConverters.ToDictionary<string>(o0, JsonConverters.ToString), 0, "InteractionAttributesUpdateDataContract");
-			json.SetValue<AppendModeDataContract>(_AppendModePropertyName, v => AppendMode = v, JsonSerializedEnumConverters.ToAppendModeDataContract, (JsonBuilderOptions)1, "InteractionAttributesUpdateDataContract");
+			json.SetValue<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, v => Attributes = v, o0 => JsonConverters.ToDictionary<string>(o0, JsonConverters.ToString), JsonBuilderOptions.Required, "InteractionAttributesUpdateDataContract");
+			json.SetValue<AppendModeDataContract>(_AppendModePropertyName, v => AppendMode = v, JsonSerializedEnumConverters.ToAppendModeDataContract, JsonBuilderOptions.Optional, "InteractionAttributesUpdateDataContract");
 		}
 
 		#endregion Generated Constructors
@@ -117,10 +117,10 @@ namespace PELMEDEX.ICWS.Interactions
 			base.AddMembers(builder);
 			// The HasValue flag decides whether the member is written; an unset property is left
 			// out of the JSON rather than written as null.
-			builder.AddMember<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, _Attributes, _AttributesHasValue, (JsonBuilderOptions)0, dict0 => JsonBuilder.SerializeDictionary<string>(dict0, JsonBuilder.SerializeString));
-			// AppendMode is written with option 1, unlike the other members here, and is read back
+			builder.AddMember<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, _Attributes, _AttributesHasValue, JsonBuilderOptions.Required, dict0 => JsonBuilder.SerializeDictionary<string>(dict0, JsonBuilder.SerializeString));
+			// AppendMode is written with JsonBuilderOptions.Optional, unlike the other members here, and is read back
 			// in the constructor with the same option.
-			builder.AddMember<AppendModeDataContract>(_AppendModePropertyName, _AppendMode, _AppendModeHasValue, (JsonBuilderOptions)1, JsonSerializedEnumConverters.Serialize);
+			builder.AddMember<AppendModeDataContract>(_AppendModePropertyName, _AppendMode, _AppendModeHasValue, JsonBuilderOptions.Optional, JsonSerializedEnumConverters.Serialize);
 		}
 
 		/// <summary>

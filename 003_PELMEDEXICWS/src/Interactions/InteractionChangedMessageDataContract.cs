@@ -37,7 +37,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		protected InteractionChangedMessageDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			json.SetValue<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, v => Attributes = v, o0 => JsonConverters.ToDictionary<string>(o0, JsonConverters.ToString), 0, "InteractionChangedMessageDataContract");
+			json.SetValue<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, v => Attributes = v, o0 => JsonConverters.ToDictionary<string>(o0, JsonConverters.ToString), JsonBuilderOptions.Required, "InteractionChangedMessageDataContract");
 		}
 
 		#endregion Generated Constructors
@@ -82,7 +82,7 @@ namespace PELMEDEX.ICWS.Interactions
 			// The base call writes the type and interactionID before attributes, keeping inherited
 			// members first.
 			base.AddMembers(builder);
-			builder.AddMember<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, _Attributes, _AttributesHasValue, (JsonBuilderOptions)0, dict0 => JsonBuilder.SerializeDictionary<string>(dict0, JsonBuilder.SerializeString));
+			builder.AddMember<global::System.Collections.Generic.Dictionary<string, string>>(_AttributesPropertyName, _Attributes, _AttributesHasValue, JsonBuilderOptions.Required, dict0 => JsonBuilder.SerializeDictionary<string>(dict0, JsonBuilder.SerializeString));
 		}
 
 		/// <summary>

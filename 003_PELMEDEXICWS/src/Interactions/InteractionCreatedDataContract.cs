@@ -39,7 +39,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		protected InteractionCreatedDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			json.SetValue<string>(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, 0, "InteractionCreatedDataContract");
+			json.SetValue<string>(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, JsonBuilderOptions.Required, "InteractionCreatedDataContract");
 		}
 
 		#endregion Generated Constructors
@@ -83,7 +83,7 @@ namespace PELMEDEX.ICWS.Interactions
 		{
 			base.AddMembers(builder);
 			// Omitted from output unless InteractionId was assigned, even to null.
-			builder.AddMember<string>(_InteractionIdPropertyName, _InteractionId, _InteractionIdHasValue, (JsonBuilderOptions)0, JsonBuilder.SerializeString);
+			builder.AddMember<string>(_InteractionIdPropertyName, _InteractionId, _InteractionIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
 		}
 
 		/// <summary>

@@ -37,7 +37,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		protected InteractionDtmfDigitsDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			json.SetValue<string>(_DtmfDigitsPropertyName, v => DtmfDigits = v, JsonConverters.ToString, 0, "InteractionDtmfDigitsDataContract");
+			json.SetValue<string>(_DtmfDigitsPropertyName, v => DtmfDigits = v, JsonConverters.ToString, JsonBuilderOptions.Required, "InteractionDtmfDigitsDataContract");
 		}
 
 		#endregion Generated Constructors
@@ -83,7 +83,7 @@ namespace PELMEDEX.ICWS.Interactions
 			base.AddMembers(builder);
 			// Written only when DtmfDigits was assigned; the string is not checked, so any
 			// characters pass through unchanged.
-			builder.AddMember<string>(_DtmfDigitsPropertyName, _DtmfDigits, _DtmfDigitsHasValue, (JsonBuilderOptions)0, JsonBuilder.SerializeString);
+			builder.AddMember<string>(_DtmfDigitsPropertyName, _DtmfDigits, _DtmfDigitsHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
 		}
 
 		/// <summary>

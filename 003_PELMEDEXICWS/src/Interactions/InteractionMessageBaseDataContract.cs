@@ -46,7 +46,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		protected InteractionMessageBaseDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			json.SetValue<string>(_InteractionIDPropertyName, v => InteractionID = v, JsonConverters.ToString, 0, "InteractionMessageBaseDataContract");
+			json.SetValue<string>(_InteractionIDPropertyName, v => InteractionID = v, JsonConverters.ToString, JsonBuilderOptions.Required, "InteractionMessageBaseDataContract");
 		}
 
 		#endregion Generated Constructors
@@ -89,7 +89,7 @@ namespace PELMEDEX.ICWS.Interactions
 		protected override void AddMembers(JsonBuilder builder)
 		{
 			base.AddMembers(builder);
-			builder.AddMember<string>(_InteractionIDPropertyName, _InteractionID, _InteractionIDHasValue, (JsonBuilderOptions)0, JsonBuilder.SerializeString);
+			builder.AddMember<string>(_InteractionIDPropertyName, _InteractionID, _InteractionIDHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
 		}
 
 		/// <summary>

@@ -38,7 +38,7 @@ namespace PELMEDEX.ICWS.Interactions
 		/// </summary>
 		protected InteractionMorphedMessageDataContract(global::System.Collections.Generic.IDictionary<String, Object> json) : base(json)
 		{
-			json.SetValue<string>(_NewInteractionIDPropertyName, v => NewInteractionID = v, JsonConverters.ToString, 0, "InteractionMorphedMessageDataContract");
+			json.SetValue<string>(_NewInteractionIDPropertyName, v => NewInteractionID = v, JsonConverters.ToString, JsonBuilderOptions.Required, "InteractionMorphedMessageDataContract");
 		}
 
 		#endregion Generated Constructors
@@ -82,7 +82,7 @@ namespace PELMEDEX.ICWS.Interactions
 		{
 			base.AddMembers(builder);
 			// Written after the inherited members, and only when NewInteractionID was assigned.
-			builder.AddMember<string>(_NewInteractionIDPropertyName, _NewInteractionID, _NewInteractionIDHasValue, (JsonBuilderOptions)0, JsonBuilder.SerializeString);
+			builder.AddMember<string>(_NewInteractionIDPropertyName, _NewInteractionID, _NewInteractionIDHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
 		}
 
 		/// <summary>

@@ -58,13 +58,13 @@ namespace PELMEDEX.ICWS.Session
         protected SessionInformationDataContract(IDictionary<string, object> json) : base(json)
         {
 		// Each setter also marks its HasValue flag, so only keys present in the JSON become set.
-		json.SetValue(_ApplicationNamePropertyName, v => { this.ApplicationName = v; }, JsonConverters.ToString, (JsonBuilderOptions)0, "SessionInformationDataContract");
-		json.SetValue(_MachineNamePropertyName, v => { this.MachineName = v; }, JsonConverters.ToString, (JsonBuilderOptions)0, "SessionInformationDataContract");
-		json.SetValue(_StationIdPropertyName, v => { this.StationId = v; }, o => o.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson), (JsonBuilderOptions)0, "SessionInformationDataContract");
-		json.SetValue(_UserIdPropertyName, v => { this.UserId = v; }, o => o.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson), (JsonBuilderOptions)0, "SessionInformationDataContract");
-		json.SetValue(_ReasonPropertyName, v => { this.Reason = v; }, JsonSerializedEnumConverters.ToSessionMessageReasonDataContract, (JsonBuilderOptions)0, "SessionInformationDataContract");
-		// LayoutId alone is read and written with option 1, unlike the other members that use 0.
-		json.SetValue(_LayoutIdPropertyName, v => { this.LayoutId = v; }, o => o.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson), (JsonBuilderOptions)1, "SessionInformationDataContract");
+		json.SetValue(_ApplicationNamePropertyName, v => { this.ApplicationName = v; }, JsonConverters.ToString, JsonBuilderOptions.Required, "SessionInformationDataContract");
+		json.SetValue(_MachineNamePropertyName, v => { this.MachineName = v; }, JsonConverters.ToString, JsonBuilderOptions.Required, "SessionInformationDataContract");
+		json.SetValue(_StationIdPropertyName, v => { this.StationId = v; }, o => o.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.Required, "SessionInformationDataContract");
+		json.SetValue(_UserIdPropertyName, v => { this.UserId = v; }, o => o.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.Required, "SessionInformationDataContract");
+		json.SetValue(_ReasonPropertyName, v => { this.Reason = v; }, JsonSerializedEnumConverters.ToSessionMessageReasonDataContract, JsonBuilderOptions.Required, "SessionInformationDataContract");
+		// LayoutId alone is read and written with JsonBuilderOptions.Optional, unlike the other members that use Required.
+		json.SetValue(_LayoutIdPropertyName, v => { this.LayoutId = v; }, o => o.ToObject<PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract>(PELMEDEX.ICWS.Configuration.ConfigurationIdDataContract.ConvertFromJson), JsonBuilderOptions.Optional, "SessionInformationDataContract");
         }
 
 
@@ -183,14 +183,14 @@ namespace PELMEDEX.ICWS.Session
 		base.AddMembers(builder);
 		// Members whose HasValue flag is false are passed with that flag, letting the builder
 		// leave them out.
-		builder.AddMember(_ApplicationNamePropertyName, _ApplicationName, _ApplicationNameHasValue, (JsonBuilderOptions)0, JsonBuilder.SerializeString);
-		builder.AddMember(_MachineNamePropertyName, _MachineName, _MachineNameHasValue, (JsonBuilderOptions)0, JsonBuilder.SerializeString);
-		builder.AddMember(_StationIdPropertyName, _StationId, _StationIdHasValue, (JsonBuilderOptions)0, JsonBuilder.SerializeDataContract);
-		builder.AddMember(_UserIdPropertyName, _UserId, _UserIdHasValue, (JsonBuilderOptions)0, JsonBuilder.SerializeDataContract);
+		builder.AddMember(_ApplicationNamePropertyName, _ApplicationName, _ApplicationNameHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
+		builder.AddMember(_MachineNamePropertyName, _MachineName, _MachineNameHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
+		builder.AddMember(_StationIdPropertyName, _StationId, _StationIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeDataContract);
+		builder.AddMember(_UserIdPropertyName, _UserId, _UserIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeDataContract);
 		// Reason uses the integer converter so the round trip matches
 		// ToSessionMessageReasonDataContract.
-		builder.AddMember(_ReasonPropertyName, _Reason, _ReasonHasValue, (JsonBuilderOptions)0, JsonSerializedEnumConverters.Serialize);
-		builder.AddMember(_LayoutIdPropertyName, _LayoutId, _LayoutIdHasValue, (JsonBuilderOptions)1, JsonBuilder.SerializeDataContract);
+		builder.AddMember(_ReasonPropertyName, _Reason, _ReasonHasValue, JsonBuilderOptions.Required, JsonSerializedEnumConverters.Serialize);
+		builder.AddMember(_LayoutIdPropertyName, _LayoutId, _LayoutIdHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeDataContract);
         }
 
         /// <summary>

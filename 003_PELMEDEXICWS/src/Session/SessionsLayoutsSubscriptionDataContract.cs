@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Session
         {
 		// The parsed list becomes the instance's own list, so later changes to LayoutIds are
 		// serialized.
-		json.SetValue(_LayoutIdsPropertyName, v => { this.LayoutIds = v; }, o => o.ToList<string>(JsonConverters.ToString), (JsonBuilderOptions)1, "SessionsLayoutsSubscriptionDataContract");
+		json.SetValue(_LayoutIdsPropertyName, v => { this.LayoutIds = v; }, o => o.ToList<string>(JsonConverters.ToString), JsonBuilderOptions.Optional, "SessionsLayoutsSubscriptionDataContract");
         }
 
 
@@ -73,7 +73,7 @@ namespace PELMEDEX.ICWS.Session
 		base.AddMembers(builder);
 		// Option 1 is passed for the list, as for LayoutId in the session message; each element is
 		// written as a JSON string.
-		builder.AddMember(_LayoutIdsPropertyName, _LayoutIds, _LayoutIdsHasValue, (JsonBuilderOptions)1, list0 => { return JsonBuilder.SerializeList(list0, JsonBuilder.SerializeString); });
+		builder.AddMember(_LayoutIdsPropertyName, _LayoutIds, _LayoutIdsHasValue, JsonBuilderOptions.Optional, list0 => { return JsonBuilder.SerializeList(list0, JsonBuilder.SerializeString); });
         }
 
         /// <summary>

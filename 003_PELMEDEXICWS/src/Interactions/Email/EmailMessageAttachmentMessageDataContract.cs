@@ -51,11 +51,11 @@ namespace PELMEDEX.ICWS.Interactions.Email
         {
             // As in the base class, a missing key leaves InteractionIdHasValue false. The base
             // constructor has already read requestId and error from the same dictionary.
-            json.SetValue(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, 0, "EmailMessageAttachmentMessageDataContract");
+            json.SetValue(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, JsonBuilderOptions.Required, "EmailMessageAttachmentMessageDataContract");
             // The attachment content is built through
             // EmailMessageContentsResponseDataContract.ConvertFromJson, so its own subtype lookup
             // applies.
-            json.SetValue(_EmailContentPropertyName, v => EmailContent = v, o0 => JsonConverters.ToObject<PELMEDEX.ICWS.Interactions.Email.EmailMessageContentsResponseDataContract>(o0, PELMEDEX.ICWS.Interactions.Email.EmailMessageContentsResponseDataContract.ConvertFromJson), 0, "EmailMessageAttachmentMessageDataContract");
+            json.SetValue(_EmailContentPropertyName, v => EmailContent = v, o0 => JsonConverters.ToObject<PELMEDEX.ICWS.Interactions.Email.EmailMessageContentsResponseDataContract>(o0, PELMEDEX.ICWS.Interactions.Email.EmailMessageContentsResponseDataContract.ConvertFromJson), JsonBuilderOptions.Required, "EmailMessageAttachmentMessageDataContract");
         }
 
         /// <value>
@@ -123,8 +123,8 @@ namespace PELMEDEX.ICWS.Interactions.Email
             // The base members are written first, followed by interactionId and emailContent when
             // they were assigned.
             base.AddMembers(builder);
-            builder.AddMember(_InteractionIdPropertyName, _InteractionId, _InteractionIdHasValue, 0, JsonBuilder.SerializeString);
-            builder.AddMember(_EmailContentPropertyName, _EmailContent, _EmailContentHasValue, 0, JsonBuilder.SerializeDataContract);
+            builder.AddMember(_InteractionIdPropertyName, _InteractionId, _InteractionIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
+            builder.AddMember(_EmailContentPropertyName, _EmailContent, _EmailContentHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeDataContract);
         }
 
         /// <summary>

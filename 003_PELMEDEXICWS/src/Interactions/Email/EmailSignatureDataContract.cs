@@ -115,8 +115,8 @@ namespace PELMEDEX.ICWS.Interactions.Email
         {
             // Reads only keys that are present; a missing key leaves the field unset rather than
             // defaulted.
-            json.SetValue(_StatusPropertyName, v => Status = v, JsonSerializedEnumConverters.ToEmailSignatureStatusDataContract, 0, nameof(EmailSignatureDataContract));
-            json.SetValue(_CertificatePropertyName, v => Certificate = v, o => JsonConverters.ToObject(o, EmailCertificateDataContract.ConvertFromJson), 0, nameof(EmailSignatureDataContract));
+            json.SetValue(_StatusPropertyName, v => Status = v, JsonSerializedEnumConverters.ToEmailSignatureStatusDataContract, JsonBuilderOptions.Required, nameof(EmailSignatureDataContract));
+            json.SetValue(_CertificatePropertyName, v => Certificate = v, o => JsonConverters.ToObject(o, EmailCertificateDataContract.ConvertFromJson), JsonBuilderOptions.Required, nameof(EmailSignatureDataContract));
         }
 
         protected override void AddMembers(JsonBuilder builder)
@@ -125,8 +125,8 @@ namespace PELMEDEX.ICWS.Interactions.Email
             // JSON output.
             base.AddMembers(builder);
             // Passing the HasValue flag lets the builder skip fields that were never assigned.
-            builder.AddMember(_StatusPropertyName, _Status, _StatusHasValue, 0, JsonSerializedEnumConverters.Serialize);
-            builder.AddMember(_CertificatePropertyName, _Certificate, _CertificateHasValue, 0, JsonBuilder.SerializeDataContract);
+            builder.AddMember(_StatusPropertyName, _Status, _StatusHasValue, JsonBuilderOptions.Required, JsonSerializedEnumConverters.Serialize);
+            builder.AddMember(_CertificatePropertyName, _Certificate, _CertificateHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeDataContract);
         }
 
         /// <summary>

@@ -120,18 +120,18 @@ namespace PELMEDEX.ICWS.Interactions.Email
         {
             // Absent keys leave the field and its flag untouched, so HasValue mirrors whether the
             // key appeared.
-            json.SetValue(_UploadFileNamePropertyName, v => UploadFileName = v, JsonConverters.ToString, 0, nameof(EmailUploadFileAttachmentRequestDataContract));
+            json.SetValue(_UploadFileNamePropertyName, v => UploadFileName = v, JsonConverters.ToString, JsonBuilderOptions.Required, nameof(EmailUploadFileAttachmentRequestDataContract));
             // A missing key leaves IsInlineAttachment false with its flag unset, unlike an
             // explicit false.
-            json.SetValue(_IsInlineAttachmentPropertyName, v => IsInlineAttachment = v, JsonConverters.ToBoolean, 0, nameof(EmailUploadFileAttachmentRequestDataContract));
+            json.SetValue(_IsInlineAttachmentPropertyName, v => IsInlineAttachment = v, JsonConverters.ToBoolean, JsonBuilderOptions.Required, nameof(EmailUploadFileAttachmentRequestDataContract));
         }
 
         protected override void AddMembers(JsonBuilder builder)
         {
             base.AddMembers(builder);
-            builder.AddMember(_UploadFileNamePropertyName, _UploadFileName, _UploadFileNameHasValue, 0, JsonBuilder.SerializeString);
+            builder.AddMember(_UploadFileNamePropertyName, _UploadFileName, _UploadFileNameHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
             // With the flag unset, the boolean is omitted rather than written as false.
-            builder.AddMember(_IsInlineAttachmentPropertyName, _IsInlineAttachment, _IsInlineAttachmentHasValue, 0, JsonBuilder.SerializeBoolean);
+            builder.AddMember(_IsInlineAttachmentPropertyName, _IsInlineAttachment, _IsInlineAttachmentHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeBoolean);
         }
 
         /// <summary>

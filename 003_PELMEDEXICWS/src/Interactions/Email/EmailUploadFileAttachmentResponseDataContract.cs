@@ -198,13 +198,13 @@ namespace PELMEDEX.ICWS.Interactions.Email
         {
             // Keys that are absent leave their fields unset; keys present are converted and mark
             // HasValue.
-            json.SetValue(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, 0, nameof(EmailUploadFileAttachmentResponseDataContract));
-            json.SetValue(_FileNamePropertyName, v => FileName = v, JsonConverters.ToString, 0, nameof(EmailUploadFileAttachmentResponseDataContract));
+            json.SetValue(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, JsonBuilderOptions.Required, nameof(EmailUploadFileAttachmentResponseDataContract));
+            json.SetValue(_FileNamePropertyName, v => FileName = v, JsonConverters.ToString, JsonBuilderOptions.Required, nameof(EmailUploadFileAttachmentResponseDataContract));
             // AllowNull lets a JSON null content id be read as a set field holding null, which the
             // other members do not permit.
             json.SetValue(_ContentIdPropertyName, v => ContentId = v, JsonConverters.ToString, JsonBuilderOptions.AllowNull, nameof(EmailUploadFileAttachmentResponseDataContract));
             // Converted to a Uri, so the string must parse as a Uri for the conversion to succeed.
-            json.SetValue(_UploadUriPropertyName, v => UploadUri = v, JsonConverters.ToUri, 0, nameof(EmailUploadFileAttachmentResponseDataContract));
+            json.SetValue(_UploadUriPropertyName, v => UploadUri = v, JsonConverters.ToUri, JsonBuilderOptions.Required, nameof(EmailUploadFileAttachmentResponseDataContract));
         }
 
         protected override void AddMembers(JsonBuilder builder)
@@ -212,12 +212,12 @@ namespace PELMEDEX.ICWS.Interactions.Email
             // Base members, including the type name, go first, then this type's fields in
             // declaration order.
             base.AddMembers(builder);
-            builder.AddMember(_InteractionIdPropertyName, _InteractionId, _InteractionIdHasValue, 0, JsonBuilder.SerializeString);
-            builder.AddMember(_FileNamePropertyName, _FileName, _FileNameHasValue, 0, JsonBuilder.SerializeString);
+            builder.AddMember(_InteractionIdPropertyName, _InteractionId, _InteractionIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
+            builder.AddMember(_FileNamePropertyName, _FileName, _FileNameHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
             // The AllowNull flag must match the read side so a null content id round-trips as null
             // instead of being dropped.
             builder.AddMember(_ContentIdPropertyName, _ContentId, _ContentIdHasValue, JsonBuilderOptions.AllowNull, JsonBuilder.SerializeString);
-            builder.AddMember(_UploadUriPropertyName, _UploadUri, _UploadUriHasValue, 0, JsonBuilder.SerializeUri);
+            builder.AddMember(_UploadUriPropertyName, _UploadUri, _UploadUriHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeUri);
         }
 
         /// <summary>

@@ -164,20 +164,20 @@ namespace PELMEDEX.ICWS.Interactions.Email
         {
             // Absent keys leave fields unset; the base has already read its own members before
             // these run.
-            json.SetValue(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, 0, nameof(EmailUploadFileStatusMessageDataContract));
-            json.SetValue(_FileNamePropertyName, v => FileName = v, JsonConverters.ToString, 0, nameof(EmailUploadFileStatusMessageDataContract));
+            json.SetValue(_InteractionIdPropertyName, v => InteractionId = v, JsonConverters.ToString, JsonBuilderOptions.Required, nameof(EmailUploadFileStatusMessageDataContract));
+            json.SetValue(_FileNamePropertyName, v => FileName = v, JsonConverters.ToString, JsonBuilderOptions.Required, nameof(EmailUploadFileStatusMessageDataContract));
             // A missing uploadSuccess key leaves UploadSuccess false with its flag unset, which
             // must not be read as a failure.
-            json.SetValue(_UploadSuccessPropertyName, v => UploadSuccess = v, JsonConverters.ToBoolean, 0, nameof(EmailUploadFileStatusMessageDataContract));
+            json.SetValue(_UploadSuccessPropertyName, v => UploadSuccess = v, JsonConverters.ToBoolean, JsonBuilderOptions.Required, nameof(EmailUploadFileStatusMessageDataContract));
         }
 
         protected override void AddMembers(JsonBuilder builder)
         {
             base.AddMembers(builder);
-            builder.AddMember(_InteractionIdPropertyName, _InteractionId, _InteractionIdHasValue, 0, JsonBuilder.SerializeString);
-            builder.AddMember(_FileNamePropertyName, _FileName, _FileNameHasValue, 0, JsonBuilder.SerializeString);
+            builder.AddMember(_InteractionIdPropertyName, _InteractionId, _InteractionIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
+            builder.AddMember(_FileNamePropertyName, _FileName, _FileNameHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
             // An unset success flag is omitted from the output instead of being written as false.
-            builder.AddMember(_UploadSuccessPropertyName, _UploadSuccess, _UploadSuccessHasValue, 0, JsonBuilder.SerializeBoolean);
+            builder.AddMember(_UploadSuccessPropertyName, _UploadSuccess, _UploadSuccessHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeBoolean);
         }
 
         /// <summary>
