@@ -110,8 +110,7 @@ namespace PELMEDEX.ICWS.Connection {
    }
 
    internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility) {
-    var returnValue = new Dictionary<string, object>();
-    return returnValue;
+    return new Dictionary<string, object>();
    }
   }
 
@@ -289,8 +288,7 @@ namespace PELMEDEX.ICWS.Connection {
    }
 
    internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility) {
-    var returnValue = new Dictionary<string, object>();
-    return returnValue;
+    return new Dictionary<string, object>();
    }
   }
 

@@ -135,17 +135,14 @@ namespace PELMEDEX.ICWS.Connection
 				
 				// Escaped so the ID stays one path segment; for example, "a b" becomes "a%20b".
 				var path = String.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/connection/station", Uri.EscapeDataString(sessionId));
-				var queryString = GetQueryString();
-				var uri = webServiceUtility.CreateUri(path, queryString);
-				return uri;
+				return webServiceUtility.CreateUri(path, GetQueryString());
 			}
 			
 			private string GetQueryString()
 			{
 				// This endpoint has no query parameters; always empty.
 				var queryBuilder = "";
-				var queryString = queryBuilder.ToString();
-				return queryString;
+				return queryBuilder.ToString();
 			}
 			
 			internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)

@@ -142,17 +142,14 @@ namespace PELMEDEX.ICWS.Connection
 				
 				// Escaping stops characters such as "/" in the ID from changing the path.
 				var path = String.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/connection/station", Uri.EscapeDataString(sessionId));
-				var queryString = GetQueryString();
-				var uri = webServiceUtility.CreateUri(path, queryString);
-				return uri;
+				return webServiceUtility.CreateUri(path, GetQueryString());
 			}
 			
 			private string GetQueryString()
 			{
 				// No query parameters exist for this endpoint; the result is always empty.
 				var queryBuilder = "";
-				var queryString = queryBuilder.ToString();
-				return queryString;
+				return queryBuilder.ToString();
 			}
 			
 			internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)

@@ -149,17 +149,14 @@ namespace PELMEDEX.ICWS.Connection
 				// Escaping keeps the session ID inside one path segment. For example, "a/b"
 				// becomes "a%2Fb" and does not add a segment.
 				var path = String.Format(global::System.Globalization.CultureInfo.InvariantCulture, "/icws/{0}/connection/station", Uri.EscapeDataString(sessionId));
-				var queryString = GetQueryString();
-				var uri = webServiceUtility.CreateUri(path, queryString);
-				return uri;
+				return webServiceUtility.CreateUri(path, GetQueryString());
 			}
 			
 			private string GetQueryString()
 			{
 				// This endpoint takes no query parameters, so the result is always empty.
 				var queryBuilder = "";
-				var queryString = queryBuilder.ToString();
-				return queryString;
+				return queryBuilder.ToString();
 			}
 			
 			internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)

@@ -70,8 +70,7 @@ namespace PELMEDEX.ICWS.Interactions
 			/// </summary>
 			private string GetQueryString()
 			{
-				var value = String.Empty;
-				return value;
+				return String.Empty;
 			}
 
 		    internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
@@ -394,8 +393,7 @@ namespace PELMEDEX.ICWS.Interactions
 
 			private string GetQueryString()
 			{
-				var value = String.Empty;
-				return value;
+				return String.Empty;
 			}
 
 		    internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
@@ -640,8 +638,7 @@ namespace PELMEDEX.ICWS.Interactions
 
 			private string GetQueryString()
 			{
-				var value = String.Empty;
-				return value;
+				return String.Empty;
 			}
 
 		    internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)

@@ -209,8 +209,7 @@ namespace PELMEDEX.ICWS.WebCallback
             internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
             {
                 // No extra headers; a new dictionary is returned on each call.
-                var headers = new Dictionary<string, object>();
-                return headers;
+                return new Dictionary<string, object>();
             }
 
             #endregion  /// Request header generation

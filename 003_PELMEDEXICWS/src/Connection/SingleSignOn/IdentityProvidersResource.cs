@@ -21,8 +21,7 @@ namespace PELMEDEX.ICWS.Connection.SingleSignOn
         /// </summary>
         public Uri GoToIdentityProvider(GoToIdentityProviderRequestParameters requestParameters)
         {
-            var uri = requestParameters.GetUri(_WebServiceUtility);
-            return uri;
+            return requestParameters.GetUri(_WebServiceUtility);
         }
 
         public class GoToIdentityProviderRequestParameters

@@ -19,8 +19,7 @@ namespace PELMEDEX.ICWS.Connection.SingleSignOn
 
         public Uri GetSamlECPRequest(GetSamlECPRequestRequestParameters requestParameters)
         {
-            var uri = requestParameters.GetUri(_WebServiceUtility);
-            return uri;
+            return requestParameters.GetUri(_WebServiceUtility);
         }
 
         public class GetSamlECPRequestRequestParameters
