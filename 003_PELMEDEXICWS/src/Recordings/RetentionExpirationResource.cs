@@ -156,9 +156,9 @@ namespace PELMEDEX.ICWS.Recordings
 
             internal Uri GetUri(IWebServiceUtility webServiceUtility)
             {
-                var router = webServiceUtility.GetSessionParameter("sessionId") as string;
+                var sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
 
-                if (router == null)
+                if (sessionId == null)
                 {
                     throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
@@ -172,7 +172,7 @@ namespace PELMEDEX.ICWS.Recordings
 
                 var path = string.Format(CultureInfo.InvariantCulture,
                     "/icws/{0}/recordings/{1}/retention-expiration",
-                    Uri.EscapeDataString(router),
+                    Uri.EscapeDataString(sessionId),
                     Uri.EscapeDataString(recordingId));
 
                 return webServiceUtility.CreateUri(path, GetQueryString());

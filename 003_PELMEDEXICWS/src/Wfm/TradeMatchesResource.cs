@@ -64,12 +64,12 @@ namespace PELMEDEX.ICWS.Wfm
                 var parameters = requestParameters.GetHeaderParameters(_WebServiceUtility);
                 // The match data contract is serialized to JSON as the PUT body. The trade match
                 // to cancel is chosen only by the id in the path.
-                var request2 = _WebServiceUtility.CallAsync(uri, "PUT", request.SerializeToJson(), parameters);
+                var task = _WebServiceUtility.CallAsync(uri, "PUT", request.SerializeToJson(), parameters);
 
                 // ExecuteSynchronously on the default scheduler runs the status sorting on the
                 // thread that completed the call, without capturing the caller's synchronization
                 // context.
-                return request2.ContinueWith(t =>
+                return task.ContinueWith(t =>
                 {
                     // A faulted call is rethrown here, so the returned task faults with an
                     // AggregateException that wraps the original one.

@@ -183,16 +183,16 @@ namespace PELMEDEX.ICWS.VoicePrompts.Forward
             {
                 var result = new Dictionary<string, object>();
                 
-                var tempInino = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
-                    if (tempInino != null)
+                var csrfToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
+                    if (csrfToken != null)
                     {
-                        result["PELMEDEX-ICWS-CSRF-Token"] = tempInino;
+                        result["PELMEDEX-ICWS-CSRF-Token"] = csrfToken;
                     }
                 
-                var tempSession = webServiceUtility.GetSessionParameter("Cookie") as string;
-                    if (tempSession != null)
+                var cookie = webServiceUtility.GetSessionParameter("Cookie") as string;
+                    if (cookie != null)
                     {
-                        result["Cookie"] = tempSession;
+                        result["Cookie"] = cookie;
                     }
                 
                return result;

@@ -69,8 +69,8 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
                 var ININICWSCSRFToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 if (ININICWSCSRFToken != null) headerParameters["PELMEDEX-ICWS-CSRF-Token"] = ININICWSCSRFToken;
                 
-                var websocket_Cookie = webServiceUtility.GetSessionParameter("Cookie") as string;
-                if (websocket_Cookie != null) headerParameters["Cookie"] = websocket_Cookie;
+                var cookie = webServiceUtility.GetSessionParameter("Cookie") as string;
+                if (cookie != null) headerParameters["Cookie"] = cookie;
                 
                 return headerParameters;
             }
@@ -321,8 +321,8 @@ namespace PELMEDEX.ICWS.VoicePrompts.Outofoffice
                 var ININICWSCSRFToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
                 if (ININICWSCSRFToken != null) headerParameters["PELMEDEX-ICWS-CSRF-Token"] = ININICWSCSRFToken;
                 
-                var websocket_Cookie = webServiceUtility.GetSessionParameter("Cookie") as string;
-                if (websocket_Cookie != null) headerParameters["Cookie"] = websocket_Cookie;
+                var cookie = webServiceUtility.GetSessionParameter("Cookie") as string;
+                if (cookie != null) headerParameters["Cookie"] = cookie;
                 
                 return headerParameters;
             }

@@ -150,9 +150,9 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
 
             internal Uri GetUri(IWebServiceUtility webServiceUtility)
             {
-                var router = webServiceUtility.GetSessionParameter("sessionId") as string;
+                var sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
 
-                if (router == null)
+                if (sessionId == null)
                 {
                     throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
@@ -166,7 +166,7 @@ namespace PELMEDEX.ICWS.Recordings.Play.StationAudio
 
                 var path = string.Format(CultureInfo.InvariantCulture,
                     "/icws/{0}/recordings/play/station-audio/start/{1}",
-                    Uri.EscapeDataString(router),
+                    Uri.EscapeDataString(sessionId),
                     Uri.EscapeDataString(recordingId));
 
                 return webServiceUtility.CreateUri(path, GetQueryString());
