@@ -125,18 +125,18 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 			{
 				// The session id comes from session state, not the parameters, and must be a
 				// string, or this throws ArgumentException.
-				string text = webServiceUtility.GetSessionParameter("sessionId") as string;
-				if (text == null)
+				string sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
+				if (sessionId == null)
 				{
 					throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
 				}
-				string text2 = InteractionId;
-				if (text2 == null)
+				string interactionId = InteractionId;
+				if (interactionId == null)
 				{
 					throw new ArgumentException("Value for required parameter 'interactionId' was missing or of the wrong type.", "interactionId");
 				}
-				string text3 = ImageId;
-				if (text3 == null)
+				string imageId = ImageId;
+				if (imageId == null)
 				{
 					throw new ArgumentException("Value for required parameter 'imageId' was missing or of the wrong type.", "imageId");
 				}
@@ -145,9 +145,9 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				// /icws/s1/interactions/7/conversation/images/a%20b.
 				string path = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/interactions/{1}/conversation/images/{2}", new object[]
 				{
-					Uri.EscapeDataString(text),
-					Uri.EscapeDataString(text2),
-					Uri.EscapeDataString(text3)
+					Uri.EscapeDataString(sessionId),
+					Uri.EscapeDataString(interactionId),
+					Uri.EscapeDataString(imageId)
 				});
 				return webServiceUtility.CreateUri(path, GetQueryString());
 			}
@@ -168,10 +168,10 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					result["PELMEDEX-ICWS-CSRF-Token"] = csrfToken;
 				}
-				string text = webServiceUtility.GetSessionParameter("Cookie") as string;
-				if (text != null)
+				string cookie = webServiceUtility.GetSessionParameter("Cookie") as string;
+				if (cookie != null)
 				{
-					result["Cookie"] = text;
+					result["Cookie"] = cookie;
 				}
 				return result;
 			}

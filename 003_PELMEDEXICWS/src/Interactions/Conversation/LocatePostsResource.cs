@@ -123,13 +123,13 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 			{
 				// A missing session id, or one that is not a string, throws ArgumentException
 				// before any request is made.
-				string text = webServiceUtility.GetSessionParameter("sessionId") as string;
-				if (text == null)
+				string sessionId = webServiceUtility.GetSessionParameter("sessionId") as string;
+				if (sessionId == null)
 				{
 					throw new ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
 				}
-				string text2 = InteractionId;
-				if (text2 == null)
+				string interactionId = InteractionId;
+				if (interactionId == null)
 				{
 					throw new ArgumentException("Value for required parameter 'interactionId' was missing or of the wrong type.", "interactionId");
 				}
@@ -137,8 +137,8 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				// give /icws/s1/interactions/7/conversation/locate-posts.
 				string path = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/interactions/{1}/conversation/locate-posts", new object[]
 				{
-					Uri.EscapeDataString(text),
-					Uri.EscapeDataString(text2)
+					Uri.EscapeDataString(sessionId),
+					Uri.EscapeDataString(interactionId)
 				});
 				return webServiceUtility.CreateUri(path, GetQueryString());
 			}
@@ -157,10 +157,10 @@ namespace PELMEDEX.ICWS.Interactions.Conversation
 				{
 					result["PELMEDEX-ICWS-CSRF-Token"] = csrfToken;
 				}
-				string text = webServiceUtility.GetSessionParameter("Cookie") as string;
-				if (text != null)
+				string cookie = webServiceUtility.GetSessionParameter("Cookie") as string;
+				if (cookie != null)
 				{
-					result["Cookie"] = text;
+					result["Cookie"] = cookie;
 				}
 				return result;
 			}
