@@ -60,7 +60,7 @@ namespace IcwsServer
 							reply					= Error("error.request.notFound", "Nothing is stored at " + owner + ".");
 							return true;
 						}
-						var items					= new JsonArray(Children(state, owner + "/" + last.TrimEnd('s')).Select(item => (JsonNode)item.DeepClone()).ToArray());
+						var items					= new JsonArray(Children(state, owner + "/" + last.TrimEnd('s')).Select(item => item.DeepClone()).ToArray());
 						status						= 200;
 						reply						= new JsonObject { [last] = items };
 						return true;
