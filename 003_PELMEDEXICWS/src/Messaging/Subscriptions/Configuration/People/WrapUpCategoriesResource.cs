@@ -311,16 +311,16 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
     {
         global::System.Collections.Generic.IDictionary<string, object> parameters = new global::System.Collections.Generic.Dictionary<string, object>();
 
-        var thing0 = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
-        if(thing0 != null)
+        var csrfToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
+        if(csrfToken != null)
         {
-            parameters["PELMEDEX-ICWS-CSRF-Token"] = thing0;
+            parameters["PELMEDEX-ICWS-CSRF-Token"] = csrfToken;
         }
 
-        var thing1 = webServiceUtility.GetSessionParameter("Cookie") as string;
-        if(thing1 != null)
+        var cookie = webServiceUtility.GetSessionParameter("Cookie") as string;
+        if(cookie != null)
         {
-            parameters["Cookie"] = thing1;
+            parameters["Cookie"] = cookie;
         }
 
         return parameters;
@@ -526,16 +526,16 @@ public class  CreateSubscriptionResponses
     {
         global::System.Collections.Generic.IDictionary<string, object> parameters = new global::System.Collections.Generic.Dictionary<string, object>();
 
-        var thing0 = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
-        if(thing0 != null)
+        var csrfToken = webServiceUtility.GetSessionParameter("PELMEDEX-ICWS-CSRF-Token") as string;
+        if(csrfToken != null)
         {
-            parameters["PELMEDEX-ICWS-CSRF-Token"] = thing0;
+            parameters["PELMEDEX-ICWS-CSRF-Token"] = csrfToken;
         }
 
-        var thing1 = webServiceUtility.GetSessionParameter("Cookie") as string;
-        if(thing1 != null)
+        var cookie = webServiceUtility.GetSessionParameter("Cookie") as string;
+        if(cookie != null)
         {
-            parameters["Cookie"] = thing1;
+            parameters["Cookie"] = cookie;
         }
 
         return parameters;
