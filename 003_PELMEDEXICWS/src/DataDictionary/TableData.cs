@@ -81,7 +81,7 @@ namespace PELMEDEX.ICWS.DataDictionary
 				this._TableList,
 				this._TableListHasValue,
 				JsonBuilderOptions.None,
-				limpet => JsonBuilder.SerializeList(limpet, barnacle => JsonBuilder.SerializeDataContract(barnacle)));
+				list0 => JsonBuilder.SerializeList(list0, o1 => JsonBuilder.SerializeDataContract(o1)));
 		}
 
 		/// <summary>
@@ -563,7 +563,7 @@ namespace PELMEDEX.ICWS.DataDictionary
 				this._Column,
 				this._ColumnHasValue,
 				JsonBuilderOptions.None,
-				limpet => JsonBuilder.SerializeList(limpet, barnacle => JsonBuilder.SerializeDataContract(barnacle)));
+				list0 => JsonBuilder.SerializeList(list0, o1 => JsonBuilder.SerializeDataContract(o1)));
 		}
 
 		/// <summary>

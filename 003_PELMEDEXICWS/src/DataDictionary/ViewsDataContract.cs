@@ -79,7 +79,7 @@ namespace PELMEDEX.ICWS.DataDictionary
 				this._ViewList,
 				this._ViewListHasValue,
 				JsonBuilderOptions.None,
-				limpet => JsonBuilder.SerializeList(limpet, barnacle => JsonBuilder.SerializeDataContract(barnacle)));
+				list0 => JsonBuilder.SerializeList(list0, o1 => JsonBuilder.SerializeDataContract(o1)));
 		}
 
 		/// <summary>
