@@ -74,8 +74,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     {
                                         break;
                                     }
-                                    var buffer_0 = ErrorDataContract.CreateFromJson(data);
-                                    responses.Response404 = buffer_0;
+                                    var error404 = ErrorDataContract.CreateFromJson(data);
+                                    responses.Response404 = error404;
                                     return responses;
                                 }
 
@@ -86,8 +86,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     {
                                         break;
                                     }
-                                    var buffer_1 = ErrorDataContract.CreateFromJson(data);
-                                    responses.Response500 = buffer_1;
+                                    var error500 = ErrorDataContract.CreateFromJson(data);
+                                    responses.Response500 = error500;
                                     return responses;
                                 }
 
@@ -98,8 +98,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     {
                                         break;
                                     }
-                                    var buffer_2 = ErrorDataContract.CreateFromJson(data);
-                                    responses.Response400 = buffer_2;
+                                    var error400 = ErrorDataContract.CreateFromJson(data);
+                                    responses.Response400 = error400;
                                     return responses;
                                 }
 
@@ -113,8 +113,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     {
                                         break;
                                     }
-                                    var buffer_3 = ErrorDataContract.CreateFromJson(data);
-                                    responses.Response401 = buffer_3;
+                                    var error401 = ErrorDataContract.CreateFromJson(data);
+                                    responses.Response401 = error401;
                                     return responses;
                                 }
 
@@ -125,8 +125,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     {
                                         break;
                                     }
-                                    var buffer_4 = ErrorDataContract.CreateFromJson(data);
-                                    responses.Response410 = buffer_4;
+                                    var error410 = ErrorDataContract.CreateFromJson(data);
+                                    responses.Response410 = error410;
                                     return responses;
                                 }
 
@@ -182,8 +182,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     {
                                         break;
                                     }
-                                    var buffer_5 = ErrorDataContract.CreateFromJson(data);
-                                    responses.Response404 = buffer_5;
+                                    var error404 = ErrorDataContract.CreateFromJson(data);
+                                    responses.Response404 = error404;
                                     return responses;
                                 }
 
@@ -194,8 +194,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     {
                                         break;
                                     }
-                                    var buffer_6 = ErrorDataContract.CreateFromJson(data);
-                                    responses.Response500 = buffer_6;
+                                    var error500 = ErrorDataContract.CreateFromJson(data);
+                                    responses.Response500 = error500;
                                     return responses;
                                 }
 
@@ -206,8 +206,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     {
                                         break;
                                     }
-                                    var buffer_7 = ErrorDataContract.CreateFromJson(data);
-                                    responses.Response400 = buffer_7;
+                                    var error400 = ErrorDataContract.CreateFromJson(data);
+                                    responses.Response400 = error400;
                                     return responses;
                                 }
 
@@ -219,8 +219,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     {
                                         break;
                                     }
-                                    var buffer_8 = ErrorDataContract.CreateFromJson(data);
-                                    responses.Response401 = buffer_8;
+                                    var error401 = ErrorDataContract.CreateFromJson(data);
+                                    responses.Response401 = error401;
                                     return responses;
                                 }
 
@@ -231,8 +231,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     {
                                         break;
                                     }
-                                    var buffer_9 = ErrorDataContract.CreateFromJson(data);
-                                    responses.Response410 = buffer_9;
+                                    var error410 = ErrorDataContract.CreateFromJson(data);
+                                    responses.Response410 = error410;
                                     return responses;
                                 }
 
