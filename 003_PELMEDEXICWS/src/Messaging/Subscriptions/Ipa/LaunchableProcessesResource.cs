@@ -159,8 +159,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
             /// </summary>
             private string GetQueryString()
             {
-                string queryString = string.Empty;
-                return queryString;
+                return string.Empty;
             }
 
             /// <summary>
@@ -303,8 +302,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Ipa
 
             private string GetQueryString()
             {
-                string queryString = string.Empty;
-                return queryString;
+                return string.Empty;
             }
 
             internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)

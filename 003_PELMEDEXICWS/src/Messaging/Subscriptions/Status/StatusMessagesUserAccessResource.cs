@@ -267,8 +267,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
 
             private string GetQueryString()
             {
-                var queryString = string.Empty;
-                return queryString;
+                return string.Empty;
             }
 
             /// <summary>
@@ -469,8 +468,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Status
 
             private string GetQueryString()
             {
-                var queryString = string.Empty;
-                return queryString;
+                return string.Empty;
             }
 
             internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)

@@ -274,8 +274,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
             /// </summary>
             private string GetQueryString()
             {
-                var queryStringParts = string.Empty;
-                return queryStringParts;
+                return string.Empty;
             }
 
             /// <summary>
@@ -500,8 +499,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.Hardware
 
             private string GetQueryString()
             {
-                var queryStringParts = string.Empty;
-                return queryStringParts;
+                return string.Empty;
             }
 
             /// <summary>

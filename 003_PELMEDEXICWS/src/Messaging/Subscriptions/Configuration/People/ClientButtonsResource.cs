@@ -164,8 +164,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 
             private string GetQueryString()
             {
-                var queryString = String.Empty;
-                return queryString;
+                return String.Empty;
             }
 
             internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)
@@ -520,8 +519,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 
             private string GetQueryString()
             {
-                var queryString = String.Empty;
-                return queryString;
+                return String.Empty;
             }
 
             internal IDictionary<string, object> GetHeaderParameters(IWebServiceUtility webServiceUtility)

@@ -209,8 +209,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.System
 			
             private string GetQueryString()
             {
-                string queryString = String.Empty;
-                return queryString;
+                return String.Empty;
             }
 
             /// <summary>
@@ -624,8 +623,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.System
 			
             private string GetQueryString()
             {
-                string queryString = String.Empty;
-                return queryString;
+                return String.Empty;
             }
 
             /// <summary>
