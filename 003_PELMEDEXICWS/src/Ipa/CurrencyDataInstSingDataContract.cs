@@ -47,8 +47,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             get
             {
-                bool rtn = _ValHasValue;
-                return rtn;
+                return _ValHasValue;
             }
         }
         
@@ -93,8 +92,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // Convert.ToString turns a null Val into an empty string. A Val set to null therefore
             // prints Val='', while one never set prints Val='<not set>'.
-            string rtn = string.Format("[CurrencyDataInstSingDataContract: Val='{0}']", _ValHasValue ? Convert.ToString(_Val) : "<not set>");
-            return rtn;
+            return string.Format("[CurrencyDataInstSingDataContract: Val='{0}']", _ValHasValue ? Convert.ToString(_Val) : "<not set>");
         }
     }
 }

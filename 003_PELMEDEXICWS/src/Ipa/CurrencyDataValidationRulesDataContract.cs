@@ -86,8 +86,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             get
             {
-                bool rtn = _MinValHasValue;
-                return rtn;
+                return _MinValHasValue;
             }
         }
         
@@ -110,8 +109,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             get
             {
-                bool rtn = _MaxValHasValue;
-                return rtn;
+                return _MaxValHasValue;
             }
         }
         
@@ -134,8 +132,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             get
             {
-                bool rtn = _MinItemsHasValue;
-                return rtn;
+                return _MinItemsHasValue;
             }
         }
         
@@ -158,8 +155,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             get
             {
-                bool rtn = _MaxItemsHasValue;
-                return rtn;
+                return _MaxItemsHasValue;
             }
         }
         
@@ -182,8 +178,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             get
             {
-                bool rtn = _LimitToListHasValue;
-                return rtn;
+                return _LimitToListHasValue;
             }
         }
         
@@ -206,8 +201,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             get
             {
-                bool rtn = _AllowNotSetHasValue;
-                return rtn;
+                return _AllowNotSetHasValue;
             }
         }
         
@@ -230,8 +224,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             get
             {
-                bool rtn = _DecPlacesHasValue;
-                return rtn;
+                return _DecPlacesHasValue;
             }
         }
         
@@ -291,8 +284,7 @@ namespace PELMEDEX.ICWS.Ipa
             // example, MinItems = null gives MinItems=''. LimitToList goes through
             // List<T>.ToString, which yields the type name rather than the elements, so the list
             // contents never appear here.
-            string rtn = string.Format("[CurrencyDataValidationRulesDataContract: MinVal='{0}', MaxVal='{1}', MinItems='{2}', MaxItems='{3}', LimitToList='{4}', AllowNotSet='{5}', DecPlaces='{6}']", _MinValHasValue ? Convert.ToString(_MinVal) : "<not set>", _MaxValHasValue ? Convert.ToString(_MaxVal) : "<not set>", _MinItemsHasValue ? Convert.ToString(_MinItems) : "<not set>", _MaxItemsHasValue ? Convert.ToString(_MaxItems) : "<not set>", _LimitToListHasValue ? Convert.ToString(_LimitToList) : "<not set>", _AllowNotSetHasValue ? Convert.ToString(_AllowNotSet) : "<not set>", _DecPlacesHasValue ? Convert.ToString(_DecPlaces) : "<not set>");
-            return rtn;
+            return string.Format("[CurrencyDataValidationRulesDataContract: MinVal='{0}', MaxVal='{1}', MinItems='{2}', MaxItems='{3}', LimitToList='{4}', AllowNotSet='{5}', DecPlaces='{6}']", _MinValHasValue ? Convert.ToString(_MinVal) : "<not set>", _MaxValHasValue ? Convert.ToString(_MaxVal) : "<not set>", _MinItemsHasValue ? Convert.ToString(_MinItems) : "<not set>", _MaxItemsHasValue ? Convert.ToString(_MaxItems) : "<not set>", _LimitToListHasValue ? Convert.ToString(_LimitToList) : "<not set>", _AllowNotSetHasValue ? Convert.ToString(_AllowNotSet) : "<not set>", _DecPlacesHasValue ? Convert.ToString(_DecPlaces) : "<not set>");
         }
     }
 }

@@ -57,8 +57,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             get
             {
-                bool rtn = _InitialValuesHasValue;
-                return rtn;
+                return _InitialValuesHasValue;
             }
         }
         
@@ -81,8 +80,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             get
             {
-                bool rtn = _RulesHasValue;
-                return rtn;
+                return _RulesHasValue;
             }
         }
         
@@ -129,8 +127,7 @@ namespace PELMEDEX.ICWS.Ipa
             // Rules prints through its own ToString, nesting its bracketed summary, while
             // InitialValues prints only the List type name. A value set to null prints as empty,
             // unlike '<not set>'.
-            string rtn = string.Format("[CurrencyPropDefDataContract: InitialValues='{0}', Rules='{1}']", _InitialValuesHasValue ? Convert.ToString(_InitialValues) : "<not set>", _RulesHasValue ? Convert.ToString(_Rules) : "<not set>");
-            return rtn;
+            return string.Format("[CurrencyPropDefDataContract: InitialValues='{0}', Rules='{1}']", _InitialValuesHasValue ? Convert.ToString(_InitialValues) : "<not set>", _RulesHasValue ? Convert.ToString(_Rules) : "<not set>");
         }
     }
 }

@@ -48,8 +48,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             get
             {
-                bool rtn = _ItemsHasValue;
-                return rtn;
+                return _ItemsHasValue;
             }
         }
         
@@ -98,8 +97,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // Items prints as the List type name, not its elements. Items set to null prints
             // Items='', and never set prints Items='<not set>'.
-            string rtn = string.Format("[CurrencyPropValCollDataContract: Items='{0}']", _ItemsHasValue ? Convert.ToString(_Items) : "<not set>");
-            return rtn;
+            return string.Format("[CurrencyPropValCollDataContract: Items='{0}']", _ItemsHasValue ? Convert.ToString(_Items) : "<not set>");
         }
     }
 }
