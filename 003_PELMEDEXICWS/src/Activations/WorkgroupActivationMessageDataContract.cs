@@ -120,7 +120,7 @@ namespace PELMEDEX.ICWS.Activations
         {
             // The cast assumes the JSON text is an object; a top-level array or scalar fails here
             // rather than in ConvertFromJson.
-            var dictionary = (IDictionary<string, object>)JsonParser.ParseObject(json);
+            var dictionary = JsonParser.ParseObject(json);
             return ConvertFromJson(dictionary);
         }
 

@@ -96,7 +96,7 @@ namespace PELMEDEX.ICWS.Activations
         public static WorkgroupActivationSetDataContract CreateFromJson(string json)
         {
             // Expects the JSON text to be an object; anything else fails at this cast.
-            var dictionary = (IDictionary<string, object>)JsonParser.ParseObject(json);
+            var dictionary = JsonParser.ParseObject(json);
             return ConvertFromJson(dictionary);
         }
 

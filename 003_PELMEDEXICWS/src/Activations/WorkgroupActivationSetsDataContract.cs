@@ -70,7 +70,7 @@ namespace PELMEDEX.ICWS.Activations
         /// </summary>
         public static WorkgroupActivationSetsDataContract CreateFromJson(string json)
         {
-            var dictionary = (IDictionary<string, object>)JsonParser.ParseObject(json);
+            var dictionary = JsonParser.ParseObject(json);
             return ConvertFromJson(dictionary);
         }
 

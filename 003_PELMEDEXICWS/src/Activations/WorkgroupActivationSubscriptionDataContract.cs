@@ -89,7 +89,7 @@ namespace PELMEDEX.ICWS.Activations
         /// </summary>
         public static WorkgroupActivationSubscriptionDataContract CreateFromJson(string json)
         {
-            var dictionary = (IDictionary<string, object>)JsonParser.ParseObject(json);
+            var dictionary = JsonParser.ParseObject(json);
             return ConvertFromJson(dictionary);
         }
 

@@ -159,7 +159,7 @@ namespace PELMEDEX.ICWS.Alerts{
 		public static AlertActionDataContract CreateFromJson(string json)
 		{
 			// The cast throws InvalidCastException when the parsed JSON is not an object.
-			var jsonObject = (IDictionary<string, object>)JsonParser.ParseObject(json);
+			var jsonObject = JsonParser.ParseObject(json);
 			return ConvertFromJson(jsonObject);
 		}
 

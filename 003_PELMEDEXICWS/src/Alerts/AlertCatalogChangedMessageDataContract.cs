@@ -82,7 +82,7 @@ namespace PELMEDEX.ICWS.Alerts
 		{
 			// ParseObject's result is cast to a dictionary, so JSON whose top level is not an
 			// object throws InvalidCastException here.
-			return AlertCatalogChangedMessageDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return AlertCatalogChangedMessageDataContract.ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

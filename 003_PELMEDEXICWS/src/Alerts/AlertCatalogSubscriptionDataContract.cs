@@ -44,7 +44,7 @@ namespace PELMEDEX.ICWS.Alerts
 		public static AlertCatalogSubscriptionDataContract CreateFromJson(string json)
 		{
 			// Top-level JSON must be an object, or the cast throws.
-			return AlertCatalogSubscriptionDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return AlertCatalogSubscriptionDataContract.ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		public static AlertCatalogSubscriptionDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)

@@ -72,7 +72,7 @@ namespace PELMEDEX.ICWS.Alerts
 
 		public static AlertConditionDataContract CreateFromJson(string json)
 		{
-			return AlertConditionDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return AlertConditionDataContract.ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		public static AlertConditionDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)

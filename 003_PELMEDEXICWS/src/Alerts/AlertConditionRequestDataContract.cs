@@ -56,7 +56,7 @@ namespace PELMEDEX.ICWS.Alerts
 
 		public static AlertConditionRequestDataContract CreateFromJson(string json)
 		{
-			return AlertConditionRequestDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return AlertConditionRequestDataContract.ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		public static AlertConditionRequestDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)

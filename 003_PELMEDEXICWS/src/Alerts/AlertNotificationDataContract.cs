@@ -228,7 +228,7 @@ namespace PELMEDEX.ICWS.Alerts
 		/// <returns>Newly created instance of this object.</returns>
 		public static new AlertNotificationDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -91,7 +91,7 @@ namespace PELMEDEX.ICWS.Alerts
 		/// <returns>Newly created instance of this object.</returns>
 		public static new AlertNotificationMessageDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -89,7 +89,7 @@ namespace PELMEDEX.ICWS.Alerts
 		
 		public new static AlertRuleDataContract CreateFromJson(String json)
 		{
-			return ConvertFromJson((IDictionary<String, Object>) JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public new static AlertRuleDataContract ConvertFromJson(IDictionary<String, Object> json)

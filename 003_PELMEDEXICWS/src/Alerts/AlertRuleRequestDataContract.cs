@@ -90,7 +90,7 @@ namespace PELMEDEX.ICWS.Alerts
 		
 		public new static AlertRuleRequestDataContract CreateFromJson(String json)
 		{
-			return ConvertFromJson((IDictionary<String, Object>) JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public new static AlertRuleRequestDataContract ConvertFromJson(IDictionary<String, Object> json)

@@ -225,7 +225,7 @@ namespace PELMEDEX.ICWS.Alerts
 		
 		public new static BaseAlertRuleDataContract CreateFromJson(String json)
 		{
-			return ConvertFromJson((IDictionary<String, Object>) JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

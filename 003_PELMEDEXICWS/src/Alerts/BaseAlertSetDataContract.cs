@@ -217,7 +217,7 @@ namespace PELMEDEX.ICWS.Alerts
 		
 		public new static BaseAlertSetDataContract CreateFromJson(String json)
 		{
-			return ConvertFromJson((IDictionary<String, Object>) JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -105,7 +105,7 @@ namespace PELMEDEX.ICWS.Alerts
 		/// <returns>A new CreateAlertSetParametersDataContractinstance.</returns>
 		public static new CreateAlertSetParametersDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>

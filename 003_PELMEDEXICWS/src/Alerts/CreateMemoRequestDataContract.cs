@@ -237,7 +237,7 @@ namespace PELMEDEX.ICWS.Alerts
 		/// <returns>A new CreateMemoRequestDataContractinstance.</returns>
 		public static new CreateMemoRequestDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>

@@ -138,7 +138,7 @@ namespace PELMEDEX.ICWS.Alerts
 		/// <returns>A new CreateMemoResponseDataContractinstance.</returns>
 		public static new CreateMemoResponseDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>

@@ -361,7 +361,7 @@ namespace PELMEDEX.ICWS.Alerts
 		/// <returns>A new MemoDataContractinstance.</returns>
 		public static new MemoDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>

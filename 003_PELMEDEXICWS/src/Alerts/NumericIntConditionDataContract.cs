@@ -106,7 +106,7 @@ namespace PELMEDEX.ICWS.Alerts
 		/// otherwise an instance of <see cref="NumericIntConditionDataContract"/> populated with the data in the JSON</returns>
 		public static NumericIntConditionDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

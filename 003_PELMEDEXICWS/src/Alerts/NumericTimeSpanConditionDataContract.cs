@@ -100,7 +100,7 @@ namespace PELMEDEX.ICWS.Alerts
 		/// otherwise an instance of <see cref="NumericTimeSpanConditionDataContract"/> populated with the data in the JSON</returns>
 		public static NumericTimeSpanConditionDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -99,7 +99,7 @@ namespace PELMEDEX.ICWS.Alerts
 		/// otherwise an instance of <see cref="NumericTimeSpanConditionRequestDataContract"/> populated with the data in the JSON</returns>
 		public static NumericTimeSpanConditionRequestDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

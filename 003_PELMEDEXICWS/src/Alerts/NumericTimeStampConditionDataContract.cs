@@ -100,7 +100,7 @@ namespace PELMEDEX.ICWS.Alerts
 		/// otherwise an instance of <see cref="NumericTimeStampConditionDataContract"/> populated with the data in the JSON</returns>
 		public static NumericTimeStampConditionDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

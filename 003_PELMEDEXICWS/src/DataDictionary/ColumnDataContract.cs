@@ -399,7 +399,7 @@ namespace PELMEDEX.ICWS.DataDictionary
         {
             // The cast throws InvalidCastException if the parsed value is not an
             // IDictionary<string, object>.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace PELMEDEX.ICWS.DataDictionary {
         }
 
         public static IndexColumnDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static IndexColumnDataContract ConvertFromJson(IDictionary<string, object> json) {

@@ -127,7 +127,7 @@ namespace PELMEDEX.ICWS.DataDictionary {
         public static ParameterDataContract CreateFromJson(string json) {
             // The parsed value is cast to a dictionary, so input that is not a JSON object fails
             // at this cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static ParameterDataContract ConvertFromJson(IDictionary<string, object> json) {

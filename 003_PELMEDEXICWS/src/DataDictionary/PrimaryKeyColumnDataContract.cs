@@ -51,7 +51,7 @@ namespace PELMEDEX.ICWS.DataDictionary {
         }
 
         public static PrimaryKeyColumnDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static PrimaryKeyColumnDataContract ConvertFromJson(IDictionary<string, object> json) {

@@ -61,7 +61,7 @@ namespace PELMEDEX.ICWS.DataDictionary {
         }
 
         public static PrimaryKeyDataContract CreateFromJson(string json) {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

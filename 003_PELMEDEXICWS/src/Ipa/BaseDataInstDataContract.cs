@@ -124,7 +124,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // The cast assumes the top-level JSON value is an object; a JSON array or scalar at
             // the root fails here rather than in ConvertFromJson.
-            return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static void RegisterSubtype(string typeName, Func<IDictionary<string, object>, BaseDataInstDataContract> factory)

@@ -126,7 +126,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// </summary>
         public static new BaseDataInstSingDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

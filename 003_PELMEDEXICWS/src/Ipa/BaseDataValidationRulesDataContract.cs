@@ -50,7 +50,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // The cast throws if the parsed value is not a dictionary, so the text must be a JSON
             // object.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

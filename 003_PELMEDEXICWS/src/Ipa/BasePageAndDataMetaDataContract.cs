@@ -92,7 +92,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // The cast throws if the JSON text is not an object, for example an array or a bare
             // value.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace PELMEDEX.ICWS.Ipa
         public static BasePropDefBasicSimpleDataContract CreateFromJson(string json)
         {
             // The cast throws if the parsed JSON is not an object.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static BasePropDefBasicSimpleDataContract ConvertFromJson(IDictionary<string, object> json)

@@ -77,7 +77,7 @@ namespace PELMEDEX.ICWS.Ipa
         public static BasePropDefDataContract CreateFromJson(string json)
         {
             // Throws if the text does not parse to a JSON object, because of the dictionary cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -67,7 +67,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // The cast throws InvalidCastException if the parsed text is not a JSON object, such
             // as an array or scalar.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         new public static BasePropDefInitialValuesItemSingDataContract ConvertFromJson(IDictionary<string, object> json)

@@ -115,7 +115,7 @@ namespace PELMEDEX.ICWS.Ipa
             // Declared with "new", so the static method that runs depends on the type named at the
             // call site. BasePropValDataContract.CreateFromJson consults the wider table of
             // markers.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

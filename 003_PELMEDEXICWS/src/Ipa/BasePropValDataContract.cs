@@ -265,7 +265,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // The cast assumes the text parses to a JSON object; other top-level JSON makes the
             // cast throw InvalidCastException.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static BasePropValSingDataContract CreateFromJson(string json)
         {
-            return BasePropValSingDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return BasePropValSingDataContract.ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

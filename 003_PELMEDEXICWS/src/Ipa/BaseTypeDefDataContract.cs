@@ -28,7 +28,7 @@ namespace PELMEDEX.ICWS.Ipa
             : base(json)
         {
             Action<string> converted = null;
-            DictionaryExtensions.SetValue((global::System.Collections.Generic.IDictionary<string, object>)json, _DefIdPropertyName, converted = (string v) => this.DefId = v, JsonConverters.ToString, JsonBuilderOptions.None, "BaseTypeDefDataContract");
+            DictionaryExtensions.SetValue(json, _DefIdPropertyName, converted = (string v) => this.DefId = v, JsonConverters.ToString, JsonBuilderOptions.None, "BaseTypeDefDataContract");
         }
         #endregion
 
@@ -48,7 +48,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static BaseTypeDefDataContract CreateFromJson(string json)
         {
-            return BaseTypeDefDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return BaseTypeDefDataContract.ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

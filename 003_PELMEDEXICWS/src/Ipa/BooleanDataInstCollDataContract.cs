@@ -30,7 +30,7 @@ namespace PELMEDEX.ICWS.Ipa
             : base(json)
         {
             Action<global::System.Collections.Generic.List<BooleanDataInstCollItemDataContract>> converted = null;
-            DictionaryExtensions.SetValue((global::System.Collections.Generic.IDictionary<string, object>)json, _ItemsPropertyName, converted = (List<BooleanDataInstCollItemDataContract> v) => this.Items = v, (object o0) => { return JsonConverters.ToList<BooleanDataInstCollItemDataContract>(o0, delegate(object o1) { return JsonConverters.ToObject<BooleanDataInstCollItemDataContract>(o1, new ObjectConverter<BooleanDataInstCollItemDataContract>(BooleanDataInstCollItemDataContract.ConvertFromJson)); }); }, JsonBuilderOptions.OmitIfNull, "BooleanDataInstCollDataContract");
+            DictionaryExtensions.SetValue(json, _ItemsPropertyName, converted = (List<BooleanDataInstCollItemDataContract> v) => this.Items = v, (object o0) => { return JsonConverters.ToList<BooleanDataInstCollItemDataContract>(o0, delegate(object o1) { return JsonConverters.ToObject<BooleanDataInstCollItemDataContract>(o1, new ObjectConverter<BooleanDataInstCollItemDataContract>(BooleanDataInstCollItemDataContract.ConvertFromJson)); }); }, JsonBuilderOptions.OmitIfNull, "BooleanDataInstCollDataContract");
         }
         #endregion
 
@@ -50,7 +50,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static BooleanDataInstCollDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace PELMEDEX.ICWS.Ipa
             Action<bool?> converted = null;
             // Val is nullable. A JSON null and a missing "val" both leave Val null, and only the
             // "has value" flag tells them apart.
-            DictionaryExtensions.SetValue((global::System.Collections.Generic.IDictionary<string, object>)json, _ValPropertyName, converted = (bool? v) => this.Val = v, JsonConverters.ToNullableBoolean, JsonBuilderOptions.OmitIfNull, "BooleanDataInstCollItemDataContract");
+            DictionaryExtensions.SetValue(json, _ValPropertyName, converted = (bool? v) => this.Val = v, JsonConverters.ToNullableBoolean, JsonBuilderOptions.OmitIfNull, "BooleanDataInstCollItemDataContract");
         }
         #endregion
 
@@ -43,7 +43,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static BooleanDataInstCollItemDataContract CreateFromJson(string json)
         {
-            return BooleanDataInstCollItemDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return BooleanDataInstCollItemDataContract.ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static ComplexPropValSingDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static void RegisterSubtype(string typeName, Func<IDictionary<string, object>, ComplexPropValSingDataContract> factory)

@@ -49,7 +49,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static ComplexTypeDefDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static void RegisterSubtype(string typeName, Func<IDictionary<string, object>, ComplexTypeDefDataContract> factory)

@@ -62,7 +62,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // The parsed JSON must be an object; any other top-level value makes this cast throw
             // InvalidCastException.
-            return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static void RegisterSubtype(string typeName, Func<IDictionary<string, object>, ComplexValueForPropDefCollInitialItemDataContract> factory)

@@ -56,7 +56,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static CurrencyDataInstCollDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static void RegisterSubtype(string typeName, Func<IDictionary<string, object>, CurrencyDataInstCollDataContract> factory)

@@ -50,7 +50,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static CurrencyDataInstCollItemDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static void RegisterSubtype(string typeName, Func<IDictionary<string, object>, CurrencyDataInstCollItemDataContract> factory)

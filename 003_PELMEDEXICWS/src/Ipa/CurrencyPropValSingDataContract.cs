@@ -84,7 +84,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static CurrencyPropValSingDataContract CreateFromJson(String json)
         {
-            return ConvertFromJson((IDictionary<string,object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static CurrencyPropValSingDataContract ConvertFromJson(IDictionary<string,object> json)

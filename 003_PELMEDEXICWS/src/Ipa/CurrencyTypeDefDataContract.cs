@@ -125,7 +125,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static CurrencyTypeDefDataContract CreateFromJson(String json)
         {
-            return ConvertFromJson((IDictionary<string,object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static CurrencyTypeDefDataContract ConvertFromJson(IDictionary<string,object> json)

@@ -125,7 +125,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static CurrencyValueDataContract CreateFromJson(String json)
         {
-            return ConvertFromJson((IDictionary<string,object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static CurrencyValueDataContract ConvertFromJson(IDictionary<string,object> json)

@@ -89,7 +89,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static CurrentPageSubscriptionBaseEventArgsDataContract CreateFromJson(String json)
         {
-            return ConvertFromJson((IDictionary<string,object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static CurrentPageSubscriptionBaseEventArgsDataContract ConvertFromJson(IDictionary<string,object> json)

@@ -76,7 +76,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static CurrentPageSubscriptionClosePageEventArgsDataContract CreateFromJson(String json)
         {
-            return ConvertFromJson((IDictionary<string,object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static CurrentPageSubscriptionClosePageEventArgsDataContract ConvertFromJson(IDictionary<string,object> json)

@@ -132,7 +132,7 @@ namespace PELMEDEX.ICWS.Ipa {
             // The cast throws if the parsed JSON is not a dictionary, such as an array or a bare
             // value.
             return ConvertFromJson(
-                (IDictionary<string, object>) JsonParser.ParseObject(json));
+                JsonParser.ParseObject(json));
         }
 
         /// <summary>

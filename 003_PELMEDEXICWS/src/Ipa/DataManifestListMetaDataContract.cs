@@ -47,7 +47,7 @@ namespace PELMEDEX.ICWS.Ipa {
         /// <returns>The new DataManifestListMetaDataContract instance</returns>
         public static new DataManifestListMetaDataContract CreateFromJson(string json) {
             return ConvertFromJson(
-                (IDictionary<string, object>) JsonParser.ParseObject(json));
+                JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -87,7 +87,7 @@ namespace PELMEDEX.ICWS.Ipa {
         public static new DataReferenceDataContract CreateFromJson(string json) {
             // The cast throws if the JSON text does not parse to an object.
             return ConvertFromJson(
-                (IDictionary<string, object>) JsonParser.ParseObject(json));
+                JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -93,7 +93,7 @@ namespace PELMEDEX.ICWS.Ipa {
         public static new DateDataInstCollDataContract CreateFromJson(string json) {
             // The cast throws when the parsed JSON is not an object.
             return ConvertFromJson(
-                (IDictionary<string, object>) JsonParser.ParseObject(json));
+                JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -90,7 +90,7 @@ namespace PELMEDEX.ICWS.Ipa {
         public static new DateDataInstSingDataContract CreateFromJson(string json) {
             // The cast throws if the parsed JSON is not an object.
             return ConvertFromJson(
-                (IDictionary<string, object>) JsonParser.ParseObject(json));
+                JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -281,7 +281,7 @@ namespace PELMEDEX.ICWS.Ipa {
         public static new DateDataValidationRulesDataContract CreateFromJson(string json) {
             // The cast throws if the parsed JSON is not an object.
             return ConvertFromJson(
-                (IDictionary<string, object>) JsonParser.ParseObject(json));
+                JsonParser.ParseObject(json));
         }
 
         /// <summary>

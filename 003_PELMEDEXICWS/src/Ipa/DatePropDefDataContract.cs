@@ -38,7 +38,7 @@ namespace PELMEDEX.ICWS.Ipa
         protected DatePropDefDataContract(IDictionary<string, object> json)
             : base(json)
         {
-            var thisjson = (IDictionary<string, object>)json;
+            var thisjson = json;
             // Going through the property setter marks the field as set, so a round trip writes
             // back only the keys that the incoming JSON held.
             thisjson.SetValue(_InitialValuesPropertyName, v => InitialValues = v, v => v.ToList(JsonConverters.ToString), JsonBuilderOptions.OmitNone, "DatePropDefDataContract");

@@ -32,7 +32,7 @@ namespace PELMEDEX.ICWS.Ipa
         protected DatePropValCollDataContract(IDictionary<string, object> json)
             : base(json)
         {
-            var thisjson = (IDictionary<string, object>)json;
+            var thisjson = json;
             // Each list element is parsed through the item type's own ConvertFromJson, so
             // registered item subtypes are honoured.
             thisjson.SetValue(_ItemsPropertyName, v => Items = v, v => v.ToList(i0 => i0.ToObject(StringDataInstCollItemDataContract.ConvertFromJson)), JsonBuilderOptions.OmitNone, "DatePropValCollDataContract");

@@ -27,7 +27,7 @@ namespace PELMEDEX.ICWS.Ipa
         protected DatePropValSingDataContract(IDictionary<string, object> json)
             : base(json)
         {
-            var thisjson = (IDictionary<string, object>)json;
+            var thisjson = json;
             // The value is kept as text; no date parsing or format check happens here.
             thisjson.SetValue(_ValPropertyName, v => Val = v, JsonConverters.ToString, JsonBuilderOptions.OmitNone, "DatePropValSingDataContract");
         }

@@ -32,7 +32,7 @@ namespace PELMEDEX.ICWS.Ipa
         protected DateTimeDataInstCollDataContract(IDictionary<string, object> json)
             : base(json)
         {
-            var thisjson = (IDictionary<string, object>)json;
+            var thisjson = json;
             // Items are converted one by one through the item type's ConvertFromJson, which can
             // return a registered item subtype.
             thisjson.SetValue(_ItemsPropertyName, v => Items = v, v => v.ToList(i0 => i0.ToObject(StringDataInstCollItemDataContract.ConvertFromJson)), JsonBuilderOptions.OmitNone, "DateTimeDataInstCollDataContract");

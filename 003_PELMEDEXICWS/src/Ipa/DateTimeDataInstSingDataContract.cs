@@ -27,7 +27,7 @@ namespace PELMEDEX.ICWS.Ipa
         protected DateTimeDataInstSingDataContract(IDictionary<string, object> json)
             : base(json)
         {
-            var thisjson = (IDictionary<string, object>)json;
+            var thisjson = json;
             // The value stays as raw text; any date-time parsing is left to the caller.
             thisjson.SetValue(_ValPropertyName, v => Val = v, JsonConverters.ToString, JsonBuilderOptions.OmitNone, "DateTimeDataInstSingDataContract");
         }

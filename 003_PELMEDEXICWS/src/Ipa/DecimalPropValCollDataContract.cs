@@ -79,7 +79,7 @@ namespace PELMEDEX.ICWS.Ipa {
 		/// <returns>The created object.</returns>
 		public static DecimalPropValCollDataContract CreateFromJson(string json) {
 			// The cast throws if the JSON text is not an object, for example a bare array.
-			return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		/// <summary>Converts the given JSON object to an instance of this type.</summary>
 		/// <param name="json">JSON object.</param>

@@ -72,7 +72,7 @@ namespace PELMEDEX.ICWS.Ipa {
 		/// <returns>The created object.</returns>
 		public static DecimalPropValSingDataContract CreateFromJson(string json) {
 			// Throws on a cast failure when the JSON root is not an object.
-			return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		/// <summary>Converts the given JSON object to an instance of this type.</summary>
 		/// <param name="json">JSON object.</param>

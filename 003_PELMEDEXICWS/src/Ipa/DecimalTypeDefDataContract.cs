@@ -96,7 +96,7 @@ namespace PELMEDEX.ICWS.Ipa {
 		/// <returns>The created object.</returns>
 		public static DecimalTypeDefDataContract CreateFromJson(string json) {
 			// Fails with a cast exception if the root JSON is not an object.
-			return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		/// <summary>Converts the given JSON object to an instance of this type.</summary>
 		/// <param name="json">JSON object.</param>

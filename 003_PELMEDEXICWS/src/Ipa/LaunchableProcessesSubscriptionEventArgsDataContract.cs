@@ -158,7 +158,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // The parsed root must be a JSON object, or the cast throws. A top-level array or
             // scalar cannot be read as this contract.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Converts the json value dictionary to an instance.

@@ -83,7 +83,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// <returns>The data contract instance.</returns>
         public new static LongDataInstSingDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Converts the json value dictionary to an instance.

@@ -64,7 +64,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // If the top-level JSON value is not an object, the cast throws InvalidCastException
             // before any type lookup runs.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static MailboxDataValidationRulesDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static MailboxPropDefDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static MailboxPropDefDataContract ConvertFromJson(IDictionary<string, object> json)
@@ -451,7 +451,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static MailboxPropValCollDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static MailboxPropValCollDataContract ConvertFromJson(IDictionary<string, object> json)
@@ -536,7 +536,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static MailboxPropValSingDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

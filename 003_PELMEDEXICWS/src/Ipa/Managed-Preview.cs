@@ -133,7 +133,7 @@ namespace PELMEDEX.ICWS.Ipa
 		{
 			// The parsed value is cast to a dictionary, so input whose top level is not a JSON
 			// object fails at the cast rather than yielding an empty contract.
-			return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		/// <summary>
 		/// Converts a dictionary to an instance of this data contract.
@@ -228,7 +228,7 @@ namespace PELMEDEX.ICWS.Ipa
 		/// <returns>SendPageCommandResultsDataContract instance.</returns>
 		public static SendPageCommandResultsDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		/// <summary>
 		/// Converts a dictionary to an instance of this data contract.
@@ -317,7 +317,7 @@ namespace PELMEDEX.ICWS.Ipa
 		/// <returns>SkillDataInstCollDataContract instance.</returns>
 		public static new SkillDataInstCollDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		/// <summary>
 		/// Converts a dictionary to an instance of this data contract.
@@ -420,7 +420,7 @@ namespace PELMEDEX.ICWS.Ipa
 		/// <returns>SkillDataInstSingDataContract instance.</returns>
 		public static new SkillDataInstSingDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		/// <summary>
 		/// Converts a dictionary to an instance of this data contract.
@@ -590,7 +590,7 @@ namespace PELMEDEX.ICWS.Ipa
 		/// <returns>SkillDataValidationRulesDataContract instance.</returns>
 		public static new SkillDataValidationRulesDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		/// <summary>
 		/// Converts a dictionary to an instance of this data contract.

@@ -157,7 +157,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// </summary>
         public static PageBindingDataContract CreateFromJson( string json )
         {
-            return ConvertFromJson( ( IDictionary<string, object> )JsonParser.ParseObject( json ) );
+            return ConvertFromJson( JsonParser.ParseObject( json ) );
         }
 
         /// <summary>

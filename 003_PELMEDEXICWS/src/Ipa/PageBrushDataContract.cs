@@ -106,7 +106,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// </summary>
         public static PageBrushDataContract CreateFromJson( string json )
         {
-            return ConvertFromJson( ( IDictionary<string, object> )JsonParser.ParseObject( json ) );
+            return ConvertFromJson( JsonParser.ParseObject( json ) );
         }
 
         /// <summary>

@@ -201,7 +201,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// </summary>
         public static PageColumnDataContract CreateFromJson( string json )
         {
-            return ConvertFromJson( ( IDictionary<string, object> )JsonParser.ParseObject( json ) );
+            return ConvertFromJson( JsonParser.ParseObject( json ) );
         }
 
         /// <summary>

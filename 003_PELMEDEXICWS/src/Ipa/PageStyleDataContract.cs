@@ -351,7 +351,7 @@ namespace PELMEDEX.ICWS.Ipa
         {
             // The cast assumes the text parses to a JSON object; an array or scalar at the top
             // level makes this cast throw.
-            return PageStyleDataContract.ConvertFromJson(((IDictionary<string, object>)JsonParser.ParseObject(json)));
+            return PageStyleDataContract.ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

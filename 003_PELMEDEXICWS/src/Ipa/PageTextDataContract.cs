@@ -131,7 +131,7 @@ namespace PELMEDEX.ICWS.Ipa
         public static new PageTextDataContract CreateFromJson(string json)
         {
             // Assumes the top-level JSON is an object; anything else fails at this cast.
-            return PageTextDataContract.ConvertFromJson(((IDictionary<string, object>)JsonParser.ParseObject(json)));
+            return PageTextDataContract.ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -117,7 +117,7 @@ namespace PELMEDEX.ICWS.Ipa
         public static new PasSubscriptionEventArgsDataContract CreateFromJson(string json)
         {
             // The parsed JSON must be an object, or the cast throws.
-            return PasSubscriptionEventArgsDataContract.ConvertFromJson(((IDictionary<string, object>)JsonParser.ParseObject(json)));
+            return PasSubscriptionEventArgsDataContract.ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace PELMEDEX.ICWS.Ipa {
         static public PropDefInitialValuesItemBooleanSingDataContract CreateFromJson(string json) {
             // The cast assumes the top-level JSON is an object; an array or scalar throws
             // InvalidCastException.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// A registered subtype name picks its factory; an unknown or missing name falls back to

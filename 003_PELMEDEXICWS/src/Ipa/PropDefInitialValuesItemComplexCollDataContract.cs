@@ -67,7 +67,7 @@ namespace PELMEDEX.ICWS.Ipa {
         #region Static helper methods 
         static public PropDefInitialValuesItemComplexCollDataContract CreateFromJson(string json) {
             // Throws InvalidCastException if the parsed JSON is not an object.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Falls back to this class when the type name is missing or has no registered factory.

@@ -63,7 +63,7 @@ namespace PELMEDEX.ICWS.Ipa {
         #region Static helper methods 
         static public PropDefInitialValuesItemComplexSingDataContract CreateFromJson(string json) {
             // A non-object JSON root fails the cast with InvalidCastException.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Unknown or absent type names produce a plain instance of this class.

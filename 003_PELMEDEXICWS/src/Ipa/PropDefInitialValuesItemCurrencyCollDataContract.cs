@@ -66,7 +66,7 @@ namespace PELMEDEX.ICWS.Ipa {
         #region Static helper methods 
         static public PropDefInitialValuesItemCurrencyCollDataContract CreateFromJson(string json) {
             // The JSON root must be an object, or the cast throws.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Without a registered match for the type name, a plain instance of this class is

@@ -63,7 +63,7 @@ namespace PELMEDEX.ICWS.Ipa {
         #region Static helper methods 
         static public PropDefInitialValuesItemCurrencySingDataContract CreateFromJson(string json) {
             // A JSON root that is not an object makes the cast throw.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Missing or unregistered type names fall back to this class.

@@ -65,7 +65,7 @@ namespace PELMEDEX.ICWS.Ipa {
         #region Static helper methods 
         static public PropDefInitialValuesItemDateCollDataContract CreateFromJson(string json) {
             // Throws InvalidCastException when the JSON root is not an object.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Falls back to this class when no factory is registered for the type name.

@@ -61,7 +61,7 @@ namespace PELMEDEX.ICWS.Ipa {
         #region Static helper methods 
         static public PropDefInitialValuesItemDateSingDataContract CreateFromJson(string json) {
             // A non-object JSON root fails the cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Type names that are unknown or absent produce this class.

@@ -237,7 +237,7 @@ namespace PELMEDEX.ICWS.Messaging
             // The cast assumes the top-level JSON value parses to an object dictionary; if the
             // parser returns something else the cast throws InvalidCastException before any
             // dispatch happens.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static MessageDataContract ConvertFromJson(IDictionary<string, object> json)

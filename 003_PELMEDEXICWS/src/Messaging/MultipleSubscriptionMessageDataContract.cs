@@ -145,7 +145,7 @@ namespace PELMEDEX.ICWS.Messaging
         {
             // The cast assumes the text parses to a JSON object; a top-level array or scalar fails
             // the cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

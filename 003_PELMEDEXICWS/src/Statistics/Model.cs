@@ -61,7 +61,7 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public static new StatisticBoolValueDataContract CreateFromJson( string json )
 		{
-			return ConvertFromJson( (global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
+			return ConvertFromJson( PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
 		}
 
 		/// <summary>
@@ -143,8 +143,8 @@ namespace PELMEDEX.ICWS.Statistics
 			// The cache tag is read with NON_NULL while the two lists use NONE. The same options
 			// are used when writing, so a change here should be made in AddMembers as well.
 			json.SetValue( _StatisticCatalogCacheTagPropertyName, (v) => StatisticCatalogCacheTag = v, PELMEDEX.WebServices.Core.JsonConverters.ToString, PELMEDEX.WebServices.Core.JsonBuilderOptions.NON_NULL, "StatisticCatalogMessageDataContract" );
-			( (global::System.Collections.Generic.IDictionary<global::System.String, global::System.Object>)json ).SetValue( _StatisticCategoryListPropertyName, (v) => StatisticCategoryList = v, (o0) => o0.ToList( (o1) => o1.ToObject( PELMEDEX.ICWS.Statistics.StatisticCategoryDataContract.ConvertFromJson ) ), PELMEDEX.WebServices.Core.JsonBuilderOptions.NONE, "StatisticCatalogMessageDataContract" );
-			( (global::System.Collections.Generic.IDictionary<global::System.String, global::System.Object>)json ).SetValue( _ParameterTypeDefinitionsPropertyName, (v) => ParameterTypeDefinitions = v, (o0) => o0.ToList( (o1) => o1.ToObject( PELMEDEX.ICWS.Statistics.ParameterTypeDefinitionDataContract.ConvertFromJson ) ), PELMEDEX.WebServices.Core.JsonBuilderOptions.NONE, "StatisticCatalogMessageDataContract" );
+			json.SetValue( _StatisticCategoryListPropertyName, (v) => StatisticCategoryList = v, (o0) => o0.ToList( (o1) => o1.ToObject( PELMEDEX.ICWS.Statistics.StatisticCategoryDataContract.ConvertFromJson ) ), PELMEDEX.WebServices.Core.JsonBuilderOptions.NONE, "StatisticCatalogMessageDataContract" );
+			json.SetValue( _ParameterTypeDefinitionsPropertyName, (v) => ParameterTypeDefinitions = v, (o0) => o0.ToList( (o1) => o1.ToObject( PELMEDEX.ICWS.Statistics.ParameterTypeDefinitionDataContract.ConvertFromJson ) ), PELMEDEX.WebServices.Core.JsonBuilderOptions.NONE, "StatisticCatalogMessageDataContract" );
 		}
 		#endregion
 
@@ -214,7 +214,7 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public static new StatisticCatalogMessageDataContract CreateFromJson( string json )
 		{
-			return ConvertFromJson( (global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
+			return ConvertFromJson( PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
 		}
 
 		public static new StatisticCatalogMessageDataContract ConvertFromJson( global::System.Collections.Generic.IDictionary<string, object> json )
@@ -315,7 +315,7 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public static StatisticCatalogSubscriptionDataContract CreateFromJson( string json )
 		{
-			return ConvertFromJson( (global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
+			return ConvertFromJson( PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
 		}
 
 		public static StatisticCatalogSubscriptionDataContract ConvertFromJson( global::System.Collections.Generic.IDictionary<string, object> json )
@@ -413,7 +413,7 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public static StatisticCatalogSubscriptionResponseDataContract CreateFromJson( string json )
 		{
-			return ConvertFromJson( (global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
+			return ConvertFromJson( PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
 		}
 
 		public static StatisticCatalogSubscriptionResponseDataContract ConvertFromJson( global::System.Collections.Generic.IDictionary<string, object> json )

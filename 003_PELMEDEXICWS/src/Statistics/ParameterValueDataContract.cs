@@ -148,7 +148,7 @@ namespace PELMEDEX.ICWS.Statistics
 		{
 			// The cast throws if the JSON text parses to something other than an object, such as
 			// an array.
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>

@@ -105,7 +105,7 @@ namespace PELMEDEX.ICWS.Statistics
 		/// <returns>The JSON data converted to an object.</returns>
 		public static ParameterValueItemDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>

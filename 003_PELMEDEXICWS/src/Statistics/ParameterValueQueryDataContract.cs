@@ -181,7 +181,7 @@ namespace PELMEDEX.ICWS.Statistics
 		/// <returns>The JSON data converted to an object.</returns>
 		public static ParameterValueQueryDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>

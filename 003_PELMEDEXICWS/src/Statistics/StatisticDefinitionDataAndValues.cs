@@ -142,7 +142,7 @@ namespace PELMEDEX.ICWS.Statistics
         /// </summary>
         public static PELMEDEX.ICWS.Statistics.StatisticDefinitionDataDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         /// <summary>
@@ -235,7 +235,7 @@ namespace PELMEDEX.ICWS.Statistics
         
         public static PELMEDEX.ICWS.Statistics.StatisticDoubleValueDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, PELMEDEX.ICWS.Statistics.StatisticDoubleValueDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, PELMEDEX.ICWS.Statistics.StatisticDoubleValueDataContract>>();        
@@ -322,7 +322,7 @@ namespace PELMEDEX.ICWS.Statistics
         
         public static PELMEDEX.ICWS.Statistics.StatisticDurationValueDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, PELMEDEX.ICWS.Statistics.StatisticDurationValueDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, PELMEDEX.ICWS.Statistics.StatisticDurationValueDataContract>>();        
@@ -401,7 +401,7 @@ namespace PELMEDEX.ICWS.Statistics
         
         public static PELMEDEX.ICWS.Statistics.StatisticErrorValueDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, PELMEDEX.ICWS.Statistics.StatisticErrorValueDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, PELMEDEX.ICWS.Statistics.StatisticErrorValueDataContract>>();        
@@ -527,7 +527,7 @@ namespace PELMEDEX.ICWS.Statistics
         
         public static PELMEDEX.ICWS.Statistics.StatisticFiniteDurationValueDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, PELMEDEX.ICWS.Statistics.StatisticFiniteDurationValueDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, PELMEDEX.ICWS.Statistics.StatisticFiniteDurationValueDataContract>>();        
@@ -608,7 +608,7 @@ namespace PELMEDEX.ICWS.Statistics
         
         public static PELMEDEX.ICWS.Statistics.StatisticFutureDurationValueDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         static readonly global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, PELMEDEX.ICWS.Statistics.StatisticFutureDurationValueDataContract>> _SubtypeFactories = new global::System.Collections.Generic.Dictionary<string, global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, PELMEDEX.ICWS.Statistics.StatisticFutureDurationValueDataContract>>();        

@@ -83,7 +83,7 @@ namespace PELMEDEX.ICWS.Statistics
 		{
 			// The parsed result is cast to a dictionary, so JSON whose top level is not an object
 			// fails at this cast instead of being read.
-			return ConvertFromJson( (global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
+			return ConvertFromJson( PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
 		}
 
 		public static StatisticValueDataContract ConvertFromJson( global::System.Collections.Generic.IDictionary<string, object> json )

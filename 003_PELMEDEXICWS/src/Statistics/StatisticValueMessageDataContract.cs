@@ -57,7 +57,7 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public new static StatisticValueMessageDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

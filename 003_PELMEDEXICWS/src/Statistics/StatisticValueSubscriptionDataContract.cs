@@ -51,7 +51,7 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public static StatisticValueSubscriptionDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static StatisticValueSubscriptionDataContract ConvertFromJson(IDictionary<string, object> json)

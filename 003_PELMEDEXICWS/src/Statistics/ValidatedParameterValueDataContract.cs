@@ -94,7 +94,7 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public static ValidatedParameterValueDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static ValidatedParameterValueDataContract ConvertFromJson(IDictionary<string, object> json)

@@ -51,7 +51,7 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public static ValidatedParameterValueResultsDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static ValidatedParameterValueResultsDataContract ConvertFromJson(IDictionary<string, object> json)
