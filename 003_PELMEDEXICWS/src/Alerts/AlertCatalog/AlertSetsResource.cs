@@ -42,7 +42,7 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
                 throw new ArgumentNullException("request");
             }
 
-            var statusCode = (int)-1;
+            var statusCode = -1;
 
             try
             {
@@ -175,7 +175,7 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
                 throw new ArgumentNullException("request");
             }
 
-            var statusCode = (int)-1;
+            var statusCode = -1;
 
             try
             {
@@ -280,7 +280,7 @@ namespace PELMEDEX.ICWS.Alerts.AlertCatalog
                 throw new ArgumentNullException("requestParameters");
             }
 
-            var statusCode = (int)-1;
+            var statusCode = -1;
 
             try
             {

@@ -262,7 +262,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                 global::System.String interactionIdOut;
                 // A null InteractionId is rejected here, but an empty string passes and yields a
                 // URI that ends in a slash.
-                if ((interactionIdOut = this.InteractionId as global::System.String) == null)
+                if ((interactionIdOut = this.InteractionId) == null)
                 {
                     throw new global::System.ArgumentException("Value for required parameter 'interactionId' was missing or of the wrong type.", "interactionId");
                 }
@@ -479,7 +479,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions
                     throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
                 }
                 global::System.String interactionIdOut;
-                if ((interactionIdOut = this.InteractionId as global::System.String) == null)
+                if ((interactionIdOut = this.InteractionId) == null)
                 {
                     throw new global::System.ArgumentException("Value for required parameter 'interactionId' was missing or of the wrong type.", "interactionId");
                 }

@@ -109,7 +109,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Interactions
 								// It is taken only when the header value is a string and is left
 								// null otherwise.
 								case 401:
-									responses.WWW_Authenticate = response.GetHeader("WWW-Authenticate") as string;
+									responses.WWW_Authenticate = response.GetHeader("WWW-Authenticate");
 									{
 										var obj = response.ReadResponseAsString();
 										if (obj != null)
@@ -240,7 +240,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Interactions
 								// The WWW-Authenticate header is captured before the body is read.
 								// It is taken only when the header value is a string.
 								case 401:
-									responses.WWW_Authenticate = response.GetHeader("WWW-Authenticate") as string;
+									responses.WWW_Authenticate = response.GetHeader("WWW-Authenticate");
 									{
 										var obj = response.ReadResponseAsString();
 										if (obj != null)

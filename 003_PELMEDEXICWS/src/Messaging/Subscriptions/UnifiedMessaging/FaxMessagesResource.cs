@@ -39,7 +39,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging
             
             // Starts at -1 and is overwritten with the real status inside the continuation;
             // nothing after the switch reads it, so the value only mirrors responses.StatusCode.
-            var statusCode = (int)(-1);
+            var statusCode = -1;
             
             try
             {
@@ -438,7 +438,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.UnifiedMessaging
             
             // Mirrors the update call: starts at -1, is overwritten in the continuation, and
             // nothing reads it afterwards.
-            var statusCode = (int)(-1);
+            var statusCode = -1;
             
             try
             {

@@ -275,7 +275,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                 // Both segments are escaped, so an id containing a slash or space stays inside its
                 // own path segment. For example, session "a b" with subscription "x/y" gives
                 // /icws/a%20b/messaging/subscriptions/configuration/queue-columns/x%2Fy.
-                var uriStringPath = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/queue-columns/{1}",  Uri.EscapeDataString((string)sessionId),  Uri.EscapeDataString((string)subscriptionId));
+                var uriStringPath = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/queue-columns/{1}",  Uri.EscapeDataString((string)sessionId),  Uri.EscapeDataString(subscriptionId));
 
                 return webServiceUtility.CreateUri(uriStringPath, GetQueryString());
             }
@@ -506,7 +506,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                     throw new ArgumentException("Value for required parameter 'subscriptionId' was missing or of the wrong type.", "subscriptionId");
                 }
 
-                var uriStringPath = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/queue-columns/{1}",  Uri.EscapeDataString((string)sessionId),  Uri.EscapeDataString((string)subscriptionId));
+                var uriStringPath = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/messaging/subscriptions/configuration/queue-columns/{1}",  Uri.EscapeDataString((string)sessionId),  Uri.EscapeDataString(subscriptionId));
 
                 return webServiceUtility.CreateUri(uriStringPath, GetQueryString());
             }

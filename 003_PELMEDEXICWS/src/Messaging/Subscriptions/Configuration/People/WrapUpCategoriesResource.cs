@@ -73,11 +73,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 
                             switch(statusCode)
                             {
-                                case (int) 200:
+                                case 200:
                                 
                                     break;
 
-                                case (int) 404: // errorDataContract
+                                case 404: // errorDataContract
                                     var error404 = result.ReadResponseAsString();
                                     // A null body leaves Response404 unset and falls through to
                                     // the final return, so a 404 handler can receive null.
@@ -89,7 +89,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     }
                                     break;
 
-                                case (int) 500: // errorDataContract
+                                case 500: // errorDataContract
                                     var error500 = result.ReadResponseAsString();
                                     if(error500 != null)
                                     {
@@ -99,7 +99,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     }
                                     break;
 
-                                case (int) 400: // errorDataContract
+                                case 400: // errorDataContract
                                     var error400 = result.ReadResponseAsString();
                                     if(error400 != null)
                                     {
@@ -109,7 +109,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     }
                                     break;
 
-                                case (int) 401: // errorDataContract
+                                case 401: // errorDataContract
                                     // The WWW-Authenticate header is captured before the body is
                                     // read, so it is kept on a 401 even when the body is null and
                                     // no error contract is attached.
@@ -124,7 +124,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     }
                                     break;
 
-                                case (int) 410: // errorDataContract
+                                case 410: // errorDataContract
                                     var error410 = result.ReadResponseAsString();
                                     if(error410 != null)
                                     {
@@ -191,11 +191,11 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
 
                             switch(statusCode)
                             {
-                                case (int) 204:
+                                case 204:
                                 
                                     break;
 
-                                case (int) 404: // errorDataContract
+                                case 404: // errorDataContract
                                     var error404 = result.ReadResponseAsString();
                                     // A null body leaves Response404 null; the handler for this
                                     // code must tolerate a null error contract.
@@ -207,7 +207,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     }
                                     break;
 
-                                case (int) 500: // errorDataContract
+                                case 500: // errorDataContract
                                     var error500 = result.ReadResponseAsString();
                                     if(error500 != null)
                                     {
@@ -217,7 +217,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     }
                                     break;
 
-                                case (int) 400: // errorDataContract
+                                case 400: // errorDataContract
                                     var error400 = result.ReadResponseAsString();
                                     if(error400 != null)
                                     {
@@ -227,7 +227,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     }
                                     break;
 
-                                case (int) 401: // errorDataContract
+                                case 401: // errorDataContract
                                     // As in CreateSubscription, the header is read first so it
                                     // survives a 401 with no body.
                                     response.WWW_Authenticate = result.GetHeader("WWW-Authenticate");
@@ -241,7 +241,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.People
                                     }
                                     break;
 
-                                case (int) 410: // errorDataContract
+                                case 410: // errorDataContract
                                     var error410 = result.ReadResponseAsString();
                                     if(error410 != null)
                                     {

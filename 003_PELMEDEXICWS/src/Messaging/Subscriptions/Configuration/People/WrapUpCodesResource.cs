@@ -134,7 +134,7 @@ global::System.Uri.EscapeDataString(SessionId)
             {
                 if (handler == null) { return; }
                 if (StatusCode != global::System.Net.HttpStatusCode.NotFound) { return; }
-                handler(((ErrorDataContract)Response404));
+                handler(Response404);
             }
             // 500
             internal ErrorDataContract Response500
@@ -146,7 +146,7 @@ global::System.Uri.EscapeDataString(SessionId)
             {
                 if (handler == null) { return; }
                 if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
-                handler(((ErrorDataContract)Response500));
+                handler(Response500);
             }
             // 400
             internal ErrorDataContract Response400
@@ -158,7 +158,7 @@ global::System.Uri.EscapeDataString(SessionId)
             {
                 if (handler == null) { return; }
                 if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
-                handler(((ErrorDataContract)Response400));
+                handler(Response400);
             }
             // 401
             internal ErrorDataContract Response401
@@ -170,7 +170,7 @@ global::System.Uri.EscapeDataString(SessionId)
             {
                 if (handler == null) { return; }
                 if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
-                handler(((ErrorDataContract)Response401));
+                handler(Response401);
             }
             // 410
             internal ErrorDataContract Response410
@@ -182,7 +182,7 @@ global::System.Uri.EscapeDataString(SessionId)
             {
                 if (handler == null) { return; }
                 if (StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
-                handler(((ErrorDataContract)Response410));
+                handler(Response410);
             }
             /// <summary>
             /// Any 2xx counts as success, e.g. 201 or 204, not only the 200 the endpoint documents.
@@ -251,7 +251,7 @@ global::System.Uri.EscapeDataString(SessionId)
             {
                 if (handler == null) { return; }
                 if (StatusCode != global::System.Net.HttpStatusCode.NotFound) { return; }
-                handler(((ErrorDataContract)Response404));
+                handler(Response404);
             }
             // 500
             internal ErrorDataContract Response500
@@ -263,7 +263,7 @@ global::System.Uri.EscapeDataString(SessionId)
             {
                 if (handler == null) { return; }
                 if (StatusCode != global::System.Net.HttpStatusCode.InternalServerError) { return; }
-                handler(((ErrorDataContract)Response500));
+                handler(Response500);
             }
             // 400
             internal ErrorDataContract Response400
@@ -275,7 +275,7 @@ global::System.Uri.EscapeDataString(SessionId)
             {
                 if (handler == null) { return; }
                 if (StatusCode != global::System.Net.HttpStatusCode.BadRequest) { return; }
-                handler(((ErrorDataContract)Response400));
+                handler(Response400);
             }
             // 401
             internal ErrorDataContract Response401
@@ -287,7 +287,7 @@ global::System.Uri.EscapeDataString(SessionId)
             {
                 if (handler == null) { return; }
                 if (StatusCode != global::System.Net.HttpStatusCode.Unauthorized) { return; }
-                handler(((ErrorDataContract)Response401));
+                handler(Response401);
             }
             // 410
             internal ErrorDataContract Response410
@@ -299,7 +299,7 @@ global::System.Uri.EscapeDataString(SessionId)
             {
                 if (handler == null) { return; }
                 if (StatusCode != global::System.Net.HttpStatusCode.Gone) { return; }
-                handler(((ErrorDataContract)Response410));
+                handler(Response410);
             }
             private bool IsSuccessStatusCode(global::System.Net.HttpStatusCode statusCode)
             {

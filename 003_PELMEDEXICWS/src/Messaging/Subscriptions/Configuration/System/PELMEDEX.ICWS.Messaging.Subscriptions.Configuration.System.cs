@@ -38,7 +38,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.System
                 throw new ArgumentNullException("request");
             }
 
-            var statusCode = (int) -1;
+            var statusCode = -1;
             try
             {
                 var responses = new CreateSubscriptionResponses();
@@ -156,7 +156,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.System
                 throw new ArgumentNullException("requestParameters");
             }
 
-            var statusCode = (int) -1;
+            var statusCode = -1;
             try
             {
                 var responses = new DeleteSubscriptionResponses();

@@ -42,7 +42,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.System
                 throw new ArgumentNullException("request");
             }
 
-            var statusCode = (int) -1;
+            var statusCode = -1;
 
             try
             {
@@ -206,7 +206,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.System
                 throw new ArgumentNullException("requestParameters");
             }
 
-            var statusCode = (int) -1;
+            var statusCode = -1;
 
             try
             {
