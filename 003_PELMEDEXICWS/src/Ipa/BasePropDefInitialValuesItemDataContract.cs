@@ -68,7 +68,7 @@ namespace PELMEDEX.ICWS.Ipa
 				_RefIdPropertyName,
 				v => RefId = v,
 				JsonConverters.ToString,
-				0,
+				JsonBuilderOptions.Required,
 				"BasePropDefInitialValuesItemDataContract");
 		}
 		
@@ -95,7 +95,7 @@ namespace PELMEDEX.ICWS.Ipa
 				_RefIdPropertyName,
 				_RefId,
 				_RefIdHasValue,
-				0,
+				JsonBuilderOptions.Required,
 				JsonBuilder.SerializeString);
 		}
 		

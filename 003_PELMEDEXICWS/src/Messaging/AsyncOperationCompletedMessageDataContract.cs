@@ -56,10 +56,10 @@ namespace PELMEDEX.ICWS.Messaging
         {
             // A key missing from the JSON leaves the setter uncalled, so RequestIdHasValue stays
             // false. This is how "absent" is kept apart from a null value that was actually sent.
-            json.SetValue(_RequestIdPropertyName, v => RequestId = v, JsonConverters.ToString, 0, "AsyncOperationCompletedMessageDataContract");
+            json.SetValue(_RequestIdPropertyName, v => RequestId = v, JsonConverters.ToString, JsonBuilderOptions.Required, "AsyncOperationCompletedMessageDataContract");
             // The nested error object is built through ErrorDataContract.ConvertFromJson, so an
             // error subtype is also chosen from its own type name.
-            json.SetValue(_ErrorPropertyName, v => Error = v, o0 => JsonConverters.ToObject<PELMEDEX.ICWS.Common.ErrorDataContract>(o0, PELMEDEX.ICWS.Common.ErrorDataContract.ConvertFromJson), 0, "AsyncOperationCompletedMessageDataContract");
+            json.SetValue(_ErrorPropertyName, v => Error = v, o0 => JsonConverters.ToObject<PELMEDEX.ICWS.Common.ErrorDataContract>(o0, PELMEDEX.ICWS.Common.ErrorDataContract.ConvertFromJson), JsonBuilderOptions.Required, "AsyncOperationCompletedMessageDataContract");
         }
 
         /// <value>
@@ -131,8 +131,8 @@ namespace PELMEDEX.ICWS.Messaging
             // The base members are written first, so the JSON keeps base-to-derived member order.
             base.AddMembers(builder);
             // Members that were never assigned are skipped rather than written as null.
-            builder.AddMember(_RequestIdPropertyName, _RequestId, _RequestIdHasValue, 0, JsonBuilder.SerializeString);
-            builder.AddMember(_ErrorPropertyName, _Error, _ErrorHasValue, 0, JsonBuilder.SerializeDataContract);
+            builder.AddMember(_RequestIdPropertyName, _RequestId, _RequestIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
+            builder.AddMember(_ErrorPropertyName, _Error, _ErrorHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeDataContract);
         }
 
         /// <summary>
