@@ -50,7 +50,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.System
                 var uri = requestParameters.GetUri(this._WebServiceUtility);
                 var headers = requestParameters.GetHeaderParameters(this._WebServiceUtility);
 
-                var al = this._WebServiceUtility.CallAsync(
+                var requestTask = this._WebServiceUtility.CallAsync(
                  uri: uri,
                  method: "PUT",
                  jsonRequest: request.SerializeToJson(),
@@ -60,7 +60,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.System
                 // Runs synchronously on the thread that completed the call, so the continuation
                 // adds no scheduling hop. A fault in the call surfaces as an AggregateException
                 // from the returned task, not from this method.
-                return al.ContinueWith<PositionsResource.CreateSubscriptionResponses>(t =>
+                return requestTask.ContinueWith<PositionsResource.CreateSubscriptionResponses>(t =>
                 {
 
                     if (t.IsFaulted)
@@ -214,7 +214,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.System
                 var uri = requestParameters.GetUri(this._WebServiceUtility);
                 var headers = requestParameters.GetHeaderParameters(this._WebServiceUtility);
 
-                var al = this._WebServiceUtility.CallAsync(
+                var requestTask = this._WebServiceUtility.CallAsync(
                  uri: uri,
                  method: "DELETE",
                  jsonRequest: null,
@@ -223,7 +223,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Configuration.System
 
                 // Same handling as CreateSubscription. Success here is 204, so no body is
                 // expected.
-                return al.ContinueWith<PositionsResource.DeleteSubscriptionResponses>(t =>
+                return requestTask.ContinueWith<PositionsResource.DeleteSubscriptionResponses>(t =>
                 {
 
                     if (t.IsFaulted)
