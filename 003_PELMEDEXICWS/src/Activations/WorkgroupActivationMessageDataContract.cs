@@ -118,8 +118,8 @@ namespace PELMEDEX.ICWS.Activations
         /// </summary>
         public static WorkgroupActivationMessageDataContract CreateFromJson(string json)
         {
-            // The cast assumes the JSON text is an object; a top-level array or scalar fails here
-            // rather than in ConvertFromJson.
+            // ParseObject assumes the JSON text is an object; a top-level array or scalar fails
+            // here with ArgumentException rather than in ConvertFromJson.
             var dictionary = JsonParser.ParseObject(json);
             return ConvertFromJson(dictionary);
         }

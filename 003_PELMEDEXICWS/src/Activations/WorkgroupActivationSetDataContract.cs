@@ -95,7 +95,7 @@ namespace PELMEDEX.ICWS.Activations
         /// </summary>
         public static WorkgroupActivationSetDataContract CreateFromJson(string json)
         {
-            // Expects the JSON text to be an object; anything else fails at this cast.
+            // Expects the JSON text to be an object; anything else fails in ParseObject.
             var dictionary = JsonParser.ParseObject(json);
             return ConvertFromJson(dictionary);
         }

@@ -158,7 +158,7 @@ namespace PELMEDEX.ICWS.Alerts{
 
 		public static AlertActionDataContract CreateFromJson(string json)
 		{
-			// The cast throws InvalidCastException when the parsed JSON is not an object.
+			// ParseObject throws ArgumentException when the JSON text is not an object.
 			var jsonObject = JsonParser.ParseObject(json);
 			return ConvertFromJson(jsonObject);
 		}

@@ -80,8 +80,8 @@ namespace PELMEDEX.ICWS.Alerts
 
 		public static AlertCatalogChangedMessageDataContract CreateFromJson(string json)
 		{
-			// ParseObject's result is cast to a dictionary, so JSON whose top level is not an
-			// object throws InvalidCastException here.
+			// ParseObject only returns a dictionary, so JSON whose top level is not an object
+			// throws ArgumentException here.
 			return AlertCatalogChangedMessageDataContract.ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 

@@ -43,7 +43,7 @@ namespace PELMEDEX.ICWS.Alerts
 
 		public static AlertCatalogSubscriptionDataContract CreateFromJson(string json)
 		{
-			// Top-level JSON must be an object, or the cast throws.
+			// Top-level JSON must be an object, or ParseObject throws.
 			return AlertCatalogSubscriptionDataContract.ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 

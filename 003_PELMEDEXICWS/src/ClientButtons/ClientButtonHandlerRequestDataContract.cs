@@ -120,8 +120,8 @@ namespace PELMEDEX.ICWS.ClientButtons
         /// <returns>Object populated from the JSON.</returns>
         public static ClientButtonHandlerRequestDataContract CreateFromJson(string json)
         {
-            // The cast assumes the text parses to a JSON object; a top-level array or scalar fails
-            // at this cast.
+            // ParseObject assumes the text parses to a JSON object; a top-level array or scalar
+            // fails there with ArgumentException.
             return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
     

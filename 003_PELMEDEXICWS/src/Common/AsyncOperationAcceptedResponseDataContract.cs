@@ -80,7 +80,7 @@ namespace PELMEDEX.ICWS.Common
         /// <returns>Object populated from the JSON.</returns>
         public static AsyncOperationAcceptedResponseDataContract CreateFromJson(string json)
         {
-            // The cast assumes the top-level JSON is an object.
+            // ParseObject requires the top-level JSON to be an object.
             return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
     

@@ -122,8 +122,8 @@ namespace PELMEDEX.ICWS.Connection
         }
 
         /// <summary>
-        /// The parsed root is cast to a dictionary. JSON whose root is not an object fails at this
-        /// cast.
+        /// ParseObject returns the parsed root as a dictionary. JSON whose root is not an object
+        /// fails there with ArgumentException.
         /// </summary>
         public static ConnectionSettingsDataContract CreateFromJson(string json)
         {

@@ -123,8 +123,8 @@ namespace PELMEDEX.ICWS.Connection
         /// <returns>Instance of <see cref="IcAuthConnectionRequestSettingsDataContract" />, created from the JSON string.</returns>
         public static IcAuthConnectionRequestSettingsDataContract CreateFromJson(string json)
         {
-            // The parsed root must be a JSON object. Any other top-level value fails the cast with
-            // an InvalidCastException before dispatch.
+            // The parsed root must be a JSON object. Any other top-level value makes ParseObject
+            // throw an ArgumentException before dispatch.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -218,7 +218,7 @@ namespace PELMEDEX.ICWS.Connection
         /// <returns>Instance of <see cref="IdentityProviderDataContract" />, created from the JSON string.</returns>
         public static IdentityProviderDataContract CreateFromJson(string json)
         {
-            // A non-object JSON root fails the cast with an InvalidCastException.
+            // A non-object JSON root makes ParseObject throw an ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

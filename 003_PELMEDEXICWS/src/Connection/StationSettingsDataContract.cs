@@ -236,7 +236,7 @@ namespace PELMEDEX.ICWS.Connection
         /// <returns>Instance of <see cref="StationSettingsDataContract" />, created from the JSON string.</returns>
         public static StationSettingsDataContract CreateFromJson(string json)
         {
-            // The JSON root must be an object, otherwise the cast throws an InvalidCastException.
+            // The JSON root must be an object, otherwise ParseObject throws an ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

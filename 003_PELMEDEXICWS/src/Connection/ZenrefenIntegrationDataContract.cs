@@ -169,7 +169,7 @@ namespace PELMEDEX.ICWS.Connection
         /// <returns>Instance of <see cref="ZenrefenIntegrationDataContract" />, created from the JSON string.</returns>
         public static ZenrefenIntegrationDataContract CreateFromJson(string json)
         {
-            // A non-object root fails the cast with an InvalidCastException.
+            // A non-object root makes ParseObject throw an ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

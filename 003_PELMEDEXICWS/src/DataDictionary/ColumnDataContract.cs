@@ -397,7 +397,7 @@ namespace PELMEDEX.ICWS.DataDictionary
         /// <returns>A new instance of the <see cref="ColumnDataContract"/> class.</returns>
         public static ColumnDataContract CreateFromJson(string json)
         {
-            // The cast throws InvalidCastException if the parsed value is not an
+            // ParseObject throws ArgumentException if the parsed value is not an
             // IDictionary<string, object>.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }

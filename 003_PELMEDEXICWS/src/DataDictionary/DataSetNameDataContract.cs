@@ -74,7 +74,7 @@ namespace PELMEDEX.ICWS.DataDictionary
         /// <returns>A new instance of the <see cref="DataSetNameDataContract"/> class.</returns>
         public static DataSetNameDataContract CreateFromJson(string json)
         {
-            // The cast throws InvalidCastException if the parsed JSON is not an
+            // ParseObject throws ArgumentException if the parsed JSON is not an
             // IDictionary<string, object>.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }

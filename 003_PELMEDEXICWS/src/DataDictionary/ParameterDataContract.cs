@@ -125,8 +125,8 @@ namespace PELMEDEX.ICWS.DataDictionary {
         }
 
         public static ParameterDataContract CreateFromJson(string json) {
-            // The parsed value is cast to a dictionary, so input that is not a JSON object fails
-            // at this cast.
+            // ParseObject returns the parsed value as a dictionary, so input that is not a JSON
+            // object fails there with ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -178,8 +178,8 @@ namespace PELMEDEX.ICWS.Dialer
         /// </summary>
         public static BaseScriptMiscDataContract CreateFromJson(string json)
         {
-            // The parse result is cast to a dictionary. If the text parses to something other than
-            // an object, the cast throws InvalidCastException.
+            // ParseObject returns the parse result as a dictionary. If the text parses to something
+            // other than an object, ParseObject throws ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

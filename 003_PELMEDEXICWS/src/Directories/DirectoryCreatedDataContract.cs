@@ -96,8 +96,8 @@ namespace PELMEDEX.ICWS.Directories
 		/// <param name="json">A string containing a JSON object.</param>
 		public static DirectoryCreatedDataContract CreateFromJson(string json)
 		{
-			// The cast assumes the text parses to a JSON object; any other top-level value makes
-			// the cast throw InvalidCastException.
+			// ParseObject assumes the text parses to a JSON object; any other top-level value
+			// makes it throw ArgumentException.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 

@@ -484,8 +484,8 @@ namespace PELMEDEX.ICWS.Directories
         /// </summary>
         public static DirectoryMetadataDataContract CreateFromJson(string json)
         {
-            // The cast assumes the text parses to a JSON object. A top-level array or scalar would
-            // not be an IDictionary and makes this cast throw.
+            // ParseObject assumes the text parses to a JSON object. A top-level array or scalar
+            // would not be an IDictionary and makes ParseObject throw ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -350,8 +350,8 @@ namespace PELMEDEX.ICWS.Directories
 		/// <returns>A new instance populated from the given <paramref name="json" />.</returns>
 		public static EditableContactEntryDataContract CreateFromJson(string json)
 		{
-			// The cast assumes the text is a JSON object. A top-level array or scalar fails here
-			// with an invalid cast instead of reaching ConvertFromJson.
+			// ParseObject assumes the text is a JSON object. A top-level array or scalar fails here
+			// with ArgumentException instead of reaching ConvertFromJson.
 			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		

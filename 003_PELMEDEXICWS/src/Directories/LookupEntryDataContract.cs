@@ -490,8 +490,8 @@ namespace PELMEDEX.ICWS.Directories
         /// <returns>LookupEntryDataContract</returns>
         public static LookupEntryDataContract CreateFromJson(string json)
         {
-            // ParseObject's result is cast straight to a dictionary; JSON whose top level is not
-            // an object fails the cast with InvalidCastException instead of returning null.
+            // ParseObject's result is already a dictionary; JSON whose top level is not an object
+            // makes ParseObject throw ArgumentException instead of returning null.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -481,7 +481,7 @@ namespace PELMEDEX.ICWS.Interactions
 
 		public static HistoryItemDataContract CreateFromJson(global::System.String json)
 		{
-			// The cast throws InvalidCastException if the JSON text is not an object, for example
+			// ParseObject throws ArgumentException if the JSON text is not an object, for example
 			// an array.
 			return ConvertFromJson(
 				global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));

@@ -125,8 +125,8 @@ namespace PELMEDEX.ICWS.Interactions
         /// <returns>The deserialized RecordParametersDataContract</returns>
         public static RecordParametersDataContract CreateFromJson(string json)
         {
-            // The cast assumes the parsed JSON is an object; any other JSON top-level value fails
-            // the cast.
+            // ParseObject assumes the parsed JSON is an object; any other JSON top-level value
+            // makes it throw ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>

@@ -125,7 +125,7 @@ namespace PELMEDEX.ICWS.Interactions
         /// <returns>The deserialized RecordSnippetParametersDataContract</returns>
         public static RecordSnippetParametersDataContract CreateFromJson(string json)
         {
-            // This assumes the text parses to a JSON object; an array or scalar fails the cast.
+            // This assumes the text parses to a JSON object; an array or scalar fails ParseObject.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>

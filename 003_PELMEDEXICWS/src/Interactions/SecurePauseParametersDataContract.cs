@@ -124,7 +124,7 @@ namespace PELMEDEX.ICWS.Interactions
         /// <returns>The deserialized SecurePauseParametersDataContract</returns>
         public static SecurePauseParametersDataContract CreateFromJson(string json)
         {
-            // Non-object JSON fails the dictionary cast before any conversion is tried.
+            // Non-object JSON fails in ParseObject before any conversion is tried.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>

@@ -125,7 +125,7 @@ namespace PELMEDEX.ICWS.Interactions
         /// <returns>The deserialized TransferParametersDataContract</returns>
         public static TransferParametersDataContract CreateFromJson(string json)
         {
-            // The JSON must be an object; other top-level values fail the cast.
+            // The JSON must be an object; other top-level values fail in ParseObject.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>

@@ -235,7 +235,7 @@ namespace PELMEDEX.ICWS.Interactions
         /// <returns>The deserialized WrapupAssignmentDataContract</returns>
         public static WrapupAssignmentDataContract CreateFromJson(string json)
         {
-            // The parsed JSON must be an object; anything else fails the cast.
+            // The parsed JSON must be an object; anything else fails in ParseObject.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>

@@ -122,8 +122,8 @@ namespace PELMEDEX.ICWS.Ipa
         }
 
         /// <summary>
-        /// The parsed result is cast to a dictionary, so JSON whose top level is not an object
-        /// fails on the cast rather than returning null.
+        /// ParseObject returns a dictionary, so JSON whose top level is not an object makes it
+        /// throw ArgumentException rather than return null.
         /// </summary>
         public static new BaseDataInstCollDataContract CreateFromJson(string json)
         {

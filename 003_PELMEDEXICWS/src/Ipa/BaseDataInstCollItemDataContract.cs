@@ -101,7 +101,7 @@ namespace PELMEDEX.ICWS.Ipa
         }
 
         /// <summary>
-        /// A non-object top-level value fails on the cast.
+        /// A non-object top-level value makes ParseObject throw ArgumentException.
         /// </summary>
         public static BaseDataInstCollItemDataContract CreateFromJson(string json)
         {

@@ -122,8 +122,8 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static BaseDataInstDataContract CreateFromJson(string json)
         {
-            // The cast assumes the top-level JSON value is an object; a JSON array or scalar at
-            // the root fails here rather than in ConvertFromJson.
+            // ParseObject requires the top-level JSON value to be an object; a JSON array or scalar
+            // at the root fails here rather than in ConvertFromJson.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -122,7 +122,7 @@ namespace PELMEDEX.ICWS.Ipa
         }
 
         /// <summary>
-        /// Throws on the cast when the top-level JSON is not an object.
+        /// ParseObject throws ArgumentException when the top-level JSON is not an object.
         /// </summary>
         public static new BaseDataInstSingDataContract CreateFromJson(string json)
         {

@@ -48,8 +48,8 @@ namespace PELMEDEX.ICWS.Ipa
         /// <returns></returns>
         public static BaseDataValidationRulesDataContract CreateFromJson(string json)
         {
-            // The cast throws if the parsed value is not a dictionary, so the text must be a JSON
-            // object.
+            // ParseObject throws if the parsed value is not a dictionary, so the text must be a
+            // JSON object.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

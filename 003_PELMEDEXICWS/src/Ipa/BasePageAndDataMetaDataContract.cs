@@ -90,7 +90,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// <returns></returns>
         public static BasePageAndDataMetaDataContract CreateFromJson(string json)
         {
-            // The cast throws if the JSON text is not an object, for example an array or a bare
+            // ParseObject throws if the JSON text is not an object, for example an array or a bare
             // value.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }

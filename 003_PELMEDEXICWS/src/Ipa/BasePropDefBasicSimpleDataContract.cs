@@ -73,7 +73,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static BasePropDefBasicSimpleDataContract CreateFromJson(string json)
         {
-            // The cast throws if the parsed JSON is not an object.
+            // ParseObject throws if the parsed JSON is not an object.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

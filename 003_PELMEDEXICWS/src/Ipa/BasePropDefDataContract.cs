@@ -76,7 +76,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// <returns></returns>
         public static BasePropDefDataContract CreateFromJson(string json)
         {
-            // Throws if the text does not parse to a JSON object, because of the dictionary cast.
+            // Throws if the text does not parse to a JSON object, because ParseObject requires one.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

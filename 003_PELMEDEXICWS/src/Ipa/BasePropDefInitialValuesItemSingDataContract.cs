@@ -65,7 +65,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         new public static BasePropDefInitialValuesItemSingDataContract CreateFromJson(string json)
         {
-            // The cast throws InvalidCastException if the parsed text is not a JSON object, such
+            // ParseObject throws ArgumentException if the parsed text is not a JSON object, such
             // as an array or scalar.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }

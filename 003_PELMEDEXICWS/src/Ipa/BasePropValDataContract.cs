@@ -263,8 +263,8 @@ namespace PELMEDEX.ICWS.Ipa
         /// </remarks>
         public static BasePropValDataContract CreateFromJson(string json)
         {
-            // The cast assumes the text parses to a JSON object; other top-level JSON makes the
-            // cast throw InvalidCastException.
+            // ParseObject assumes the text parses to a JSON object; other top-level JSON makes it
+            // throw ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

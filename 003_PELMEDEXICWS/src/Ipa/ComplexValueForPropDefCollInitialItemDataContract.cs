@@ -60,8 +60,8 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static ComplexValueForPropDefCollInitialItemDataContract CreateFromJson(string json)
         {
-            // The parsed JSON must be an object; any other top-level value makes this cast throw
-            // InvalidCastException.
+            // The parsed JSON must be an object; any other top-level value makes ParseObject throw
+            // ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -129,7 +129,7 @@ namespace PELMEDEX.ICWS.Ipa {
         /// <param name="json">The JSON string</param>
         /// <returns>The new DataManifestListDataContract instance</returns>
         public static new DataManifestListDataContract CreateFromJson(string json) {
-            // The cast throws if the parsed JSON is not a dictionary, such as an array or a bare
+            // ParseObject throws if the parsed JSON is not a dictionary, such as an array or a bare
             // value.
             return ConvertFromJson(
                 JsonParser.ParseObject(json));

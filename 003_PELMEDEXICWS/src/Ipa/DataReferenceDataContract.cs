@@ -85,7 +85,7 @@ namespace PELMEDEX.ICWS.Ipa {
         /// <param name="json">The JSON string</param>
         /// <returns>The new DataReferenceDataContract instance</returns>
         public static new DataReferenceDataContract CreateFromJson(string json) {
-            // The cast throws if the JSON text does not parse to an object.
+            // ParseObject throws if the JSON text does not parse to an object.
             return ConvertFromJson(
                 JsonParser.ParseObject(json));
         }

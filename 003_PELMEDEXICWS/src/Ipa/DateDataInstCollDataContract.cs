@@ -91,7 +91,7 @@ namespace PELMEDEX.ICWS.Ipa {
         /// <param name="json">The JSON string</param>
         /// <returns>The new DateDataInstCollDataContract instance</returns>
         public static new DateDataInstCollDataContract CreateFromJson(string json) {
-            // The cast throws when the parsed JSON is not an object.
+            // ParseObject throws when the parsed JSON is not an object.
             return ConvertFromJson(
                 JsonParser.ParseObject(json));
         }

@@ -88,7 +88,7 @@ namespace PELMEDEX.ICWS.Ipa {
         /// <param name="json">The JSON string</param>
         /// <returns>The new DateDataInstSingDataContract instance</returns>
         public static new DateDataInstSingDataContract CreateFromJson(string json) {
-            // The cast throws if the parsed JSON is not an object.
+            // ParseObject throws if the parsed JSON is not an object.
             return ConvertFromJson(
                 JsonParser.ParseObject(json));
         }

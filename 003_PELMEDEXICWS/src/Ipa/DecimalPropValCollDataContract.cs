@@ -78,7 +78,7 @@ namespace PELMEDEX.ICWS.Ipa {
 		/// <param name="json">JSON string.</param>
 		/// <returns>The created object.</returns>
 		public static DecimalPropValCollDataContract CreateFromJson(string json) {
-			// The cast throws if the JSON text is not an object, for example a bare array.
+			// ParseObject throws if the JSON text is not an object, for example a bare array.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		/// <summary>Converts the given JSON object to an instance of this type.</summary>

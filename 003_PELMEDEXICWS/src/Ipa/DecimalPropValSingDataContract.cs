@@ -71,7 +71,7 @@ namespace PELMEDEX.ICWS.Ipa {
 		/// <param name="json">JSON string.</param>
 		/// <returns>The created object.</returns>
 		public static DecimalPropValSingDataContract CreateFromJson(string json) {
-			// Throws on a cast failure when the JSON root is not an object.
+			// ParseObject throws ArgumentException when the JSON root is not an object.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		/// <summary>Converts the given JSON object to an instance of this type.</summary>

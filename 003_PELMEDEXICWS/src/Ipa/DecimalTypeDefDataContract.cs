@@ -95,7 +95,7 @@ namespace PELMEDEX.ICWS.Ipa {
 		/// <param name="json">JSON string.</param>
 		/// <returns>The created object.</returns>
 		public static DecimalTypeDefDataContract CreateFromJson(string json) {
-			// Fails with a cast exception if the root JSON is not an object.
+			// Fails with an ArgumentException from ParseObject if the root JSON is not an object.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		/// <summary>Converts the given JSON object to an instance of this type.</summary>

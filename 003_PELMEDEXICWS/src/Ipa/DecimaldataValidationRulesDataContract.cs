@@ -203,7 +203,7 @@ namespace PELMEDEX.ICWS.Ipa {
 		/// <param name="json">JSON string.</param>
 		/// <returns>The created object.</returns>
 		public static DecimaldataValidationRulesDataContract CreateFromJson(string json) {
-			// The cast fails when the JSON root is not an object.
+			// ParseObject fails when the JSON root is not an object.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		/// <summary>Converts the given JSON object to an instance of this type.</summary>

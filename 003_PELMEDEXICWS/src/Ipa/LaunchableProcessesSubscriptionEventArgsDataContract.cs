@@ -156,7 +156,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// <returns>The data contract instance.</returns>
         public new static LaunchableProcessesSubscriptionEventArgsDataContract CreateFromJson(string json)
         {
-            // The parsed root must be a JSON object, or the cast throws. A top-level array or
+            // The parsed root must be a JSON object, or ParseObject throws. A top-level array or
             // scalar cannot be read as this contract.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }

@@ -62,7 +62,7 @@ namespace PELMEDEX.ICWS.Ipa
 
         public static MailboxDataInstSingDataContract CreateFromJson(string json)
         {
-            // If the top-level JSON value is not an object, the cast throws InvalidCastException
+            // If the top-level JSON value is not an object, ParseObject throws ArgumentException
             // before any type lookup runs.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }

@@ -131,8 +131,8 @@ namespace PELMEDEX.ICWS.Ipa
 		/// <returns>SendPageCommandParametersDataContract instance.</returns>
 		public static SendPageCommandParametersDataContract CreateFromJson(string json)
 		{
-			// The parsed value is cast to a dictionary, so input whose top level is not a JSON
-			// object fails at the cast rather than yielding an empty contract.
+			// ParseObject returns a dictionary, so input whose top level is not a JSON object
+			// fails in ParseObject rather than yielding an empty contract.
 			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 		/// <summary>

@@ -152,8 +152,8 @@ namespace PELMEDEX.ICWS.Ipa
         }
 
         /// <summary>
-        /// Throws InvalidCastException if the parsed JSON is not an object that maps to a
-        /// dictionary.
+        /// ParseObject throws ArgumentException if the parsed JSON is not an object that maps
+        /// to a dictionary.
         /// </summary>
         public static PageBindingDataContract CreateFromJson( string json )
         {

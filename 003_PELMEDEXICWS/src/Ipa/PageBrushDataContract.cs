@@ -102,7 +102,7 @@ namespace PELMEDEX.ICWS.Ipa
         }
 
         /// <summary>
-        /// The cast throws if the parsed JSON is not a dictionary.
+        /// ParseObject throws if the parsed JSON is not a dictionary.
         /// </summary>
         public static PageBrushDataContract CreateFromJson( string json )
         {

@@ -197,7 +197,7 @@ namespace PELMEDEX.ICWS.Ipa
         }
 
         /// <summary>
-        /// Throws InvalidCastException if the parsed JSON is not a dictionary.
+        /// ParseObject throws ArgumentException if the parsed JSON is not a dictionary.
         /// </summary>
         public static PageColumnDataContract CreateFromJson( string json )
         {

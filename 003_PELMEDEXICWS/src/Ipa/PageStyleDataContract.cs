@@ -349,8 +349,8 @@ namespace PELMEDEX.ICWS.Ipa
         /// <returns>The data contract object</returns>
         public static new PageStyleDataContract CreateFromJson(string json)
         {
-            // The cast assumes the text parses to a JSON object; an array or scalar at the top
-            // level makes this cast throw.
+            // ParseObject assumes the text parses to a JSON object; an array or scalar at the top
+            // level makes it throw.
             return PageStyleDataContract.ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -130,7 +130,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// <returns>The data contract object</returns>
         public static new PageTextDataContract CreateFromJson(string json)
         {
-            // Assumes the top-level JSON is an object; anything else fails at this cast.
+            // Assumes the top-level JSON is an object; anything else fails in ParseObject.
             return PageTextDataContract.ConvertFromJson(JsonParser.ParseObject(json));
         }
 

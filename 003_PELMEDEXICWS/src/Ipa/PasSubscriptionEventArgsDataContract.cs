@@ -116,7 +116,7 @@ namespace PELMEDEX.ICWS.Ipa
         /// <returns>The data contract object</returns>
         public static new PasSubscriptionEventArgsDataContract CreateFromJson(string json)
         {
-            // The parsed JSON must be an object, or the cast throws.
+            // The parsed JSON must be an object, or ParseObject throws.
             return PasSubscriptionEventArgsDataContract.ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -68,8 +68,8 @@ namespace PELMEDEX.ICWS.Ipa {
 
         #region Static helper methods 
         static public PropDefInitialValuesItemBooleanSingDataContract CreateFromJson(string json) {
-            // The cast assumes the top-level JSON is an object; an array or scalar throws
-            // InvalidCastException.
+            // ParseObject assumes the top-level JSON is an object; an array or scalar throws
+            // ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>

@@ -66,7 +66,7 @@ namespace PELMEDEX.ICWS.Ipa {
 
         #region Static helper methods 
         static public PropDefInitialValuesItemComplexCollDataContract CreateFromJson(string json) {
-            // Throws InvalidCastException if the parsed JSON is not an object.
+            // ParseObject throws ArgumentException if the parsed JSON is not an object.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>

@@ -62,7 +62,7 @@ namespace PELMEDEX.ICWS.Ipa {
 
         #region Static helper methods 
         static public PropDefInitialValuesItemComplexSingDataContract CreateFromJson(string json) {
-            // A non-object JSON root fails the cast with InvalidCastException.
+            // A non-object JSON root makes ParseObject throw ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>

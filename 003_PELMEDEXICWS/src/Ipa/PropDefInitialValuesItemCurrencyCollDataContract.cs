@@ -65,7 +65,7 @@ namespace PELMEDEX.ICWS.Ipa {
 
         #region Static helper methods 
         static public PropDefInitialValuesItemCurrencyCollDataContract CreateFromJson(string json) {
-            // The JSON root must be an object, or the cast throws.
+            // The JSON root must be an object, or ParseObject throws.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>

@@ -62,7 +62,7 @@ namespace PELMEDEX.ICWS.Ipa {
 
         #region Static helper methods 
         static public PropDefInitialValuesItemCurrencySingDataContract CreateFromJson(string json) {
-            // A JSON root that is not an object makes the cast throw.
+            // A JSON root that is not an object makes ParseObject throw.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>

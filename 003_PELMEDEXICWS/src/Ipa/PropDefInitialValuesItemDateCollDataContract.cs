@@ -64,7 +64,7 @@ namespace PELMEDEX.ICWS.Ipa {
 
         #region Static helper methods 
         static public PropDefInitialValuesItemDateCollDataContract CreateFromJson(string json) {
-            // Throws InvalidCastException when the JSON root is not an object.
+            // ParseObject throws ArgumentException when the JSON root is not an object.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>

@@ -60,7 +60,7 @@ namespace PELMEDEX.ICWS.Ipa {
 
         #region Static helper methods 
         static public PropDefInitialValuesItemDateSingDataContract CreateFromJson(string json) {
-            // A non-object JSON root fails the cast.
+            // A non-object JSON root fails in ParseObject.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>

@@ -138,8 +138,8 @@ namespace PELMEDEX.ICWS.Journeymap {
 		/// <param name="json">String containing the JSON data.</param>
 		/// <returns>Constructed Attribute object.</returns>
 		public static AttributeDataContract CreateFromJson(string json) {
-			// The cast assumes the JSON text is an object. A top-level array or scalar fails here
-			// with an InvalidCastException.
+			// ParseObject assumes the JSON text is an object. A top-level array or scalar fails
+			// here with an ArgumentException.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 

@@ -167,7 +167,7 @@ namespace PELMEDEX.ICWS.Journeymap {
         }
 
         /// <summary>
-        /// Throws if the parsed JSON is not an object, because the cast to a dictionary fails.
+        /// Throws if the parsed JSON is not an object, because ParseObject only accepts objects.
         /// </summary>
         public static BaseContactDataContract CreateFromJson(string json)
 		{

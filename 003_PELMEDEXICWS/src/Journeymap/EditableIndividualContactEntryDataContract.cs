@@ -187,7 +187,7 @@ namespace PELMEDEX.ICWS.Journeymap
 			builder.AddMember(_IcUserIdPropertyName, _IcUserId, _IcUserIdHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeString);
 		}
 		/// <summary>
-		/// The cast fails with InvalidCastException if the parsed value is not a dictionary, for
+		/// ParseObject fails with ArgumentException if the parsed value is not a dictionary, for
 		/// example when the text is a JSON array.
 		/// </summary>
 		public static EditableIndividualContactEntryDataContract CreateFromJson(string json)

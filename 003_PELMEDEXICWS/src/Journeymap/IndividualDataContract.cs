@@ -718,8 +718,8 @@ namespace PELMEDEX.ICWS.Journeymap
         }
 
         /// <summary>
-        /// Parses a JSON string into a record. The cast expects the parsed top-level value to be a
-        /// JSON object.
+        /// Parses a JSON string into a record. ParseObject expects the parsed top-level value to
+        /// be a JSON object.
         /// </summary>
         public static IndividualDataContract CreateFromJson(string json)
         {

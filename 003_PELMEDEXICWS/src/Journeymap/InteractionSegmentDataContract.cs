@@ -450,8 +450,8 @@ namespace PELMEDEX.ICWS.Journeymap
 		/// </summary>
 		public static InteractionSegmentDataContract CreateFromJson(string json)
 		{
-			// The cast assumes the JSON text has an object at its top level. Text whose root is an
-			// array or a scalar makes the cast throw InvalidCastException before any member is
+			// ParseObject assumes the JSON text has an object at its top level. Text whose root is
+			// an array or a scalar makes ParseObject throw ArgumentException before any member is
 			// read.
 			return InteractionSegmentDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}

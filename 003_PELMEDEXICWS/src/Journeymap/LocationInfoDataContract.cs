@@ -462,8 +462,8 @@ namespace PELMEDEX.ICWS.Journeymap
         /// <returns>An instance of LocationInfoDataContract.</returns>
         public static LocationInfoDataContract CreateFromJson(string json)
         {
-            // The parsed result is cast to a dictionary. If the JSON text is not an object, the
-            // cast throws InvalidCastException instead of returning null.
+            // ParseObject returns the parsed result as a dictionary. If the JSON text is not an
+            // object, ParseObject throws ArgumentException instead of returning null.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

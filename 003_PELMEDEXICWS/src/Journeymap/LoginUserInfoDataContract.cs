@@ -178,7 +178,7 @@ namespace PELMEDEX.ICWS.Journeymap
         /// <returns>An instance of LoginUserInfoDataContract.</returns>
         public static LoginUserInfoDataContract CreateFromJson(string json)
         {
-            // The cast throws InvalidCastException when the parsed JSON is not an object, such as
+            // ParseObject throws ArgumentException when the parsed JSON is not an object, such as
             // an array or a scalar.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }

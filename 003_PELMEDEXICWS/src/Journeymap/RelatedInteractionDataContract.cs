@@ -757,7 +757,7 @@ namespace PELMEDEX.ICWS.Journeymap
         /// <returns>A new instance of the <see cref="RelatedInteractionDataContract"/> class containing the object represented by the JSON.</returns>
         public static RelatedInteractionDataContract CreateFromJson(string json)
         {
-            // The parse result is cast to a dictionary, so the text must describe a JSON object at
+            // ParseObject returns a dictionary, so the text must describe a JSON object at
             // the top level. Parsing is then handed to ConvertFromJson, so registered subtypes
             // apply here as well.
             return ConvertFromJson(JsonParser.ParseObject(json));

@@ -264,8 +264,8 @@ namespace PELMEDEX.ICWS.Journeymap {
 		}
 		
 		/// <summary>
-		/// ParseObject's result is cast straight to a dictionary, so JSON whose top level is not an
-		/// object fails at this cast with an InvalidCastException.
+		/// ParseObject's result is already a dictionary, so JSON whose top level is not an object
+		/// fails inside ParseObject with an ArgumentException.
 		/// </summary>
 		public static global::PELMEDEX.ICWS.Journeymap.RelatedInteractionSubscriptionParametersDataContract CreateFromJson(string json) {
 			return PELMEDEX.ICWS.Journeymap.RelatedInteractionSubscriptionParametersDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));

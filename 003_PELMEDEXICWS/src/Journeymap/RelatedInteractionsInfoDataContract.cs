@@ -166,8 +166,8 @@ namespace PELMEDEX.ICWS.Journeymap {
 		}
 		
 		/// <summary>
-		/// This cast fails in the same way as in the parameters contract when the top-level JSON is
-		/// not an object.
+		/// ParseObject fails in the same way as in the parameters contract when the top-level JSON
+		/// is not an object.
 		/// </summary>
 		public static global::PELMEDEX.ICWS.Journeymap.RelatedInteractionsInfoDataContract CreateFromJson(string json) {
 			return PELMEDEX.ICWS.Journeymap.RelatedInteractionsInfoDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));

@@ -446,8 +446,8 @@ namespace PELMEDEX.ICWS.Journeymap {
 		}
 		
 		/// <summary>
-		/// Parses the text and casts the result to a dictionary. If the parsed value is not an
-		/// IDictionary&lt;string, object&gt;, the cast throws InvalidCastException before any field
+		/// Parses the text into a dictionary with ParseObject. If the parsed value is not an
+		/// IDictionary&lt;string, object&gt;, ParseObject throws ArgumentException before any field
 		/// is read. Subtype dispatch then follows ConvertFromJson.
 		/// </summary>
 		public static ResolveInteractionDataContract CreateFromJson(string json) {

@@ -234,8 +234,8 @@ namespace PELMEDEX.ICWS.Messaging
         /// </summary>
         public static MessageDataContract CreateFromJson(string json)
         {
-            // The cast assumes the top-level JSON value parses to an object dictionary; if the
-            // parser returns something else the cast throws InvalidCastException before any
+            // ParseObject assumes the top-level JSON value parses to an object dictionary; if the
+            // parser returns something else ParseObject throws ArgumentException before any
             // dispatch happens.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }

@@ -143,8 +143,8 @@ namespace PELMEDEX.ICWS.Messaging
         /// <returns>A new MultipleSubscriptionMessageDataContract created from the given json string.</returns>
         public static MultipleSubscriptionMessageDataContract CreateFromJson(string json)
         {
-            // The cast assumes the text parses to a JSON object; a top-level array or scalar fails
-            // the cast.
+            // ParseObject assumes the text parses to a JSON object; a top-level array or scalar
+            // makes it throw.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -473,8 +473,8 @@ namespace PELMEDEX.ICWS.PhoneNumbers
 		}
 		
 		/// <summary>
-		/// The cast assumes the top-level JSON is an object; a top-level array or scalar fails here
-		/// instead of reaching the field readers.
+		/// ParseObject expects the top-level JSON to be an object; a top-level array or scalar fails
+		/// here with ArgumentException instead of reaching the field readers.
 		/// </summary>
 		public static PELMEDEX.ICWS.PhoneNumbers.PhoneNumberDetailsDataContract CreateFromJson(string json)
 		{

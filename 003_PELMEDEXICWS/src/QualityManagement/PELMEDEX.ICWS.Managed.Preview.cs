@@ -47,8 +47,8 @@ namespace PELMEDEX.ICWS.QualityManagement {
         }
         
         /// <summary>
-        /// The cast fails if the top-level JSON value is not an object, for example an array,
-        /// rather than returning null.
+        /// ParseObject throws ArgumentException if the top-level JSON value is not an object, for
+        /// example an array, rather than returning null.
         /// </summary>
         public static CreateQuestionnaireResponseDataContract CreateFromJson(string json) {
             return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));

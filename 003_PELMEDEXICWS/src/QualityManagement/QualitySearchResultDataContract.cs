@@ -376,8 +376,8 @@ namespace PELMEDEX.ICWS.QualityManagement
 
 		public static QualitySearchResultDataContract CreateFromJson(string json)
 		{
-			// The parsed value is cast to a dictionary, so the JSON text must be an object at the
-			// top level. An array or a scalar fails the cast.
+			// ParseObject returns a dictionary, so the JSON text must be an object at the top level.
+			// An array or a scalar makes ParseObject throw ArgumentException.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		public static QualitySearchResultDataContract ConvertFromJson(IDictionary<string, object> json)

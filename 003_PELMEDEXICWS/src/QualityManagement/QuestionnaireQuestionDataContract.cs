@@ -749,8 +749,8 @@ namespace PELMEDEX.ICWS.QualityManagement
         }
 
 		/// <summary>
-		/// Parses the text and casts the result to a dictionary. If the JSON root is not an object,
-		/// the cast throws InvalidCastException instead of returning null.
+		/// Parses the text into a dictionary with ParseObject. If the JSON root is not an object,
+		/// ParseObject throws ArgumentException instead of returning null.
 		/// </summary>
 		public static QuestionnaireQuestionDataContract CreateFromJson(string json)
         {

@@ -102,8 +102,8 @@ namespace PELMEDEX.ICWS.Recordings
         /// An instance of <c>EmailAddressListDataContract</c>.
         /// </returns>
         public static EmailAddressListDataContract CreateFromJson(string json) {
-            // The parse result is cast to a dictionary. A top-level JSON value that is not an
-            // object fails this cast with InvalidCastException.
+            // ParseObject returns the parse result as a dictionary. A top-level JSON value that is
+            // not an object makes it throw ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

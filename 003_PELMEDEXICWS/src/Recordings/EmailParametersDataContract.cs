@@ -245,8 +245,8 @@ namespace PELMEDEX.ICWS.Recordings
         /// An instance of <c>EmailParametersDataContract</c>.
         /// </returns>
         public static EmailParametersDataContract CreateFromJson(string json) {
-            // The parse result is cast to a dictionary, so a top-level JSON value that is not an
-            // object throws here.
+            // ParseObject returns the parse result as a dictionary, so a top-level JSON value that
+            // is not an object throws ArgumentException here.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

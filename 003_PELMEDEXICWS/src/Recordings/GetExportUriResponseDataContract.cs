@@ -96,7 +96,7 @@ namespace PELMEDEX.ICWS.Recordings
         /// An instance of <c>GetExportUriResponseDataContract</c>.
         /// </returns>
         public static GetExportUriResponseDataContract CreateFromJson(string json) {
-            // A JSON document whose top level is not an object fails the dictionary cast.
+            // A JSON document whose top level is not an object makes ParseObject throw.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

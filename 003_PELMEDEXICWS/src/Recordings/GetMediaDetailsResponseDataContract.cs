@@ -98,7 +98,7 @@ namespace PELMEDEX.ICWS.Recordings
         /// An instance of <c>GetMediaDetailsResponseDataContract</c>.
         /// </returns>
         public static GetMediaDetailsResponseDataContract CreateFromJson(string json) {
-            // A non-object top-level JSON value fails the dictionary cast.
+            // A non-object top-level JSON value makes ParseObject throw ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -71,8 +71,8 @@ namespace PELMEDEX.ICWS.Session
         protected override void AddMembers(JsonBuilder builder)
         {
 		base.AddMembers(builder);
-		// Option 1 is passed for the list, as for LayoutId in the session message; each element is
-		// written as a JSON string.
+		// JsonBuilderOptions.Optional is passed for the list, as for LayoutId in the session
+		// message; each element is written as a JSON string.
 		builder.AddMember(_LayoutIdsPropertyName, _LayoutIds, _LayoutIdsHasValue, JsonBuilderOptions.Optional, list0 => { return JsonBuilder.SerializeList(list0, JsonBuilder.SerializeString); });
         }
 

@@ -146,8 +146,8 @@ namespace PELMEDEX.ICWS.Statistics
 		/// <returns>The JSON data converted to an object.</returns>
 		public static ParameterValueDataContract CreateFromJson(string json)
 		{
-			// The cast throws if the JSON text parses to something other than an object, such as
-			// an array.
+			// ParseObject throws ArgumentException if the JSON text parses to something other than
+			// an object, such as an array.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		

@@ -137,8 +137,8 @@ namespace PELMEDEX.ICWS.Statistics
         }
         
         /// <summary>
-        /// The cast requires the top-level JSON to be an object. Any other non-null parse result
-        /// makes the cast throw InvalidCastException before any dispatch on type happens.
+        /// ParseObject requires the top-level JSON to be an object. Any other parse result, null
+        /// included, makes it throw ArgumentException before any dispatch on type happens.
         /// </summary>
         public static PELMEDEX.ICWS.Statistics.StatisticDefinitionDataDataContract CreateFromJson(string json)
         {

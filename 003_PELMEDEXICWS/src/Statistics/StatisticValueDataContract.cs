@@ -81,8 +81,8 @@ namespace PELMEDEX.ICWS.Statistics
 
 		public static StatisticValueDataContract CreateFromJson( string json )
 		{
-			// The parsed result is cast to a dictionary, so JSON whose top level is not an object
-			// fails at this cast instead of being read.
+			// ParseObject returns the parsed result as a dictionary, so JSON whose top level is not
+			// an object fails there with ArgumentException instead of being read.
 			return ConvertFromJson( PELMEDEX.WebServices.Core.JsonParser.ParseObject( json ) );
 		}
 

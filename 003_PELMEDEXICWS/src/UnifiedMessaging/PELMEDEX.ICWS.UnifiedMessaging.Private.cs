@@ -156,7 +156,7 @@ namespace PELMEDEX.ICWS.UnifiedMessaging
 		#region Parsing / Factory Methods
 
 		public static AttachmentDataContract CreateFromJson(string json) {
-			// The cast throws InvalidCastException when the JSON top level is not an object, for
+			// ParseObject throws ArgumentException when the JSON top level is not an object, for
 			// example an array.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}

@@ -158,7 +158,7 @@ namespace PELMEDEX.ICWS.WebChat
         //     The JSON string from which to create the 'ChatConnectionMessageDataContract' from.
         public static ChatConnectionMessageDataContract CreateFromJson(string json)
         {
-            // The cast throws InvalidCastException if the parsed JSON root is not an object.
+            // ParseObject throws ArgumentException if the parsed JSON root is not an object.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
         //

@@ -139,7 +139,7 @@ namespace PELMEDEX.ICWS.WebChat {
     /// <param name="json">Object serialized as JSON data.</param>
     /// <returns>A new <see cref="ChatHistoryItemDataContract"/>.</returns>
     public static new ChatHistoryItemDataContract CreateFromJson(string json) {
-      // The cast throws InvalidCastException if the text parses to something other than a JSON
+      // ParseObject throws ArgumentException if the text parses to something other than a JSON
       // object, such as an array.
       return ConvertFromJson(JsonParser.ParseObject(json));
     }

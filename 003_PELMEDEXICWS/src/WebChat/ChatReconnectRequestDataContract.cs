@@ -91,7 +91,7 @@ namespace PELMEDEX.ICWS.WebChat {
     /// <param name="json">Object serialized as JSON data.</param>
     /// <returns>A new <see cref="ChatReconnectRequestDataContract"/>.</returns>
     public static new ChatReconnectRequestDataContract CreateFromJson(string json) {
-      // Throws if the JSON text is not an object, because of the dictionary cast.
+      // Throws if the JSON text is not an object, because ParseObject requires one.
       return ConvertFromJson(JsonParser.ParseObject(json));
     }
 

@@ -92,7 +92,7 @@ namespace PELMEDEX.ICWS.WebChat {
     /// <param name="json">Object serialized as JSON data.</param>
     /// <returns>A new <see cref="ChatSendMessageRequestDataContract"/>.</returns>
     public static new ChatSendMessageRequestDataContract CreateFromJson(string json) {
-      // A non-object JSON value makes the cast throw before any field is read.
+      // A non-object JSON value makes ParseObject throw before any field is read.
       return ConvertFromJson(JsonParser.ParseObject(json));
     }
 

@@ -92,7 +92,7 @@ namespace PELMEDEX.ICWS.WebChat {
     /// <param name="json">Object serialized as JSON data.</param>
     /// <returns>A new <see cref="ChatTextMessageDataContract"/>.</returns>
     public static new ChatTextMessageDataContract CreateFromJson(string json) {
-      // Throws InvalidCastException when the JSON text is not an object.
+      // ParseObject throws ArgumentException when the JSON text is not an object.
       return ConvertFromJson(JsonParser.ParseObject(json));
     }
 

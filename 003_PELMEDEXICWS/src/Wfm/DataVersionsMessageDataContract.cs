@@ -348,8 +348,8 @@ namespace PELMEDEX.ICWS.Wfm {
         /// A new instance of DataVersionsMessageDataContract that represents the values in the JSON string. May return null.
         /// </returns>
         public static global::PELMEDEX.ICWS.Wfm.DataVersionsMessageDataContract CreateFromJson(string json) {
-            // The parsed result is cast to an IDictionary. If the JSON text is not an object, the
-            // cast throws InvalidCastException instead of returning null.
+            // ParseObject returns the parsed result as an IDictionary. If the JSON text is not an
+            // object, it throws ArgumentException instead of returning null.
             return global::PELMEDEX.ICWS.Wfm.DataVersionsMessageDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         

@@ -104,7 +104,7 @@ namespace PELMEDEX.ICWS.Wfm {
         /// </returns>
         public static global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsCollectionContainerDataContract CreateFromJson(string json) {
             // The JSON text must parse to an object; an array or scalar throws
-            // InvalidCastException at this cast.
+            // ArgumentException in ParseObject.
             return global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsCollectionContainerDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         

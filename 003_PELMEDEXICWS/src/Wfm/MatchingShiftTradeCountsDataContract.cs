@@ -185,8 +185,8 @@ namespace PELMEDEX.ICWS.Wfm {
         /// A new instance of MatchingShiftTradeCountsDataContract that represents the values in the JSON string. May return null.
         /// </returns>
         public static global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsDataContract CreateFromJson(string json) {
-            // The parse result must be a JSON object; any other value fails at this cast with
-            // InvalidCastException.
+            // The parse result must be a JSON object; any other value fails in ParseObject with
+            // ArgumentException.
             return global::PELMEDEX.ICWS.Wfm.MatchingShiftTradeCountsDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         

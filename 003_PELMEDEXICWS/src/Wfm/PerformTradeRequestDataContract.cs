@@ -266,9 +266,9 @@ namespace PELMEDEX.ICWS.Wfm
         /// <exception cref="ArgumentException">If <paramref name="json"/> does not represent valid JSON data.</exception>
         public static PerformTradeRequestDataContract CreateFromJson(string json)
         {
-            // The parsed result is cast straight to a dictionary. If the parsed value does not
-            // implement IDictionary, the cast throws InvalidCastException rather than the
-            // documented ArgumentException.
+            // ParseObject returns the parsed result as a dictionary. If the parsed value is not
+            // a JSON object, ParseObject throws ArgumentException, the same exception as the
+            // documented one.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

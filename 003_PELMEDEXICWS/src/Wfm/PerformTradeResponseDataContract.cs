@@ -140,8 +140,8 @@ namespace PELMEDEX.ICWS.Wfm
         /// <exception cref="ArgumentException">If <paramref name="json"/> does not represent valid JSON data.</exception>
         public static PerformTradeResponseDataContract CreateFromJson(string json)
         {
-            // The cast expects the top-level JSON to parse into a dictionary. Any other parsed
-            // shape fails the cast with InvalidCastException.
+            // ParseObject expects the top-level JSON to parse into a dictionary. Any other parsed
+            // shape makes it throw ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

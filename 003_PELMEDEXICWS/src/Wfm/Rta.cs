@@ -125,8 +125,8 @@ namespace PELMEDEX.ICWS.Wfm {
         }
 
         public static MatchingShiftTradeInfoDataContract CreateFromJson(string json) {
-            // The cast assumes the text is a JSON object; an array or a scalar at the top level
-            // fails here instead of producing an empty record.
+            // ParseObject requires the text to be a JSON object; an array or a scalar at the top
+            // level fails here with ArgumentException instead of producing an empty record.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

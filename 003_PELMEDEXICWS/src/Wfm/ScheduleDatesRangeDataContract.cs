@@ -134,8 +134,8 @@ namespace PELMEDEX.ICWS.Wfm
         /// <exception cref="ArgumentException">If <paramref name="json"/> does not represent valid JSON data.</exception>
         public static ScheduleDatesRangeDataContract CreateFromJson(string json)
         {
-            // The parsed value is cast to a dictionary. Input whose parsed value is not a
-            // dictionary fails with InvalidCastException.
+            // ParseObject returns the parsed value as a dictionary. Input whose parsed value is
+            // not a JSON object fails with ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -736,8 +736,8 @@ namespace PELMEDEX.ICWS.Wfm
         /// <returns>ShiftTradeRequestDataContract</returns> 
         public static ShiftTradeRequestDataContract CreateFromJson(string json)
         {            
-            // ParseObject's result is cast straight to a dictionary, so JSON whose top level is
-            // not an object fails here with a cast exception rather than a deserialization error.
+            // ParseObject itself rejects JSON whose top level is not an object, so such input fails
+            // here with its ArgumentException before any member is deserialized.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

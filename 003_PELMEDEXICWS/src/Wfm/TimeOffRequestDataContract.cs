@@ -439,8 +439,8 @@ namespace PELMEDEX.ICWS.Wfm
         /// <param name="json">JSON text holding this object's properties.</param>
         public static new TimeOffRequestDataContract CreateFromJson(string json)
         {
-            // The cast assumes the text parses to a JSON object. Text whose root is not an object
-            // makes the cast throw InvalidCastException instead of giving null.
+            // ParseObject expects the text to parse to a JSON object. Text whose root is not an
+            // object makes it throw ArgumentException instead of giving null.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -96,8 +96,8 @@ namespace PELMEDEX.ICWS.Interactions.Chat
         /// <returns>Populated CreateChatParametersDataContract.</returns>
         public static CreateChatParametersDataContract CreateFromJson(string json)
         {
-            // The cast assumes the text is a JSON object; a top-level array or scalar fails at
-            // this cast.
+            // ParseObject assumes the text is a JSON object; a top-level array or scalar fails
+            // there with ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -93,7 +93,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
         /// <returns>Populated FileUploadInvitationActiveResponseDataContract.</returns>
         public static FileUploadInvitationActiveResponseDataContract CreateFromJson(string json)
         {
-            // Requires the text to be a JSON object; any other top-level value fails at the cast.
+            // Requires the text to be a JSON object; other top-level values fail in ParseObject.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -94,7 +94,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
         /// <returns>Populated FullChatMemberDataContract.</returns>
         public static FullChatMemberDataContract CreateFromJson(string json)
         {
-            // Assumes the text is a JSON object; anything else fails at the cast.
+            // Assumes the text is a JSON object; anything else fails in ParseObject.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -90,7 +90,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
         /// <returns>Populated SendFileRequestDataContract.</returns>
         public static SendFileRequestDataContract CreateFromJson(string json)
         {
-            // The cast fails unless the parsed JSON is an object.
+            // ParseObject fails unless the parsed JSON is an object.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

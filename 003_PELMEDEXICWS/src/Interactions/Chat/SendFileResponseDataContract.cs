@@ -89,7 +89,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
         /// <returns>Populated SendFileResponseDataContract.</returns>
         public static SendFileResponseDataContract CreateFromJson(string json)
         {
-            // The cast fails unless the parsed JSON is an object.
+            // ParseObject fails unless the parsed JSON is an object.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

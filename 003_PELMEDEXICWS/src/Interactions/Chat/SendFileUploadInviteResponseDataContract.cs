@@ -91,7 +91,7 @@ namespace PELMEDEX.ICWS.Interactions.Chat
         /// <returns>Populated SendFileUploadInviteResponseDataContract.</returns>
         public static SendFileUploadInviteResponseDataContract CreateFromJson(string json)
         {
-            // The cast fails unless the parsed JSON is an object.
+            // ParseObject fails unless the parsed JSON is an object.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -239,8 +239,8 @@ namespace PELMEDEX.ICWS.Interactions.Email
 
         public static EmailCertificateDataContract CreateFromJson(string json)
         {
-            // The cast assumes the text parses to a JSON object. A top-level array or scalar makes
-            // the cast throw.
+            // ParseObject assumes the text parses to a JSON object. A top-level array or scalar
+            // makes it throw ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

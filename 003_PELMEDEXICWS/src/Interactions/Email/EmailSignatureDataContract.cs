@@ -139,8 +139,8 @@ namespace PELMEDEX.ICWS.Interactions.Email
 
         public static EmailSignatureDataContract CreateFromJson(string json)
         {
-            // The parsed value is cast to a dictionary, so JSON text whose root is not an object
-            // fails here with an invalid cast.
+            // ParseObject returns the parsed value as a dictionary, so JSON text whose root is not
+            // an object fails here with ArgumentException.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -230,7 +230,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 
         public static EmailUploadFileAttachmentResponseDataContract CreateFromJson(string json)
         {
-            // A non-object JSON root throws an invalid cast here.
+            // A non-object JSON root throws ArgumentException here.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -190,7 +190,7 @@ namespace PELMEDEX.ICWS.Interactions.Email
 
         public static EmailUploadFileStatusMessageDataContract CreateFromJson(string json)
         {
-            // Throws if the JSON root is not an object, because the parse result is cast to a
+            // Throws if the JSON root is not an object, because ParseObject only returns a
             // dictionary.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }

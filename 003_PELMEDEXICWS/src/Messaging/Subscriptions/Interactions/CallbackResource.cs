@@ -106,8 +106,8 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Interactions
 										break;
 									}
 								// The WWW-Authenticate header is captured before the body is read.
-								// It is taken only when the header value is a string and is left
-								// null otherwise.
+								// GetHeader already returns a string, so it is taken as is and is
+								// null when the header is missing.
 								case 401:
 									responses.WWW_Authenticate = response.GetHeader("WWW-Authenticate");
 									{
@@ -238,7 +238,7 @@ namespace PELMEDEX.ICWS.Messaging.Subscriptions.Interactions
 										break;
 									}
 								// The WWW-Authenticate header is captured before the body is read.
-								// It is taken only when the header value is a string.
+								// GetHeader already returns a string, so it is taken as is.
 								case 401:
 									responses.WWW_Authenticate = response.GetHeader("WWW-Authenticate");
 									{
