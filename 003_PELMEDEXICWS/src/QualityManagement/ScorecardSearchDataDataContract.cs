@@ -122,24 +122,24 @@ namespace PELMEDEX.ICWS.QualityManagement
 		{
 			// Each SetValue call goes through the property setter, so the matching HasValue flag
 			// is raised for every member the call assigns.
-			json.SetValue(_ScorecardIdPropertyName, v => this.ScorecardId = v, JsonConverters.ToString, (JsonBuilderOptions)(0), "ScorecardSearchDataDataContract");
-			json.SetValue(_QuestionnaireIdPropertyName, v => this.QuestionnaireId = v, JsonConverters.ToString, (JsonBuilderOptions)(0), "ScorecardSearchDataDataContract");
-			// Option 1 appears only on members held as reference or nullable types, while option 0
+			json.SetValue(_ScorecardIdPropertyName, v => this.ScorecardId = v, JsonConverters.ToString, JsonBuilderOptions.Required, "ScorecardSearchDataDataContract");
+			json.SetValue(_QuestionnaireIdPropertyName, v => this.QuestionnaireId = v, JsonConverters.ToString, JsonBuilderOptions.Required, "ScorecardSearchDataDataContract");
+			// Optional appears only on members held as reference or nullable types, while Required
 			// is used for identifiers, the time, the enums and the score; reading and writing use
 			// the same option for each member.
-			json.SetValue(_ScoredUserPropertyName, v => this.ScoredUser = v, JsonConverters.ToString, (JsonBuilderOptions)(1), "ScorecardSearchDataDataContract");
-			json.SetValue(_ScoringUserPropertyName, v => this.ScoringUser = v, JsonConverters.ToString, (JsonBuilderOptions)(1), "ScorecardSearchDataDataContract");
-			json.SetValue(_IsFailedPropertyName, v => this.IsFailed = v, JsonConverters.ToNullableBoolean, (JsonBuilderOptions)(1), "ScorecardSearchDataDataContract");
-			json.SetValue(_ScoringTimePropertyName, v => this.ScoringTime = v, JsonConverters.ToDateTime, (JsonBuilderOptions)(0), "ScorecardSearchDataDataContract");
+			json.SetValue(_ScoredUserPropertyName, v => this.ScoredUser = v, JsonConverters.ToString, JsonBuilderOptions.Optional, "ScorecardSearchDataDataContract");
+			json.SetValue(_ScoringUserPropertyName, v => this.ScoringUser = v, JsonConverters.ToString, JsonBuilderOptions.Optional, "ScorecardSearchDataDataContract");
+			json.SetValue(_IsFailedPropertyName, v => this.IsFailed = v, JsonConverters.ToNullableBoolean, JsonBuilderOptions.Optional, "ScorecardSearchDataDataContract");
+			json.SetValue(_ScoringTimePropertyName, v => this.ScoringTime = v, JsonConverters.ToDateTime, JsonBuilderOptions.Required, "ScorecardSearchDataDataContract");
 			// The enum members are read through converters in JsonSerializedEnumConverters rather
 			// than the general JsonConverters.
-			json.SetValue(_ScoringStatePropertyName, v => this.ScoringState = v, JsonSerializedEnumConverters.ToScorecardScoringStateDataContract, (JsonBuilderOptions)(0), "ScorecardSearchDataDataContract");
-			json.SetValue(_RankPropertyName, v => this.Rank = v, JsonConverters.ToString, (JsonBuilderOptions)(1), "ScorecardSearchDataDataContract");
-			json.SetValue(_ScorePctPropertyName, v => this.ScorePct = v, JsonConverters.ToDouble, (JsonBuilderOptions)(0), "ScorecardSearchDataDataContract");
-			json.SetValue(_SignoffStatePropertyName, v => this.SignoffState = v, JsonSerializedEnumConverters.ToScorecardSignoffStateDataContract, (JsonBuilderOptions)(0), "ScorecardSearchDataDataContract");
-			json.SetValue(_CalibrationPropertyName, v => this.Calibration = v, JsonSerializedEnumConverters.ToScorecardCalibrationDataContract, (JsonBuilderOptions)(0), "ScorecardSearchDataDataContract");
-			json.SetValue(_AvgWorkgroupScorePctPropertyName, v => this.AvgWorkgroupScorePct = v, JsonConverters.ToNullableDouble, (JsonBuilderOptions)(1), "ScorecardSearchDataDataContract");
-			json.SetValue(_AvgWorkgroupRankPropertyName, v => this.AvgWorkgroupRank = v, JsonConverters.ToString, (JsonBuilderOptions)(1), "ScorecardSearchDataDataContract");
+			json.SetValue(_ScoringStatePropertyName, v => this.ScoringState = v, JsonSerializedEnumConverters.ToScorecardScoringStateDataContract, JsonBuilderOptions.Required, "ScorecardSearchDataDataContract");
+			json.SetValue(_RankPropertyName, v => this.Rank = v, JsonConverters.ToString, JsonBuilderOptions.Optional, "ScorecardSearchDataDataContract");
+			json.SetValue(_ScorePctPropertyName, v => this.ScorePct = v, JsonConverters.ToDouble, JsonBuilderOptions.Required, "ScorecardSearchDataDataContract");
+			json.SetValue(_SignoffStatePropertyName, v => this.SignoffState = v, JsonSerializedEnumConverters.ToScorecardSignoffStateDataContract, JsonBuilderOptions.Required, "ScorecardSearchDataDataContract");
+			json.SetValue(_CalibrationPropertyName, v => this.Calibration = v, JsonSerializedEnumConverters.ToScorecardCalibrationDataContract, JsonBuilderOptions.Required, "ScorecardSearchDataDataContract");
+			json.SetValue(_AvgWorkgroupScorePctPropertyName, v => this.AvgWorkgroupScorePct = v, JsonConverters.ToNullableDouble, JsonBuilderOptions.Optional, "ScorecardSearchDataDataContract");
+			json.SetValue(_AvgWorkgroupRankPropertyName, v => this.AvgWorkgroupRank = v, JsonConverters.ToString, JsonBuilderOptions.Optional, "ScorecardSearchDataDataContract");
 		}
 		#endregion
 
@@ -303,21 +303,21 @@ namespace PELMEDEX.ICWS.QualityManagement
 			base.AddMembers(builder);
 			// The HasValue flag is passed in with each value, so the builder can tell which
 			// members were set; the same name, options and order are used as in the constructor.
-			builder.AddMember<string>(_ScorecardIdPropertyName, this._ScorecardId, this._ScorecardIdHasValue, (JsonBuilderOptions)(0), JsonBuilder.SerializeString);
-			builder.AddMember<string>(_QuestionnaireIdPropertyName, this._QuestionnaireId, this._QuestionnaireIdHasValue, (JsonBuilderOptions)(0), JsonBuilder.SerializeString);
-			builder.AddMember<string>(_ScoredUserPropertyName, this._ScoredUser, this._ScoredUserHasValue, (JsonBuilderOptions)(1), JsonBuilder.SerializeString);
-			builder.AddMember<string>(_ScoringUserPropertyName, this._ScoringUser, this._ScoringUserHasValue, (JsonBuilderOptions)(1), JsonBuilder.SerializeString);
-			builder.AddMember<bool?>(_IsFailedPropertyName, this._IsFailed, this._IsFailedHasValue, (JsonBuilderOptions)(1), JsonBuilder.SerializeBoolean);
-			builder.AddMember<DateTime>(_ScoringTimePropertyName, this._ScoringTime, this._ScoringTimeHasValue, (JsonBuilderOptions)(0), JsonBuilder.SerializeDateTime);
+			builder.AddMember<string>(_ScorecardIdPropertyName, this._ScorecardId, this._ScorecardIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
+			builder.AddMember<string>(_QuestionnaireIdPropertyName, this._QuestionnaireId, this._QuestionnaireIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
+			builder.AddMember<string>(_ScoredUserPropertyName, this._ScoredUser, this._ScoredUserHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeString);
+			builder.AddMember<string>(_ScoringUserPropertyName, this._ScoringUser, this._ScoringUserHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeString);
+			builder.AddMember<bool?>(_IsFailedPropertyName, this._IsFailed, this._IsFailedHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeBoolean);
+			builder.AddMember<DateTime>(_ScoringTimePropertyName, this._ScoringTime, this._ScoringTimeHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeDateTime);
 			// Enum members go through a lambda to JsonSerializedEnumConverters.Serialize, because
 			// the method picks the overload by the enum's type.
-			builder.AddMember<ScorecardScoringStateDataContract>(_ScoringStatePropertyName, this._ScoringState, this._ScoringStateHasValue, (JsonBuilderOptions)(0), (v) => JsonSerializedEnumConverters.Serialize(v));
-			builder.AddMember<string>(_RankPropertyName, this._Rank, this._RankHasValue, (JsonBuilderOptions)(1), JsonBuilder.SerializeString);
-			builder.AddMember<double>(_ScorePctPropertyName, this._ScorePct, this._ScorePctHasValue, (JsonBuilderOptions)(0), JsonBuilder.SerializeDouble);
-			builder.AddMember<ScorecardSignoffStateDataContract>(_SignoffStatePropertyName, this._SignoffState, this._SignoffStateHasValue, (JsonBuilderOptions)(0), (v) => JsonSerializedEnumConverters.Serialize(v));
-			builder.AddMember<ScorecardCalibrationDataContract>(_CalibrationPropertyName, this._Calibration, this._CalibrationHasValue, (JsonBuilderOptions)(0), (v) => JsonSerializedEnumConverters.Serialize(v));
-			builder.AddMember<Double?>(_AvgWorkgroupScorePctPropertyName, this._AvgWorkgroupScorePct, this._AvgWorkgroupScorePctHasValue, (JsonBuilderOptions)(1), JsonBuilder.SerializeDouble);
-			builder.AddMember<string>(_AvgWorkgroupRankPropertyName, this._AvgWorkgroupRank, this._AvgWorkgroupRankHasValue, (JsonBuilderOptions)(1), JsonBuilder.SerializeString);
+			builder.AddMember<ScorecardScoringStateDataContract>(_ScoringStatePropertyName, this._ScoringState, this._ScoringStateHasValue, JsonBuilderOptions.Required, (v) => JsonSerializedEnumConverters.Serialize(v));
+			builder.AddMember<string>(_RankPropertyName, this._Rank, this._RankHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeString);
+			builder.AddMember<double>(_ScorePctPropertyName, this._ScorePct, this._ScorePctHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeDouble);
+			builder.AddMember<ScorecardSignoffStateDataContract>(_SignoffStatePropertyName, this._SignoffState, this._SignoffStateHasValue, JsonBuilderOptions.Required, (v) => JsonSerializedEnumConverters.Serialize(v));
+			builder.AddMember<ScorecardCalibrationDataContract>(_CalibrationPropertyName, this._Calibration, this._CalibrationHasValue, JsonBuilderOptions.Required, (v) => JsonSerializedEnumConverters.Serialize(v));
+			builder.AddMember<Double?>(_AvgWorkgroupScorePctPropertyName, this._AvgWorkgroupScorePct, this._AvgWorkgroupScorePctHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeDouble);
+			builder.AddMember<string>(_AvgWorkgroupRankPropertyName, this._AvgWorkgroupRank, this._AvgWorkgroupRankHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeString);
 		}
 
 		/// <summary>Creates a new instance of a 'ScorecardSearchDataDataContract' from the specified JSON.</summary>

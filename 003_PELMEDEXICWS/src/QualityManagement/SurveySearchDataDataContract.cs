@@ -61,12 +61,12 @@ namespace PELMEDEX.ICWS.QualityManagement
 		protected SurveySearchDataDataContract(IDictionary<string, object> json)
 			: base(json)
 		{
-			// The two identifiers use option 0 and the score and rank use option 1; AddMembers
+			// The two identifiers use Required and the score and rank use Optional; AddMembers
 			// uses the same pairing.
-			json.SetValue(_SurveyFormIdPropertyName, v => this.SurveyFormId = v, JsonConverters.ToString, (JsonBuilderOptions)(0), "SurveySearchDataDataContract");
-			json.SetValue(_SurveyIdPropertyName, v => this.SurveyId = v, JsonConverters.ToString, (JsonBuilderOptions)(0), "SurveySearchDataDataContract");
-			json.SetValue(_ScorePctPropertyName, v => this.ScorePct = v, JsonConverters.ToNullableDouble, (JsonBuilderOptions)(1), "SurveySearchDataDataContract");
-			json.SetValue(_RankPropertyName, v => this.Rank = v, JsonConverters.ToString, (JsonBuilderOptions)(1), "SurveySearchDataDataContract");
+			json.SetValue(_SurveyFormIdPropertyName, v => this.SurveyFormId = v, JsonConverters.ToString, JsonBuilderOptions.Required, "SurveySearchDataDataContract");
+			json.SetValue(_SurveyIdPropertyName, v => this.SurveyId = v, JsonConverters.ToString, JsonBuilderOptions.Required, "SurveySearchDataDataContract");
+			json.SetValue(_ScorePctPropertyName, v => this.ScorePct = v, JsonConverters.ToNullableDouble, JsonBuilderOptions.Optional, "SurveySearchDataDataContract");
+			json.SetValue(_RankPropertyName, v => this.Rank = v, JsonConverters.ToString, JsonBuilderOptions.Optional, "SurveySearchDataDataContract");
 		}
 		#endregion
 
@@ -127,10 +127,10 @@ namespace PELMEDEX.ICWS.QualityManagement
 		{
 			// Base members are written before this type's members.
 			base.AddMembers(builder);
-			builder.AddMember<string>(_SurveyFormIdPropertyName, this._SurveyFormId, this._SurveyFormIdHasValue, (JsonBuilderOptions)(0), JsonBuilder.SerializeString);
-			builder.AddMember<string>(_SurveyIdPropertyName, this._SurveyId, this._SurveyIdHasValue, (JsonBuilderOptions)(0), JsonBuilder.SerializeString);
-			builder.AddMember<Double?>(_ScorePctPropertyName, this._ScorePct, this._ScorePctHasValue, (JsonBuilderOptions)(1), JsonBuilder.SerializeDouble);
-			builder.AddMember<string>(_RankPropertyName, this._Rank, this._RankHasValue, (JsonBuilderOptions)(1), JsonBuilder.SerializeString);
+			builder.AddMember<string>(_SurveyFormIdPropertyName, this._SurveyFormId, this._SurveyFormIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
+			builder.AddMember<string>(_SurveyIdPropertyName, this._SurveyId, this._SurveyIdHasValue, JsonBuilderOptions.Required, JsonBuilder.SerializeString);
+			builder.AddMember<Double?>(_ScorePctPropertyName, this._ScorePct, this._ScorePctHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeDouble);
+			builder.AddMember<string>(_RankPropertyName, this._Rank, this._RankHasValue, JsonBuilderOptions.Optional, JsonBuilder.SerializeString);
 		}
 
 		/// <summary>Creates a new instance of a 'SurveySearchDataDataContract' from the specified JSON.</summary>
