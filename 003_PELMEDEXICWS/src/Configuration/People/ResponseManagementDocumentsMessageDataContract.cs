@@ -130,10 +130,10 @@ namespace PELMEDEX.ICWS.Configuration.People {
             // Reads the type name carried in the JSON so a registered subtype can build itself.
             // With no type name, or one nobody registered, the base message type is built instead,
             // so unknown subtypes still parse but lose their extra fields.
-            var json0 = json.GetTypeNameOrNull();
+            var typeName = json.GetTypeNameOrNull();
             global::System.Func<global::System.Collections.Generic.IDictionary<string, object>, ResponseManagementDocumentsMessageDataContract> factory0;
-            if (((json0 != null) 
-                        && _SubtypeFactories.TryGetValue(json0, out factory0))) {
+            if (((typeName != null) 
+                        && _SubtypeFactories.TryGetValue(typeName, out factory0))) {
                 return factory0(json);
             }
             return new ResponseManagementDocumentsMessageDataContract(json);
