@@ -123,7 +123,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 									{
 										// Only the 401 branch captures the WWW-Authenticate
 										// header. For every other status the property stays null.
-										responses.WWW_Authenticate = (string)response.GetHeader("WWW-Authenticate");
+										responses.WWW_Authenticate = response.GetHeader("WWW-Authenticate");
 										var responseString = response.ReadResponseAsString();
 										if (responseString != null)
 										{

@@ -211,7 +211,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 
                 // The session id is escaped so a value holding "/" or "?" cannot add path segments
                 // or start a query. For example, "a/b" becomes "a%2Fb".
-                var uri = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/configuration/interaction-recorder-configuration", Uri.EscapeDataString((string)sessionId));
+                var uri = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/configuration/interaction-recorder-configuration", Uri.EscapeDataString(sessionId));
                 return webServiceUtility.CreateUri(uri, GetQueryString());
             }
         
@@ -632,7 +632,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 
                 // The session id is escaped the same way as in the GET, so it stays one path
                 // segment.
-                var uri = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/configuration/interaction-recorder-configuration", Uri.EscapeDataString((string)sessionId));
+                var uri = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/configuration/interaction-recorder-configuration", Uri.EscapeDataString(sessionId));
                 return webServiceUtility.CreateUri(uri, GetQueryString());
             }
         

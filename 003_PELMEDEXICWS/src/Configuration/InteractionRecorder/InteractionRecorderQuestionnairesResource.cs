@@ -44,7 +44,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 				throw new ArgumentNullException("requestParameters");
 			}
 
-			var statusCode = (int)(-1);
+			var statusCode = -1;
 			
 			try
 			{
@@ -87,7 +87,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 						statusCode = (int)response.StatusCode;
 						switch (statusCode)
 						{
-							case (int)200: // OK
+							case 200: // OK
 							{
 								// Copy header 'Content-Range' to Content_Range
 								returnResponses.Content_Range = response.GetHeader("Content-Range");
@@ -104,7 +104,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 								}
 							}
 							break;
-							case (int)400: // BadRequest
+							case 400: // BadRequest
 							{
 								var responseContent = response.ReadResponseAsString();
 								if (responseContent != null)
@@ -115,7 +115,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 								}
 							}
 							break;
-							case (int)401: // Unauthorized
+							case 401: // Unauthorized
 							{
 								// Copy header 'WWW-Authenticate' to WWW_Authenticate
 								returnResponses.WWW_Authenticate = response.GetHeader("WWW-Authenticate");
@@ -129,7 +129,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 								}
 							}
 							break;
-							case (int)500: // InternalServerError
+							case 500: // InternalServerError
 							{
 								var responseContent = response.ReadResponseAsString();
 								if (responseContent != null)
@@ -140,7 +140,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 								}
 							}
 							break;
-							case (int)410: // Gone
+							case 410: // Gone
 							{
 								var responseContent = response.ReadResponseAsString();
 								if (responseContent != null)
@@ -179,7 +179,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 				throw new ArgumentNullException("requestParameters");
 			}
 
-			var statusCode = (int)(-1);
+			var statusCode = -1;
 			
 			try
 			{
@@ -210,7 +210,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 						{
 							// Unlike the list call, the single-item call copies no Content-Range
 							// header on a 200.
-							case (int)200: // OK
+							case 200: // OK
 							{
 								var responseContent = response.ReadResponseAsString();
 								if (responseContent != null)
@@ -221,7 +221,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 								}
 							}
 							break;
-							case (int)400: // BadRequest
+							case 400: // BadRequest
 							{
 								var responseContent = response.ReadResponseAsString();
 								if (responseContent != null)
@@ -232,7 +232,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 								}
 							}
 							break;
-							case (int)401: // Unauthorized
+							case 401: // Unauthorized
 							{
 								// Copy header 'WWW-Authenticate' to WWW_Authenticate
 								returnResponses.WWW_Authenticate = response.GetHeader("WWW-Authenticate");
@@ -248,7 +248,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 							break;
 							// 403 and 404 are handled only by the single-item call. On the list
 							// call these codes fall through to PerformDefault.
-							case (int)403: // Forbidden
+							case 403: // Forbidden
 							{
 								var responseContent = response.ReadResponseAsString();
 								if (responseContent != null)
@@ -259,7 +259,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 								}
 							}
 							break;
-							case (int)404: // NotFound
+							case 404: // NotFound
 							{
 								var responseContent = response.ReadResponseAsString();
 								if (responseContent != null)
@@ -270,7 +270,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 								}
 							}
 							break;
-							case (int)500: // InternalServerError
+							case 500: // InternalServerError
 							{
 								var responseContent = response.ReadResponseAsString();
 								if (responseContent != null)
@@ -281,7 +281,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionRecorder
 								}
 							}
 							break;
-							case (int)410: // Gone
+							case 410: // Gone
 							{
 								var responseContent = response.ReadResponseAsString();
 								if (responseContent != null)

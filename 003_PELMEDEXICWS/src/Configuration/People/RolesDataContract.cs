@@ -27,7 +27,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             : base(json)
         {
             DictionaryExtensions.SetValue<List<RoleDataContract>>(
-                json, _ItemsPropertyName, v => Items = (List<RoleDataContract>)v,
+                json, _ItemsPropertyName, v => Items = v,
                 o0 => JsonConverters.ToList<RoleDataContract>(o0, o1 => JsonConverters.ToObject<RoleDataContract>(o1, RoleDataContract.ConvertFromJson)), JsonBuilderOptions.None, nameof(RolesDataContract));
         }
 

@@ -38,15 +38,15 @@ namespace PELMEDEX.ICWS.Configuration.People
             : base(json)
         {
             DictionaryExtensions.SetValue<List<RoleDataContract>>(
-                json, _AddedPropertyName, v => Added = (List<RoleDataContract>)v,
+                json, _AddedPropertyName, v => Added = v,
                 o0 => JsonConverters.ToList<RoleDataContract>(o0, o1 => JsonConverters.ToObject<RoleDataContract>(o1, RoleDataContract.ConvertFromJson)), JsonBuilderOptions.Required, nameof(RolesMessageDataContract));
             DictionaryExtensions.SetValue<List<RoleDataContract>>(
-                json, _ChangedPropertyName, v => Changed = (List<RoleDataContract>)v,
+                json, _ChangedPropertyName, v => Changed = v,
                 o0 => JsonConverters.ToList<RoleDataContract>(o0, o1 => JsonConverters.ToObject<RoleDataContract>(o1, RoleDataContract.ConvertFromJson)), JsonBuilderOptions.Required, nameof(RolesMessageDataContract));
             // Removed carries only strings, one per removed role, while added and changed carry
             // full role objects.
             DictionaryExtensions.SetValue<List<string>>(
-                json, _RemovedPropertyName, v => Removed = (List<string>)v,
+                json, _RemovedPropertyName, v => Removed = v,
                 o0 => JsonConverters.ToList<string>(o0, JsonConverters.ToString), JsonBuilderOptions.Required, nameof(RolesMessageDataContract));
         }
 

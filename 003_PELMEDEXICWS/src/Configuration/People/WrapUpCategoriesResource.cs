@@ -1199,7 +1199,7 @@ namespace PELMEDEX.ICWS.Configuration.People {
 				}
 				// Id is required. A null id throws, while an empty string passes and yields a path
 				// ending in '/'.
-				var id = (string)this.Id;
+				var id = this.Id;
 				if (id == null) {
 					throw new global::System.ArgumentException("Value for required parameter 'id' was missing or of the wrong type.", "id");
 				}
@@ -1401,7 +1401,7 @@ namespace PELMEDEX.ICWS.Configuration.People {
 					throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
 				}
 				// A null id throws before the path is built.
-				var id = (string)this.Id;
+				var id = this.Id;
 				if (id == null) {
 					throw new global::System.ArgumentException("Value for required parameter 'id' was missing or of the wrong type.", "id");
 				}
@@ -1587,7 +1587,7 @@ namespace PELMEDEX.ICWS.Configuration.People {
 				if (sessionId == null) {
 					throw new global::System.ArgumentException("Value for required parameter 'sessionId' was missing or of the wrong type.", "sessionId");
 				}
-				var id = (string)this.Id;
+				var id = this.Id;
 				if (id == null) {
 					throw new global::System.ArgumentException("Value for required parameter 'id' was missing or of the wrong type.", "id");
 				}

@@ -217,7 +217,7 @@ namespace PELMEDEX.ICWS.Configuration.Reporting
                 // The session id is escaped before it is placed in the path, so characters such as
                 // '/' cannot change the route.
                 var path = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/configuration/legacy-historical-reports", 
-                        Uri.EscapeDataString((string) sessionId));
+                        Uri.EscapeDataString(sessionId));
 
                 return webServiceUtility.CreateUri(path, GetQueryString());
             }
@@ -640,8 +640,8 @@ namespace PELMEDEX.ICWS.Configuration.Reporting
                     throw new ArgumentException("Value for required parameter 'id' was missing or of the wrong type.", "id");
                 }
                 var path = string.Format(CultureInfo.InvariantCulture, "/icws/{0}/configuration/legacy-historical-reports/{1}", 
-                        Uri.EscapeDataString((string) sessionId), 
-                        Uri.EscapeDataString((string) id));
+                        Uri.EscapeDataString(sessionId), 
+                        Uri.EscapeDataString(id));
 
                 return webServiceUtility.CreateUri(path, GetQueryString());
             }

@@ -45,7 +45,7 @@ namespace PELMEDEX.ICWS.Configuration.System
                 throw new ArgumentNullException("requestParameters");
             }
         
-            int statusCode = (int)-1;
+            int statusCode = -1;
         
             try
             {        
@@ -552,7 +552,7 @@ namespace PELMEDEX.ICWS.Configuration.System
                 throw new ArgumentNullException("requestParameters");
             }
         
-            int statusCode = (int)-1;
+            int statusCode = -1;
         
             try
             {        
@@ -731,7 +731,7 @@ namespace PELMEDEX.ICWS.Configuration.System
                 }
                 
                 
-                var idArgument = Id as string;
+                var idArgument = Id;
                 
                 if (idArgument == null)
                 {

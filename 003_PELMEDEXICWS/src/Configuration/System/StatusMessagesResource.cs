@@ -342,7 +342,7 @@ namespace PELMEDEX.ICWS.Configuration.System
 
             // Updated inside the continuation only to drive the switch. Its starting value of -1
             // is never compared against.
-            int statusCode = (int)-1;
+            int statusCode = -1;
             try
             {
                 var _responses = new GetStatusMessagesResponses();
@@ -719,7 +719,7 @@ namespace PELMEDEX.ICWS.Configuration.System
                 throw new ArgumentNullException("request");
             }
 
-            int statusCode = (int)-1;
+            int statusCode = -1;
             try
             {
                 var _responses = new CreateStatusMessageResponses();
@@ -1129,7 +1129,7 @@ namespace PELMEDEX.ICWS.Configuration.System
                 throw new ArgumentNullException("requestParameters");
             }
 
-            int statusCode = (int)-1;
+            int statusCode = -1;
             try
             {
                 var _responses = new GetStatusMessageResponses();
@@ -1515,7 +1515,7 @@ namespace PELMEDEX.ICWS.Configuration.System
                 throw new ArgumentNullException("requestParameters");
             }
 
-            int statusCode = (int)-1;
+            int statusCode = -1;
             try
             {
                 var _responses = new DeleteStatusMessageResponses();
@@ -1903,7 +1903,7 @@ namespace PELMEDEX.ICWS.Configuration.System
                 throw new ArgumentNullException("request");
             }
 
-            int statusCode = (int)-1;
+            int statusCode = -1;
             try
             {
                 var _responses = new UpdateStatusMessageResponses();

@@ -71,7 +71,7 @@ namespace PELMEDEX.ICWS.Configuration.System.Mail
 			private string GetQueryString()
 			{
 				var queryStrings = new StringBuilder();
-				var moniker = Moniker as string;
+				var moniker = Moniker;
 				// A null Moniker leaves out the parameter. An empty Moniker still sends "moniker="
 				// with no value.
 				if (moniker != null)
@@ -364,7 +364,7 @@ namespace PELMEDEX.ICWS.Configuration.System.Mail
 				
 					// The response is disposed after reading, including on the early returns
 					// inside the switch.
-					using ((IWebServiceResponse)t.Result)
+					using (t.Result)
 					{
 						responses.StatusCode = t.Result.StatusCode;
 						statusCode = (int)t.Result.StatusCode;

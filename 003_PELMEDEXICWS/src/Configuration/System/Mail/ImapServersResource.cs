@@ -355,7 +355,7 @@ namespace PELMEDEX.ICWS.Configuration.System.Mail
 				
 					// Disposes the response once the body is read, on every path out of the
 					// switch, including returns from inside it.
-					using ((IWebServiceResponse)t.Result)
+					using (t.Result)
 					{
 						responses.StatusCode = t.Result.StatusCode;
 						statusCode = (int)t.Result.StatusCode;

@@ -345,7 +345,7 @@ namespace PELMEDEX.ICWS.Configuration.System.Mail
 				
 					// The response is disposed on every exit path, after its body and headers have
 					// been read.
-					using ((IWebServiceResponse)t.Result)
+					using (t.Result)
 					{
 						responses.StatusCode = t.Result.StatusCode;
 						statusCode = (int)t.Result.StatusCode;
