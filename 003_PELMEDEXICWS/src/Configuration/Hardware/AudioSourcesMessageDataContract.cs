@@ -158,7 +158,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         /// <returns>A new AudioSourcesMessageDataContract created from the given json string.</returns>
         public static AudioSourcesMessageDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         }
         
         protected RecordingBeepTonesMessageDataContract(IDictionary<string, object> json)
-            : base((IDictionary<string, object>)(json))
+            : base(json)
         {
             // Each member is optional, so a missing key leaves its HasValue flag false instead of
             // assigning null.
@@ -99,7 +99,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 
         public static RecordingBeepTonesMessageDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static RecordingBeepTonesMessageDataContract ConvertFromJson(IDictionary<string, object> json)

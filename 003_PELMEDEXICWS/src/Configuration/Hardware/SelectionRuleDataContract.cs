@@ -44,7 +44,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         /// one comes only from the base or the payload.
         /// </summary>
         protected SelectionRuleDataContract(IDictionary<string, object> json)
-            : base((IDictionary<string, object>)(json))
+            : base(json)
         {
             // Missing keys leave both the value and its HasValue flag untouched.
             json.SetValue(_ConfigurationIdPropertyName, v => ConfigurationId = v, o0 =>
@@ -136,7 +136,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 
         public static SelectionRuleDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

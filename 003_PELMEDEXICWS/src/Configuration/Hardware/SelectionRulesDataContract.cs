@@ -23,7 +23,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         }
         
         protected SelectionRulesDataContract(IDictionary<string, object> json)
-            : base((IDictionary<string, object>)(json))
+            : base(json)
         {
             // Items uses None rather than Optional, unlike every member in the other two types, so
             // the key is treated as not optional when read.
@@ -54,7 +54,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 
         public static SelectionRulesDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static SelectionRulesDataContract ConvertFromJson(IDictionary<string, object> json)

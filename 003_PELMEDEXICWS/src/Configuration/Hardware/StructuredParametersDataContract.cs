@@ -78,7 +78,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 		/// </summary>
 		public static StructuredParametersDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -142,7 +142,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 		/// </summary>
 		public new static StructuredParametersMessageDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -334,7 +334,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
         public static new global::PELMEDEX.ICWS.Configuration.Integrations.SalesforceCtiAttributeMapDataContract CreateFromJson(string json)
         {
             return ConvertFromJson(
-                (global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+                global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         public static new global::PELMEDEX.ICWS.Configuration.Integrations.SalesforceCtiAttributeMapDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)

@@ -135,7 +135,7 @@ namespace PELMEDEX.ICWS.Configuration.Integrations
         public static new global::PELMEDEX.ICWS.Configuration.Integrations.SalesforceCtiAttributeMapsBulkUpdateDataContract CreateFromJson(string json)
         {
             return ConvertFromJson(
-                (global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+                global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         public static new global::PELMEDEX.ICWS.Configuration.Integrations.SalesforceCtiAttributeMapsBulkUpdateDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)

@@ -90,7 +90,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
         /// </summary>
         public static InteractionDialerCallListAclDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static InteractionDialerCallListAclDataContract ConvertFromJson(IDictionary<string, object> json)

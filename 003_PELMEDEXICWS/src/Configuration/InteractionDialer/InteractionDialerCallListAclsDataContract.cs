@@ -89,7 +89,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionDialer
         /// </summary>
         public static InteractionDialerCallListAclsDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static InteractionDialerCallListAclsDataContract ConvertFromJson(IDictionary<string, object> json)

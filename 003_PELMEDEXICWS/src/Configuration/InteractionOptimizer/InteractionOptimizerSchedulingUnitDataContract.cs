@@ -39,7 +39,7 @@ namespace PELMEDEX.ICWS.Configuration.InteractionOptimizer
 
         public static InteractionOptimizerSchedulingUnitDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
 		/// <summary>

@@ -166,7 +166,7 @@ namespace PELMEDEX.ICWS.Configuration.Mail
 		/// </summary>
 		public static UsersEntryDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

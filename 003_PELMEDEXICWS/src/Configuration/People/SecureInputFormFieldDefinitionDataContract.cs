@@ -60,7 +60,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         
         public static SecureInputFormFieldDefinitionDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         
         public static SecureInputFormFieldDefinitionDataContract ConvertFromJson(IDictionary<string, object> json)

@@ -47,7 +47,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         
         public static SecureInputFormsDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         
         public static SecureInputFormsDataContract ConvertFromJson(IDictionary<string, object> json)

@@ -75,7 +75,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         
         public static SecureInputFormsMessageDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         
         public static SecureInputFormsMessageDataContract ConvertFromJson(IDictionary<string, object> json)

@@ -119,7 +119,7 @@ namespace PELMEDEX.ICWS.Configuration.People {
 		}
 
 		public static SkillsMessageDataContract CreateFromJson(string json) {
-			return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

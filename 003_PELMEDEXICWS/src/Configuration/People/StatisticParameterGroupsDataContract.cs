@@ -58,7 +58,7 @@ namespace PELMEDEX.ICWS.Configuration.People {
 		}
 
 		public static StatisticParameterGroupsDataContract CreateFromJson(string json) {
-			return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -121,7 +121,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 		/// </summary>
         public static WrapUpCategoriesMessageDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>) JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 		
 		/// <summary>Converts the specified dictionary to a new <see cref="WrapUpCategoriesMessageDataContract"/>.</summary>

@@ -78,7 +78,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <param name="json"></param>
         public static WrapUpCodesDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -58,7 +58,7 @@ namespace PELMEDEX.ICWS.Configuration.Reporting
         }
         public static HistoricalReportDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Chooses the concrete type from the JSON type name. If the name is absent or

@@ -56,7 +56,7 @@ namespace PELMEDEX.ICWS.Configuration.Reporting
         }
         public static HistoricalReportsDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Dispatches to a registered subtype factory by type name, otherwise builds this class

@@ -160,7 +160,7 @@ namespace PELMEDEX.ICWS.Configuration.Reporting
         }
         public static LegacyHistoricalReportDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// If the JSON names a registered subtype, that subtype's factory builds the object.

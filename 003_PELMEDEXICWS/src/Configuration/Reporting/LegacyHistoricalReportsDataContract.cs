@@ -54,7 +54,7 @@ namespace PELMEDEX.ICWS.Configuration.Reporting
         }
         public static LegacyHistoricalReportsDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// A registered subtype factory takes precedence. An unknown or absent type name yields

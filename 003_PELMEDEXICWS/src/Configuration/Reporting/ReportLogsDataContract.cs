@@ -41,7 +41,7 @@ namespace PELMEDEX.ICWS.Configuration.Reporting {
         }
 
         public static ReportLogsDataContract CreateFromJson(string json) {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         public static ReportLogsDataContract ConvertFromJson(global::System.Collections.Generic.IDictionary<string, object> json)

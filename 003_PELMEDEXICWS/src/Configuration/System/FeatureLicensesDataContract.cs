@@ -81,7 +81,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         public static FeatureLicensesDataContract CreateFromJson(string json)
         {
             // Throws if the top-level JSON is not an object.
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -82,7 +82,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         public static FeedbackSurveyGroupDataContract CreateFromJson(string json)
         {
             // Throws on a top-level JSON value that is not an object.
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

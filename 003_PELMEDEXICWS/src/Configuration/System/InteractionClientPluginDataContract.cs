@@ -27,7 +27,7 @@ namespace PELMEDEX.ICWS.Configuration.System {
 		/// </summary>
 		public static InteractionClientPluginDataContract CreateFromJson(string json)
 		{
-			return new InteractionClientPluginDataContract((IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return new InteractionClientPluginDataContract(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 	}
 

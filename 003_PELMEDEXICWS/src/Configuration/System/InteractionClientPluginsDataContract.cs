@@ -27,7 +27,7 @@ namespace PELMEDEX.ICWS.Configuration.System {
 		/// </summary>
 		public static InteractionClientPluginsDataContract CreateFromJson(string json)
 		{
-			return new InteractionClientPluginsDataContract((IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return new InteractionClientPluginsDataContract(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 	}
 

@@ -108,7 +108,7 @@ namespace PELMEDEX.ICWS.Configuration.System {
 		/// </returns>
 		public static InteractionProcessAutomationProcessesDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -25,35 +25,35 @@ namespace PELMEDEX.ICWS.Configuration.System
 		protected LoginAuthenticationDataContract(IDictionary<string, object> json)
 			: base(json)
 		{
-			((IDictionary<string, object>)json).SetValue("disableAlternateWindowsAuth", delegate(bool? v)
+			json.SetValue("disableAlternateWindowsAuth", delegate(bool? v)
 			{
 				// Goes through the property setter on purpose: the setter is what sets the
 				// HasValue flag that serialization and ToString depend on.
 				DisableAlternateWindowsAuth = v;
 			}, new Converter<bool?>(JsonConverters.ToNullableBoolean), JsonBuilderOptions.AllowNull, "LoginAuthenticationDataContract");
-			((IDictionary<string, object>)json).SetValue("disableCachedCredentials", delegate(bool? v)
+			json.SetValue("disableCachedCredentials", delegate(bool? v)
 			{
 				DisableCachedCredentials = v;
 			}, new Converter<bool?>(JsonConverters.ToNullableBoolean), JsonBuilderOptions.AllowNull, "LoginAuthenticationDataContract");
-			((IDictionary<string, object>)json).SetValue("disableIcAuth", delegate(bool? v)
+			json.SetValue("disableIcAuth", delegate(bool? v)
 			{
 				DisableIcAuth = v;
 			}, new Converter<bool?>(JsonConverters.ToNullableBoolean), JsonBuilderOptions.AllowNull, "LoginAuthenticationDataContract");
-			((IDictionary<string, object>)json).SetValue("disableSingleSignOn", delegate(bool? v)
+			json.SetValue("disableSingleSignOn", delegate(bool? v)
 			{
 				DisableSingleSignOn = v;
 			}, new Converter<bool?>(JsonConverters.ToNullableBoolean), JsonBuilderOptions.AllowNull, "LoginAuthenticationDataContract");
-			((IDictionary<string, object>)json).SetValue("disableWindowsAuth", delegate(bool? v)
+			json.SetValue("disableWindowsAuth", delegate(bool? v)
 			{
 				DisableWindowsAuth = v;
 			}, new Converter<bool?>(JsonConverters.ToNullableBoolean), JsonBuilderOptions.AllowNull, "LoginAuthenticationDataContract");
-			((IDictionary<string, object>)json).SetValue("legalAgreement", delegate(MultiLanguageStringDataContract v)
+			json.SetValue("legalAgreement", delegate(MultiLanguageStringDataContract v)
 			{
 				// The nested agreement is built through its own ConvertFromJson, so any subtype
 				// registered for MultiLanguageStringDataContract is honoured here too.
 				LegalAgreement = v;
 			}, (object o) => JsonConverters.ToObject<MultiLanguageStringDataContract>(o, MultiLanguageStringDataContract.ConvertFromJson), JsonBuilderOptions.AllowNull, "LoginAuthenticationDataContract");
-			((IDictionary<string, object>)json).SetValue("showLegalAgreementUponLogin", delegate(bool? v)
+			json.SetValue("showLegalAgreementUponLogin", delegate(bool? v)
 			{
 				ShowLegalAgreementUponLogin = v;
 			}, new Converter<bool?>(JsonConverters.ToNullableBoolean), JsonBuilderOptions.AllowNull, "LoginAuthenticationDataContract");

@@ -26,7 +26,7 @@ namespace PELMEDEX.ICWS.Configuration.System
 		protected LoginAuthenticationMessageDataContract(IDictionary<string, object> json)
 			: base(json)
 		{
-			((IDictionary<string, object>)json).SetValue("loginAuthentication", delegate(LoginAuthenticationDataContract v)
+			json.SetValue("loginAuthentication", delegate(LoginAuthenticationDataContract v)
 			{
 				LoginAuthentication = v;
 			}, (object o) => JsonConverters.ToObject<LoginAuthenticationDataContract>(o, LoginAuthenticationDataContract.ConvertFromJson), JsonBuilderOptions.Required, "LoginAuthenticationMessageDataContract");
@@ -69,7 +69,7 @@ namespace PELMEDEX.ICWS.Configuration.System
 
 		public static new LoginAuthenticationMessageDataContract CreateFromJson(string json)
 		{
-			return LoginAuthenticationMessageDataContract.ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return LoginAuthenticationMessageDataContract.ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static LoginAuthenticationMessageDataContract ConvertFromJson(IDictionary<string, object> json)

@@ -22,7 +22,7 @@ namespace PELMEDEX.ICWS.Configuration.System
 		protected MiscellaneousItemDataContract(IDictionary<string, object> json)
 			: base(json)
 		{
-			((IDictionary<string, object>)json).SetValue("configurationId", delegate(ConfigurationIdDataContract v)
+			json.SetValue("configurationId", delegate(ConfigurationIdDataContract v)
 			{
 				// Uses the setter so the HasValue flag is set and the id is written back on
 				// serialization.
@@ -67,7 +67,7 @@ namespace PELMEDEX.ICWS.Configuration.System
 
 		public static new MiscellaneousItemDataContract CreateFromJson(string json)
 		{
-			return MiscellaneousItemDataContract.ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return MiscellaneousItemDataContract.ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

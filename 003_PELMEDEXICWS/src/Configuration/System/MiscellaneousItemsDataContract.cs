@@ -23,7 +23,7 @@ namespace PELMEDEX.ICWS.Configuration.System
 		protected MiscellaneousItemsDataContract(IDictionary<string, object> json)
 			: base(json)
 		{
-			((IDictionary<string, object>)json).SetValue("items", delegate(List<MiscellaneousItemDataContract> v)
+			json.SetValue("items", delegate(List<MiscellaneousItemDataContract> v)
 			{
 				Items = v;
 			}, (object o) => JsonConverters.ToList<MiscellaneousItemDataContract>(o, (object o0) => JsonConverters.ToObject<MiscellaneousItemDataContract>(o0, MiscellaneousItemDataContract.ConvertFromJson)), JsonBuilderOptions.Required, "MiscellaneousItemsDataContract");
@@ -70,7 +70,7 @@ namespace PELMEDEX.ICWS.Configuration.System
 
 		public static new MiscellaneousItemsDataContract CreateFromJson(string json)
 		{
-			return MiscellaneousItemsDataContract.ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return MiscellaneousItemsDataContract.ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static MiscellaneousItemsDataContract ConvertFromJson(IDictionary<string, object> json)

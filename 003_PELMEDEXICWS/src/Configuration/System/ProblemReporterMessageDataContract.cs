@@ -60,7 +60,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         }
         public static ProblemReporterMessageDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Picks a registered subtype factory by the JSON type name. An unknown or absent type name

@@ -56,7 +56,7 @@ namespace PELMEDEX.ICWS.Configuration.System
 
       public static SingleSignOnIdentityProvidersDataContract CreateFromJson(string json)
       {
-         return ConvertFromJson((IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+         return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
       }
 
       /// <summary>

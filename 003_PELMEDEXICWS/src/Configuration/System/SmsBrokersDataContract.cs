@@ -59,7 +59,7 @@ namespace PELMEDEX.ICWS.Configuration.System
 
 		public static SmsBrokersDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static SmsBrokersDataContract ConvertFromJson(IDictionary<string, object> json)
