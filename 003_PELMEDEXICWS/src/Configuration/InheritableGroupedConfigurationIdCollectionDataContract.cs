@@ -162,7 +162,7 @@ namespace PELMEDEX.ICWS.Configuration
         /// </summary>
         public static InheritableGroupedConfigurationIdCollectionDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -136,7 +136,7 @@ namespace PELMEDEX.ICWS.Configuration
 		{
 			// The cast throws InvalidCastException if the top-level JSON value is not an object,
 			// for example an array.
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>Converts the specified JSON-based dictionary into an instance of the InheritedIntDataContract type.</summary>

@@ -134,7 +134,7 @@ namespace PELMEDEX.ICWS.Configuration
 		public static InheritedSkillSettingDataContract CreateFromJson(string json)
 		{
 			// The cast throws InvalidCastException unless the top-level JSON value is an object.
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>Converts the specified JSON-based dictionary into an instance of the InheritedSkillSettingDataContract type.</summary>

@@ -129,7 +129,7 @@ namespace PELMEDEX.ICWS.Configuration
 		public static InheritedStringDataContract CreateFromJson(string json)
 		{
 			// The cast fails with InvalidCastException if the parsed JSON is not an object.
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>Converts the specified JSON-based dictionary into an instance of the InheritedStringDataContract type.</summary>

@@ -138,7 +138,7 @@ namespace PELMEDEX.ICWS.Configuration
 		public static InheritedUtilizationSettingDataContract CreateFromJson(string json)
 		{
 			// The cast throws InvalidCastException for JSON whose top level is not an object.
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>Converts the specified JSON-based dictionary into an instance of the InheritedUtilizationSettingDataContract type.</summary>

@@ -220,7 +220,7 @@ namespace PELMEDEX.ICWS.Configuration
         {
             // The cast requires the top-level JSON to be an object; an array or scalar at the root
             // throws InvalidCastException here before any field is read.
-            return global::PELMEDEX.ICWS.Configuration.UtilizationSettingsPropertiesDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return global::PELMEDEX.ICWS.Configuration.UtilizationSettingsPropertiesDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -165,7 +165,7 @@ namespace PELMEDEX.ICWS.Configuration
         public static ValidationErrorDataContract CreateFromJson(string json)
         {
             // The root of the JSON text must be an object for this cast to succeed.
-            return global::PELMEDEX.ICWS.Configuration.ValidationErrorDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return global::PELMEDEX.ICWS.Configuration.ValidationErrorDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -163,7 +163,7 @@ namespace PELMEDEX.ICWS.Configuration
         public static WorkgroupMailboxPropertiesDataContract CreateFromJson(string json)
         {
             // The JSON root must be an object; any other root value throws at this cast.
-            return global::PELMEDEX.ICWS.Configuration.WorkgroupMailboxPropertiesDataContract.ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return global::PELMEDEX.ICWS.Configuration.WorkgroupMailboxPropertiesDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

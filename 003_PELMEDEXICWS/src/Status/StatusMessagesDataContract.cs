@@ -84,7 +84,7 @@ namespace PELMEDEX.ICWS.Status
 		/// </summary>
 		public static StatusMessagesDataContract CreateFromJson(string json)
 		{
-			var value = (IDictionary<string, object>) JsonParser.ParseObject(json);
+			var value = JsonParser.ParseObject(json);
 			return ConvertFromJson(value);
 		}
 

@@ -68,7 +68,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 		// Factory Methods
 		public static LinesDataContract CreateFromJson(string json) {
 			// Throws an invalid cast if the text parses to something other than a JSON object.
-			return LinesDataContract.ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return LinesDataContract.ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static LinesDataContract ConvertFromJson(IDictionary<string, object> json) {

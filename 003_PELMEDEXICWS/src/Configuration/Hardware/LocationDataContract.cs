@@ -244,7 +244,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 		public static LocationDataContract CreateFromJson(string json) {
 			// The cast fails when the JSON text is not an object, for example an array or a bare
 			// value.
-			return LocationDataContract.ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return LocationDataContract.ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static LocationDataContract ConvertFromJson(IDictionary<string, object> json) {

@@ -65,7 +65,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 		// Factory Methods
 		public static LocationsDataContract CreateFromJson(string json) {
 			// Non-object JSON text fails at the cast before any conversion runs.
-			return LocationsDataContract.ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return LocationsDataContract.ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		public static LocationsDataContract ConvertFromJson(IDictionary<string, object> json) {

@@ -60,7 +60,7 @@ namespace PELMEDEX.ICWS.Configuration.Mail
         /// </summary>
         public static UsersResultDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -1019,7 +1019,7 @@ namespace PELMEDEX.ICWS.Configuration.People
             // Parses the text and casts the result to a dictionary. If the parsed value is not an
             // IDictionary, the explicit cast throws InvalidCastException. Parsing errors come from
             // JsonParser itself.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
         
         /// <summary>

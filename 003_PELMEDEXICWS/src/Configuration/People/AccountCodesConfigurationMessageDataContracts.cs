@@ -51,7 +51,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 		{
 			// The parsed result is cast straight to a dictionary, so the JSON text must be an
 			// object at the top level.
-			return ConvertFromJson((IDictionary<string, object?>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

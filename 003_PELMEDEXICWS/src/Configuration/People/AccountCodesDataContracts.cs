@@ -50,7 +50,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 		/// <exception cref="System.ArgumentException">If json is invalid.</exception>
 		public static AccountCodesDataContract CreateFromJson(string json)
 		{
-			return ConvertFromJson((IDictionary<string, object?>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -688,7 +688,7 @@ namespace PELMEDEX.ICWS.Configuration.People {
 			public static DefaultUserDataContract CreateFromJson(string json) {
 				// The parsed root is cast to a dictionary, so a JSON text whose top level is an
 				// array or a scalar fails at this cast rather than producing a contract.
-				return ConvertFromJson((IDictionary<string, Object>) JsonParser.ParseObject(json));
+				return ConvertFromJson(JsonParser.ParseObject(json));
 			}
 
 

@@ -123,7 +123,7 @@ namespace PELMEDEX.ICWS.Configuration.People {
         public static ResponseManagementDocumentsMessageDataContract CreateFromJson(string json) {
             // The cast assumes the top level of the text is a JSON object. A non-object root fails
             // here before any field is read.
-            return ConvertFromJson((IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         
         public static ResponseManagementDocumentsMessageDataContract ConvertFromJson(IDictionary<string, object> json) {

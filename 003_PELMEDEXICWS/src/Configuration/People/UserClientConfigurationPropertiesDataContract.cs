@@ -897,7 +897,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 		{
 			// The parsed result is cast to a dictionary. If the JSON text's top level is not an
 			// object, the cast throws InvalidCastException before any conversion happens.
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -449,7 +449,7 @@ namespace PELMEDEX.ICWS.Configuration.People
         {
             // The cast fails if the text parses to something other than a JSON object, for example
             // an array.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -121,7 +121,7 @@ namespace PELMEDEX.ICWS.Configuration.Reporting {
         /// example when the text is an array.
         /// </summary>
         public static ReportLogDataContract CreateFromJson(string json) {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -224,7 +224,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         {
             // The parsed result is cast to a dictionary, so the JSON text has to be an object at
             // the top level; the cast throws InvalidCastException for an array or a scalar.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary> 

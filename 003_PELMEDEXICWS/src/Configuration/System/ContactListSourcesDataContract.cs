@@ -81,7 +81,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         public new static ContactListSourcesDataContract CreateFromJson(string json)
         {
             // The top-level JSON must be an object; other shapes fail the cast.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary> 

@@ -193,7 +193,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         public new static DialPlanClassificationDataContract CreateFromJson(string json)
         {
             // The cast requires the top-level JSON to be an object.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary> 

@@ -83,7 +83,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         {
             // The cast assumes the top-level JSON is an object. A top-level array or scalar fails
             // here instead of producing an instance.
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -81,7 +81,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         public static FeatureLicenseDataContract CreateFromJson(string json)
         {
             // The parsed value must be a JSON object or the cast throws.
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -79,7 +79,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         public static FeedbackSurveyDataContract CreateFromJson(string json)
         {
             // Requires a top-level JSON object. Other shapes fail at the cast.
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

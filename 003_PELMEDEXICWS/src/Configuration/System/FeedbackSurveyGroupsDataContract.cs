@@ -79,7 +79,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         public static FeedbackSurveyGroupsDataContract CreateFromJson(string json)
         {
             // The parsed JSON must be an object or the cast throws.
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 
         /// <summary>

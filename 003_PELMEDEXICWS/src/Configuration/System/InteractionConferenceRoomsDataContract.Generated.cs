@@ -111,7 +111,7 @@ namespace PELMEDEX.ICWS.Configuration.System {
 		{
 			// The parsed result is cast to a dictionary, so JSON whose top level is not an object
 			// fails on that cast instead of yielding an instance.
-			return ConvertFromJson((IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

@@ -234,7 +234,7 @@ namespace PELMEDEX.ICWS.Configuration.System {
 		public static InteractionMessageStoreMailboxAttributesResultDataContract CreateFromJson(string json)
 		{
 			// The top-level JSON must be an object. Any other value fails on the dictionary cast.
-			return ConvertFromJson((IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

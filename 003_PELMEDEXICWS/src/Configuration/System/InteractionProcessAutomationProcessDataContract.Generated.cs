@@ -106,7 +106,7 @@ namespace PELMEDEX.ICWS.Configuration.System {
 		public static InteractionProcessAutomationProcessDataContract CreateFromJson(string json)
 		{
 			// A non-object top-level JSON value fails on the cast before conversion.
-			return ConvertFromJson((IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

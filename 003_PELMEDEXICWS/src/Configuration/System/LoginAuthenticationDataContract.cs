@@ -276,7 +276,7 @@ namespace PELMEDEX.ICWS.Configuration.System
 		/// </summary>
 		public static new LoginAuthenticationDataContract CreateFromJson(string json)
 		{
-			return LoginAuthenticationDataContract.ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return LoginAuthenticationDataContract.ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>

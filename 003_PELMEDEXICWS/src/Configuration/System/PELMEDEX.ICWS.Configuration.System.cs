@@ -307,7 +307,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         {
             // The parsed root is cast to a dictionary, so this method only accepts a JSON object
             // at the top level.
-            return ConvertFromJson(((IDictionary<string, object>)JsonParser.ParseObject(json)));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         public static new LayoutsDataContract CreateFromJson(string json)
         {
             // The top-level JSON must be an object holding "items", not a bare array.
-            return ConvertFromJson((JsonParser.ParseObject(json)));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

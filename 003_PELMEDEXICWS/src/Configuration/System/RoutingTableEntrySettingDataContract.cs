@@ -225,7 +225,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         /// </summary>
         public static RoutingTableEntrySettingDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Dispatches to a registered subtype when the JSON type name matches one. Otherwise it

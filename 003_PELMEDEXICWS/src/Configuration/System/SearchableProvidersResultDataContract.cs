@@ -57,7 +57,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         /// </summary>
         public static SearchableProvidersResultDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         /// <summary>
         /// A registered subtype factory wins when the type name matches. Otherwise this class is

@@ -116,7 +116,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         /// </summary>
         public static SendEmailArgumentDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((global::System.Collections.Generic.IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+            return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         /// <summary>
         /// Subtype dispatch is by JSON type name, with this class as the fallback.

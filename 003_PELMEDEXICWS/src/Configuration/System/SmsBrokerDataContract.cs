@@ -131,7 +131,7 @@ namespace PELMEDEX.ICWS.Configuration.System
       /// </summary>
       public static SmsBrokerDataContract CreateFromJson(string json)
       {
-         return ConvertFromJson((IDictionary<string, object>)PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
+         return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
       }
 
       /// <summary>

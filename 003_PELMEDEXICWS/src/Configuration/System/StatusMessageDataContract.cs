@@ -428,7 +428,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         /// </summary>
         public static StatusMessageDataContract CreateFromJson(string json)
         {
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
             // The explicit cast throws InvalidCastException if the parsed value is not a
             // dictionary, for example when the JSON text is an array or a bare value rather than
             // an object.
-            return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+            return ConvertFromJson(JsonParser.ParseObject(json));
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights {
 			// object fails here with an InvalidCastException instead of producing an instance.
 			// Dispatch to subtypes happens in ConvertFromJson, so both entry points produce the
 			// same type for the same payload.
-			return ConvertFromJson((IDictionary<string, object>)JsonParser.ParseObject(json));
+			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
 		/// <summary>Converts a JSON-based dictionary to create a SecurityRightsPropertiesDataContract instance.</summary>
