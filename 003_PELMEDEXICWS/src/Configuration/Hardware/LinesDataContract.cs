@@ -34,7 +34,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				return JsonConverters.ToList<LineDataContract>(o0, new Converter<LineDataContract>(delegate(object o1) {
 					return JsonConverters.ToObject<LineDataContract>(o1, new ObjectConverter<LineDataContract>(LineDataContract.ConvertFromJson));
 				}));
-			})), (JsonBuilderOptions)0, ("LinesDataContract"));
+			})), JsonBuilderOptions.Required, ("LinesDataContract"));
 		}
 
 		// Properties
@@ -58,7 +58,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 
 		protected override void AddMembers(JsonBuilder builder) {
 			base.AddMembers(builder);
-			(builder).AddMember<List<LineDataContract>>(_ItemsPropertyName, (this)._Items, (this)._ItemsHasValue, (JsonBuilderOptions)0, new Func<List<LineDataContract>, string>(delegate(List<LineDataContract> list0) {
+			(builder).AddMember<List<LineDataContract>>(_ItemsPropertyName, (this)._Items, (this)._ItemsHasValue, JsonBuilderOptions.Required, new Func<List<LineDataContract>, string>(delegate(List<LineDataContract> list0) {
 				// Each element goes through SerializeDataContract, so a subtype's own AddMembers
 				// decides its output.
 				return JsonBuilder.SerializeList<LineDataContract>((IEnumerable<LineDataContract>)list0, new Func<LineDataContract, string>(JsonBuilder.SerializeDataContract));
@@ -67,7 +67,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 
 		// Factory Methods
 		public static LinesDataContract CreateFromJson(string json) {
-			// Throws an invalid cast if the text parses to something other than a JSON object.
+			// Throws ArgumentException if the text parses to something other than a JSON object.
 			return LinesDataContract.ConvertFromJson(JsonParser.ParseObject(json));
 		}
 

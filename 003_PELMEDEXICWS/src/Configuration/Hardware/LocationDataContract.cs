@@ -47,7 +47,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 		}
 
 		/// <summary>
-		/// Every member here uses option 1, while the list wrappers use option 0; the same option
+		/// Every member here uses Optional, while the list wrappers use Required; the same option
 		/// is passed when writing, so reading and writing of a member stay in step.
 		/// </summary>
 		protected LocationDataContract(IDictionary<string, object> json) : base(json) {
@@ -57,12 +57,12 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				ConfigurationId = v;
 			}, (new Converter<ConfigurationIdDataContract>(delegate(object o0) {
 				return JsonConverters.ToObject<ConfigurationIdDataContract>(o0, new ObjectConverter<ConfigurationIdDataContract>(ConfigurationIdDataContract.ConvertFromJson));
-			})), (JsonBuilderOptions)1, ("LocationDataContract"));
+			})), JsonBuilderOptions.Optional, ("LocationDataContract"));
 			(json).SetValue(_CreatedDatePropertyName, delegate(DateTime? v) {
 				// Dates use ToNullableDateTime, so a JSON null still marks the member as set while
 				// leaving the value null.
 				CreatedDate = v;
-			}, (new Converter<DateTime?>(JsonConverters.ToNullableDateTime)), (JsonBuilderOptions)1, ("LocationDataContract"));
+			}, (new Converter<DateTime?>(JsonConverters.ToNullableDateTime)), JsonBuilderOptions.Optional, ("LocationDataContract"));
 			(json).SetValue(_CustomAttributesPropertyName, delegate(List<CustomAttributeDataContract> v) {
 				CustomAttributes = v;
 			}, (new Converter<List<CustomAttributeDataContract>>(delegate(object o0) {
@@ -71,26 +71,26 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				return JsonConverters.ToList<CustomAttributeDataContract>(o0, new Converter<CustomAttributeDataContract>(delegate(object o1) {
 					return JsonConverters.ToObject<CustomAttributeDataContract>(o1, new ObjectConverter<CustomAttributeDataContract>(CustomAttributeDataContract.ConvertFromJson));
 				}));
-			})), (JsonBuilderOptions)1, ("LocationDataContract"));
+			})), JsonBuilderOptions.Optional, ("LocationDataContract"));
 			(json).SetValue(_LastModifiedDatePropertyName, delegate(DateTime? v) {
 				LastModifiedDate = v;
-			}, (new Converter<DateTime?>(JsonConverters.ToNullableDateTime)), (JsonBuilderOptions)1, ("LocationDataContract"));
+			}, (new Converter<DateTime?>(JsonConverters.ToNullableDateTime)), JsonBuilderOptions.Optional, ("LocationDataContract"));
 			(json).SetValue(_NotesPropertyName, delegate(string v) {
 				Notes = v;
-			}, (new Converter<string>(JsonConverters.ToString)), (JsonBuilderOptions)1, ("LocationDataContract"));
+			}, (new Converter<string>(JsonConverters.ToString)), JsonBuilderOptions.Optional, ("LocationDataContract"));
 			(json).SetValue(_AccessControlGroupAssignmentPropertyName, delegate(ConfigurationIdDataContract v) {
 				// The access control group reuses the configuration id shape, parsed the same way
 				// as ConfigurationId.
 				AccessControlGroupAssignment = v;
 			}, (new Converter<ConfigurationIdDataContract>(delegate(object o0) {
 				return JsonConverters.ToObject<ConfigurationIdDataContract>(o0, new ObjectConverter<ConfigurationIdDataContract>(ConfigurationIdDataContract.ConvertFromJson));
-			})), (JsonBuilderOptions)1, ("LocationDataContract"));
+			})), JsonBuilderOptions.Optional, ("LocationDataContract"));
 			(json).SetValue(_SntpServerPropertyName, delegate(string v) {
 				SntpServer = v;
-			}, (new Converter<string>(JsonConverters.ToString)), (JsonBuilderOptions)1, ("LocationDataContract"));
+			}, (new Converter<string>(JsonConverters.ToString)), JsonBuilderOptions.Optional, ("LocationDataContract"));
 			(json).SetValue(_TimezonePropertyName, delegate(string v) {
 				Timezone = v;
-			}, (new Converter<string>(JsonConverters.ToString)), (JsonBuilderOptions)1, ("LocationDataContract"));
+			}, (new Converter<string>(JsonConverters.ToString)), JsonBuilderOptions.Optional, ("LocationDataContract"));
 		}
 
 		// Properties
@@ -228,22 +228,22 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 			// Base members are added first, so properties common to all contracts come before this
 			// type's own.
 			base.AddMembers(builder);
-			(builder).AddMember<ConfigurationIdDataContract>(_ConfigurationIdPropertyName, (this)._ConfigurationId, (this)._ConfigurationIdHasValue, (JsonBuilderOptions)1, new Func<ConfigurationIdDataContract, string>(JsonBuilder.SerializeDataContract));
-			(builder).AddMember<DateTime?>(_CreatedDatePropertyName, (this)._CreatedDate, (this)._CreatedDateHasValue, (JsonBuilderOptions)1, new Func<DateTime?, string>(JsonBuilder.SerializeDateTime));
-			(builder).AddMember<List<CustomAttributeDataContract>>(_CustomAttributesPropertyName, (this)._CustomAttributes, (this)._CustomAttributesHasValue, (JsonBuilderOptions)1, new Func<List<CustomAttributeDataContract>, string>(delegate(List<CustomAttributeDataContract> list0) {
+			(builder).AddMember<ConfigurationIdDataContract>(_ConfigurationIdPropertyName, (this)._ConfigurationId, (this)._ConfigurationIdHasValue, JsonBuilderOptions.Optional, new Func<ConfigurationIdDataContract, string>(JsonBuilder.SerializeDataContract));
+			(builder).AddMember<DateTime?>(_CreatedDatePropertyName, (this)._CreatedDate, (this)._CreatedDateHasValue, JsonBuilderOptions.Optional, new Func<DateTime?, string>(JsonBuilder.SerializeDateTime));
+			(builder).AddMember<List<CustomAttributeDataContract>>(_CustomAttributesPropertyName, (this)._CustomAttributes, (this)._CustomAttributesHasValue, JsonBuilderOptions.Optional, new Func<List<CustomAttributeDataContract>, string>(delegate(List<CustomAttributeDataContract> list0) {
 				return JsonBuilder.SerializeList<CustomAttributeDataContract>((IEnumerable<CustomAttributeDataContract>)list0, new Func<CustomAttributeDataContract, string>(JsonBuilder.SerializeDataContract));
 			}));
-			(builder).AddMember<DateTime?>(_LastModifiedDatePropertyName, (this)._LastModifiedDate, (this)._LastModifiedDateHasValue, (JsonBuilderOptions)1, new Func<DateTime?, string>(JsonBuilder.SerializeDateTime));
-			(builder).AddMember<string>(_NotesPropertyName, (this)._Notes, (this)._NotesHasValue, (JsonBuilderOptions)1, new Func<string, string>(JsonBuilder.SerializeString));
-			(builder).AddMember<ConfigurationIdDataContract>(_AccessControlGroupAssignmentPropertyName, (this)._AccessControlGroupAssignment, (this)._AccessControlGroupAssignmentHasValue, (JsonBuilderOptions)1, new Func<ConfigurationIdDataContract, string>(JsonBuilder.SerializeDataContract));
-			(builder).AddMember<string>(_SntpServerPropertyName, (this)._SntpServer, (this)._SntpServerHasValue, (JsonBuilderOptions)1, new Func<string, string>(JsonBuilder.SerializeString));
-			(builder).AddMember<string>(_TimezonePropertyName, (this)._Timezone, (this)._TimezoneHasValue, (JsonBuilderOptions)1, new Func<string, string>(JsonBuilder.SerializeString));
+			(builder).AddMember<DateTime?>(_LastModifiedDatePropertyName, (this)._LastModifiedDate, (this)._LastModifiedDateHasValue, JsonBuilderOptions.Optional, new Func<DateTime?, string>(JsonBuilder.SerializeDateTime));
+			(builder).AddMember<string>(_NotesPropertyName, (this)._Notes, (this)._NotesHasValue, JsonBuilderOptions.Optional, new Func<string, string>(JsonBuilder.SerializeString));
+			(builder).AddMember<ConfigurationIdDataContract>(_AccessControlGroupAssignmentPropertyName, (this)._AccessControlGroupAssignment, (this)._AccessControlGroupAssignmentHasValue, JsonBuilderOptions.Optional, new Func<ConfigurationIdDataContract, string>(JsonBuilder.SerializeDataContract));
+			(builder).AddMember<string>(_SntpServerPropertyName, (this)._SntpServer, (this)._SntpServerHasValue, JsonBuilderOptions.Optional, new Func<string, string>(JsonBuilder.SerializeString));
+			(builder).AddMember<string>(_TimezonePropertyName, (this)._Timezone, (this)._TimezoneHasValue, JsonBuilderOptions.Optional, new Func<string, string>(JsonBuilder.SerializeString));
 		}
 
 		// Factory Methods
 		public static LocationDataContract CreateFromJson(string json) {
-			// The cast fails when the JSON text is not an object, for example an array or a bare
-			// value.
+			// ParseObject throws ArgumentException when the JSON text is not an object, for example
+			// an array or a bare value.
 			return LocationDataContract.ConvertFromJson(JsonParser.ParseObject(json));
 		}
 

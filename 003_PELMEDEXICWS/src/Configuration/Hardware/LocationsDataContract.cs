@@ -32,7 +32,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 				return JsonConverters.ToList<LocationDataContract>(o0, new Converter<LocationDataContract>(delegate(object o1) {
 					return JsonConverters.ToObject<LocationDataContract>(o1, new ObjectConverter<LocationDataContract>(LocationDataContract.ConvertFromJson));
 				}));
-			})), (JsonBuilderOptions)0, ("LocationsDataContract"));
+			})), JsonBuilderOptions.Required, ("LocationsDataContract"));
 		}
 
 		// Properties
@@ -55,7 +55,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 
 		protected override void AddMembers(JsonBuilder builder) {
 			base.AddMembers(builder);
-			(builder).AddMember<List<LocationDataContract>>(_ItemsPropertyName, (this)._Items, (this)._ItemsHasValue, (JsonBuilderOptions)0, new Func<List<LocationDataContract>, string>(delegate(List<LocationDataContract> list0) {
+			(builder).AddMember<List<LocationDataContract>>(_ItemsPropertyName, (this)._Items, (this)._ItemsHasValue, JsonBuilderOptions.Required, new Func<List<LocationDataContract>, string>(delegate(List<LocationDataContract> list0) {
 				// Locations are written with SerializeDataContract, so each one emits only its
 				// flagged members.
 				return JsonBuilder.SerializeList<LocationDataContract>((IEnumerable<LocationDataContract>)list0, new Func<LocationDataContract, string>(JsonBuilder.SerializeDataContract));
@@ -64,7 +64,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
 
 		// Factory Methods
 		public static LocationsDataContract CreateFromJson(string json) {
-			// Non-object JSON text fails at the cast before any conversion runs.
+			// Non-object JSON text fails in ParseObject before any conversion runs.
 			return LocationsDataContract.ConvertFromJson(JsonParser.ParseObject(json));
 		}
 
