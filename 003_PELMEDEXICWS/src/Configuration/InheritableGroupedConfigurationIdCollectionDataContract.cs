@@ -157,8 +157,8 @@ namespace PELMEDEX.ICWS.Configuration
         }
 
         /// <summary>
-        /// The cast requires the top-level JSON to be an object; a JSON array or scalar fails at
-        /// this cast.
+        /// ParseObject requires the top-level JSON to be an object; a JSON array or scalar makes it
+        /// throw ArgumentException.
         /// </summary>
         public static InheritableGroupedConfigurationIdCollectionDataContract CreateFromJson(string json)
         {

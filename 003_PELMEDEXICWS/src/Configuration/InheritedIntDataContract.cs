@@ -134,7 +134,7 @@ namespace PELMEDEX.ICWS.Configuration
 		/// <remarks>Will return an instance of an inheriting type, as expressed by the <c>typename</c> member.</remarks>
 		public static InheritedIntDataContract CreateFromJson(string json)
 		{
-			// The cast throws InvalidCastException if the top-level JSON value is not an object,
+			// ParseObject throws ArgumentException if the top-level JSON value is not an object,
 			// for example an array.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}

@@ -133,7 +133,7 @@ namespace PELMEDEX.ICWS.Configuration
 		/// <remarks>Will return an instance of an inheriting type, as expressed by the <c>typename</c> member.</remarks>
 		public static InheritedSkillSettingDataContract CreateFromJson(string json)
 		{
-			// The cast throws InvalidCastException unless the top-level JSON value is an object.
+			// ParseObject throws ArgumentException unless the top-level JSON value is an object.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 

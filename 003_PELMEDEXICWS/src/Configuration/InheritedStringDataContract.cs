@@ -128,7 +128,7 @@ namespace PELMEDEX.ICWS.Configuration
 		/// <remarks>Will return an instance of an inheriting type, as expressed by the <c>typename</c> member.</remarks>
 		public static InheritedStringDataContract CreateFromJson(string json)
 		{
-			// The cast fails with InvalidCastException if the parsed JSON is not an object.
+			// ParseObject fails with ArgumentException if the parsed JSON is not an object.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 

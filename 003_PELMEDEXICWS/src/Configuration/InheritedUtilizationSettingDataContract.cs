@@ -137,7 +137,7 @@ namespace PELMEDEX.ICWS.Configuration
 		/// <remarks>Will return an instance of an inheriting type, as expressed by the <c>typename</c> member.</remarks>
 		public static InheritedUtilizationSettingDataContract CreateFromJson(string json)
 		{
-			// The cast throws InvalidCastException for JSON whose top level is not an object.
+			// ParseObject throws ArgumentException for JSON whose top level is not an object.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 

@@ -218,8 +218,8 @@ namespace PELMEDEX.ICWS.Configuration
         /// <returns>The corresponding data contract.</returns>
         public static UtilizationSettingsPropertiesDataContract CreateFromJson(string json)
         {
-            // The cast requires the top-level JSON to be an object; an array or scalar at the root
-            // throws InvalidCastException here before any field is read.
+            // ParseObject requires the top-level JSON to be an object; an array or scalar at the
+            // root throws ArgumentException here before any field is read.
             return global::PELMEDEX.ICWS.Configuration.UtilizationSettingsPropertiesDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 

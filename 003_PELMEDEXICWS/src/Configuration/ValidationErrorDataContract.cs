@@ -164,7 +164,7 @@ namespace PELMEDEX.ICWS.Configuration
         /// <returns>The corresponding data contract.</returns>
         public static ValidationErrorDataContract CreateFromJson(string json)
         {
-            // The root of the JSON text must be an object for this cast to succeed.
+            // The root of the JSON text must be an object for ParseObject to succeed.
             return global::PELMEDEX.ICWS.Configuration.ValidationErrorDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 

@@ -162,7 +162,7 @@ namespace PELMEDEX.ICWS.Configuration
         /// <returns>The corresponding data contract.</returns>
         public static WorkgroupMailboxPropertiesDataContract CreateFromJson(string json)
         {
-            // The JSON root must be an object; any other root value throws at this cast.
+            // The JSON root must be an object; any other root value throws in ParseObject.
             return global::PELMEDEX.ICWS.Configuration.WorkgroupMailboxPropertiesDataContract.ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 

@@ -196,8 +196,8 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         }
 
         /// <summary>
-        /// The parsed text must be a JSON object. The cast to a dictionary throws if the top level
-        /// is an array or a scalar.
+        /// The parsed text must be a JSON object. ParseObject throws ArgumentException if the top
+        /// level is an array or a scalar.
         /// </summary>
         public static SipBridgeDataContract CreateFromJson(string json)
         {

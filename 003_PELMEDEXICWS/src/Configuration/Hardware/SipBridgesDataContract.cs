@@ -57,7 +57,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         }
 
         /// <summary>
-        /// The top-level JSON value must be an object, otherwise the cast throws.
+        /// The top-level JSON value must be an object, otherwise ParseObject throws.
         /// </summary>
         public static SipBridgesDataContract CreateFromJson(string json)
         {

@@ -192,7 +192,7 @@ namespace PELMEDEX.ICWS.Configuration.Hardware
         }
 
         /// <summary>
-        /// The input must parse to a JSON object, otherwise the cast throws.
+        /// The input must parse to a JSON object, otherwise ParseObject throws ArgumentException.
         /// </summary>
         public static StationGroupDataContract CreateFromJson(string json)
         {

@@ -55,8 +55,8 @@ namespace PELMEDEX.ICWS.Configuration.Mail
         }
 
         /// <summary>
-        /// The cast assumes the text parses to a JSON object; a top-level array or scalar fails the
-        /// cast.
+        /// ParseObject requires the text to parse to a JSON object; a top-level array or scalar
+        /// makes it throw ArgumentException.
         /// </summary>
         public static UsersResultDataContract CreateFromJson(string json)
         {

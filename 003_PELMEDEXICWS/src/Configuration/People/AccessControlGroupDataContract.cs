@@ -1016,8 +1016,8 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// </summary>
         public new static AccessControlGroupDataContract CreateFromJson(string json)
         {
-            // Parses the text and casts the result to a dictionary. If the parsed value is not an
-            // IDictionary, the explicit cast throws InvalidCastException. Parsing errors come from
+            // Parses the text and returns the result as a dictionary. If the parsed value is not an
+            // object, ParseObject throws ArgumentException. Other parsing errors also come from
             // JsonParser itself.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }

@@ -49,7 +49,7 @@ namespace PELMEDEX.ICWS.Configuration.People
 		/// <exception cref="System.ArgumentException">If json is invalid.</exception>
 		public static new AccountCodesConfigurationMessageDataContract CreateFromJson(string json)
 		{
-			// The parsed result is cast straight to a dictionary, so the JSON text must be an
+			// ParseObject returns the parsed result as a dictionary, so the JSON text must be an
 			// object at the top level.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}

@@ -686,8 +686,8 @@ namespace PELMEDEX.ICWS.Configuration.People {
 			/// Creates a DefaultUserDataContract from a JSON string.
 			/// </summary>
 			public static DefaultUserDataContract CreateFromJson(string json) {
-				// The parsed root is cast to a dictionary, so a JSON text whose top level is an
-				// array or a scalar fails at this cast rather than producing a contract.
+				// ParseObject only accepts an object root, so a JSON text whose top level is an
+				// array or a scalar throws ArgumentException rather than producing a contract.
 				return ConvertFromJson(JsonParser.ParseObject(json));
 			}
 

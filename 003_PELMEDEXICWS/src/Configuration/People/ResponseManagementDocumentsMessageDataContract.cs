@@ -121,8 +121,8 @@ namespace PELMEDEX.ICWS.Configuration.People {
         }
         
         public static ResponseManagementDocumentsMessageDataContract CreateFromJson(string json) {
-            // The cast assumes the top level of the text is a JSON object. A non-object root fails
-            // here before any field is read.
+            // ParseObject requires the top level of the text to be a JSON object. A non-object root
+            // throws ArgumentException here before any field is read.
             return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
         

@@ -895,8 +895,8 @@ namespace PELMEDEX.ICWS.Configuration.People
 		/// </returns>
 		public static UserClientConfigurationPropertiesDataContract CreateFromJson(string json)
 		{
-			// The parsed result is cast to a dictionary. If the JSON text's top level is not an
-			// object, the cast throws InvalidCastException before any conversion happens.
+			// ParseObject returns the result as a dictionary. If the JSON text's top level is not
+			// an object, ParseObject throws ArgumentException before any conversion happens.
 			return ConvertFromJson(JsonParser.ParseObject(json));
 		}
 

@@ -447,8 +447,8 @@ namespace PELMEDEX.ICWS.Configuration.People
         /// <param name="json"></param>
         public static WrapUpCodeDataContract CreateFromJson(string json)
         {
-            // The cast fails if the text parses to something other than a JSON object, for example
-            // an array.
+            // ParseObject throws ArgumentException if the text parses to something other than a
+            // JSON object, for example an array.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -117,7 +117,7 @@ namespace PELMEDEX.ICWS.Configuration.Reporting {
         }
 
         /// <summary>
-        /// The cast throws InvalidCastException if the parsed result is not a JSON object, for
+        /// ParseObject throws ArgumentException if the parsed result is not a JSON object, for
         /// example when the text is an array.
         /// </summary>
         public static ReportLogDataContract CreateFromJson(string json) {

@@ -222,8 +222,8 @@ namespace PELMEDEX.ICWS.Configuration.System
         /// <returns>An initialized ContactListSourceDataContract.</returns> 
         public new static ContactListSourceDataContract CreateFromJson(string json)
         {
-            // The parsed result is cast to a dictionary, so the JSON text has to be an object at
-            // the top level; the cast throws InvalidCastException for an array or a scalar.
+            // ParseObject returns the parsed result as a dictionary, so the JSON text has to be an
+            // object at the top level; it throws ArgumentException for an array or a scalar.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

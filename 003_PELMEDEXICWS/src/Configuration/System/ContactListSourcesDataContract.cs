@@ -80,7 +80,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         /// <returns>An initialized ContactListSourcesDataContract.</returns> 
         public new static ContactListSourcesDataContract CreateFromJson(string json)
         {
-            // The top-level JSON must be an object; other shapes fail the cast.
+            // The top-level JSON must be an object; other shapes fail in ParseObject.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -192,7 +192,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         /// <returns>An initialized DialPlanClassificationDataContract.</returns> 
         public new static DialPlanClassificationDataContract CreateFromJson(string json)
         {
-            // The cast requires the top-level JSON to be an object.
+            // ParseObject requires the top-level JSON to be an object.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -81,8 +81,8 @@ namespace PELMEDEX.ICWS.Configuration.System
         /// <returns>FaxGroupsDataContract based on the JSON serialization.</returns>
         public static FaxGroupsDataContract CreateFromJson(string json)
         {
-            // The cast assumes the top-level JSON is an object. A top-level array or scalar fails
-            // here instead of producing an instance.
+            // ParseObject requires the top-level JSON to be an object. A top-level array or scalar
+            // fails here instead of producing an instance.
             return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 

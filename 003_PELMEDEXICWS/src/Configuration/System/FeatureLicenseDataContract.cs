@@ -80,7 +80,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         /// <returns>FeatureLicenseDataContract based on the JSON serialization.</returns>
         public static FeatureLicenseDataContract CreateFromJson(string json)
         {
-            // The parsed value must be a JSON object or the cast throws.
+            // The parsed value must be a JSON object or ParseObject throws.
             return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 

@@ -78,7 +78,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         /// <returns>FeedbackSurveyDataContract based on the JSON serialization.</returns>
         public static FeedbackSurveyDataContract CreateFromJson(string json)
         {
-            // Requires a top-level JSON object. Other shapes fail at the cast.
+            // Requires a top-level JSON object. Other shapes fail in ParseObject.
             return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 

@@ -78,7 +78,7 @@ namespace PELMEDEX.ICWS.Configuration.System
         /// <returns>FeedbackSurveyGroupsDataContract based on the JSON serialization.</returns>
         public static FeedbackSurveyGroupsDataContract CreateFromJson(string json)
         {
-            // The parsed JSON must be an object or the cast throws.
+            // The parsed JSON must be an object or ParseObject throws.
             return ConvertFromJson(global::PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
         }
 

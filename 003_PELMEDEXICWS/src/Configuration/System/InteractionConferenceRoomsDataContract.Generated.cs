@@ -109,8 +109,8 @@ namespace PELMEDEX.ICWS.Configuration.System {
 		/// </returns>
 		public static InteractionConferenceRoomsDataContract CreateFromJson(string json)
 		{
-			// The parsed result is cast to a dictionary, so JSON whose top level is not an object
-			// fails on that cast instead of yielding an instance.
+			// ParseObject only yields a dictionary, so JSON whose top level is not an object
+			// fails there with ArgumentException instead of yielding an instance.
 			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 

@@ -233,7 +233,7 @@ namespace PELMEDEX.ICWS.Configuration.System {
 		/// </returns>
 		public static InteractionMessageStoreMailboxAttributesResultDataContract CreateFromJson(string json)
 		{
-			// The top-level JSON must be an object. Any other value fails on the dictionary cast.
+			// The top-level JSON must be an object. Any other value fails in ParseObject.
 			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 

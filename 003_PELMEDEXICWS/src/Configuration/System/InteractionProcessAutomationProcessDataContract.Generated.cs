@@ -105,7 +105,7 @@ namespace PELMEDEX.ICWS.Configuration.System {
 		/// </returns>
 		public static InteractionProcessAutomationProcessDataContract CreateFromJson(string json)
 		{
-			// A non-object top-level JSON value fails on the cast before conversion.
+			// A non-object top-level JSON value fails in ParseObject before conversion.
 			return ConvertFromJson(PELMEDEX.WebServices.Core.JsonParser.ParseObject(json));
 		}
 

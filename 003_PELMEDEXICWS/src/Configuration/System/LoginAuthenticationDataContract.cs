@@ -272,7 +272,7 @@ namespace PELMEDEX.ICWS.Configuration.System
 		}
 
 		/// <summary>
-		/// Expects the text to parse to a JSON object; the cast fails for arrays or scalars.
+		/// Expects the text to parse to a JSON object; ParseObject throws for arrays or scalars.
 		/// </summary>
 		public static new LoginAuthenticationDataContract CreateFromJson(string json)
 		{

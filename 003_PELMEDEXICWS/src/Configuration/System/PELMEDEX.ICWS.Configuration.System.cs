@@ -305,8 +305,8 @@ namespace PELMEDEX.ICWS.Configuration.System
         /// <returns>An instance of LayoutDataContract</returns>
         public static new LayoutDataContract CreateFromJson(string json)
         {
-            // The parsed root is cast to a dictionary, so this method only accepts a JSON object
-            // at the top level.
+            // ParseObject returns the parsed root as a dictionary, so this method only accepts a
+            // JSON object at the top level.
             return ConvertFromJson(JsonParser.ParseObject(json));
         }
 

@@ -52,8 +52,8 @@ namespace PELMEDEX.ICWS.Configuration.System
             builder.AddMember(_SearchableProvidersPropertyName, _SearchableProviders, _SearchableProvidersHasValue, serializer: list0 => JsonBuilder.SerializeList<string>(list0, JsonBuilder.SerializeString));
         }
         /// <summary>
-        /// The top level of the JSON must be an object, because the parse result is cast to a
-        /// dictionary.
+        /// The top level of the JSON must be an object, because ParseObject only returns a
+        /// dictionary and throws ArgumentException otherwise.
         /// </summary>
         public static SearchableProvidersResultDataContract CreateFromJson(string json)
         {

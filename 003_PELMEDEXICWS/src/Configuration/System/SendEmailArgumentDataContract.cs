@@ -111,8 +111,8 @@ namespace PELMEDEX.ICWS.Configuration.System
             builder.AddMember(_BodyPropertyName, _Body, _BodyHasValue, JsonBuilderOptions.NullsAllowed, JsonBuilder.SerializeString);
         }
         /// <summary>
-        /// The top level of the JSON must be an object, because the parse result is cast to a
-        /// dictionary.
+        /// The top level of the JSON must be an object, because ParseObject only returns a
+        /// dictionary and throws ArgumentException otherwise.
         /// </summary>
         public static SendEmailArgumentDataContract CreateFromJson(string json)
         {

@@ -133,8 +133,8 @@ namespace PELMEDEX.ICWS.Configuration.System
       }
 
       /// <summary>
-      /// The parsed root is cast to a dictionary, so JSON whose root is not an object throws an
-      /// InvalidCastException before any field is read.
+      /// ParseObject returns the parsed root as a dictionary, so JSON whose root is not an object
+      /// throws an ArgumentException before any field is read.
       /// </summary>
       public static SingleSignOnIdentityProviderDataContract CreateFromJson(string json)
       {

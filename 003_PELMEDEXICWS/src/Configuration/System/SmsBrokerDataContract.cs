@@ -127,7 +127,7 @@ namespace PELMEDEX.ICWS.Configuration.System
       }
 
       /// <summary>
-      /// Throws InvalidCastException if the JSON root is not an object.
+      /// Throws ArgumentException if the JSON root is not an object.
       /// </summary>
       public static SmsBrokerDataContract CreateFromJson(string json)
       {

@@ -423,8 +423,8 @@ namespace PELMEDEX.ICWS.Configuration.System
         }
 
         /// <summary>
-        /// The parsed result is cast to a dictionary, so the text must hold a JSON object at its
-        /// root. A root of any other kind fails the cast.
+        /// ParseObject returns the parsed result as a dictionary, so the text must hold a JSON
+        /// object at its root. A root of any other kind makes ParseObject throw ArgumentException.
         /// </summary>
         public static StatusMessageDataContract CreateFromJson(string json)
         {

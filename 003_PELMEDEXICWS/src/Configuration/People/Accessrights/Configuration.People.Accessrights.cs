@@ -26,7 +26,7 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights
         /// </returns>
         public static AccessRightsPropertiesDataContract CreateFromJson(string json)
         {
-            // The explicit cast throws InvalidCastException if the parsed value is not a
+            // ParseObject throws ArgumentException if the parsed value is not a
             // dictionary, for example when the JSON text is an array or a bare value rather than
             // an object.
             return ConvertFromJson(JsonParser.ParseObject(json));

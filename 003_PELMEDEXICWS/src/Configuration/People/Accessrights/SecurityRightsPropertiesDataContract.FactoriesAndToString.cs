@@ -10,8 +10,8 @@ namespace PELMEDEX.ICWS.Configuration.People.Accessrights {
         /// <param name="json">The JSON string.</param>
 		/// <returns>The SecurityRightsPropertiesDataContract instance.</returns>
 		public static SecurityRightsPropertiesDataContract CreateFromJson(string json) {
-			// The parsed value is cast directly to a dictionary. JSON whose top level is not an
-			// object fails here with an InvalidCastException instead of producing an instance.
+			// ParseObject returns the parsed value as a dictionary. JSON whose top level is not an
+			// object fails here with an ArgumentException instead of producing an instance.
 			// Dispatch to subtypes happens in ConvertFromJson, so both entry points produce the
 			// same type for the same payload.
 			return ConvertFromJson(JsonParser.ParseObject(json));
