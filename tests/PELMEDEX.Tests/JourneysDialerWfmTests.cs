@@ -116,6 +116,20 @@ namespace PELMEDEX.Tests
 		}
 
 		[Fact]
+		public void DialerMessageAndContactDataLeaveTheirAbsentOptionalMembersUnset()
+		{
+			var campaigns							= Assert.IsType<AvailableCampaignsMessageDataContract>(PELMEDEX.ICWS.Messaging.MessageDataContract.CreateFromJson(
+				"{\"__type\":\"urn:pelmedex.com:dialer:availableCampaignsMessage\",\"campaignsAdded\":[]}"));
+			var noContact							= RequestContactDataResponseDataContract.CreateFromJson("{}");
+
+			Assert.True(campaigns.CampaignsAddedHasValue);
+			Assert.False(campaigns.AgentHasLogonCampaignRightHasValue);
+			Assert.False(noContact.ContactsHasValue);
+			Assert.Equal("{\"__type\":\"urn:pelmedex.com:dialer:availableCampaignsMessage\",\"campaignsAdded\":[]}", campaigns.SerializeToJson());
+			Assert.Equal("{}", noContact.SerializeToJson());
+		}
+
+		[Fact]
 		public void DialerLogInRefusedComesBackAsTheCampaignLogOnError()
 		{
 			var refused								= new LogInResource(_Server.LogIn()).LogIn(new LogInResource.LogInRequestParameters(), new LogInParametersDataContract { CampaignId = "" }).Result;

@@ -78,7 +78,7 @@ namespace PELMEDEX.ICWS.Dialer
 				_AgentHasLogonCampaignRightPropertyName, 
 				(v) => AgentHasLogonCampaignRight = v, 
 				JsonConverters.ToBoolean,
-				JsonBuilderOptions.None,
+				JsonBuilderOptions.Optional,
 				"AvailableCampaignsMessageDataContract");
 		}
 
@@ -219,7 +219,7 @@ namespace PELMEDEX.ICWS.Dialer
 				_AgentHasLogonCampaignRightPropertyName,
 				_AgentHasLogonCampaignRight,
 				_AgentHasLogonCampaignRightHasValue,
-				JsonBuilderOptions.None,
+				JsonBuilderOptions.Optional,
 				JsonBuilder.SerializeBoolean);
 		}
 

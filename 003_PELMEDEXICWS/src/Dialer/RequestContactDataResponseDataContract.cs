@@ -36,7 +36,7 @@ namespace PELMEDEX.ICWS.Dialer
             // the member as present. Each list element goes through
             // ContactDataContract.ConvertFromJson, which means registered contact subtypes are
             // honored.
-            json.SetValue(_ContactsPropertyName, v => Contacts = v, o0 => JsonConverters.ToList(o0, o1 => JsonConverters.ToObject<ContactDataContract>(o1, ContactDataContract.ConvertFromJson)), JsonBuilderOptions.None, "RequestContactDataResponseDataContract");
+            json.SetValue(_ContactsPropertyName, v => Contacts = v, o0 => JsonConverters.ToList(o0, o1 => JsonConverters.ToObject<ContactDataContract>(o1, ContactDataContract.ConvertFromJson)), JsonBuilderOptions.Optional, "RequestContactDataResponseDataContract");
         }
 
         /// <summary>
@@ -78,9 +78,9 @@ namespace PELMEDEX.ICWS.Dialer
         protected override void AddMembers(JsonBuilder builder)
         {
             base.AddMembers(builder);
-            // The member is written only when _ContactsHasValue is true. With None rather than
-            // ThrowIfNull, a set null list is allowed.
-            builder.AddMember(_ContactsPropertyName, _Contacts, _ContactsHasValue, JsonBuilderOptions.None, list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
+            // The member is written only when _ContactsHasValue is true; a set null list is written
+            // as null.
+            builder.AddMember(_ContactsPropertyName, _Contacts, _ContactsHasValue, JsonBuilderOptions.Optional, list0 => JsonBuilder.SerializeList(list0, JsonBuilder.SerializeDataContract));
         }
 
         /// <summary>
